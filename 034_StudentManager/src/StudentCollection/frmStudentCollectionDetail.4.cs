@@ -1,0 +1,18 @@
+#region
+
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Global;
+
+#endregion
+
+namespace StudentManager.StudentCollection
+{
+public partial class frmStudentCollectionDetail : FormBase , IForm
+{
+/// <summary>
+/// Shared single instance; null until one is created.
+/// </summary>
+private static frmStudentCollectionDetail _instance = null;
+}
+}
