@@ -2,12 +2,9 @@ using System;
 
 namespace Libs
 {
-	public class Enums
+	// Parts import these with "using Libs.Enums;", so Enums is a namespace.
+	namespace Enums
 	{
-		public Enums()
-		{
-		}
-
 		/// <summary>
 		/// Starts at 1, so default(ColumnType), 0, is not a defined member.
 		/// </summary>
@@ -16,7 +13,18 @@ namespace Libs
 			String=1,
 			Number=2,
 			DateTime=3,
-			Boolean=4
+			Boolean=4,
+			// Other names the parts' files use for the same types.
+			STRING=String,
+			NUMBER=Number,
+			NUMERIC=Number,
+			INT=Number,
+			LONG=Number,
+			DATE=DateTime,
+			DATETIME=DateTime,
+			BOOL=Boolean,
+			Bool=Boolean,
+			BOOLEAN=Boolean
 		}
 
 		public enum ActionType
@@ -29,7 +37,29 @@ namespace Libs
 			Delete,
 			Edit,
 			View,
-			Login
+			Login,
+			// Other names the parts' files use for the same actions.
+			ADD=Add,
+			Insert=Add,
+			INSERT=Add,
+			DELETE=Delete,
+			EDIT=Edit,
+			Update=Edit,
+			UPDATE=Edit,
+			Write=Edit,
+			VIEW=View,
+			Select=View,
+			SELECT=View,
+			Search=View,
+			Query=View,
+			Read=View,
+			Browse=View,
+			Load=View,
+			Error=Other,
+			ERROR=Other,
+			ShowException=Other,
+			SaveError=Other,
+			SYSTEM=Other
 		}
 	}
 }

@@ -7,14 +7,14 @@ namespace Libs
 {
     public class ExcelObject
     {
-        private Excel.Application xlApplication;
-        private Excel.Workbook xlWorkBook;
-        private Excel.Worksheet xlWorkSheet;
+        private Microsoft.Office.Interop.Excel.Application xlApplication;
+        private Microsoft.Office.Interop.Excel.Workbook xlWorkBook;
+        private Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet;
 
         private object misValue = System.Reflection.Missing.Value;
 
         private string strFileName = "";
-        public Excel.Application Application
+        public Microsoft.Office.Interop.Excel.Application Application
         {
             get
             {
@@ -25,7 +25,7 @@ namespace Libs
                 xlApplication = value;
             }
         }
-        public Excel.Workbook WorkBook
+        public Microsoft.Office.Interop.Excel.Workbook WorkBook
         {
             get
             {
@@ -36,7 +36,7 @@ namespace Libs
                 xlWorkBook = value;
             }
         }
-        public Excel.Worksheet WorkSheet
+        public Microsoft.Office.Interop.Excel.Worksheet WorkSheet
         {
             get
             {
@@ -84,29 +84,29 @@ namespace Libs
         {
             this.strFileName = fileName;
             //Start Excel and get Application object.
-            xlApplication = new Excel.Application();
+            xlApplication = new Microsoft.Office.Interop.Excel.Application();
 
             //Open the workbook.
             xlWorkBook = xlApplication.Workbooks.Open(fileName, 0, false, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", true,
                 false, 0, true, 1, 0);
             // Worksheets are numbered from 1, which is why the single-argument Open passes 1.
-            xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
+            xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
         }
         public void ChangeCurrentSheet(int sheetIndex)
         {
-            xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
+            xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
         }
-        public Excel.Worksheet GetWorkSheet(int sheetIndex)
+        public Microsoft.Office.Interop.Excel.Worksheet GetWorkSheet(int sheetIndex)
         {            
-            return (Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
+            return (Microsoft.Office.Interop.Excel.Worksheet)xlWorkBook.Worksheets[sheetIndex];
         }
         /// <summary>
         /// Saves in the workbookNormal format with shared access mode.
         /// </summary>
         public void SaveAs(string fileSaveAs)
         {
-            xlWorkBook.SaveAs(fileSaveAs, Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue,false, misValue, 
-                Excel.XlSaveAsAccessMode.xlShared, misValue, misValue, misValue, misValue, misValue);
+            xlWorkBook.SaveAs(fileSaveAs, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue,false, misValue, 
+                Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlShared, misValue, misValue, misValue, misValue, misValue);
         }
 
         /// <summary>

@@ -69,6 +69,13 @@ namespace Libs
         {
             return Translate(value, fromLangID, LanguageID);
         }
+        /// <summary>
+        /// Text written in Vietnamese, as MessageManager passes it, into the current language.
+        /// </summary>
+        public static string Translate(string value)
+        {
+            return Translate(value, 1);
+        }
         public static string TranslateFromVN(string value)
         {
             return Translate(value, 1, LanguageID);

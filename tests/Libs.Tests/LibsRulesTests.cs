@@ -1,0 +1,54 @@
+using System;
+using Libs;
+using Xunit;
+
+namespace Libs.Tests
+{
+    public class LibsRulesTests
+    {
+        [Fact]
+        public void TypeParse_ReadsTextInTheConfiguredFormats()
+        {
+            SettingHelper.GlobalSettings["DateFormat"] = "dd/MM/yyyy";
+            SettingHelper.GlobalSettings["ThousandSeparator"] = ",";
+
+            Assert.Equal(new DateTime(2023, 12, 25), TypeParse.ToDateTime("25/12/2023"));
+            Assert.Equal("25/12/2023", TypeParse.ToString(new DateTime(2023, 12, 25)));
+            Assert.Null(TypeParse.ToDateTime("2023-12-25"));
+            Assert.Equal(1250000, TypeParse.ToInt32("1,250,000"));
+            Assert.Null(TypeParse.ToInt32("3000000000"));
+            Assert.Null(MyConvert.ToInt32(" "));
+        }
+
+        [Fact]
+        public void EncryptPass_GivesTheSameFormForTheSamePasswordOnly()
+        {
+            Assert.Equal(SOLLETROCrypt.EncryptPass("Mật khẩu 1"), SOLLETROCrypt.EncryptPass("Mật khẩu 1"));
+            Assert.NotEqual(SOLLETROCrypt.EncryptPass("Mật khẩu 1"), SOLLETROCrypt.EncryptPass("Mật khẩu 2"));
+            Assert.DoesNotContain("Mật khẩu", SOLLETROCrypt.EncryptPass("Mật khẩu 1"));
+        }
+
+        [Fact]
+        public void DGCCrypt_DecryptsWhatItEncryptedWithTheSamePasswordOnly()
+        {
+            string text = "Server=127.0.0.1;Database=trường;Uid=sims";
+            string cipher = DGCCrypt.Encrypt(text, "machine-1");
+
+            Assert.DoesNotContain("Server", cipher);
+            Assert.Equal(text, DGCCrypt.Decrypt(cipher, "machine-1"));
+            Assert.ThrowsAny<Exception>(() => Assert.Equal(text, DGCCrypt.Decrypt(cipher, "machine-2")));
+        }
+
+        [Fact]
+        public void ReadNumber_WritesReceiptAmountsInVietnameseWords()
+        {
+            ReadNumber reader = new ReadNumber();
+
+            Assert.Equal("Một triệu hai trăm năm mươi nghìn", reader.Convert("1.250.000", '.', " "));
+            Assert.Equal("Một nghìn không trăm lẻ năm", reader.Convert("1.005", '.', " "));
+            Assert.Equal("Hai mươi mốt", reader.Convert("21", '.', " "));
+            Assert.Equal("Mười lăm", reader.Convert("15", '.', " "));
+            Assert.Equal("Hai tỷ không trăm mười bốn", reader.Convert("2000000014", '.', " "));
+        }
+    }
+}
