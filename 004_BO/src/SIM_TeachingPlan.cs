@@ -3,6 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using Core;
 using Libs;
+using Enums = Libs.Enums;
 
 namespace BO
 {

@@ -24,7 +24,7 @@ namespace Core
         }
 
         /// <summary>
-        /// Any provider name, including an unknown one, yields a SQLServer on the configured
+        /// MySqlConnector yields a MariaDB; any other provider name, including an unknown one, yields a SQLServer on the configured
         /// connection string.
         /// </summary>
         public static IDB CreateData()
@@ -34,12 +34,14 @@ namespace Core
             {
                 case "System.Data.SqlClient":
                     return new SQLServer();
+                case "MySqlConnector":
+                    return new MariaDB();
             }
             return new SQLServer();
         }
 
         /// <summary>
-        /// When the provider is not "System.Data.SqlClient", strConnect is ignored and the
+        /// When the provider is neither "System.Data.SqlClient" nor "MySqlConnector", strConnect is ignored and the
         /// configured connection string is used instead.
         /// </summary>
         public static IDB CreateData(string strConnect)
@@ -49,6 +51,8 @@ namespace Core
             {
                 case "System.Data.SqlClient":
                     return new SQLServer(strConnect);
+                case "MySqlConnector":
+                    return new MariaDB(strConnect);
             }
             return new SQLServer();
         }

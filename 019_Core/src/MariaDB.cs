@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MySqlConnector;
+
+namespace Core
+{
+    /// <summary>
+    /// IDB on MariaDB/MySQL (providerName MySqlConnector), in the manner of SQLServer. MariaDB
+    /// procedures have no parameter defaults, so every declared parameter that the caller left out
+    /// is bound as NULL before the procedure runs.
+    /// </summary>
+    public class MariaDB : IDB
+    {
+        /// <summary>Declared parameter names of each procedure, by database and procedure name.</summary>
+        private static readonly Dictionary<string, List<string>> _procParameters =
+            new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+
+        private MySqlConnection _connection;
+        private MySqlCommand _command;
+        private MySqlTransaction _trans = null;
+
+        public MariaDB()
+            : this(ConnectionManager.GetCurrentConnectionString())
+        {
+        }
+
+        public MariaDB(string connectionString)
+        {
+            _connection = new MySqlConnection(connectionString);
+            _command = _connection.CreateCommand();
+        }
+
+        #region IDataBase Members
+
+        public void PrepairSP(string storedProcName)
+        {
+            _command.CommandText = storedProcName;
+            _command.CommandType = CommandType.StoredProcedure;
+        }
+
+        public void PrepairQuery(string sql)
+        {
+            _command.CommandText = sql;
+            _command.CommandType = CommandType.Text;
+        }
+
+        public IDataParameter AddParameter(string paramName, object paramValue)
+        {
+            return AddParameter(paramName, paramValue, ParameterDirection.Input);
+        }
+
+        public IDataParameter AddParameter(string paramName, object paramValue, ParameterDirection direction)
+        {
+            MySqlParameter param = new MySqlParameter(paramName, paramValue);
+            param.Direction = direction;
+            _command.Parameters.Add(param);
+            return param;
+        }
+
+        public void ClearParameter()
+        {
+            _command.Parameters.Clear();
+        }
+
+        public void RemoveParameter(string paramName)
+        {
+            _command.Parameters.RemoveAt(paramName);
+        }
+
+        public void RemoveParameter(int paramIndex)
+        {
+            _command.Parameters.RemoveAt(paramIndex);
+        }
+
+        public void Connect()
+        {
+            if (_connection.State == ConnectionState.Closed)
+                _connection.Open();
+        }
+
+        public void Disconnect()
+        {
+            if (_connection.State == ConnectionState.Open)
+                _connection.Close();
+        }
+
+        public DataTable ExecToDataTable()
+        {
+            DataTable dt = new DataTable();
+            new MySqlDataAdapter(Prepare()).Fill(dt);
+            ClearParameter();
+            return dt;
+        }
+
+        public int ExecNonQuery()
+        {
+            int result = Prepare().ExecuteNonQuery();
+            ClearParameter();
+            return result;
+        }
+
+        public object ExecScalar()
+        {
+            object result = Prepare().ExecuteScalar();
+            ClearParameter();
+            return result;
+        }
+
+        /// <summary>
+        /// The connection stays open for the reader; the caller must close the reader.
+        /// </summary>
+        public IDataReader ExecToReader()
+        {
+            IDataReader reader = Prepare().ExecuteReader();
+            ClearParameter();
+            return reader;
+        }
+
+        public void BeginTransaction()
+        {
+            BeginTransaction("DefaultSavedPoint");
+        }
+
+        public void CommitTransaction()
+        {
+            _trans.Commit();
+        }
+
+        public void RollbackTransaction()
+        {
+            _trans.Rollback();
+        }
+
+        public IDbConnection Connection
+        {
+            get { return _connection; }
+        }
+
+        public IDbTransaction Transaction
+        {
+            get { return _trans; }
+        }
+
+        /// <summary>
+        /// MariaDB transactions have no name: savedPoint is not used.
+        /// </summary>
+        public void BeginTransaction(string savedPoint)
+        {
+            Connect();
+            _trans = _connection.BeginTransaction();
+        }
+
+        public void RollbackTransaction(string savedPoint)
+        {
+            _trans.Rollback();
+        }
+        #endregion
+
+        /// <summary>
+        /// Opens the connection, joins the open transaction and binds a procedure's left-out
+        /// parameters as NULL.
+        /// </summary>
+        private MySqlCommand Prepare()
+        {
+            Connect();
+            if (_trans != null && _trans.Connection != null)
+                _command.Transaction = _trans;
+            else
+                _command.Transaction = null;
+            if (_command.CommandType == CommandType.StoredProcedure)
+            {
+                foreach (string name in GetProcParameters())
+                {
+                    if (!_command.Parameters.Contains(name) && !_command.Parameters.Contains("@" + name))
+                        _command.Parameters.AddWithValue("@" + name, DBNull.Value);
+                }
+            }
+            return _command;
+        }
+
+        private List<string> GetProcParameters()
+        {
+            string key = _connection.Database + "." + _command.CommandText;
+            List<string> names;
+            lock (_procParameters)
+            {
+                if (_procParameters.TryGetValue(key, out names))
+                    return names;
+            }
+            names = new List<string>();
+            using (MySqlCommand cmd = new MySqlCommand(
+                "SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @Name AND ROUTINE_TYPE = 'PROCEDURE' ORDER BY ORDINAL_POSITION",
+                _connection, _command.Transaction))
+            {
+                cmd.Parameters.AddWithValue("@Name", _command.CommandText);
+                using (MySqlDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                        names.Add(reader.GetString(0));
+                }
+            }
+            lock (_procParameters)
+                _procParameters[key] = names;
+            return names;
+        }
+    }
+}

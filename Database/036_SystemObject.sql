@@ -1,0 +1,1474 @@
+-- 036_SystemObject: tables of the SystemObject classes (one per class, columns = its C_ constants)
+-- and every stored procedure those classes call, for MariaDB. Parameters carry the callers'
+-- names without '@'; a parameter the caller leaves out arrives as NULL.
+
+-- ---------------------------------------------------------------- tables
+DROP TABLE IF EXISTS SYS_ActionLog;
+CREATE TABLE SYS_ActionLog (
+  ActionLogID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ActionLogTitle VARCHAR(255) NULL,
+  ActionLogDetail TEXT NULL,
+  ActionLogType INT NULL,
+  WarningLevel INT NULL,
+  ActionBy VARCHAR(255) NULL,
+  ActionAt DATETIME NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Department;
+CREATE TABLE SYS_Department (
+  DepartmentID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DepartmentCode VARCHAR(255) NULL,
+  DepartmentName VARCHAR(255) NULL,
+  ParentID INT NULL,
+  ListNode VARCHAR(255) NULL,
+  Manager VARCHAR(255) NULL,
+  Description TEXT NULL,
+  OrderIndex INT NULL,
+  CreatedUser VARCHAR(255) NULL,
+  CreatedDate DATETIME NULL,
+  UpdatedUser VARCHAR(255) NULL,
+  UpdatedDate DATETIME NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_ErrorLog;
+CREATE TABLE SYS_ErrorLog (
+  ErrorLogID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ErrorLogTitle VARCHAR(255) NULL,
+  ErrorLogDetail TEXT NULL,
+  ActionType INT NULL,
+  WarningLevel INT NULL,
+  ActionBy VARCHAR(255) NULL,
+  ActionAt DATETIME NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_GridColumn;
+CREATE TABLE SYS_GridColumn (
+  GridColumnID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  QueryName VARCHAR(255) NULL,
+  FieldName VARCHAR(255) NULL,
+  Caption VARCHAR(255) NULL,
+  Width INT NULL,
+  Editable TINYINT(1) NOT NULL DEFAULT 0,
+  Visible TINYINT(1) NOT NULL DEFAULT 0,
+  VisibleIndex INT NULL,
+  HAlignment INT NULL,
+  FormatString VARCHAR(255) NULL,
+  Banded VARCHAR(255) NULL,
+  FixedType INT NULL,
+  KEY IX_SYS_GridColumn_Query (QueryName, FieldName)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_ImageData;
+CREATE TABLE SYS_ImageData (
+  ImageDataID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ObjectID BIGINT NULL,
+  TypeObject INT NULL,
+  ImageData LONGBLOB NULL,
+  KEY IX_SYS_ImageData_Object (ObjectID, TypeObject)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_LanguageResource;
+CREATE TABLE SYS_LanguageResource (
+  LanguageResourceID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Vn TEXT NULL,
+  En TEXT NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_MonthLock;
+CREATE TABLE SYS_MonthLock (
+  Month DATETIME NULL,
+  OfficeID INT NULL,
+  Type INT NULL,
+  CreatedDate DATETIME NULL,
+  CreatedUser VARCHAR(255) NULL,
+  UpdatedDate DATETIME NULL,
+  UpdatedUser VARCHAR(255) NULL,
+  UNIQUE KEY UX_SYS_MonthLock (Month, OfficeID, Type)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Office;
+CREATE TABLE SYS_Office (
+  OfficeID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  OfficeCode VARCHAR(255) NULL,
+  OfficeName VARCHAR(255) NULL,
+  Address VARCHAR(255) NULL,
+  Tel VARCHAR(255) NULL,
+  Fax VARCHAR(255) NULL,
+  Email VARCHAR(255) NULL,
+  Website VARCHAR(255) NULL,
+  Description TEXT NULL,
+  VATTax INT NULL,
+  GSTTax INT NULL,
+  PSTTax INT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  IsActived TINYINT(1) NOT NULL DEFAULT 0,
+  OrderIndex BIGINT NULL,
+  CreatedDate DATETIME NULL,
+  CreatedUser VARCHAR(255) NULL,
+  UpdatedDate DATETIME NULL,
+  UpdatedUser VARCHAR(255) NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_ParentCourse_Office;
+CREATE TABLE SYS_ParentCourse_Office (
+  ParentCourseOfficeID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ParentCourseID INT NULL,
+  OfficeID INT NULL,
+  IsLocked1 TINYINT(1) NOT NULL DEFAULT 0,
+  IsLocked2 TINYINT(1) NOT NULL DEFAULT 0,
+  IsLocked3 TINYINT(1) NOT NULL DEFAULT 0,
+  CreatedDate DATETIME NULL,
+  CreatedUser VARCHAR(255) NULL,
+  UpdatedDate DATETIME NULL,
+  UpdatedUser VARCHAR(255) NULL,
+  KEY IX_SYS_ParentCourse_Office (ParentCourseID, OfficeID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Permission;
+CREATE TABLE SYS_Permission (
+  PermissionID VARCHAR(255) NOT NULL PRIMARY KEY,
+  PermissionName VARCHAR(255) NULL,
+  PermissionGroupID VARCHAR(255) NULL,
+  HaveInScience TINYINT(1) NOT NULL DEFAULT 0,
+  HaveInSubjectGroup TINYINT(1) NOT NULL DEFAULT 0,
+  IsActived TINYINT(1) NOT NULL DEFAULT 0,
+  IsDeleted TINYINT(1) NOT NULL DEFAULT 0,
+  DeletedUser VARCHAR(255) NULL,
+  DeletedDate DATETIME NULL,
+  OrderIndex INT NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_PermissionCategory;
+CREATE TABLE SYS_PermissionCategory (
+  PermissionCategoryID VARCHAR(255) NOT NULL PRIMARY KEY,
+  PermissionCategoryName VARCHAR(255) NULL,
+  OrderIndex INT NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_PermissionGroup;
+CREATE TABLE SYS_PermissionGroup (
+  PermissionGroupID VARCHAR(255) NOT NULL PRIMARY KEY,
+  PermissionGroupName VARCHAR(255) NULL,
+  PermissionCategoryID VARCHAR(255) NULL,
+  OrderIndex INT NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role;
+CREATE TABLE SYS_Role (
+  RoleID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  RoleName VARCHAR(255) NULL,
+  Description TEXT NULL,
+  IsActived TINYINT(1) NOT NULL DEFAULT 0,
+  IsDeleted TINYINT(1) NOT NULL DEFAULT 0,
+  DeletedUser VARCHAR(255) NULL,
+  DeletedDate DATETIME NULL
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_Office;
+CREATE TABLE SYS_Role_Office (
+  RoleID INT NOT NULL,
+  OfficeID INT NOT NULL,
+  PRIMARY KEY (RoleID, OfficeID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_Science;
+CREATE TABLE SYS_Role_Science (
+  RoleID INT NOT NULL,
+  ScienceID VARCHAR(255) NOT NULL,
+  PRIMARY KEY (RoleID, ScienceID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_SpecialBranch;
+CREATE TABLE SYS_Role_SpecialBranch (
+  RoleID INT NOT NULL,
+  SpecialBranchID VARCHAR(255) NOT NULL,
+  PRIMARY KEY (RoleID, SpecialBranchID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_Store;
+CREATE TABLE SYS_Role_Store (
+  RoleID INT NOT NULL,
+  StoreID INT NOT NULL,
+  PRIMARY KEY (RoleID, StoreID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_SubjectGroup;
+CREATE TABLE SYS_Role_SubjectGroup (
+  RoleID INT NOT NULL,
+  SubjectGroupID VARCHAR(255) NOT NULL,
+  PRIMARY KEY (RoleID, SubjectGroupID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Role_Permission;
+CREATE TABLE SYS_Role_Permission (
+  RoleID INT NOT NULL,
+  PermissionID VARCHAR(255) NOT NULL,
+  PRIMARY KEY (RoleID, PermissionID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_Setting;
+CREATE TABLE SYS_Setting (
+  KeyData VARCHAR(255) NOT NULL PRIMARY KEY,
+  GroupName VARCHAR(255) NULL,
+  Title VARCHAR(255) NULL,
+  Value TEXT NULL,
+  Description TEXT NULL,
+  ForUsername VARCHAR(255) NULL,
+  IsAllUser TINYINT(1) NOT NULL DEFAULT 0,
+  IsSelectColor TINYINT(1) NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+-- FullName (C_FullName) is not stored: the class builds it from FirstName and LastName, and the
+-- list procedures return it computed.
+DROP TABLE IF EXISTS SYS_User;
+CREATE TABLE SYS_User (
+  Username VARCHAR(255) NOT NULL PRIMARY KEY,
+  LoginName VARCHAR(255) NULL,
+  Password VARCHAR(255) NULL,
+  FirstName VARCHAR(255) NULL,
+  LastName VARCHAR(255) NULL,
+  DepartmentID INT NULL,
+  Description TEXT NULL,
+  IsDeleted TINYINT(1) NOT NULL DEFAULT 0,
+  IsActived TINYINT(1) NOT NULL DEFAULT 0,
+  DeletedUser VARCHAR(255) NULL,
+  DeletedDate DATETIME NULL,
+  UpdatedUser VARCHAR(255) NULL,
+  UpdatedDate DATETIME NULL,
+  CreatedUser VARCHAR(255) NULL,
+  CreatedDate DATETIME NULL,
+  StudentID BIGINT NULL,
+  IsParentOfStudent TINYINT(1) NOT NULL DEFAULT 0,
+  KEY IX_SYS_User_LoginName (LoginName)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DROP TABLE IF EXISTS SYS_User_Role;
+CREATE TABLE SYS_User_Role (
+  Username VARCHAR(255) NOT NULL,
+  RoleID INT NOT NULL,
+  PRIMARY KEY (Username, RoleID)
+) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DELIMITER $$
+
+-- ---------------------------------------------------------------- helper
+-- Splits a ",a,b," list (the form the role screens send) into the temporary table
+-- tmp_SYS_List(Item); blank items are skipped.
+CREATE OR REPLACE PROCEDURE SYS_SplitList(IN List TEXT)
+BEGIN
+  DECLARE v_rest TEXT DEFAULT COALESCE(List, '');
+  DECLARE v_pos INT;
+  DECLARE v_item VARCHAR(255);
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+  CREATE TEMPORARY TABLE tmp_SYS_List (Item VARCHAR(255) NOT NULL) DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+  WHILE v_rest <> '' DO
+    SET v_pos = LOCATE(',', v_rest);
+    IF v_pos = 0 THEN
+      SET v_item = TRIM(v_rest);
+      SET v_rest = '';
+    ELSE
+      SET v_item = TRIM(LEFT(v_rest, v_pos - 1));
+      SET v_rest = SUBSTRING(v_rest, v_pos + 1);
+    END IF;
+    IF v_item <> '' THEN
+      INSERT INTO tmp_SYS_List (Item) VALUES (v_item);
+    END IF;
+  END WHILE;
+END $$
+
+-- ---------------------------------------------------------------- SYS_ActionLog
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_GET(IN ActionLogID INT)
+BEGIN
+  SELECT a.* FROM SYS_ActionLog a WHERE a.ActionLogID = ActionLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_GETALL()
+BEGIN
+  SELECT a.* FROM SYS_ActionLog a ORDER BY a.ActionAt DESC, a.ActionLogID DESC;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_SEARCH(IN Keyword VARCHAR(255), IN FromDate DATETIME, IN ToDate DATETIME,
+  IN ActionBy VARCHAR(255), IN ActionLogType INT)
+BEGIN
+  SELECT a.* FROM SYS_ActionLog a
+  WHERE (Keyword IS NULL OR Keyword = ''
+         OR a.ActionLogTitle LIKE CONCAT('%', Keyword, '%')
+         OR a.ActionLogDetail LIKE CONCAT('%', Keyword, '%')
+         OR a.ActionBy LIKE CONCAT('%', Keyword, '%'))
+    AND (FromDate IS NULL OR a.ActionAt >= DATE(FromDate))
+    AND (ToDate IS NULL OR a.ActionAt < DATE(ToDate) + INTERVAL 1 DAY)
+    AND (ActionBy IS NULL OR a.ActionBy = ActionBy)
+    AND (ActionLogType IS NULL OR a.ActionLogType = ActionLogType)
+  ORDER BY a.ActionAt DESC, a.ActionLogID DESC;
+END $$
+
+-- SYS_ActionLog.Add sends no ActionAt (the time of the call is stored); SYS_ActionLogDAO sends one.
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_ADD(IN ActionLogTitle VARCHAR(255), IN ActionLogDetail TEXT,
+  IN ActionLogType INT, IN WarningLevel INT, IN ActionBy VARCHAR(255), IN ActionAt DATETIME)
+BEGIN
+  INSERT INTO SYS_ActionLog (ActionLogTitle, ActionLogDetail, ActionLogType, WarningLevel, ActionBy, ActionAt)
+  VALUES (ActionLogTitle, ActionLogDetail, ActionLogType, WarningLevel, ActionBy, COALESCE(ActionAt, NOW()));
+  SELECT LAST_INSERT_ID() AS ActionLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_EDIT(IN ActionLogID INT, IN ActionLogTitle VARCHAR(255), IN ActionLogDetail TEXT,
+  IN ActionLogType INT, IN WarningLevel INT, IN ActionBy VARCHAR(255), IN ActionAt DATETIME)
+BEGIN
+  UPDATE SYS_ActionLog a
+     SET a.ActionLogTitle = ActionLogTitle, a.ActionLogDetail = ActionLogDetail, a.ActionLogType = ActionLogType,
+         a.WarningLevel = WarningLevel, a.ActionBy = ActionBy, a.ActionAt = ActionAt
+   WHERE a.ActionLogID = ActionLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ActionLog_DELETE(IN ActionLogID INT)
+BEGIN
+  DELETE a FROM SYS_ActionLog a WHERE a.ActionLogID = ActionLogID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_Department
+CREATE OR REPLACE PROCEDURE SYS_Department_GET(IN DepartmentID INT)
+BEGIN
+  SELECT d.*, d.CreatedUser AS CreatedBy, d.CreatedDate AS CreatedAt, d.UpdatedUser AS ModifiedBy, d.UpdatedDate AS ModifiedAt FROM SYS_Department d WHERE d.DepartmentID = DepartmentID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Department_GETALL()
+BEGIN
+  SELECT d.*, d.CreatedUser AS CreatedBy, d.CreatedDate AS CreatedAt, d.UpdatedUser AS ModifiedBy, d.UpdatedDate AS ModifiedAt FROM SYS_Department d ORDER BY d.OrderIndex, d.DepartmentName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Department_SEARCH(IN Keyword VARCHAR(255), IN ParentID INT)
+BEGIN
+  SELECT d.*, d.CreatedUser AS CreatedBy, d.CreatedDate AS CreatedAt, d.UpdatedUser AS ModifiedBy, d.UpdatedDate AS ModifiedAt FROM SYS_Department d
+  WHERE (Keyword IS NULL OR Keyword = ''
+         OR d.DepartmentCode LIKE CONCAT('%', Keyword, '%')
+         OR d.DepartmentName LIKE CONCAT('%', Keyword, '%'))
+    AND (ParentID IS NULL OR d.ParentID = ParentID)
+  ORDER BY d.OrderIndex, d.DepartmentName;
+END $$
+
+-- SYS_Department.Add sends CreatedUser, SYS_DepartmentDAO sends CreatedBy; the list procedures also
+-- return the DAO's names (CreatedBy, CreatedAt, ModifiedBy, ModifiedAt).
+CREATE OR REPLACE PROCEDURE SYS_Department_ADD(IN DepartmentCode VARCHAR(255), IN DepartmentName VARCHAR(255),
+  IN ParentID INT, IN ListNode VARCHAR(255), IN Manager VARCHAR(255), IN Description TEXT, IN OrderIndex INT,
+  IN CreatedUser VARCHAR(255), IN CreatedBy VARCHAR(255))
+BEGIN
+  INSERT INTO SYS_Department (DepartmentCode, DepartmentName, ParentID, ListNode, Manager, Description, OrderIndex,
+    CreatedUser, CreatedDate)
+  VALUES (DepartmentCode, DepartmentName, ParentID, ListNode, Manager, Description, OrderIndex,
+    COALESCE(CreatedUser, CreatedBy), NOW());
+  SELECT LAST_INSERT_ID() AS DepartmentID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Department_EDIT(IN DepartmentID INT, IN DepartmentCode VARCHAR(255),
+  IN DepartmentName VARCHAR(255), IN ParentID INT, IN ListNode VARCHAR(255), IN Manager VARCHAR(255),
+  IN Description TEXT, IN OrderIndex INT, IN UpdatedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_Department d
+     SET d.DepartmentCode = DepartmentCode, d.DepartmentName = DepartmentName, d.ParentID = ParentID,
+         d.ListNode = ListNode, d.Manager = Manager, d.Description = Description, d.OrderIndex = OrderIndex,
+         d.UpdatedUser = UpdatedUser, d.UpdatedDate = NOW()
+   WHERE d.DepartmentID = DepartmentID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Department_DELETE(IN DepartmentID INT)
+BEGIN
+  DELETE d FROM SYS_Department d WHERE d.DepartmentID = DepartmentID;
+END $$
+
+-- Rebuilds ListNode (",root,...,self,") for the department and every department below it.
+CREATE OR REPLACE PROCEDURE SYS_Department_UpdateNodeTree(IN DepartmentID INT)
+BEGIN
+  DECLARE v_rows INT DEFAULT 1;
+  DECLARE v_depth INT DEFAULT 0;
+  UPDATE SYS_Department d
+    LEFT JOIN SYS_Department p ON p.DepartmentID = d.ParentID
+     SET d.ListNode = CONCAT(COALESCE(p.ListNode, ','), d.DepartmentID, ',')
+   WHERE d.DepartmentID = DepartmentID;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_DeptLevel;
+  CREATE TEMPORARY TABLE tmp_SYS_DeptLevel (DepartmentID INT NOT NULL PRIMARY KEY);
+  INSERT INTO tmp_SYS_DeptLevel VALUES (DepartmentID);
+  WHILE v_rows > 0 AND v_depth < 100 DO
+    UPDATE SYS_Department c
+      JOIN SYS_Department p ON p.DepartmentID = c.ParentID
+      JOIN tmp_SYS_DeptLevel t ON t.DepartmentID = p.DepartmentID
+       SET c.ListNode = CONCAT(p.ListNode, c.DepartmentID, ',');
+    DROP TEMPORARY TABLE IF EXISTS tmp_SYS_DeptNext;
+    CREATE TEMPORARY TABLE tmp_SYS_DeptNext (DepartmentID INT NOT NULL PRIMARY KEY);
+    INSERT IGNORE INTO tmp_SYS_DeptNext
+      SELECT c.DepartmentID FROM SYS_Department c JOIN tmp_SYS_DeptLevel t ON t.DepartmentID = c.ParentID;
+    SET v_rows = ROW_COUNT();
+    DELETE FROM tmp_SYS_DeptLevel;
+    INSERT INTO tmp_SYS_DeptLevel SELECT n.DepartmentID FROM tmp_SYS_DeptNext n;
+    SET v_depth = v_depth + 1;
+  END WHILE;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_DeptLevel;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_DeptNext;
+END $$
+
+-- ---------------------------------------------------------------- SYS_ErrorLog
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_GET(IN ErrorLogID INT)
+BEGIN
+  SELECT e.* FROM SYS_ErrorLog e WHERE e.ErrorLogID = ErrorLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_GETALL()
+BEGIN
+  SELECT e.* FROM SYS_ErrorLog e ORDER BY e.ActionAt DESC, e.ErrorLogID DESC;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_SEARCH(IN Keyword VARCHAR(255), IN FromDate DATETIME, IN ToDate DATETIME)
+BEGIN
+  SELECT e.* FROM SYS_ErrorLog e
+  WHERE (Keyword IS NULL OR Keyword = ''
+         OR e.ErrorLogTitle LIKE CONCAT('%', Keyword, '%')
+         OR e.ErrorLogDetail LIKE CONCAT('%', Keyword, '%'))
+    AND (FromDate IS NULL OR e.ActionAt >= DATE(FromDate))
+    AND (ToDate IS NULL OR e.ActionAt < DATE(ToDate) + INTERVAL 1 DAY)
+  ORDER BY e.ActionAt DESC, e.ErrorLogID DESC;
+END $$
+
+-- Two callers: SYS_ErrorLog.Add (ErrorLogTitle ... ActionAt) and JalvoZo.SystemError
+-- (ErrorTypeID, ErrorCaption, ErrorContent, IPError, ActionError, ModuleName, IsFix, CreatedUser).
+-- Each leaves the other's parameters NULL; SystemError's values go to the matching columns.
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_ADD(IN ErrorLogTitle VARCHAR(255), IN ErrorLogDetail TEXT,
+  IN ActionType INT, IN WarningLevel INT, IN ActionBy VARCHAR(255), IN ActionAt DATETIME,
+  IN ErrorTypeID INT, IN ErrorCaption VARCHAR(255), IN ErrorContent TEXT, IN IPError VARCHAR(255),
+  IN ActionError VARCHAR(255), IN ModuleName VARCHAR(255), IN IsFix TINYINT(1), IN CreatedUser VARCHAR(255))
+BEGIN
+  INSERT INTO SYS_ErrorLog (ErrorLogTitle, ErrorLogDetail, ActionType, WarningLevel, ActionBy, ActionAt)
+  VALUES (COALESCE(ErrorLogTitle, LEFT(ErrorCaption, 255)),
+          COALESCE(ErrorLogDetail, CONCAT_WS(' | ', ErrorContent, NULLIF(ActionError, ''), NULLIF(ModuleName, ''))),
+          COALESCE(ActionType, ErrorTypeID), WarningLevel, COALESCE(ActionBy, CreatedUser), COALESCE(ActionAt, NOW()));
+  SELECT LAST_INSERT_ID() AS ErrorLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_EDIT(IN ErrorLogID INT, IN ErrorLogTitle VARCHAR(255), IN ErrorLogDetail TEXT,
+  IN ActionType INT, IN WarningLevel INT, IN ActionBy VARCHAR(255), IN ActionAt DATETIME)
+BEGIN
+  UPDATE SYS_ErrorLog e
+     SET e.ErrorLogTitle = ErrorLogTitle, e.ErrorLogDetail = ErrorLogDetail, e.ActionType = ActionType,
+         e.WarningLevel = WarningLevel, e.ActionBy = ActionBy, e.ActionAt = ActionAt
+   WHERE e.ErrorLogID = ErrorLogID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ErrorLog_DELETE(IN ErrorLogID INT)
+BEGIN
+  DELETE e FROM SYS_ErrorLog e WHERE e.ErrorLogID = ErrorLogID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_GridColumn
+-- SYS_GridColumn passes GridColumnID; SYS_GridColumnDAO passes QueryName and FieldName instead.
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_GET(IN GridColumnID BIGINT, IN QueryName VARCHAR(255), IN FieldName VARCHAR(255))
+BEGIN
+  SELECT g.* FROM SYS_GridColumn g
+  WHERE g.GridColumnID = GridColumnID
+     OR (GridColumnID IS NULL AND g.QueryName = QueryName AND g.FieldName = FieldName);
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_GETALL()
+BEGIN
+  SELECT g.* FROM SYS_GridColumn g ORDER BY g.QueryName, g.VisibleIndex, g.GridColumnID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_SEARCH(IN QueryName VARCHAR(255), IN FieldName VARCHAR(255))
+BEGIN
+  SELECT g.* FROM SYS_GridColumn g
+  WHERE (QueryName IS NULL OR g.QueryName = QueryName)
+    AND (FieldName IS NULL OR g.FieldName = FieldName)
+  ORDER BY g.QueryName, g.VisibleIndex, g.GridColumnID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_ADD(IN QueryName VARCHAR(255), IN FieldName VARCHAR(255),
+  IN Caption VARCHAR(255), IN Width INT, IN Editable TINYINT(1), IN Visible TINYINT(1), IN VisibleIndex INT,
+  IN HAlignment INT, IN FormatString VARCHAR(255), IN Banded VARCHAR(255), IN FixedType INT)
+BEGIN
+  INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment,
+    FormatString, Banded, FixedType)
+  VALUES (QueryName, FieldName, Caption, Width, COALESCE(Editable, 0), COALESCE(Visible, 0), VisibleIndex, HAlignment,
+    FormatString, Banded, FixedType);
+  SELECT LAST_INSERT_ID() AS GridColumnID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_EDIT(IN GridColumnID BIGINT, IN QueryName VARCHAR(255),
+  IN FieldName VARCHAR(255), IN Caption VARCHAR(255), IN Width INT, IN Editable TINYINT(1), IN Visible TINYINT(1),
+  IN VisibleIndex INT, IN HAlignment INT, IN FormatString VARCHAR(255), IN Banded VARCHAR(255), IN FixedType INT)
+BEGIN
+  UPDATE SYS_GridColumn g
+     SET g.QueryName = QueryName, g.FieldName = FieldName, g.Caption = Caption, g.Width = Width,
+         g.Editable = COALESCE(Editable, 0), g.Visible = COALESCE(Visible, 0), g.VisibleIndex = VisibleIndex,
+         g.HAlignment = HAlignment, g.FormatString = FormatString, g.Banded = Banded, g.FixedType = FixedType
+   WHERE g.GridColumnID = GridColumnID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_GridColumn_DELETE(IN GridColumnID BIGINT, IN QueryName VARCHAR(255), IN FieldName VARCHAR(255))
+BEGIN
+  DELETE g FROM SYS_GridColumn g
+  WHERE g.GridColumnID = GridColumnID
+     OR (GridColumnID IS NULL AND g.QueryName = QueryName AND g.FieldName = FieldName);
+END $$
+
+-- ---------------------------------------------------------------- SYS_ImageData
+CREATE OR REPLACE PROCEDURE SYS_ImageData_GET(IN ImageDataID BIGINT)
+BEGIN
+  SELECT i.* FROM SYS_ImageData i WHERE i.ImageDataID = ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_GETALL()
+BEGIN
+  SELECT i.* FROM SYS_ImageData i ORDER BY i.ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_SEARCH(IN ObjectID BIGINT, IN TypeObject INT)
+BEGIN
+  SELECT i.* FROM SYS_ImageData i
+  WHERE (ObjectID IS NULL OR i.ObjectID = ObjectID)
+    AND (TypeObject IS NULL OR i.TypeObject = TypeObject)
+  ORDER BY i.ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_GetMore(IN ObjectID BIGINT, IN TypeObject INT)
+BEGIN
+  SELECT i.* FROM SYS_ImageData i
+  WHERE i.ObjectID = ObjectID AND i.TypeObject = TypeObject
+  ORDER BY i.ImageDataID DESC LIMIT 1;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_ADD(IN ObjectID BIGINT, IN TypeObject INT, IN ImageData LONGBLOB)
+BEGIN
+  INSERT INTO SYS_ImageData (ObjectID, TypeObject, ImageData) VALUES (ObjectID, TypeObject, ImageData);
+  SELECT LAST_INSERT_ID() AS ImageDataID;
+END $$
+
+-- One picture per ObjectID and TypeObject: updates the existing row or adds one; returns its id.
+CREATE OR REPLACE PROCEDURE SYS_ImageData_AddOrEdit(IN ObjectID BIGINT, IN TypeObject INT, IN ImageData LONGBLOB)
+BEGIN
+  DECLARE v_id BIGINT DEFAULT NULL;
+  SELECT i.ImageDataID INTO v_id FROM SYS_ImageData i
+   WHERE i.ObjectID = ObjectID AND i.TypeObject = TypeObject
+   ORDER BY i.ImageDataID DESC LIMIT 1;
+  IF v_id IS NULL THEN
+    INSERT INTO SYS_ImageData (ObjectID, TypeObject, ImageData) VALUES (ObjectID, TypeObject, ImageData);
+    SET v_id = LAST_INSERT_ID();
+  ELSE
+    UPDATE SYS_ImageData i SET i.ImageData = ImageData WHERE i.ImageDataID = v_id;
+  END IF;
+  SELECT v_id AS ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_UpdateObjectID(IN ImageDataID BIGINT, IN ObjectID BIGINT)
+BEGIN
+  UPDATE SYS_ImageData i SET i.ObjectID = ObjectID WHERE i.ImageDataID = ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_GetNewObjectID()
+BEGIN
+  SELECT COALESCE(MAX(i.ObjectID), 0) + 1 AS NewID FROM SYS_ImageData i;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_EDIT(IN ImageDataID BIGINT, IN ObjectID BIGINT, IN TypeObject INT,
+  IN ImageData LONGBLOB)
+BEGIN
+  UPDATE SYS_ImageData i SET i.ObjectID = ObjectID, i.TypeObject = TypeObject, i.ImageData = ImageData
+   WHERE i.ImageDataID = ImageDataID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ImageData_DELETE(IN ImageDataID BIGINT)
+BEGIN
+  DELETE i FROM SYS_ImageData i WHERE i.ImageDataID = ImageDataID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_LanguageResource
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_GET(IN LanguageResourceID BIGINT)
+BEGIN
+  SELECT l.* FROM SYS_LanguageResource l WHERE l.LanguageResourceID = LanguageResourceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_GETALL()
+BEGIN
+  SELECT l.* FROM SYS_LanguageResource l ORDER BY l.LanguageResourceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_SEARCH(IN Keyword VARCHAR(255))
+BEGIN
+  SELECT l.* FROM SYS_LanguageResource l
+  WHERE (Keyword IS NULL OR Keyword = '' OR l.Vn LIKE CONCAT('%', Keyword, '%') OR l.En LIKE CONCAT('%', Keyword, '%'))
+  ORDER BY l.LanguageResourceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_ADD(IN Vn TEXT, IN En TEXT)
+BEGIN
+  INSERT INTO SYS_LanguageResource (Vn, En) VALUES (Vn, En);
+  SELECT LAST_INSERT_ID() AS LanguageResourceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_EDIT(IN LanguageResourceID BIGINT, IN Vn TEXT, IN En TEXT)
+BEGIN
+  UPDATE SYS_LanguageResource l SET l.Vn = Vn, l.En = En WHERE l.LanguageResourceID = LanguageResourceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_LanguageResource_DELETE(IN LanguageResourceID BIGINT)
+BEGIN
+  DELETE l FROM SYS_LanguageResource l WHERE l.LanguageResourceID = LanguageResourceID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_MonthLock
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_GET(IN Month DATETIME, IN OfficeID INT, IN Type INT)
+BEGIN
+  SELECT m.* FROM SYS_MonthLock m
+  WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_GETALL()
+BEGIN
+  SELECT m.* FROM SYS_MonthLock m ORDER BY m.Month DESC, m.OfficeID, m.Type;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_SEARCH(IN OfficeID INT, IN Type INT, IN FromDate DATETIME, IN ToDate DATETIME)
+BEGIN
+  SELECT m.* FROM SYS_MonthLock m
+  WHERE (OfficeID IS NULL OR m.OfficeID = OfficeID)
+    AND (Type IS NULL OR m.Type = Type)
+    AND (FromDate IS NULL OR m.Month >= FromDate)
+    AND (ToDate IS NULL OR m.Month <= ToDate)
+  ORDER BY m.Month DESC, m.OfficeID, m.Type;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_ADD(IN Month DATETIME, IN OfficeID INT, IN Type INT, IN CreatedUser VARCHAR(255))
+BEGIN
+  INSERT INTO SYS_MonthLock (Month, OfficeID, Type, CreatedDate, CreatedUser)
+  VALUES (Month, OfficeID, Type, NOW(), CreatedUser);
+END $$
+
+-- IsLock = 1 keeps (adds) the lock row of the month, IsLock = 0 removes it.
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_AddOrEdit(IN Month DATETIME, IN OfficeID INT, IN Type INT,
+  IN IsLock TINYINT(1), IN CreatedUser VARCHAR(255))
+BEGIN
+  IF COALESCE(IsLock, 0) = 1 THEN
+    IF EXISTS (SELECT 1 FROM SYS_MonthLock m WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type) THEN
+      UPDATE SYS_MonthLock m SET m.UpdatedUser = CreatedUser, m.UpdatedDate = NOW()
+       WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type;
+    ELSE
+      INSERT INTO SYS_MonthLock (Month, OfficeID, Type, CreatedDate, CreatedUser)
+      VALUES (Month, OfficeID, Type, NOW(), CreatedUser);
+    END IF;
+  ELSE
+    DELETE m FROM SYS_MonthLock m WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type;
+  END IF;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_EDIT(IN Month DATETIME, IN OfficeID INT, IN Type INT, IN UpdatedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_MonthLock m SET m.UpdatedUser = UpdatedUser, m.UpdatedDate = NOW()
+   WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_MonthLock_DELETE(IN Month DATETIME, IN OfficeID INT, IN Type INT)
+BEGIN
+  DELETE m FROM SYS_MonthLock m WHERE m.Month <=> Month AND m.OfficeID <=> OfficeID AND m.Type <=> Type;
+END $$
+
+-- ---------------------------------------------------------------- SYS_Office
+CREATE OR REPLACE PROCEDURE SYS_Office_GET(IN OfficeID INT)
+BEGIN
+  SELECT o.* FROM SYS_Office o WHERE o.OfficeID = OfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Office_GETALL()
+BEGIN
+  SELECT o.* FROM SYS_Office o ORDER BY o.OrderIndex, o.OfficeName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Office_SEARCH(IN Keyword VARCHAR(255), IN IsActived TINYINT(1))
+BEGIN
+  SELECT o.* FROM SYS_Office o
+  WHERE (Keyword IS NULL OR Keyword = '' OR o.OfficeCode LIKE CONCAT('%', Keyword, '%')
+         OR o.OfficeName LIKE CONCAT('%', Keyword, '%'))
+    AND (IsActived IS NULL OR o.IsActived = IsActived)
+  ORDER BY o.OrderIndex, o.OfficeName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Office_ADD(IN OfficeCode VARCHAR(255), IN OfficeName VARCHAR(255), IN Address VARCHAR(255),
+  IN Tel VARCHAR(255), IN Fax VARCHAR(255), IN Email VARCHAR(255), IN Website VARCHAR(255), IN Description TEXT,
+  IN VATTax INT, IN GSTTax INT, IN PSTTax INT, IN IsDefault TINYINT(1), IN IsActived TINYINT(1), IN OrderIndex BIGINT,
+  IN CreatedUser VARCHAR(255))
+BEGIN
+  INSERT INTO SYS_Office (OfficeCode, OfficeName, Address, Tel, Fax, Email, Website, Description, VATTax, GSTTax, PSTTax,
+    IsDefault, IsActived, OrderIndex, CreatedDate, CreatedUser)
+  VALUES (OfficeCode, OfficeName, Address, Tel, Fax, Email, Website, Description, VATTax, GSTTax, PSTTax,
+    COALESCE(IsDefault, 0), COALESCE(IsActived, 0), OrderIndex, NOW(), CreatedUser);
+  SELECT LAST_INSERT_ID() AS OfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Office_EDIT(IN OfficeID INT, IN OfficeCode VARCHAR(255), IN OfficeName VARCHAR(255),
+  IN Address VARCHAR(255), IN Tel VARCHAR(255), IN Fax VARCHAR(255), IN Email VARCHAR(255), IN Website VARCHAR(255),
+  IN Description TEXT, IN VATTax INT, IN GSTTax INT, IN PSTTax INT, IN IsDefault TINYINT(1), IN IsActived TINYINT(1),
+  IN OrderIndex BIGINT, IN UpdatedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_Office o
+     SET o.OfficeCode = OfficeCode, o.OfficeName = OfficeName, o.Address = Address, o.Tel = Tel, o.Fax = Fax,
+         o.Email = Email, o.Website = Website, o.Description = Description, o.VATTax = VATTax, o.GSTTax = GSTTax,
+         o.PSTTax = PSTTax, o.IsDefault = COALESCE(IsDefault, 0), o.IsActived = COALESCE(IsActived, 0),
+         o.OrderIndex = OrderIndex, o.UpdatedUser = UpdatedUser, o.UpdatedDate = NOW()
+   WHERE o.OfficeID = OfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Office_DELETE(IN OfficeID INT)
+BEGIN
+  DELETE o FROM SYS_Office o WHERE o.OfficeID = OfficeID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_ParentCourse_Office
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_GET(IN ParentCourseOfficeID INT)
+BEGIN
+  SELECT p.* FROM SYS_ParentCourse_Office p WHERE p.ParentCourseOfficeID = ParentCourseOfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_GETALL()
+BEGIN
+  SELECT p.* FROM SYS_ParentCourse_Office p ORDER BY p.ParentCourseID, p.OfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_SEARCH(IN ParentCourseID INT, IN OfficeID INT)
+BEGIN
+  SELECT p.* FROM SYS_ParentCourse_Office p
+  WHERE (ParentCourseID IS NULL OR p.ParentCourseID = ParentCourseID)
+    AND (OfficeID IS NULL OR p.OfficeID = OfficeID)
+  ORDER BY p.ParentCourseID, p.OfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_GetMore(IN ParentCourseID INT, IN OfficeID INT)
+BEGIN
+  SELECT p.* FROM SYS_ParentCourse_Office p
+  WHERE p.ParentCourseID = ParentCourseID AND p.OfficeID = OfficeID
+  ORDER BY p.ParentCourseOfficeID LIMIT 1;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_ADD(IN ParentCourseID INT, IN OfficeID INT, IN IsLocked1 TINYINT(1),
+  IN IsLocked2 TINYINT(1), IN IsLocked3 TINYINT(1), IN CreatedUser VARCHAR(255))
+BEGIN
+  INSERT INTO SYS_ParentCourse_Office (ParentCourseID, OfficeID, IsLocked1, IsLocked2, IsLocked3, CreatedDate, CreatedUser)
+  VALUES (ParentCourseID, OfficeID, COALESCE(IsLocked1, 0), COALESCE(IsLocked2, 0), COALESCE(IsLocked3, 0), NOW(), CreatedUser);
+  SELECT LAST_INSERT_ID() AS ParentCourseOfficeID;
+END $$
+
+-- Updates the row of the ParentCourseID and OfficeID pair or adds one; returns its id.
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_AddOrEdit(IN ParentCourseID INT, IN OfficeID INT,
+  IN IsLocked1 TINYINT(1), IN IsLocked2 TINYINT(1), IN IsLocked3 TINYINT(1), IN UpdatedUser VARCHAR(255))
+BEGIN
+  DECLARE v_id INT DEFAULT NULL;
+  SELECT p.ParentCourseOfficeID INTO v_id FROM SYS_ParentCourse_Office p
+   WHERE p.ParentCourseID = ParentCourseID AND p.OfficeID = OfficeID
+   ORDER BY p.ParentCourseOfficeID LIMIT 1;
+  IF v_id IS NULL THEN
+    INSERT INTO SYS_ParentCourse_Office (ParentCourseID, OfficeID, IsLocked1, IsLocked2, IsLocked3, CreatedDate, CreatedUser)
+    VALUES (ParentCourseID, OfficeID, COALESCE(IsLocked1, 0), COALESCE(IsLocked2, 0), COALESCE(IsLocked3, 0), NOW(), UpdatedUser);
+    SET v_id = LAST_INSERT_ID();
+  ELSE
+    UPDATE SYS_ParentCourse_Office p
+       SET p.IsLocked1 = COALESCE(IsLocked1, 0), p.IsLocked2 = COALESCE(IsLocked2, 0), p.IsLocked3 = COALESCE(IsLocked3, 0),
+           p.UpdatedUser = UpdatedUser, p.UpdatedDate = NOW()
+     WHERE p.ParentCourseOfficeID = v_id;
+  END IF;
+  SELECT v_id AS ParentCourseOfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_EDIT(IN ParentCourseOfficeID INT, IN ParentCourseID INT, IN OfficeID INT,
+  IN IsLocked1 TINYINT(1), IN IsLocked2 TINYINT(1), IN IsLocked3 TINYINT(1), IN UpdatedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_ParentCourse_Office p
+     SET p.ParentCourseID = ParentCourseID, p.OfficeID = OfficeID, p.IsLocked1 = COALESCE(IsLocked1, 0),
+         p.IsLocked2 = COALESCE(IsLocked2, 0), p.IsLocked3 = COALESCE(IsLocked3, 0),
+         p.UpdatedUser = UpdatedUser, p.UpdatedDate = NOW()
+   WHERE p.ParentCourseOfficeID = ParentCourseOfficeID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_ParentCourse_Office_DELETE(IN ParentCourseOfficeID INT)
+BEGIN
+  DELETE p FROM SYS_ParentCourse_Office p WHERE p.ParentCourseOfficeID = ParentCourseOfficeID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_Permission
+CREATE OR REPLACE PROCEDURE SYS_Permission_GET(IN PermissionID VARCHAR(255))
+BEGIN
+  SELECT p.* FROM SYS_Permission p WHERE p.PermissionID = PermissionID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Permission_GETALL()
+BEGIN
+  SELECT p.* FROM SYS_Permission p WHERE p.IsDeleted = 0 ORDER BY p.PermissionGroupID, p.OrderIndex, p.PermissionID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Permission_SEARCH(IN Keyword VARCHAR(255), IN PermissionGroupID VARCHAR(255))
+BEGIN
+  SELECT p.* FROM SYS_Permission p
+  WHERE p.IsDeleted = 0
+    AND (Keyword IS NULL OR Keyword = '' OR p.PermissionID LIKE CONCAT('%', Keyword, '%')
+         OR p.PermissionName LIKE CONCAT('%', Keyword, '%'))
+    AND (PermissionGroupID IS NULL OR p.PermissionGroupID = PermissionGroupID)
+  ORDER BY p.PermissionGroupID, p.OrderIndex, p.PermissionID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Permission_ADD(IN PermissionID VARCHAR(255), IN PermissionName VARCHAR(255),
+  IN PermissionGroupID VARCHAR(255), IN HaveInScience TINYINT(1), IN HaveInSubjectGroup TINYINT(1),
+  IN IsActived TINYINT(1), IN OrderIndex INT)
+BEGIN
+  INSERT INTO SYS_Permission (PermissionID, PermissionName, PermissionGroupID, HaveInScience, HaveInSubjectGroup,
+    IsActived, IsDeleted, OrderIndex)
+  VALUES (PermissionID, PermissionName, PermissionGroupID, COALESCE(HaveInScience, 0), COALESCE(HaveInSubjectGroup, 0),
+    COALESCE(IsActived, 0), 0, OrderIndex);
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Permission_EDIT(IN PermissionID VARCHAR(255), IN PermissionName VARCHAR(255),
+  IN PermissionGroupID VARCHAR(255), IN HaveInScience TINYINT(1), IN HaveInSubjectGroup TINYINT(1),
+  IN IsActived TINYINT(1), IN OrderIndex INT)
+BEGIN
+  UPDATE SYS_Permission p
+     SET p.PermissionName = PermissionName, p.PermissionGroupID = PermissionGroupID,
+         p.HaveInScience = COALESCE(HaveInScience, 0), p.HaveInSubjectGroup = COALESCE(HaveInSubjectGroup, 0),
+         p.IsActived = COALESCE(IsActived, 0), p.OrderIndex = OrderIndex
+   WHERE p.PermissionID = PermissionID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Permission_DELETE(IN PermissionID VARCHAR(255), IN DeletedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_Permission p SET p.IsDeleted = 1, p.DeletedUser = DeletedUser, p.DeletedDate = NOW()
+   WHERE p.PermissionID = PermissionID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_PermissionCategory
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_GET(IN PermissionCategoryID VARCHAR(255))
+BEGIN
+  SELECT c.* FROM SYS_PermissionCategory c WHERE c.PermissionCategoryID = PermissionCategoryID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_GETALL()
+BEGIN
+  SELECT c.* FROM SYS_PermissionCategory c ORDER BY c.OrderIndex, c.PermissionCategoryID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_SEARCH(IN Keyword VARCHAR(255))
+BEGIN
+  SELECT c.* FROM SYS_PermissionCategory c
+  WHERE (Keyword IS NULL OR Keyword = '' OR c.PermissionCategoryName LIKE CONCAT('%', Keyword, '%'))
+  ORDER BY c.OrderIndex, c.PermissionCategoryID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_ADD(IN PermissionCategoryID VARCHAR(255),
+  IN PermissionCategoryName VARCHAR(255), IN OrderIndex INT)
+BEGIN
+  INSERT INTO SYS_PermissionCategory (PermissionCategoryID, PermissionCategoryName, OrderIndex)
+  VALUES (PermissionCategoryID, PermissionCategoryName, OrderIndex);
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_EDIT(IN PermissionCategoryID VARCHAR(255),
+  IN PermissionCategoryName VARCHAR(255), IN OrderIndex INT)
+BEGIN
+  UPDATE SYS_PermissionCategory c SET c.PermissionCategoryName = PermissionCategoryName, c.OrderIndex = OrderIndex
+   WHERE c.PermissionCategoryID = PermissionCategoryID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionCategory_DELETE(IN PermissionCategoryID VARCHAR(255))
+BEGIN
+  DELETE c FROM SYS_PermissionCategory c WHERE c.PermissionCategoryID = PermissionCategoryID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_PermissionGroup
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_GET(IN PermissionGroupID VARCHAR(255))
+BEGIN
+  SELECT g.* FROM SYS_PermissionGroup g WHERE g.PermissionGroupID = PermissionGroupID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_GETALL()
+BEGIN
+  SELECT g.* FROM SYS_PermissionGroup g ORDER BY g.OrderIndex, g.PermissionGroupID;
+END $$
+
+-- With Username: the groups in which the user holds at least one permission through an active role
+-- (SYS_User.Login keeps them as UserSession.PermissionGroup).
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_SEARCH(IN Username VARCHAR(255), IN PermissionCategoryID VARCHAR(255))
+BEGIN
+  SELECT g.* FROM SYS_PermissionGroup g
+  WHERE (PermissionCategoryID IS NULL OR g.PermissionCategoryID = PermissionCategoryID)
+    AND (Username IS NULL OR EXISTS (
+          SELECT 1 FROM SYS_User_Role ur
+            JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+            JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+            JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0
+           WHERE ur.Username = Username AND p.PermissionGroupID = g.PermissionGroupID))
+  ORDER BY g.OrderIndex, g.PermissionGroupID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_ADD(IN PermissionGroupID VARCHAR(255), IN PermissionGroupName VARCHAR(255),
+  IN PermissionCategoryID VARCHAR(255), IN OrderIndex INT)
+BEGIN
+  INSERT INTO SYS_PermissionGroup (PermissionGroupID, PermissionGroupName, PermissionCategoryID, OrderIndex)
+  VALUES (PermissionGroupID, PermissionGroupName, PermissionCategoryID, OrderIndex);
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_EDIT(IN PermissionGroupID VARCHAR(255), IN PermissionGroupName VARCHAR(255),
+  IN PermissionCategoryID VARCHAR(255), IN OrderIndex INT)
+BEGIN
+  UPDATE SYS_PermissionGroup g
+     SET g.PermissionGroupName = PermissionGroupName, g.PermissionCategoryID = PermissionCategoryID, g.OrderIndex = OrderIndex
+   WHERE g.PermissionGroupID = PermissionGroupID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_PermissionGroup_DELETE(IN PermissionGroupID VARCHAR(255))
+BEGIN
+  DELETE g FROM SYS_PermissionGroup g WHERE g.PermissionGroupID = PermissionGroupID;
+END $$
+
+-- ---------------------------------------------------------------- SYS_Role
+CREATE OR REPLACE PROCEDURE SYS_Role_GET(IN RoleID INT)
+BEGIN
+  SELECT r.* FROM SYS_Role r WHERE r.RoleID = RoleID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_GETALL()
+BEGIN
+  SELECT r.* FROM SYS_Role r WHERE r.IsDeleted = 0 ORDER BY r.RoleName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_SEARCH(IN Keyword VARCHAR(255), IN IsActived TINYINT(1))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY r.RoleName, r.RoleID) AS `Order`, r.*
+  FROM SYS_Role r
+  WHERE r.IsDeleted = 0
+    AND (Keyword IS NULL OR Keyword = '' OR r.RoleName LIKE CONCAT('%', Keyword, '%'))
+    AND (IsActived IS NULL OR r.IsActived = IsActived)
+  ORDER BY r.RoleName, r.RoleID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_ADD(IN RoleName VARCHAR(255), IN Description TEXT, IN IsActived TINYINT(1))
+BEGIN
+  INSERT INTO SYS_Role (RoleName, Description, IsActived, IsDeleted) VALUES (RoleName, Description, COALESCE(IsActived, 0), 0);
+  SELECT LAST_INSERT_ID() AS RoleID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_EDIT(IN RoleID INT, IN RoleName VARCHAR(255), IN Description TEXT, IN IsActived TINYINT(1))
+BEGIN
+  UPDATE SYS_Role r SET r.RoleName = RoleName, r.Description = Description, r.IsActived = COALESCE(IsActived, 0)
+   WHERE r.RoleID = RoleID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_DELETE(IN RoleID INT, IN DeletedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_Role r SET r.IsDeleted = 1, r.DeletedUser = DeletedUser, r.DeletedDate = NOW() WHERE r.RoleID = RoleID;
+END $$
+
+-- ---------------------------------------------------------------- role links
+-- Each link table has GET/GETALL/SEARCH/ADD/EDIT/DELETE on its two keys, an AddList that replaces
+-- the role's rows by the ",id,id," list, and a SelectTable listing every candidate with Allow.
+
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_GET(IN RoleID INT, IN OfficeID INT)
+BEGIN
+  SELECT x.* FROM SYS_Role_Office x WHERE x.RoleID = RoleID AND x.OfficeID = OfficeID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_Office x ORDER BY x.RoleID, x.OfficeID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_SEARCH(IN RoleID INT, IN OfficeID INT, IN Username VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_Office x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID) AND (OfficeID IS NULL OR x.OfficeID = OfficeID)
+    AND (Username IS NULL OR x.RoleID IN (SELECT ur.RoleID FROM SYS_User_Role ur WHERE ur.Username = Username))
+  ORDER BY x.RoleID, x.OfficeID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_ADD(IN RoleID INT, IN OfficeID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Office (RoleID, OfficeID) VALUES (RoleID, OfficeID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_EDIT(IN RoleID INT, IN OfficeID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Office (RoleID, OfficeID) VALUES (RoleID, OfficeID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_DELETE(IN RoleID INT, IN OfficeID INT)
+BEGIN
+  DELETE x FROM SYS_Role_Office x WHERE x.RoleID = RoleID AND x.OfficeID = OfficeID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_Office_AddList(IN RoleID INT, IN OfficeListID TEXT)
+BEGIN
+  CALL SYS_SplitList(OfficeListID);
+  DELETE x FROM SYS_Role_Office x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_Office (RoleID, OfficeID) SELECT RoleID, CAST(t.Item AS SIGNED) FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Office_SelectTable(IN RoleID INT)
+BEGIN
+  SELECT o.OfficeID, o.OfficeCode, o.OfficeName,
+         EXISTS (SELECT 1 FROM SYS_Role_Office x WHERE x.RoleID = RoleID AND x.OfficeID = o.OfficeID) = 1 AS Allow
+  FROM SYS_Office o ORDER BY o.OrderIndex, o.OfficeName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_GET(IN RoleID INT, IN ScienceID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_Science x WHERE x.RoleID = RoleID AND x.ScienceID = ScienceID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_Science x ORDER BY x.RoleID, x.ScienceID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_SEARCH(IN RoleID INT, IN ScienceID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_Science x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID) AND (ScienceID IS NULL OR x.ScienceID = ScienceID)
+  ORDER BY x.RoleID, x.ScienceID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_ADD(IN RoleID INT, IN ScienceID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Science (RoleID, ScienceID) VALUES (RoleID, ScienceID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_EDIT(IN RoleID INT, IN ScienceID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Science (RoleID, ScienceID) VALUES (RoleID, ScienceID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_DELETE(IN RoleID INT, IN ScienceID VARCHAR(255))
+BEGIN
+  DELETE x FROM SYS_Role_Science x WHERE x.RoleID = RoleID AND x.ScienceID = ScienceID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_Science_AddList(IN RoleID INT, IN ScienceListID TEXT)
+BEGIN
+  CALL SYS_SplitList(ScienceListID);
+  DELETE x FROM SYS_Role_Science x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_Science (RoleID, ScienceID) SELECT RoleID, t.Item FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+-- Candidates come from SIM_Science (ScienceID, ScienceName).
+CREATE OR REPLACE PROCEDURE SYS_Role_Science_SelectTable(IN RoleID INT)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY s.ScienceName, s.ScienceID) AS `Order`, s.ScienceID, s.ScienceName,
+         EXISTS (SELECT 1 FROM SYS_Role_Science x WHERE x.RoleID = RoleID AND x.ScienceID = s.ScienceID) = 1 AS Allow
+  FROM SIM_Science s ORDER BY s.ScienceName, s.ScienceID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_GET(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID AND x.SubjectGroupID = SubjectGroupID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_SubjectGroup x ORDER BY x.RoleID, x.SubjectGroupID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_SEARCH(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_SubjectGroup x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID) AND (SubjectGroupID IS NULL OR x.SubjectGroupID = SubjectGroupID)
+  ORDER BY x.RoleID, x.SubjectGroupID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_ADD(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_SubjectGroup (RoleID, SubjectGroupID) VALUES (RoleID, SubjectGroupID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_EDIT(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_SubjectGroup (RoleID, SubjectGroupID) VALUES (RoleID, SubjectGroupID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_DELETE(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
+BEGIN
+  DELETE x FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID AND x.SubjectGroupID = SubjectGroupID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_SubjectGroup_AddList(IN RoleID INT, IN SubjectGroupListID TEXT)
+BEGIN
+  CALL SYS_SplitList(SubjectGroupListID);
+  DELETE x FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_SubjectGroup (RoleID, SubjectGroupID) SELECT RoleID, t.Item FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+-- Candidates come from SIM_SubjectGroup (SubjectGroupID, SubjectGroupName, ScienceID) and SIM_Science.
+CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_SelectTable(IN RoleID INT)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY s.ScienceName, g.SubjectGroupName, g.SubjectGroupID) AS `Order`,
+         g.SubjectGroupID, g.SubjectGroupName, g.ScienceID, s.ScienceName,
+         EXISTS (SELECT 1 FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID AND x.SubjectGroupID = g.SubjectGroupID) = 1 AS Allow
+  FROM SIM_SubjectGroup g LEFT JOIN SIM_Science s ON s.ScienceID = g.ScienceID
+  ORDER BY s.ScienceName, g.SubjectGroupName, g.SubjectGroupID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_GET(IN RoleID INT, IN SpecialBranchID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_SpecialBranch x WHERE x.RoleID = RoleID AND x.SpecialBranchID = SpecialBranchID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_SpecialBranch x ORDER BY x.RoleID, x.SpecialBranchID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_SEARCH(IN RoleID INT, IN SpecialBranchID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_SpecialBranch x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID) AND (SpecialBranchID IS NULL OR x.SpecialBranchID = SpecialBranchID)
+  ORDER BY x.RoleID, x.SpecialBranchID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_ADD(IN RoleID INT, IN SpecialBranchID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_SpecialBranch (RoleID, SpecialBranchID) VALUES (RoleID, SpecialBranchID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_EDIT(IN RoleID INT, IN SpecialBranchID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_SpecialBranch (RoleID, SpecialBranchID) VALUES (RoleID, SpecialBranchID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_DELETE(IN RoleID INT, IN SpecialBranchID VARCHAR(255))
+BEGIN
+  DELETE x FROM SYS_Role_SpecialBranch x WHERE x.RoleID = RoleID AND x.SpecialBranchID = SpecialBranchID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_SpecialBranch_AddList(IN RoleID INT, IN SpecialBranchListID TEXT)
+BEGIN
+  CALL SYS_SplitList(SpecialBranchListID);
+  DELETE x FROM SYS_Role_SpecialBranch x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_SpecialBranch (RoleID, SpecialBranchID) SELECT RoleID, t.Item FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+-- Candidates come from SIM_SpecialBranch (SpecialBranchID, SpecialBranchName); Handler is accepted
+-- as the caller sends it and not used.
+CREATE OR REPLACE PROCEDURE SYS_Role_SpecialBranch_SelectTable(IN RoleID INT, IN Handler VARCHAR(255))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY b.SpecialBranchName, b.SpecialBranchID) AS `Order`,
+         b.SpecialBranchID, b.SpecialBranchName,
+         EXISTS (SELECT 1 FROM SYS_Role_SpecialBranch x WHERE x.RoleID = RoleID AND x.SpecialBranchID = b.SpecialBranchID) = 1 AS Allow
+  FROM SIM_SpecialBranch b ORDER BY b.SpecialBranchName, b.SpecialBranchID;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_GET(IN RoleID INT, IN StoreID INT)
+BEGIN
+  SELECT x.* FROM SYS_Role_Store x WHERE x.RoleID = RoleID AND x.StoreID = StoreID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_Store x ORDER BY x.RoleID, x.StoreID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_SEARCH(IN RoleID INT, IN StoreID INT)
+BEGIN
+  SELECT x.* FROM SYS_Role_Store x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID) AND (StoreID IS NULL OR x.StoreID = StoreID)
+  ORDER BY x.RoleID, x.StoreID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_ADD(IN RoleID INT, IN StoreID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Store (RoleID, StoreID) VALUES (RoleID, StoreID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_EDIT(IN RoleID INT, IN StoreID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Store (RoleID, StoreID) VALUES (RoleID, StoreID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_DELETE(IN RoleID INT, IN StoreID INT)
+BEGIN
+  DELETE x FROM SYS_Role_Store x WHERE x.RoleID = RoleID AND x.StoreID = StoreID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_Store_AddList(IN RoleID INT, IN StoreListID TEXT)
+BEGIN
+  CALL SYS_SplitList(StoreListID);
+  DELETE x FROM SYS_Role_Store x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_Store (RoleID, StoreID) SELECT RoleID, CAST(t.Item AS SIGNED) FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+-- Candidates come from SMS_Store (StoreID, StoreCode, StoreName).
+CREATE OR REPLACE PROCEDURE SYS_Role_Store_SelectTable(IN RoleID INT)
+BEGIN
+  SELECT s.StoreID, s.StoreCode, s.StoreName,
+         EXISTS (SELECT 1 FROM SYS_Role_Store x WHERE x.RoleID = RoleID AND x.StoreID = s.StoreID) = 1 AS Allow
+  FROM SMS_Store s ORDER BY s.OrderIndex, s.StoreName;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_GET(IN RoleID INT, IN PermissionID VARCHAR(255))
+BEGIN
+  SELECT x.* FROM SYS_Role_Permission x WHERE x.RoleID = RoleID AND x.PermissionID = PermissionID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_Role_Permission x ORDER BY x.RoleID, x.PermissionID;
+END $$
+-- RoleID: the role's permissions; Username: every permission the user holds through its roles.
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_SEARCH(IN RoleID INT, IN Username VARCHAR(255), IN PermissionID VARCHAR(255))
+BEGIN
+  SELECT DISTINCT x.RoleID, x.PermissionID FROM SYS_Role_Permission x
+  WHERE (RoleID IS NULL OR x.RoleID = RoleID)
+    AND (PermissionID IS NULL OR x.PermissionID = PermissionID)
+    AND (Username IS NULL OR x.RoleID IN (SELECT ur.RoleID FROM SYS_User_Role ur WHERE ur.Username = Username))
+  ORDER BY x.RoleID, x.PermissionID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_ADD(IN RoleID INT, IN PermissionID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Permission (RoleID, PermissionID) VALUES (RoleID, PermissionID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_EDIT(IN RoleID INT, IN PermissionID VARCHAR(255))
+BEGIN
+  INSERT IGNORE INTO SYS_Role_Permission (RoleID, PermissionID) VALUES (RoleID, PermissionID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_Role_Permission_DELETE(IN RoleID INT, IN PermissionID VARCHAR(255))
+BEGIN
+  DELETE x FROM SYS_Role_Permission x WHERE x.RoleID = RoleID AND x.PermissionID = PermissionID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_Role_Permission_AddList(IN RoleID INT, IN PermissionListID TEXT)
+BEGIN
+  CALL SYS_SplitList(PermissionListID);
+  DELETE x FROM SYS_Role_Permission x WHERE x.RoleID = RoleID;
+  INSERT IGNORE INTO SYS_Role_Permission (RoleID, PermissionID) SELECT RoleID, t.Item FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+
+-- ---------------------------------------------------------------- SYS_User_Role
+CREATE OR REPLACE PROCEDURE SYS_User_Role_GET(IN Username VARCHAR(255), IN RoleID INT)
+BEGIN
+  SELECT x.* FROM SYS_User_Role x WHERE x.Username = Username AND x.RoleID = RoleID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_GETALL()
+BEGIN
+  SELECT x.* FROM SYS_User_Role x ORDER BY x.Username, x.RoleID;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_SEARCH(IN Username VARCHAR(255), IN RoleID INT)
+BEGIN
+  SELECT x.Username, x.RoleID, r.RoleName FROM SYS_User_Role x JOIN SYS_Role r ON r.RoleID = x.RoleID
+  WHERE r.IsDeleted = 0 AND (Username IS NULL OR x.Username = Username) AND (RoleID IS NULL OR x.RoleID = RoleID)
+  ORDER BY x.Username, r.RoleName;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_ADD(IN Username VARCHAR(255), IN RoleID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_User_Role (Username, RoleID) VALUES (Username, RoleID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_EDIT(IN Username VARCHAR(255), IN RoleID INT)
+BEGIN
+  INSERT IGNORE INTO SYS_User_Role (Username, RoleID) VALUES (Username, RoleID);
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_DELETE(IN Username VARCHAR(255), IN RoleID INT)
+BEGIN
+  DELETE x FROM SYS_User_Role x WHERE x.Username = Username AND x.RoleID = RoleID;
+END $$
+CREATE OR REPLACE PROCEDURE Sys_User_Role_AddList(IN Username VARCHAR(255), IN RoleListID TEXT)
+BEGIN
+  CALL SYS_SplitList(RoleListID);
+  DELETE x FROM SYS_User_Role x WHERE x.Username = Username;
+  INSERT IGNORE INTO SYS_User_Role (Username, RoleID) SELECT Username, CAST(t.Item AS SIGNED) FROM tmp_SYS_List t;
+  DROP TEMPORARY TABLE IF EXISTS tmp_SYS_List;
+END $$
+CREATE OR REPLACE PROCEDURE SYS_User_Role_SelectTable(IN Username VARCHAR(255))
+BEGIN
+  SELECT r.RoleID, r.RoleName, r.Description,
+         EXISTS (SELECT 1 FROM SYS_User_Role x WHERE x.Username = Username AND x.RoleID = r.RoleID) = 1 AS Allow
+  FROM SYS_Role r WHERE r.IsDeleted = 0 ORDER BY r.RoleName;
+END $$
+
+-- ---------------------------------------------------------------- SYS_Setting
+CREATE OR REPLACE PROCEDURE SYS_Setting_GET(IN KeyData VARCHAR(255))
+BEGIN
+  SELECT s.* FROM SYS_Setting s WHERE s.KeyData = KeyData;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Setting_GETALL()
+BEGIN
+  SELECT s.* FROM SYS_Setting s ORDER BY s.GroupName, s.KeyData;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Setting_SEARCH(IN GroupName VARCHAR(255), IN ForUsername VARCHAR(255), IN Keyword VARCHAR(255))
+BEGIN
+  SELECT s.* FROM SYS_Setting s
+  WHERE (GroupName IS NULL OR s.GroupName = GroupName)
+    AND (ForUsername IS NULL OR s.ForUsername = ForUsername OR s.IsAllUser = 1)
+    AND (Keyword IS NULL OR Keyword = '' OR s.KeyData LIKE CONCAT('%', Keyword, '%') OR s.Title LIKE CONCAT('%', Keyword, '%'))
+  ORDER BY s.GroupName, s.KeyData;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Setting_ADD(IN KeyData VARCHAR(255), IN GroupName VARCHAR(255), IN Title VARCHAR(255),
+  IN Value TEXT, IN Description TEXT, IN ForUsername VARCHAR(255), IN IsAllUser TINYINT(1), IN IsSelectColor TINYINT(1))
+BEGIN
+  INSERT INTO SYS_Setting (KeyData, GroupName, Title, Value, Description, ForUsername, IsAllUser, IsSelectColor)
+  VALUES (KeyData, GroupName, Title, Value, Description, ForUsername, COALESCE(IsAllUser, 0), COALESCE(IsSelectColor, 0));
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_Setting_EDIT(IN KeyData VARCHAR(255), IN GroupName VARCHAR(255), IN Title VARCHAR(255),
+  IN Value TEXT, IN Description TEXT, IN ForUsername VARCHAR(255), IN IsAllUser TINYINT(1), IN IsSelectColor TINYINT(1))
+BEGIN
+  UPDATE SYS_Setting s
+     SET s.GroupName = GroupName, s.Title = Title, s.Value = Value, s.Description = Description,
+         s.ForUsername = ForUsername, s.IsAllUser = COALESCE(IsAllUser, 0), s.IsSelectColor = COALESCE(IsSelectColor, 0)
+   WHERE s.KeyData = KeyData;
+END $$
+
+-- An empty KeyData removes every setting (frmPublishData clears the website copy with Delete("")).
+CREATE OR REPLACE PROCEDURE SYS_Setting_DELETE(IN KeyData VARCHAR(255))
+BEGIN
+  DELETE s FROM SYS_Setting s WHERE s.KeyData = KeyData OR KeyData = '';
+END $$
+
+-- ---------------------------------------------------------------- SYS_User
+CREATE OR REPLACE PROCEDURE SYS_User_GET(IN Username VARCHAR(255))
+BEGIN
+  SELECT u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName FROM SYS_User u WHERE u.Username = Username;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_User_GETALL()
+BEGIN
+  SELECT u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName FROM SYS_User u
+  WHERE u.IsDeleted = 0 ORDER BY u.Username;
+END $$
+
+-- LoginName: exact login lookup (SYS_User.GetByLoginName). IsStudent 0/1: accounts without/with a
+-- StudentID. Deleted accounts are never returned.
+CREATE OR REPLACE PROCEDURE SYS_User_SEARCH(IN LoginName VARCHAR(255), IN Username VARCHAR(255), IN IsStudent TINYINT(1),
+  IN Keyword VARCHAR(255), IN DepartmentID INT, IN IsActived TINYINT(1))
+BEGIN
+  SELECT u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName, d.DepartmentName
+  FROM SYS_User u LEFT JOIN SYS_Department d ON d.DepartmentID = u.DepartmentID
+  WHERE u.IsDeleted = 0
+    AND (LoginName IS NULL OR u.LoginName = LoginName)
+    AND (Username IS NULL OR u.Username = Username)
+    AND (IsStudent IS NULL OR (IsStudent = 1) = (u.StudentID IS NOT NULL))
+    AND (Keyword IS NULL OR Keyword = '' OR u.Username LIKE CONCAT('%', Keyword, '%')
+         OR u.LoginName LIKE CONCAT('%', Keyword, '%') OR CONCAT_WS(' ', u.FirstName, u.LastName) LIKE CONCAT('%', Keyword, '%'))
+    AND (DepartmentID IS NULL OR u.DepartmentID = DepartmentID)
+    AND (IsActived IS NULL OR u.IsActived = IsActived)
+  ORDER BY u.Username;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_User_ADD(IN Username VARCHAR(255), IN LoginName VARCHAR(255), IN Password VARCHAR(255),
+  IN FirstName VARCHAR(255), IN LastName VARCHAR(255), IN DepartmentID INT, IN Description TEXT, IN IsActived TINYINT(1),
+  IN CreatedUser VARCHAR(255), IN StudentID BIGINT, IN IsParentOfStudent TINYINT(1))
+BEGIN
+  INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, DepartmentID, Description, IsDeleted,
+    IsActived, CreatedUser, CreatedDate, StudentID, IsParentOfStudent)
+  VALUES (Username, LoginName, Password, FirstName, LastName, DepartmentID, Description, 0,
+    COALESCE(IsActived, 0), CreatedUser, NOW(), StudentID, COALESCE(IsParentOfStudent, 0));
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_User_EDIT(IN Username VARCHAR(255), IN LoginName VARCHAR(255), IN Password VARCHAR(255),
+  IN FirstName VARCHAR(255), IN LastName VARCHAR(255), IN DepartmentID INT, IN Description TEXT, IN IsActived TINYINT(1),
+  IN UpdatedUser VARCHAR(255), IN StudentID BIGINT, IN IsParentOfStudent TINYINT(1))
+BEGIN
+  UPDATE SYS_User u
+     SET u.LoginName = LoginName, u.Password = Password, u.FirstName = FirstName, u.LastName = LastName,
+         u.DepartmentID = DepartmentID, u.Description = Description, u.IsActived = COALESCE(IsActived, 0),
+         u.UpdatedUser = UpdatedUser, u.UpdatedDate = NOW(), u.StudentID = StudentID,
+         u.IsParentOfStudent = COALESCE(IsParentOfStudent, 0)
+   WHERE u.Username = Username;
+END $$
+
+-- Adds the account, or edits it when the Username exists (a deleted one comes back).
+CREATE OR REPLACE PROCEDURE SYS_User_AddOrEdit(IN Username VARCHAR(255), IN LoginName VARCHAR(255), IN Password VARCHAR(255),
+  IN FirstName VARCHAR(255), IN LastName VARCHAR(255), IN DepartmentID INT, IN Description TEXT, IN IsActived TINYINT(1),
+  IN CreatedUser VARCHAR(255), IN StudentID BIGINT, IN IsParentOfStudent TINYINT(1))
+BEGIN
+  IF EXISTS (SELECT 1 FROM SYS_User u WHERE u.Username = Username) THEN
+    UPDATE SYS_User u
+       SET u.LoginName = LoginName, u.Password = Password, u.FirstName = FirstName, u.LastName = LastName,
+           u.DepartmentID = DepartmentID, u.Description = Description, u.IsActived = COALESCE(IsActived, 0),
+           u.IsDeleted = 0, u.UpdatedUser = CreatedUser, u.UpdatedDate = NOW(), u.StudentID = StudentID,
+           u.IsParentOfStudent = COALESCE(IsParentOfStudent, 0)
+     WHERE u.Username = Username;
+  ELSE
+    INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, DepartmentID, Description, IsDeleted,
+      IsActived, CreatedUser, CreatedDate, StudentID, IsParentOfStudent)
+    VALUES (Username, LoginName, Password, FirstName, LastName, DepartmentID, Description, 0,
+      COALESCE(IsActived, 0), CreatedUser, NOW(), StudentID, COALESCE(IsParentOfStudent, 0));
+  END IF;
+END $$
+
+CREATE OR REPLACE PROCEDURE SYS_User_DELETE(IN Username VARCHAR(255), IN DeletedUser VARCHAR(255))
+BEGIN
+  UPDATE SYS_User u SET u.IsDeleted = 1, u.DeletedUser = DeletedUser, u.DeletedDate = NOW() WHERE u.Username = Username;
+END $$
+
+-- Permissions a user holds through active, not deleted roles.
+CREATE OR REPLACE PROCEDURE SYS_User_SearchPermission(IN Username VARCHAR(255))
+BEGIN
+  SELECT DISTINCT p.PermissionID, p.PermissionName, p.PermissionGroupID
+  FROM SYS_User_Role ur
+    JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+    JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+    JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0
+  WHERE ur.Username = Username;
+END $$
+
+-- Science-bound permissions (HaveInScience) with the sciences of the same role.
+CREATE OR REPLACE PROCEDURE SYS_User_PermissionForScience(IN Username VARCHAR(255))
+BEGIN
+  SELECT DISTINCT p.PermissionID, p.PermissionGroupID, rs.ScienceID
+  FROM SYS_User_Role ur
+    JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+    JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+    JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0 AND p.HaveInScience = 1
+    JOIN SYS_Role_Science rs ON rs.RoleID = ur.RoleID
+  WHERE ur.Username = Username;
+END $$
+
+-- Subject-group-bound permissions (HaveInSubjectGroup) with the role's subject groups and their
+-- science (SIM_SubjectGroup.ScienceID).
+CREATE OR REPLACE PROCEDURE SYS_User_PermissionForSubjectGroup(IN Username VARCHAR(255))
+BEGIN
+  SELECT DISTINCT p.PermissionID, p.PermissionGroupID, rg.SubjectGroupID, g.ScienceID
+  FROM SYS_User_Role ur
+    JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+    JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+    JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0 AND p.HaveInSubjectGroup = 1
+    JOIN SYS_Role_SubjectGroup rg ON rg.RoleID = ur.RoleID
+    LEFT JOIN SIM_SubjectGroup g ON g.SubjectGroupID = rg.SubjectGroupID
+  WHERE ur.Username = Username;
+END $$
+
+-- The user's permissions with the offices of the same role.
+CREATE OR REPLACE PROCEDURE SYS_User_PermissionForOffice(IN Username VARCHAR(255))
+BEGIN
+  SELECT DISTINCT p.PermissionID, p.PermissionGroupID, ro.OfficeID
+  FROM SYS_User_Role ur
+    JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+    JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+    JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0
+    JOIN SYS_Role_Office ro ON ro.RoleID = ur.RoleID
+  WHERE ur.Username = Username;
+END $$
+
+-- The user's permissions with the stores of the same role.
+CREATE OR REPLACE PROCEDURE SYS_User_PermissionForStore(IN Username VARCHAR(255))
+BEGIN
+  SELECT DISTINCT p.PermissionID, p.PermissionGroupID, rs.StoreID
+  FROM SYS_User_Role ur
+    JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+    JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+    JOIN SYS_Permission p ON p.PermissionID = rp.PermissionID AND p.IsDeleted = 0
+    JOIN SYS_Role_Store rs ON rs.RoleID = ur.RoleID
+  WHERE ur.Username = Username;
+END $$
+
+-- One row when the user may use the permission (the administrator always may).
+CREATE OR REPLACE PROCEDURE SYS_User_HasPermission(IN Username VARCHAR(255), IN PermissionID VARCHAR(255))
+BEGIN
+  SELECT Username AS Username, PermissionID AS PermissionID
+  FROM DUAL
+  WHERE Username = 'administrator'
+     OR EXISTS (SELECT 1 FROM SYS_User_Role ur
+                  JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+                  JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+                 WHERE ur.Username = Username AND rp.PermissionID = PermissionID);
+END $$
+
+-- As SYS_User_HasPermission, and the same role must also hold the given science and subject group
+-- (a NULL one is not checked). ClassID and SubjectID are accepted as the caller sends them.
+CREATE OR REPLACE PROCEDURE SYS_User_HasPermission_ScienceAndSubjectGroup(IN Username VARCHAR(255),
+  IN PermissionID VARCHAR(255), IN ClassID VARCHAR(255), IN SubjectID VARCHAR(255), IN ScienceID VARCHAR(255),
+  IN SubjectGroupID VARCHAR(255))
+BEGIN
+  SELECT Username AS Username, PermissionID AS PermissionID
+  FROM DUAL
+  WHERE Username = 'administrator'
+     OR EXISTS (SELECT 1 FROM SYS_User_Role ur
+                  JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+                  JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+                 WHERE ur.Username = Username AND rp.PermissionID = PermissionID
+                   AND (ScienceID IS NULL OR EXISTS (SELECT 1 FROM SYS_Role_Science rs
+                                                      WHERE rs.RoleID = ur.RoleID AND rs.ScienceID = ScienceID))
+                   AND (SubjectGroupID IS NULL OR EXISTS (SELECT 1 FROM SYS_Role_SubjectGroup rg
+                                                      WHERE rg.RoleID = ur.RoleID AND rg.SubjectGroupID = SubjectGroupID)));
+END $$
+
+-- As SYS_User_HasPermission; ScheduleID is accepted as the caller sends it.
+CREATE OR REPLACE PROCEDURE SYS_User_HasPermission_Schedule(IN Username VARCHAR(255), IN PermissionID VARCHAR(255),
+  IN ScheduleID BIGINT)
+BEGIN
+  SELECT Username AS Username, PermissionID AS PermissionID
+  FROM DUAL
+  WHERE Username = 'administrator'
+     OR EXISTS (SELECT 1 FROM SYS_User_Role ur
+                  JOIN SYS_Role r ON r.RoleID = ur.RoleID AND r.IsActived = 1 AND r.IsDeleted = 0
+                  JOIN SYS_Role_Permission rp ON rp.RoleID = ur.RoleID
+                 WHERE ur.Username = Username AND rp.PermissionID = PermissionID);
+END $$
+
+DELIMITER ;

@@ -1,0 +1,10 @@
+-- Seed: the least data that the start needs (one administrator account), loaded last by
+-- create.sh after every table and procedure exists. Idempotent (INSERT ... ON DUPLICATE KEY
+-- UPDATE or DELETE + INSERT).
+
+-- 036_SystemObject: the administrator account (login administrator / password admin). Password
+-- holds Core.Security.Secure.Encode("admin"), one of the two forms SYS_User.CheckLogin accepts.
+-- SYS_User.Login loads no permissions for the user named "administrator", so no role is needed.
+DELETE FROM SYS_User WHERE Username = 'administrator';
+INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, IsDeleted, IsActived, CreatedUser, CreatedDate)
+VALUES ('administrator', 'administrator', 'TWAVfAzmPVgYF0KnJnbEhg==', 'Quản trị', 'hệ thống', 0, 1, 'administrator', NOW());
