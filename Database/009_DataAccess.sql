@@ -1805,11 +1805,13 @@ BEGIN
 END$$
 
 -- SIM_SpecialBranch_SubjectDAO
+-- SimsObject.SIM_SpecialBranch_Subject also sends CourseID.
 CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Subject_DeleteOfSpecialBranch`(IN `SpecialBranchID` VARCHAR(50),
-  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `Year` INT, IN `Semester` INT)
+  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `Year` INT, IN `Semester` INT, IN `CourseID` VARCHAR(50))
 BEGIN
   DELETE a FROM `SIM_SpecialBranch_Subject` a
    WHERE a.`SpecialBranchID` = `SpecialBranchID`
+     AND (`CourseID` IS NULL OR a.`CourseID` = `CourseID`)
      AND (`TrainingLevelID` IS NULL OR a.`TrainingLevelID` = `TrainingLevelID`)
      AND (`TrainingType` IS NULL OR a.`TrainingType` = `TrainingType`)
      AND (`Year` IS NULL OR a.`Year` = `Year`)
@@ -1864,10 +1866,11 @@ BEGIN
 END$$
 
 -- SIM_TeachingPlanDAO
-CREATE OR REPLACE PROCEDURE `SIM_TeachingPlan_DeleteList`(IN `ListTeacherID` TEXT, IN `YearID` INT)
+-- SimsObject.SIM_TeachingPlan also sends Semester.
+CREATE OR REPLACE PROCEDURE `SIM_TeachingPlan_DeleteList`(IN `ListTeacherID` TEXT, IN `YearID` INT, IN `Semester` INT)
 BEGIN
   DELETE a FROM `SIM_TeachingPlan` a
-   WHERE a.`YearID` = `YearID` AND FIND_IN_SET(a.`TeacherID`, TRIM(BOTH ',' FROM `ListTeacherID`)) > 0;
+   WHERE a.`YearID` = `YearID` AND (`Semester` IS NULL OR a.`Semester` = `Semester`) AND FIND_IN_SET(a.`TeacherID`, TRIM(BOTH ',' FROM `ListTeacherID`)) > 0;
   SELECT ROW_COUNT();
 END$$
 
