@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Control;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -12,7 +13,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 
-namespace Control
+namespace Global
 {
     /// <summary>
     /// Summary description for FormBase.

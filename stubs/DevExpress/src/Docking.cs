@@ -1,0 +1,149 @@
+// Stand-in for DevExpress XtraBars.Docking: a DockPanel is a captioned Panel docked to a side of
+// the form (DockingStyle), holding its controls in a ControlContainer; DockManager puts its root
+// panels on its Form. Floating, auto-hide animation, tabbing and layout saving are not rebuilt.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars.Docking
+{
+    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+    public enum DockVisibility { Visible, Hidden, AutoHide }
+
+    public class DockPanelOptions
+    {
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowAutoHideButton { get; set; } = true;
+        public bool ShowMaximizeButton { get; set; } = true;
+        public bool AllowDockBottom { get; set; } = true;
+        public bool AllowDockLeft { get; set; } = true;
+        public bool AllowDockRight { get; set; } = true;
+        public bool AllowDockTop { get; set; } = true;
+        public bool AllowDockFill { get; set; } = true;
+        public bool AllowFloating { get; set; } = true;
+        public bool FloatOnDblClick { get; set; } = true;
+    }
+
+    public class ControlContainer : Panel { }
+    public class AutoHideContainer : Panel { }
+
+    /// <summary>A captioned panel docked by DockingStyle; Hidden hides it.</summary>
+    public class DockPanel : Panel
+    {
+        private readonly Label caption = new Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+        private DockingStyle dock = DockingStyle.Float;
+        private DockVisibility visibility;
+
+        public DockPanel()
+        {
+            Controls.Add(caption);
+            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+        public DockPanel(bool createControlContainer, DockingStyle dock, DockManager manager) : this() { Dock = dock; }
+
+        public override string Text { get { return base.Text; } set { base.Text = value; caption.Text = value; } }
+        public new DockingStyle Dock
+        {
+            get { return dock; }
+            set
+            {
+                dock = value;
+                base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom
+                    : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right
+                    : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None;
+            }
+        }
+        public DockVisibility Visibility
+        {
+            get { return visibility; }
+            set { visibility = value; Visible = value != DockVisibility.Hidden; }
+        }
+        public DockPanelOptions Options { get; } = new DockPanelOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public Guid ID { get; set; }
+        public Size OriginalSize { get; set; }
+        public Size FloatSize { get; set; }
+        public bool FloatVertical { get; set; }
+        public DockingStyle SavedDock { get; set; }
+        public int SavedIndex { get; set; }
+        public DockPanel SavedParent { get; set; }
+        public ControlContainer ControlContainer { get { foreach (System.Windows.Forms.Control c in Controls) if (c is ControlContainer cc) return cc; return null; } }
+        public void Close() { Visibility = DockVisibility.Hidden; }
+        public void Show() { Visibility = DockVisibility.Visible; }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // The caption stays first in docking order so it sits above the contents.
+            if (e.Control != caption) Controls.SetChildIndex(caption, Controls.Count - 1);
+        }
+    }
+
+    public class DockPanelCollection : CollectionBase
+    {
+        internal event EventHandler Changed;
+        public DockPanel this[int index] { get { return (DockPanel)List[index]; } }
+        public int Add(DockPanel panel) { int i = List.Add(panel); Changed?.Invoke(this, EventArgs.Empty); return i; }
+        public void AddRange(DockPanel[] panels) { foreach (DockPanel p in panels) List.Add(p); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class AutoHideContainerCollection : CollectionBase
+    {
+        public void AddRange(AutoHideContainer[] containers) { foreach (AutoHideContainer c in containers) List.Add(c); }
+    }
+
+    public class ControlCollectionNames : CollectionBase
+    {
+        public void AddRange(string[] names) { foreach (string n in names) List.Add(n); }
+    }
+
+    /// <summary>Puts the root panels on Form, outside the form's other docked controls.</summary>
+    public class DockManager : Component, ISupportInitialize
+    {
+        private ContainerControl form;
+        public DockManager() { RootPanels.Changed += (s, e) => Attach(); }
+        public DockManager(IContainer container) : this() { container?.Add(this); }
+        public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
+        public DockPanelCollection HiddenPanels { get; } = new DockPanelCollection();
+        public AutoHideContainerCollection AutoHideContainers { get; } = new AutoHideContainerCollection();
+        public ControlCollectionNames TopZIndexControls { get; } = new ControlCollectionNames();
+        public ContainerControl Form
+        {
+            get { return form; }
+            set
+            {
+                form = value;
+                if (form == null) return;
+                Attach();
+                form.HandleCreated += (s, e) => Attach();
+            }
+        }
+        public DockPanel AddPanel(DockingStyle dock)
+        {
+            DockPanel panel = new DockPanel { Dock = dock };
+            RootPanels.Add(panel);
+            return panel;
+        }
+        /// <summary>Root panels are docked before the other controls (after those named in TopZIndexControls).</summary>
+        private void Attach()
+        {
+            if (form == null) return;
+            foreach (DockPanel panel in RootPanels)
+            {
+                if (panel.Parent != form) form.Controls.Add(panel);
+                form.Controls.SetChildIndex(panel, form.Controls.Count - 1);
+            }
+            System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[form.Controls.Count];
+            form.Controls.CopyTo(controls, 0);
+            foreach (System.Windows.Forms.Control c in controls)
+                if (TopZIndexControls.Count > 0 && ((IList)TopZIndexControls).Contains(c.GetType().FullName)) form.Controls.SetChildIndex(c, form.Controls.Count - 1);
+        }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { Attach(); }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking.Helpers { internal class NamespaceAnchor { } }

@@ -1,0 +1,1077 @@
+// Stand-in for DevExpress XtraGrid: GridControl shows the rows of its DataSource in a DataGridView;
+// its MainView (GridView, BandedGridView, AdvBandedGridView) owns the GridColumns, answers row
+// handles (the row's index as shown, after sorting and filtering), cell values and selection, and
+// raises the view events the screens handle. Grouping, summaries footer and painting are not rebuilt.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : System.Windows.Forms.Control, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        private object dataSource;
+        private string dataMember = "";
+        private BaseView mainView;
+        internal readonly DataGridView Grid;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+                BackgroundColor = SystemColors.Window,
+                RowHeadersWidth = 25,
+                BindingContext = new BindingContext(),
+            };
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Controls.Add(Grid);
+            ViewCollection = new ViewCollection(this);
+            Size = new Size(400, 200);
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Bind(); }
+        }
+        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
+        private void Bind()
+        {
+            Grid.DataSource = null;
+            Grid.DataMember = dataMember;
+            Grid.DataSource = dataSource;
+            if (mainView is ColumnView view) view.OnDataSourceChanged();
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                    value.GridControl = this;
+                }
+            }
+        }
+        public BaseView DefaultView { get { return mainView; } }
+        public BaseView FocusedView { get { return mainView; } set { } }
+        public ViewCollection ViewCollection { get; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public void RefreshDataSource() { Grid.Refresh(); }
+        public void BeginUpdate() { Grid.SuspendLayout(); }
+        public void EndUpdate() { Grid.ResumeLayout(); }
+        public void ForceInitialize() { }
+        public void ExportToXls(string filePath) { (mainView as ColumnView)?.ExportToXls(filePath); }
+        public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class ViewCollection : CollectionBase
+    {
+        private readonly GridControl owner;
+        internal ViewCollection(GridControl owner) { this.owner = owner; }
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        public int Add(BaseView view) { return List.Add(view); }
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) if (!Contains(v)) Add(v); }
+        public bool Contains(BaseView view) { return List.Contains(view); }
+    }
+
+    public class RepositoryItemCollection : CollectionBase
+    {
+        public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
+        public int Add(RepositoryItem item) { return List.Add(item); }
+        public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) Add(i); }
+    }
+
+    /// <summary>The record navigator under the grid; not shown.</summary>
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+    }
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+    }
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        internal GridColumn Owner;
+        private bool allowEdit = true, readOnly;
+        public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Owner?.Changed(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Owner?.Changed(); } }
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+    }
+
+    public class GridColumnSummaryItem
+    {
+        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
+        public string DisplayFormat { get; set; } = "";
+        public string FieldName { get; set; }
+    }
+
+    public enum FixedStyle { None, Left, Right }
+
+    /// <summary>A column of a view: FieldName of the data source, Caption, Visible and VisibleIndex.</summary>
+    public class GridColumn
+    {
+        private string caption, fieldName = "";
+        private bool visible;
+        private int visibleIndex = -1, width = 75;
+        private RepositoryItem columnEdit;
+        internal DataGridViewColumn GridColumnShown;
+
+        public GridColumn() { OptionsColumn.Owner = this; }
+        public ColumnView View { get; internal set; }
+        public string Name { get; set; } = "";
+        public object Tag { get; set; }
+        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
+        public string Caption { get { return caption ?? fieldName; } set { caption = value; Changed(); } }
+        public string ToolTip { get; set; }
+        public int Width { get { return width; } set { width = value; Changed(); } }
+        public int MinWidth { get; set; }
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (visible == value) return;
+                visible = value;
+                if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Cast<GridColumn>().Max(c => c.visibleIndex) + 1;
+                if (!value) visibleIndex = -1;
+                Changed();
+            }
+        }
+        /// <summary>Place among the visible columns; -1 hides the column.</summary>
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set { visibleIndex = value; visible = value >= 0; Changed(); }
+        }
+        public RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set { columnEdit = value; Changed(); }
+        }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        public ColumnSortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public int GroupIndex { get; set; } = -1;
+        public UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+        public void BestFit() { GridColumnShown?.DataGridView?.AutoResizeColumn(GridColumnShown.Index); }
+        internal void Changed() { View?.OnColumnChanged(this); }
+        public override string ToString() { return Caption; }
+    }
+
+    public class GridColumnCollection : CollectionBase
+    {
+        private readonly ColumnView view;
+        public GridColumnCollection(ColumnView view) { this.view = view; }
+        public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
+        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
+        public GridColumn ColumnByFieldName(string fieldName)
+        {
+            foreach (GridColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c;
+            return null;
+        }
+        public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
+        public int Add(GridColumn column) { return List.Add(column); }
+        public GridColumn AddField(string fieldName) { GridColumn c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName, string caption) { GridColumn c = new GridColumn { FieldName = fieldName, Caption = caption }; Add(c); c.Visible = true; return c; }
+        public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
+        public int IndexOf(GridColumn column) { return List.IndexOf(column); }
+        public void Remove(GridColumn column) { List.Remove(column); }
+        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view.OnColumnsChanged(); }
+        protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).View = null; view.OnColumnsChanged(); }
+        protected override void OnClearComplete() { view.OnColumnsChanged(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component, ISupportInitialize
+    {
+        private GridControl gridControl;
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler DataSourceChanged;
+
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                if (gridControl == value) return;
+                gridControl = value;
+                if (value != null) Attach(value.Grid);
+            }
+        }
+        protected virtual void Attach(DataGridView grid)
+        {
+            grid.Click += (s, e) => Click?.Invoke(this, e);
+            grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            grid.KeyUp += (s, e) => KeyUp?.Invoke(this, e);
+            grid.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
+            grid.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+            grid.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
+            grid.GotFocus += (s, e) => GotFocus?.Invoke(this, e);
+            grid.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
+        }
+        internal DataGridView Grid { get { return gridControl?.Grid; } }
+        protected void RaiseDataSourceChanged() { DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public void BeginDataUpdate() { BeginUpdate(); }
+        public void EndDataUpdate() { EndUpdate(); }
+        public virtual void RefreshData() { Grid?.Refresh(); }
+        public void Focus() { Grid?.Focus(); }
+        public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
+        void ISupportInitialize.BeginInit() { BeginUpdate(); }
+        void ISupportInitialize.EndInit() { EndUpdate(); }
+    }
+
+    public class ColumnViewOptionsBehavior
+    {
+        internal ColumnView Owner;
+        private bool editable = true, readOnly;
+        public bool Editable { get { return editable; } set { editable = value; Owner?.ApplyOptions(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Owner?.ApplyOptions(); } }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AllowAddRows { get; set; }
+        public bool AllowDeleteRows { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+
+    public class ColumnViewOptionsSelection
+    {
+        internal ColumnView Owner;
+        private bool multiSelect;
+        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+    }
+
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+    }
+
+    /// <summary>
+    /// A view of rows and columns. Row handles are the shown row indexes; row objects are the data
+    /// source items (DataRowView for a DataTable).
+    /// </summary>
+    public class ColumnView : BaseView
+    {
+        private int updateCount;
+        private bool columnsDirty = true;
+        private int focusedRowHandle = GridControl.InvalidRowHandle;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event ValidateRowEventHandler ValidateRow;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler RowCountChanged;
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            OptionsBehavior.Owner = this;
+            OptionsSelection.Owner = this;
+        }
+        public GridColumnCollection Columns { get; }
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+        public string ActiveFilterString { get; set; } = "";
+
+        /// <summary>The shown rows list (a DataTable's DefaultView).</summary>
+        public object DataSource { get { return GridControl == null ? null : ListHelper.GetList(GridControl.DataSource); } }
+        /// <summary>Rows in the order shown: the data source list itself (a DataTable's DefaultView,
+        /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.</summary>
+        public int RowCount { get { IList list = DataSource as IList; return list == null ? 0 : list.Count; } }
+        private bool IsShownRow(int rowHandle) { return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && rowHandle < RowCount; }
+        public int DataRowCount { get { return RowCount; } }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && rowHandle != GridControl.NewItemRowHandle; }
+
+        public override void BeginUpdate() { updateCount++; }
+        public override void EndUpdate()
+        {
+            if (updateCount > 0) updateCount--;
+            if (updateCount == 0 && columnsDirty) BuildColumns();
+        }
+
+        protected override void Attach(DataGridView grid)
+        {
+            base.Attach(grid);
+            grid.CurrentCellChanged += (s, e) =>
+            {
+                if (grid.CurrentCell != null) ChangeFocusedRow(grid.CurrentCell.RowIndex);
+                GridColumn col = grid.CurrentCell == null ? null : grid.Columns[grid.CurrentCell.ColumnIndex].Tag as GridColumn;
+                if (col != focusedColumn) { GridColumn prev = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, col)); }
+            };
+            grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+            grid.CellValueChanged += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && grid.Columns[e.ColumnIndex].Tag is GridColumn col)
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            };
+            grid.CellParsing += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Tag is GridColumn col)
+                    CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, e.Value));
+            };
+            grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            grid.CellBeginEdit += (s, e) =>
+            {
+                CancelEventArgs ce = new CancelEventArgs();
+                ShowingEditor?.Invoke(this, ce);
+                e.Cancel = ce.Cancel;
+                if (!ce.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
+            grid.RowValidating += (s, e) =>
+            {
+                if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !grid.IsCurrentRowDirty) return;
+                ValidateRowEventArgs ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+                ValidateRow(this, ve);
+                if (!ve.Valid) { e.Cancel = true; if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); }
+            };
+            grid.CellFormatting += (s, e) => FormatCell(e);
+            grid.DataBindingComplete += (s, e) => OnRowsShown();
+            grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+            grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+            grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
+            ApplyOptions();
+            BuildColumns();
+        }
+
+        internal void OnDataSourceChanged()
+        {
+            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            RaiseDataSourceChanged();
+            int prev = focusedRowHandle;
+            focusedRowHandle = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focusedRowHandle));
+        }
+        protected virtual void OnRowsShown() { }
+
+        /// <summary>Makes a visible column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            IList list = DataSource as IList;
+            if (list == null) return;
+            PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null) : list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : null;
+            if (props == null) return;
+            BeginUpdate();
+            Columns.Clear();
+            foreach (PropertyDescriptor pd in props) { GridColumn c = CreateColumn(); c.FieldName = pd.Name; Columns.Add(c); c.Visible = true; }
+            EndUpdate();
+        }
+        protected virtual GridColumn CreateColumn() { return new GridColumn(); }
+
+        internal void OnColumnsChanged() { columnsDirty = true; if (updateCount == 0) BuildColumns(); }
+        internal void OnColumnChanged(GridColumn column)
+        {
+            if (updateCount > 0 || Grid == null) { columnsDirty = true; return; }
+            if (column.GridColumnShown == null || column.ColumnEdit != null) { OnColumnsChanged(); return; }
+            ShowColumn(column, column.GridColumnShown);
+            ApplyDisplayOrder();
+        }
+
+        /// <summary>The visible columns in the order shown.</summary>
+        protected virtual IEnumerable<GridColumn> OrderedVisibleColumns()
+        {
+            return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        }
+
+        /// <summary>Makes one DataGridView column per GridColumn (hidden ones hidden).</summary>
+        private void BuildColumns()
+        {
+            DataGridView grid = Grid;
+            if (grid == null) return;
+            columnsDirty = false;
+            grid.Columns.Clear();
+            foreach (GridColumn col in Columns)
+            {
+                DataGridViewColumn shown = CreateShownColumn(col);
+                shown.Tag = col;
+                shown.DataPropertyName = col.FieldName;
+                shown.SortMode = DataGridViewColumnSortMode.Automatic;
+                col.GridColumnShown = shown;
+                grid.Columns.Add(shown);
+                ShowColumn(col, shown);
+            }
+            ApplyDisplayOrder();
+        }
+        private DataGridViewColumn CreateShownColumn(GridColumn col)
+        {
+            if (col.ColumnEdit is RepositoryItemCheckEdit ce)
+                return new DataGridViewCheckBoxColumn { TrueValue = ce.ValueChecked, FalseValue = ce.ValueUnchecked };
+            if (col.ColumnEdit is RepositoryItemLookUpEditBase le)
+            {
+                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                if (le.DataSource != null) { combo.DataSource = ListHelper.GetList(le.DataSource); combo.DisplayMember = le.DisplayMember; combo.ValueMember = le.ValueMember; }
+                return combo;
+            }
+            Type type = FieldType(col.FieldName);
+            if (type == typeof(bool)) return new DataGridViewCheckBoxColumn();
+            return new DataGridViewTextBoxColumn();
+        }
+        private Type FieldType(string fieldName)
+        {
+            if (DataSource is ITypedList tl)
+            {
+                PropertyDescriptor pd = tl.GetItemProperties(null).Find(fieldName, true);
+                if (pd != null) return pd.PropertyType;
+            }
+            return null;
+        }
+        private void ShowColumn(GridColumn col, DataGridViewColumn shown)
+        {
+            shown.HeaderText = col.Caption;
+            shown.Name = string.IsNullOrEmpty(col.Name) ? col.FieldName : col.Name;
+            shown.Visible = col.Visible;
+            if (col.Width > 0) shown.Width = col.Width;
+            shown.ReadOnly = !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly;
+            shown.ToolTipText = col.ToolTip;
+            shown.Frozen = false;
+        }
+        private void ApplyDisplayOrder()
+        {
+            int i = 0;
+            foreach (GridColumn col in OrderedVisibleColumns())
+                if (col.GridColumnShown != null && col.GridColumnShown.DataGridView != null) col.GridColumnShown.DisplayIndex = Math.Min(i++, col.GridColumnShown.DataGridView.Columns.Count - 1);
+        }
+
+        internal void ApplyOptions()
+        {
+            DataGridView grid = Grid;
+            if (grid == null) return;
+            grid.ReadOnly = !Editable;
+            grid.MultiSelect = OptionsSelection.MultiSelect;
+            ApplyViewOptions(grid);
+        }
+        protected virtual void ApplyViewOptions(DataGridView grid) { }
+        protected virtual void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex < 0 || e.RowIndex < 0 || !(Grid.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
+            if (!(col.ColumnEdit is RepositoryItemCheckEdit) && !(col.ColumnEdit is RepositoryItemLookUpEditBase) && e.Value != null && e.Value != DBNull.Value
+                && !string.IsNullOrEmpty(col.DisplayFormat.FormatString))
+            {
+                e.Value = col.DisplayFormat.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            if (CustomColumnDisplayText != null && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                object value = GetRowCellValue(e.RowIndex, col);
+                CustomColumnDisplayTextEventArgs ce = new CustomColumnDisplayTextEventArgs(col, value, Convert.ToString(e.Value), e.RowIndex);
+                CustomColumnDisplayText(this, ce);
+                e.Value = ce.DisplayText;
+                e.FormattingApplied = true;
+            }
+            AppearanceObject a = col.AppearanceCell;
+            if (a.Font != null) e.CellStyle.Font = a.Font;
+            if (!a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
+            if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
+            if (a.TextOptions.HAlignment != HorzAlignment.Default)
+                e.CellStyle.Alignment = a.TextOptions.HAlignment == HorzAlignment.Near ? DataGridViewContentAlignment.MiddleLeft
+                    : a.TextOptions.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleRight;
+        }
+
+        // ---- focus and rows ----
+        private GridColumn focusedColumn;
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn; }
+            set
+            {
+                if (value?.GridColumnShown == null || !value.Visible || !IsShownRow(FocusedRowHandle)) { focusedColumn = value; return; }
+                Grid.CurrentCell = Grid.Rows[FocusedRowHandle].Cells[value.GridColumnShown.Index];
+            }
+        }
+        public int FocusedRowHandle
+        {
+            get
+            {
+                if (Grid != null && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex < RowCount) return Grid.CurrentCell.RowIndex;
+                if (!IsValidRowHandle(focusedRowHandle)) return RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+                return focusedRowHandle;
+            }
+            set
+            {
+                DataGridView grid = Grid;
+                if (IsShownRow(value))
+                {
+                    DataGridViewColumn first = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    if (first != null)
+                    {
+                        int col = grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible ? grid.CurrentCell.ColumnIndex : first.Index;
+                        try { grid.CurrentCell = grid.Rows[value].Cells[col]; } catch (InvalidOperationException) { }
+                    }
+                }
+                ChangeFocusedRow(value);
+            }
+        }
+        private void ChangeFocusedRow(int handle)
+        {
+            if (handle == focusedRowHandle) return;
+            int prev = focusedRowHandle;
+            focusedRowHandle = handle;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+        }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
+        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle--; }
+
+        /// <summary>The data source item shown at a row handle (a DataRowView for a DataTable).</summary>
+        public object GetRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle)) return null;
+            return ((IList)DataSource)[rowHandle];
+        }
+        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            return IsValidRowHandle(rowHandle) ? rowHandle : -1;
+        }
+        public int GetRowHandle(int dataSourceRowIndex)
+        {
+            if (!(DataSource is IList list) || dataSourceRowIndex < 0 || dataSourceRowIndex >= list.Count) return GridControl.InvalidRowHandle;
+            return dataSourceRowIndex;
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            return row == null ? null : ListHelper.GetValue(row, fieldName);
+        }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            object value = GetRowCellValue(rowHandle, column);
+            if (column?.ColumnEdit != null && !(column.ColumnEdit is RepositoryItemCheckEdit)) return column.ColumnEdit.GetDisplayText(value);
+            return column == null ? "" : column.DisplayFormat.GetDisplayText(value);
+        }
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }); }
+        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
+        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
+
+        /// <summary>Writes a value into the row's field and raises CellValueChanged.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column == null) return;
+            object row = GetRow(rowHandle);
+            if (row == null) return;
+            ListHelper.SetValue(row, column.FieldName, value);
+            if (IsShownRow(rowHandle)) Grid.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
+
+        public void DeleteRow(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            if (row is DataRowView drv) drv.Delete();
+            else if (row != null && DataSource is IList list && !list.IsReadOnly) list.Remove(row);
+        }
+        public void DeleteSelectedRows()
+        {
+            List<object> rows = GetSelectedRows().Select(GetRow).Where(r => r != null).ToList();
+            foreach (object row in rows)
+                if (row is DataRowView drv) drv.Delete(); else if (DataSource is IList list && !list.IsReadOnly) list.Remove(row);
+        }
+        public void AddNewRow()
+        {
+            if (DataSource is IBindingList bl && bl.AllowNew)
+            {
+                object row = bl.AddNew();
+                if (row is IEditableObject eo) eo.EndEdit();
+                FocusedRowHandle = bl.IndexOf(row);
+                RaiseInitNewRow(FocusedRowHandle);
+            }
+        }
+        protected virtual void RaiseInitNewRow(int rowHandle) { }
+
+        /// <summary>Posts the cell being edited into the row.</summary>
+        public bool PostEditor() { if (Grid != null && Grid.IsCurrentCellInEditMode) return Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
+        public void CloseEditor() { if (Grid != null && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
+        public void ShowEditor() { Grid?.BeginEdit(true); }
+        public void HideEditor() { Grid?.CancelEdit(); }
+        public bool UpdateCurrentRow()
+        {
+            CloseEditor();
+            if (GridControl?.DataSource != null && Grid != null)
+            {
+                BindingManagerBase bm = Grid.BindingContext[GridControl.DataSource, GridControl.DataMember];
+                bm.EndCurrentEdit();
+            }
+            return true;
+        }
+        public override void RefreshData() { Grid?.Invalidate(); }
+        public void RefreshRow(int rowHandle) { if (IsShownRow(rowHandle)) Grid.InvalidateRow(rowHandle); }
+
+        // ---- selection ----
+        public int[] GetSelectedRows()
+        {
+            if (Grid == null) return new int[0];
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in Grid.SelectedRows) if (r.Index < RowCount) rows.Add(r.Index);
+            if (rows.Count == 0 && Grid.SelectedCells.Count > 0)
+                foreach (DataGridViewCell c in Grid.SelectedCells) if (!rows.Contains(c.RowIndex)) rows.Add(c.RowIndex);
+            if (rows.Count == 0 && IsValidRowHandle(FocusedRowHandle)) rows.Add(FocusedRowHandle);
+            rows.Sort();
+            return rows.ToArray();
+        }
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+        public void SelectRow(int rowHandle) { if (IsShownRow(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { if (IsShownRow(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
+        public bool IsRowSelected(int rowHandle) { return IsShownRow(rowHandle) ? Grid.Rows[rowHandle].Selected : rowHandle == FocusedRowHandle; }
+        public void SelectRange(int startRowHandle, int endRowHandle)
+        {
+            for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i);
+        }
+        public void SelectAll() { Grid?.SelectAll(); }
+        public void ClearSelection() { Grid?.ClearSelection(); }
+
+        // ---- sorting, filtering ----
+        public void ClearSorting() { if (DataSource is DataView dv) dv.Sort = ""; }
+        public void ClearColumnsFilter() { if (DataSource is DataView dv) dv.RowFilter = ""; ActiveFilterString = ""; }
+        /// <summary>The sorted columns: those with a SortOrder, or the grid's header sort.</summary>
+        public List<GridColumn> SortedColumns
+        {
+            get
+            {
+                List<GridColumn> list = Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+                if (list.Count == 0 && Grid?.SortedColumn?.Tag is GridColumn sc)
+                {
+                    sc.SortOrder = Grid.SortOrder == System.Windows.Forms.SortOrder.Descending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+                    list.Add(sc);
+                }
+                return list;
+            }
+        }
+
+        // ---- export ----
+        public void ExportToXls(string filePath) { Export(filePath, new NPOI.HSSF.UserModel.HSSFWorkbook()); }
+        public void ExportToXlsx(string filePath) { Export(filePath, new NPOI.XSSF.UserModel.XSSFWorkbook()); }
+        /// <summary>Writes the visible columns (captions, then display texts of all rows) to a workbook.</summary>
+        private void Export(string filePath, NPOI.SS.UserModel.IWorkbook book)
+        {
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
+            List<GridColumn> cols = OrderedVisibleColumns().ToList();
+            NPOI.SS.UserModel.IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < cols.Count; c++) header.CreateCell(c).SetCellValue(cols[c].Caption);
+            for (int r = 0; r < RowCount; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < cols.Count; c++)
+                {
+                    object value = GetRowCellValue(r, cols[c]);
+                    NPOI.SS.UserModel.ICell cell = row.CreateCell(c);
+                    if (value is IConvertible && !(value is string) && !(value is DateTime) && !(value is bool) && !(value is DBNull)) cell.SetCellValue(Convert.ToDouble(value));
+                    else cell.SetCellValue(GetRowCellDisplayText(r, cols[c]));
+                }
+            }
+            using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
+        }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridViewAppearances
+    {
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+    }
+
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
+    public class GridOptionsView
+    {
+        internal GridView Owner;
+        private bool showGroupPanel = true, enableEvenRow, showIndicator = true;
+        private NewItemRowPosition newItemRowPosition;
+        public bool ShowGroupPanel { get { return showGroupPanel; } set { showGroupPanel = value; } }
+        public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceEvenRow { get { return enableEvenRow; } set { enableEvenRow = value; Owner?.ApplyOptions(); } }
+        public bool EnableAppearanceOddRow { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get { return newItemRowPosition; } set { newItemRowPosition = value; Owner?.ApplyOptions(); } }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+    }
+
+    public class IndicatorObjectInfoArgs
+    {
+        public bool IsRowIndicator { get; set; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info) { RowHandle = rowHandle; Info = info; }
+        public int RowHandle { get; }
+        public IndicatorObjectInfoArgs Info { get; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+        public object CellValue { get { return (Column?.View)?.GetRowCellValue(RowHandle, Column); } }
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+
+    /// <summary>A grid of rows; rows are numbered through CustomDrawRowIndicator and styled through RowStyle / RowCellStyle.</summary>
+    public class GridView : ColumnView
+    {
+        private int indicatorWidth = -1;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event InitNewRowEventHandler InitNewRow;
+
+        public GridView() { OptionsView.Owner = this; }
+        public GridView(GridControl grid) : this() { grid.MainView = this; }
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public string GroupPanelText { get; set; } = "";
+        public string ViewCaption { get; set; } = "";
+        public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; ApplyOptions(); } }
+        public int RowHeight { get; set; } = -1;
+        public int RowSeparatorHeight { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+
+        protected override void ApplyViewOptions(DataGridView grid)
+        {
+            grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            if (indicatorWidth > 4) grid.RowHeadersWidth = indicatorWidth;
+            grid.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && Editable;
+            grid.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow && !Appearance.EvenRow.BackColor.IsEmpty ? Appearance.EvenRow.BackColor : Color.Empty;
+        }
+        protected override void Attach(DataGridView grid)
+        {
+            base.Attach(grid);
+            grid.UserAddedRow += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1));
+            Appearance.EvenRow.Changed += (s, e) => ApplyOptions();
+        }
+        protected override void RaiseInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
+
+        /// <summary>Row numbers (the indicator) come from CustomDrawRowIndicator's DisplayText.</summary>
+        protected override void OnRowsShown()
+        {
+            ApplyOptions();
+            if (CustomDrawRowIndicator == null || Grid == null) return;
+            for (int i = 0; i < Math.Min(RowCount, Grid.Rows.Count); i++)
+            {
+                RowIndicatorCustomDrawEventArgs e = new RowIndicatorCustomDrawEventArgs(i, new IndicatorObjectInfoArgs { IsRowIndicator = true });
+                CustomDrawRowIndicator(this, e);
+                Grid.Rows[i].HeaderCell.Value = e.Info.DisplayText;
+            }
+        }
+        protected override void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            base.FormatCell(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            AppearanceObject a = new AppearanceObject();
+            RowStyle?.Invoke(this, new RowStyleEventArgs(e.RowIndex, a));
+            if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn, a));
+            if (a.Font != null) e.CellStyle.Font = a.Font;
+            if (!a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
+            if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
+        }
+
+        public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ShowCustomization() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandedGridColumn : GridColumn
+    {
+        public GridBand OwnerBand { get; internal set; }
+        public int RowIndex { get; set; }
+        public int ColVIndex { get; set; }
+        public bool AutoFillDown { get; set; }
+    }
+
+    public class GridBandColumnCollection : CollectionBase
+    {
+        private readonly GridBand band;
+        internal GridBandColumnCollection(GridBand band) { this.band = band; }
+        public BandedGridColumn this[int index] { get { return (BandedGridColumn)List[index]; } }
+        public int Add(BandedGridColumn column) { column.OwnerBand = band; return List.Add(column); }
+        public void AddRange(BandedGridColumn[] columns) { foreach (BandedGridColumn c in columns) Add(c); }
+    }
+
+    public class GridBand
+    {
+        public GridBand() { Columns = new GridBandColumnCollection(this); Children = new GridBandCollection(); }
+        public string Caption { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public int RowCount { get; set; } = 1;
+        public GridBandColumnCollection Columns { get; }
+        public GridBandCollection Children { get; }
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public OptionsBand OptionsBand { get; } = new OptionsBand();
+        public object Tag { get; set; }
+    }
+    public class OptionsBand
+    {
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+    }
+
+    public class GridBandCollection : CollectionBase
+    {
+        public GridBand this[int index] { get { return (GridBand)List[index]; } }
+        public GridBand this[string name] { get { foreach (GridBand b in List) if (b.Name == name) return b; return null; } }
+        public int Add(GridBand band) { return List.Add(band); }
+        public GridBand AddBand(string caption) { GridBand b = new GridBand { Caption = caption }; Add(b); return b; }
+        public void AddRange(GridBand[] bands) { foreach (GridBand b in bands) Add(b); }
+    }
+
+    /// <summary>A grid whose columns sit in bands; shown as one header row, band by band.</summary>
+    public class BandedGridView : GridView
+    {
+        public BandedGridView() { }
+        public BandedGridView(GridControl grid) : base(grid) { }
+        public GridBandCollection Bands { get; } = new GridBandCollection();
+        protected override GridColumn CreateColumn() { return new BandedGridColumn(); }
+        protected override IEnumerable<GridColumn> OrderedVisibleColumns()
+        {
+            List<GridColumn> result = new List<GridColumn>();
+            AddBandColumns(Bands, result);
+            foreach (GridColumn c in base.OrderedVisibleColumns()) if (!result.Contains(c)) result.Add(c);
+            return result;
+        }
+        private static void AddBandColumns(GridBandCollection bands, List<GridColumn> result)
+        {
+            foreach (GridBand band in bands.Cast<GridBand>().Where(b => b.Visible))
+            {
+                AddBandColumns(band.Children, result);
+                foreach (BandedGridColumn c in band.Columns.Cast<BandedGridColumn>().Where(c => c.Visible).OrderBy(c => c.ColVIndex))
+                    result.Add(c);
+            }
+        }
+    }
+
+    public class AdvBandedGridView : BandedGridView
+    {
+        public AdvBandedGridView() { }
+        public AdvBandedGridView(GridControl grid) : base(grid) { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Printing { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Localization { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraPrinting { internal class NamespaceAnchor { } }
