@@ -1164,7 +1164,7 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Teacher_Search`(IN `TeacherID` VARCHAR(50), IN `TeacherFirstName` VARCHAR(255), IN `TeacherLastName` VARCHAR(255), IN `TeacherShortName` VARCHAR(255), IN `SubjectGroupID` VARCHAR(50), IN `LevelA` VARCHAR(255), IN `LevelB` VARCHAR(255), IN `Email` VARCHAR(255), IN `Tel` VARCHAR(255), IN `TeacherTypeID` INT, IN `Status` INT, IN `AllowScheduling` TINYINT(1), IN `MaxQuantityOfDay` INT, IN `MaxQuantityOfSession` INT, IN `MaxSessionOfDay` INT, IN `MaxTheoryQuantityOfSemester` INT, IN `MaxPracticeQuantityOfSemester` INT, IN `MinTheoryQuantityOfYear` INT, IN `MinPracticeQuantityOfYear` INT, IN `RatioMinQuantityOfYear` DOUBLE, IN `IsMorning` TINYINT(1), IN `IsEvening` TINYINT(1), IN `IsNight` TINYINT(1), IN `Description` TEXT, IN `AllowTestScheduling` TINYINT(1), IN `BirthDateText` VARCHAR(255), IN `Gender` TINYINT(1), IN `EthnicityID` VARCHAR(50), IN `ReligionID` VARCHAR(50), IN `Party` INT, IN `OriginPlace` VARCHAR(255), IN `LiveAddress` VARCHAR(255), IN `DegreeTitleID` INT, IN `DegreeID` INT, IN `SpecialBranch` VARCHAR(255), IN `OtherSpecialBranch` VARCHAR(255), IN `TeachingLevel` VARCHAR(255), IN `ComputerLevel` VARCHAR(255), IN `ForeignLanguageLevel` VARCHAR(255), IN `PersonID` VARCHAR(50), IN `PersionIDDate` DATETIME, IN `PersionIDPlace` VARCHAR(255), IN `TaxCode` VARCHAR(255))
 BEGIN
-  SELECT a.*, a.`CreatedUser` AS `CreatedBy`, a.`CreatedDate` AS `CreatedAt`, a.`UpdatedUser` AS `ModifiedBy`, a.`UpdatedDate` AS `ModifiedAt` FROM `SIM_Teacher` a
+  SELECT a.*, a.`CreatedUser` AS `CreatedBy`, a.`CreatedDate` AS `CreatedAt`, a.`UpdatedUser` AS `ModifiedBy`, a.`UpdatedDate` AS `ModifiedAt`, CONCAT_WS(' ', a.`TeacherFirstName`, a.`TeacherLastName`) AS `FullName` FROM `SIM_Teacher` a
   WHERE (`TeacherID` IS NULL OR a.`TeacherID` = `TeacherID`)
     AND (`TeacherFirstName` IS NULL OR a.`TeacherFirstName` LIKE CONCAT('%', `TeacherFirstName`, '%'))
     AND (`TeacherLastName` IS NULL OR a.`TeacherLastName` LIKE CONCAT('%', `TeacherLastName`, '%'))
@@ -1325,7 +1325,7 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Teacher_Subject_Search`(IN `TeacherSubjectID` INT, IN `TeacherID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `IsActived` TINYINT(1))
 BEGIN
-  SELECT a.*, j1.`SubjectName` AS `SubjectName`, CONCAT_WS(' ', j3.`TeacherFirstName`, j3.`TeacherLastName`) AS `TeacherName` FROM `SIM_Teacher_Subject` a
+  SELECT a.*, j1.`SubjectName` AS `SubjectName`, CONCAT_WS(' ', j3.`TeacherFirstName`, j3.`TeacherLastName`) AS `TeacherName`, j3.`TeacherShortName` AS `TeacherShortName` FROM `SIM_Teacher_Subject` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
   LEFT JOIN `SIM_Teacher` j3 ON j3.`TeacherID` = a.`TeacherID`
   WHERE (`TeacherSubjectID` IS NULL OR a.`TeacherSubjectID` = `TeacherSubjectID`)

@@ -1367,3 +1367,40 @@ BEGIN
   ORDER BY t.`RepairVoucherDetailID`;
 END$$
 DELIMITER ;
+
+-- written for 016_FamService: the lists behind the FAM_*Service pickers (no parameters)
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `FAM_Device_SearchCbx`()
+BEGIN
+  SELECT d.`DeviceID`, d.`DeviceCode`, d.`DeviceName`, d.`ParentDeviceID`, d.`DeviceKindID`, d.`DeviceStatusID`, d.`OrderIndex`
+  FROM `FAM_Device` d
+  WHERE IFNULL(d.`IsDeleted`, 0) = 0
+  ORDER BY d.`OrderIndex`, d.`DeviceCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `FAM_DeviceBranch_SearchCbx`()
+BEGIN
+  SELECT b.`DeviceBranchID`, b.`DeviceBranchCode`, b.`DeviceBranchName`, b.`IsDefault`, b.`IsActived`, b.`OrderIndex`
+  FROM `FAM_DeviceBranch` b
+  ORDER BY b.`OrderIndex`, b.`DeviceBranchCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `FAM_DeviceCategory_SearchCbx`()
+BEGIN
+  SELECT c.`DeviceCategoryID`, c.`DeviceCategoryCode`, c.`DeviceCategoryName`, c.`DeviceBranchID`, c.`IsDefault`, c.`IsActived`, c.`OrderIndex`
+  FROM `FAM_DeviceCategory` c
+  ORDER BY c.`OrderIndex`, c.`DeviceCategoryCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `FAM_DeviceGroup_SearchCbx`()
+BEGIN
+  SELECT g.`DeviceGroupID`, g.`DeviceGroupCode`, g.`DeviceGroupName`, g.`DeviceCategoryID`, c.`DeviceCategoryName`, g.`IsDefault`, g.`IsActived`, g.`OrderIndex`
+  FROM `FAM_DeviceGroup` g
+  LEFT JOIN `FAM_DeviceCategory` c ON c.`DeviceCategoryID` = g.`DeviceCategoryID`
+  ORDER BY g.`OrderIndex`, g.`DeviceGroupCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `FAM_DeviceKind_SearchCbx`()
+BEGIN
+  SELECT k.`DeviceKindID`, k.`DeviceKindCode`, k.`DeviceKindName`, k.`DeviceGroupID`, g.`DeviceGroupName`, k.`IsDefault`, k.`IsActived`, k.`OrderIndex`
+  FROM `FAM_DeviceKind` k
+  LEFT JOIN `FAM_DeviceGroup` g ON g.`DeviceGroupID` = k.`DeviceGroupID`
+  ORDER BY k.`OrderIndex`, k.`DeviceKindCode`;
+END$$
+DELIMITER ;

@@ -3024,3 +3024,28 @@ BEGIN
   ORDER BY t.`TestSchedule_SameExamID`;
 END$$
 DELIMITER ;
+
+-- written for 013_ExamService: the lists behind the EXM_*Service pickers (no parameters)
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `EXM_Exam_SearchCBX`()
+BEGIN
+  SELECT e.`ExamID`, e.`ExamCode`, e.`ExamName`, e.`ExamSchemaID`, e.`IsActived`, e.`OrderIndex`
+  FROM `EXM_Exam` e
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0
+  ORDER BY e.`OrderIndex`, e.`ExamID`;
+END$$
+CREATE OR REPLACE PROCEDURE `EXM_ExamSchema_SearchCBX`()
+BEGIN
+  SELECT s.`ExamSchemaID`, s.`ExamSchemaCode`, s.`ExamSchemaName`, s.`SubjectID`, s.`YearID`, s.`Semester`, s.`IsActived`, s.`OrderIndex`
+  FROM `EXM_ExamSchema` s
+  WHERE IFNULL(s.`IsDeleted`, 0) = 0
+  ORDER BY s.`OrderIndex`, s.`ExamSchemaID`;
+END$$
+CREATE OR REPLACE PROCEDURE `EXM_QuestionBank_SearchCBX`()
+BEGIN
+  SELECT q.`QuestionBankID`, q.`QuestionBankCode`, q.`QuestionBankName`, q.`SubjectID`, sb.`SubjectName`, q.`IsDefault`, q.`IsActived`, q.`OrderIndex`
+  FROM `EXM_QuestionBank` q
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = q.`SubjectID`
+  ORDER BY q.`SubjectID`, q.`OrderIndex`, q.`QuestionBankID`;
+END$$
+DELIMITER ;

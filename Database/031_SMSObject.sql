@@ -1711,24 +1711,6 @@ BEGIN
 END$$
 DELIMITER ;
 
--- private (031_SMSObject/src/SMS_ItemCategory.cs)
-DROP TABLE IF EXISTS `private`;
-CREATE TABLE `private` (
-  `ItemCategoryID` INT NOT NULL,
-  `ItemCategoryCode` VARCHAR(255) NULL,
-  `ItemCategoryName` TEXT NULL,
-  `ItemCategoryNameEn` TEXT NULL,
-  `Description` TEXT NULL,
-  `IsDefault` TINYINT(1) NOT NULL DEFAULT 0,
-  `IsActived` TINYINT(1) NOT NULL DEFAULT 0,
-  `OrderIndex` BIGINT NULL,
-  `CreatedDate` DATETIME NULL,
-  `CreatedUser` VARCHAR(255) NULL,
-  `UpdatedDate` DATETIME NULL,
-  `UpdatedUser` VARCHAR(255) NULL,
-  PRIMARY KEY (`ItemCategoryID`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
-
 -- SMS_ItemGroup (031_SMSObject/src/SMS_ItemGroup.cs)
 DROP TABLE IF EXISTS `SMS_ItemGroup`;
 CREATE TABLE `SMS_ItemGroup` (
@@ -5905,5 +5887,149 @@ BEGIN
     AND (`UpdatedDate` IS NULL OR t.`UpdatedDate` = `UpdatedDate`)
     AND (`UpdatedUser` IS NULL OR `UpdatedUser` = '' OR t.`UpdatedUser` = `UpdatedUser`)
   ORDER BY t.`TVDSeriID`;
+END$$
+DELIMITER ;
+
+-- written for 032_SMSService: the SMS_ItemCategory table (its pattern procedures were missing)
+-- and the lists behind the SMS_*Service pickers (no parameters)
+DROP TABLE IF EXISTS `SMS_ItemCategory`;
+CREATE TABLE `SMS_ItemCategory` (
+  `ItemCategoryID` INT NOT NULL AUTO_INCREMENT,
+  `ItemCategoryCode` VARCHAR(255) NULL,
+  `ItemCategoryName` TEXT NULL,
+  `ItemCategoryNameEn` TEXT NULL,
+  `Description` TEXT NULL,
+  `IsDefault` TINYINT(1) NOT NULL DEFAULT 0,
+  `IsActived` TINYINT(1) NOT NULL DEFAULT 0,
+  `OrderIndex` BIGINT NULL,
+  `CreatedDate` DATETIME NULL,
+  `CreatedUser` VARCHAR(255) NULL,
+  `UpdatedDate` DATETIME NULL,
+  `UpdatedUser` VARCHAR(255) NULL,
+  PRIMARY KEY (`ItemCategoryID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_ADD`(
+  IN `ItemCategoryCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ItemCategoryName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ItemCategoryNameEn` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `Description` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsDefault` TINYINT(1),
+  IN `IsActived` TINYINT(1),
+  IN `OrderIndex` BIGINT,
+  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  INSERT INTO `SMS_ItemCategory` (`ItemCategoryCode`, `ItemCategoryName`, `ItemCategoryNameEn`, `Description`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  VALUES (`ItemCategoryCode`, `ItemCategoryName`, `ItemCategoryNameEn`, `Description`, IFNULL(`IsDefault`, 0), IFNULL(`IsActived`, 0), `OrderIndex`, `CreatedUser`, NOW());
+  SELECT LAST_INSERT_ID() AS `ItemCategoryID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_EDIT`(
+  IN `ItemCategoryID` INT,
+  IN `ItemCategoryCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ItemCategoryName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ItemCategoryNameEn` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `Description` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsDefault` TINYINT(1),
+  IN `IsActived` TINYINT(1),
+  IN `OrderIndex` BIGINT,
+  IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  UPDATE `SMS_ItemCategory` t SET
+    t.`ItemCategoryCode` = `ItemCategoryCode`,
+    t.`ItemCategoryName` = `ItemCategoryName`,
+    t.`ItemCategoryNameEn` = `ItemCategoryNameEn`,
+    t.`Description` = `Description`,
+    t.`IsDefault` = IFNULL(`IsDefault`, t.`IsDefault`),
+    t.`IsActived` = IFNULL(`IsActived`, t.`IsActived`),
+    t.`OrderIndex` = `OrderIndex`,
+    t.`UpdatedUser` = `UpdatedUser`,
+    t.`UpdatedDate` = NOW()
+  WHERE t.`ItemCategoryID` = `ItemCategoryID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_DELETE`(
+  IN `ItemCategoryID` INT
+)
+BEGIN
+  DELETE t FROM `SMS_ItemCategory` t
+  WHERE t.`ItemCategoryID` = `ItemCategoryID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_GET`(
+  IN `ItemCategoryID` INT
+)
+BEGIN
+  SELECT t.* FROM `SMS_ItemCategory` t
+  WHERE t.`ItemCategoryID` = `ItemCategoryID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_GETALL`()
+BEGIN
+  SELECT t.* FROM `SMS_ItemCategory` t
+  ORDER BY t.`ItemCategoryID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_ItemCategory_SEARCH`(
+  IN `ItemCategoryID` INT,
+  IN `ItemCategoryCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ItemCategoryName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsDefault` TINYINT(1),
+  IN `IsActived` TINYINT(1)
+)
+BEGIN
+  SELECT t.* FROM `SMS_ItemCategory` t
+  WHERE (`ItemCategoryID` IS NULL OR t.`ItemCategoryID` = `ItemCategoryID`)
+    AND (`ItemCategoryCode` IS NULL OR `ItemCategoryCode` = '' OR t.`ItemCategoryCode` = `ItemCategoryCode`)
+    AND (`ItemCategoryName` IS NULL OR `ItemCategoryName` = '' OR t.`ItemCategoryName` = `ItemCategoryName`)
+    AND (`IsDefault` IS NULL OR t.`IsDefault` = `IsDefault`)
+    AND (`IsActived` IS NULL OR t.`IsActived` = `IsActived`)
+  ORDER BY t.`ItemCategoryID`;
+END$$
+
+-- Items with their stock: input voucher quantities less output voucher quantities (vouchers not deleted).
+CREATE OR REPLACE PROCEDURE `SMS_Item_SearchCbx`()
+BEGIN
+  SELECT t.*, IFNULL(i.`Quantity`, 0) - IFNULL(o.`Quantity`, 0) AS `InStockQuantity`
+  FROM `SMS_Item` t
+  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
+             FROM `SMS_InputVoucherDetail` d
+             JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
+             WHERE IFNULL(v.`IsDeleted`, 0) = 0
+             GROUP BY d.`ItemID`) i ON i.`ItemID` = t.`ItemID`
+  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
+             FROM `SMS_OutputVoucherDetail` d
+             JOIN `SMS_OutputVoucher` v ON v.`OutputVoucherID` = d.`OutputVoucherID`
+             WHERE IFNULL(v.`IsDeleted`, 0) = 0
+             GROUP BY d.`ItemID`) o ON o.`ItemID` = t.`ItemID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+  ORDER BY t.`OrderIndex`, t.`ItemCode`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputType_SearchCbx`()
+BEGIN
+  SELECT t.* FROM `SMS_InputType` t
+  ORDER BY t.`OrderIndex`, t.`InputTypeCode`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_OutputType_SearchCbx`()
+BEGIN
+  SELECT t.* FROM `SMS_OutputType` t
+  ORDER BY t.`OrderIndex`, t.`OutputTypeCode`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_OutputWorking_SearchCbx`()
+BEGIN
+  SELECT t.* FROM `SMS_OutputWorking` t
+  ORDER BY t.`OrderIndex`, t.`OutputWorkingCode`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_TransferType_SearchCbx`()
+BEGIN
+  SELECT t.* FROM `SMS_TransferType` t
+  ORDER BY t.`OrderIndex`, t.`TransferTypeCode`;
 END$$
 DELIMITER ;

@@ -1472,3 +1472,13 @@ BEGIN
 END $$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- written for 037_SystemService
+-- SYS_SettingService.CurrentDateTime runs "SELECT GETDATE()" as written (SQL Server's clock
+-- function); this function gives MariaDB the same name for the server's time.
+DELIMITER $$
+CREATE OR REPLACE FUNCTION GETDATE() RETURNS DATETIME NOT DETERMINISTIC NO SQL
+BEGIN
+  RETURN NOW();
+END $$
+DELIMITER ;

@@ -3911,3 +3911,21 @@ BEGIN
   ORDER BY t.`EmployeeTypeID`;
 END$$
 DELIMITER ;
+
+-- written for 040_TelmeNix: the lists behind the HRS_EmployeeService and HRS_SanctionFormService pickers (no parameters)
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `HRS_Employee_SearchForCBX`()
+BEGIN
+  SELECT e.`EmployeeID`, e.`EmployeeCode`, e.`Fullname`, e.`FirstName`, e.`LastName`, e.`DepartmentID`,
+         e.`OfficeID`, e.`EmployeeTypeID`, e.`EmployeeStatusID`, e.`PositionID`
+  FROM `HRS_Employee` e
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0
+  ORDER BY e.`EmployeeCode`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `HRS_SanctionForm_SearchCbx`()
+BEGIN
+  SELECT s.* FROM `HRS_SanctionForm` s
+  ORDER BY s.`OrderIndex`, s.`SanctionFormCode`;
+END$$
+DELIMITER ;

@@ -239,7 +239,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Area_Search", conditions);
+                return base.Search("SIM_Area_Search", conditions);
             }
             catch (Exception)
             {

@@ -81,7 +81,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchBigClass", conditions);
+                return base.Search("SIM_Class_SearchBigClass", conditions);
             }
             catch (Exception)
             {
@@ -97,7 +97,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchSmallClass", conditions);
+                return base.Search("SIM_Class_SearchSmallClass", conditions);
             }
             catch (Exception)
             {
@@ -113,7 +113,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchForBigClass", conditions);
+                return base.Search("SIM_Class_SearchForBigClass", conditions);
             }
             catch (Exception)
             {
@@ -211,7 +211,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchForAutoScheduling", conditions);
+                return base.Search("SIM_Class_SearchForAutoScheduling", conditions);
             }
             catch (Exception)
             {
@@ -227,7 +227,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchBigClassForAutoScheduling", conditions);
+                return base.Search("SIM_Class_SearchBigClassForAutoScheduling", conditions);
             }
             catch (Exception)
             {
@@ -243,7 +243,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchSmallClassForAutoScheduling", conditions);
+                return base.Search("SIM_Class_SearchSmallClassForAutoScheduling", conditions);
             }
             catch (Exception)
             {
@@ -259,7 +259,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_SearchBigAndSmallForAutoScheduling", conditions);
+                return base.Search("SIM_Class_SearchBigAndSmallForAutoScheduling", conditions);
             }
             catch (Exception)
             {
@@ -544,7 +544,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Class_Search", conditions);
+                return base.Search("SIM_Class_Search", conditions);
             }
             catch (Exception)
             {

@@ -343,7 +343,7 @@ namespace DataAccess
             {
                 // The conditions are forwarded unchanged to the DbBase Search helper along with
                 // the procedure name.
-                DataTable result = Search("SIM_Class_Subject_BeforeSubject_Search", conditions);
+                DataTable result = base.Search("SIM_Class_Subject_BeforeSubject_Search", conditions);
 
                 return result;
             }

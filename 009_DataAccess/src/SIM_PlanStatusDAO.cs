@@ -260,7 +260,7 @@ namespace DataAccess
             {
                 // The conditions are passed on unchanged to the base Search, which builds the
                 // procedure parameters from them.
-                return Search("SIM_PlanStatus_Search", conditions);
+                return base.Search("SIM_PlanStatus_Search", conditions);
             }
             catch (Exception)
             {

@@ -167,7 +167,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_Room_Search", conditions);
+				return base.Search("SIM_Room_Search", conditions);
 			}
 			catch(Exception)
 			{
@@ -202,7 +202,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Room_SearchForAutoScheduling", conditions);
+                return base.Search("SIM_Room_SearchForAutoScheduling", conditions);
             }
 			catch(Exception)
 			{
@@ -219,7 +219,7 @@ namespace DataAccess
             try
             {
 
-                return Search("SIM_Room_SearchForAutoTestScheduling", conditions);
+                return base.Search("SIM_Room_SearchForAutoTestScheduling", conditions);
             }
 			catch(Exception)
 			{

@@ -235,7 +235,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Room_Subject_Search", conditions);
+                return base.Search("SIM_Room_Subject_Search", conditions);
             }
             catch (Exception)
             {

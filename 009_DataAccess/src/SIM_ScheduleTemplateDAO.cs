@@ -238,7 +238,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_ScheduleTemplate_Search", conditions);
+				return base.Search("SIM_ScheduleTemplate_Search", conditions);
 			}
 			catch (Exception)
 			{

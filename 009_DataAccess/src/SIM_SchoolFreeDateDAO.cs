@@ -334,7 +334,7 @@ namespace DataAccess
             {
                 // The procedure name and the condition values go to the DbBase Search helper,
                 // which binds them for the procedure.
-                DataTable result = Search("SIM_SchoolFreeDate_Search", conditions);
+                DataTable result = base.Search("SIM_SchoolFreeDate_Search", conditions);
 
                 return result;
             }

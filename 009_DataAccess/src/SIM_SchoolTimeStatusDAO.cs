@@ -305,7 +305,7 @@ namespace DataAccess
             try
             {
                 // Conditions are forwarded unchanged to the DbBase Search helper.
-                DataTable result = Search("SIM_SchoolTimeStatus_Search", conditions);
+                DataTable result = base.Search("SIM_SchoolTimeStatus_Search", conditions);
 
                 return result;
             }

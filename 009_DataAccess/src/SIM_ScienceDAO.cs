@@ -292,7 +292,7 @@ namespace DataAccess
             try
             {
                 // Conditions are forwarded unchanged to the DbBase Search helper.
-                DataTable result = Search("SIM_Science_Search", conditions);
+                DataTable result = base.Search("SIM_Science_Search", conditions);
 
                 return result;
             }

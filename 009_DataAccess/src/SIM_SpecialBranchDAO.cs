@@ -252,7 +252,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_SpecialBranch_Search", conditions);
+                return base.Search("SIM_SpecialBranch_Search", conditions);
             }
             catch (Exception)
             {

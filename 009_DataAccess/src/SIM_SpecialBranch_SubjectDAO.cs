@@ -244,7 +244,7 @@ namespace DataAccess
 		{
 			try
 			{   	
-				return Search("SIM_SpecialBranch_Subject_Search", conditions); 
+				return base.Search("SIM_SpecialBranch_Subject_Search", conditions); 
 			}
 			catch (Exception)
 			{

@@ -187,7 +187,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_SpecialBranch_Subject_BeforeSubject_Search", conditions);
+				return base.Search("SIM_SpecialBranch_Subject_BeforeSubject_Search", conditions);
 			}
 			catch(Exception)
 			{

@@ -283,7 +283,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_Subject_Search", conditions);
+				return base.Search("SIM_Subject_Search", conditions);
 			}
 			catch (Exception)
 			{

@@ -219,7 +219,7 @@ namespace DataAccess
 			{   	
 				// The conditions are positional and must match the parameter order of
 				// SIM_SubjectGroup_Search.
-				return Search("SIM_SubjectGroup_Search", conditions); 
+				return base.Search("SIM_SubjectGroup_Search", conditions); 
 			}
 			catch (Exception)
 			{

@@ -208,7 +208,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_Subject_Room_Search", conditions);
+				return base.Search("SIM_Subject_Room_Search", conditions);
 			}
 			catch (Exception)
 			{

@@ -354,7 +354,7 @@ namespace DataAccess
             try
             {
                 // Conditions are forwarded unchanged to the DbBase Search helper.
-                DataTable result = Search("SIM_SummaryPlan_Search", conditions);
+                DataTable result = base.Search("SIM_SummaryPlan_Search", conditions);
 
                 return result;
             }

@@ -78,7 +78,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Teacher_SearchForAutoScheduling", conditions);
+                return base.Search("SIM_Teacher_SearchForAutoScheduling", conditions);
             }
             catch (Exception)
             {
@@ -94,7 +94,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Teacher_SearchForAutoTestScheduling", conditions);
+                return base.Search("SIM_Teacher_SearchForAutoTestScheduling", conditions);
             }
             catch (Exception)
             {
@@ -397,7 +397,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Teacher_Search", conditions);
+                return base.Search("SIM_Teacher_Search", conditions);
             }
             catch (Exception)
             {

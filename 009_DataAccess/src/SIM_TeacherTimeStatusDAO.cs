@@ -235,7 +235,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_TeacherTimeStatus_Search", conditions);
+				return base.Search("SIM_TeacherTimeStatus_Search", conditions);
 			}
 			catch (Exception)
 			{

@@ -238,7 +238,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_TeacherType_Search", conditions);
+                return base.Search("SIM_TeacherType_Search", conditions);
             }
             catch (Exception)
             {

@@ -234,7 +234,7 @@ namespace DataAccess
         {
             try
             {
-                return Search("SIM_Teacher_Subject_Search", conditions);
+                return base.Search("SIM_Teacher_Subject_Search", conditions);
             }
             catch (Exception)
             {
@@ -319,7 +319,7 @@ namespace DataAccess
             {
                 // Has the same conditions format as Search but uses a separate procedure for the
                 // scheduling screens. Its result columns are set by that procedure.
-                return Search("SIM_Teacher_Subject_SearchForAutoScheduling", conditions);
+                return base.Search("SIM_Teacher_Subject_SearchForAutoScheduling", conditions);
             }
             catch (Exception)
             {

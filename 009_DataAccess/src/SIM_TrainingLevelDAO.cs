@@ -165,7 +165,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SIM_TrainingLevel_Search", conditions);
+				return base.Search("SIM_TrainingLevel_Search", conditions);
 			}
 			catch(Exception)
 			{

@@ -304,7 +304,7 @@ namespace DataAccess
             try
             {
                 // Conditions pass through unchanged to the DbBase Search helper.
-                DataTable result = Search("SIM_Year_Search", conditions);
+                DataTable result = base.Search("SIM_Year_Search", conditions);
 
                 return result;
             }

@@ -163,7 +163,7 @@ namespace DataAccess
 		{
 			try
 			{
-				return Search("SYS_ActionLog_Search", conditions);
+				return base.Search("SYS_ActionLog_Search", conditions);
 			}
 			catch(Exception)
 			{

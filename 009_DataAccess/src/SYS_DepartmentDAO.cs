@@ -239,7 +239,7 @@ namespace DataAccess
 			{   	
 				// The conditions are passed on in the order given, so they must match the
 				// parameter order that SYS_Department_Search expects.
-				return Search("SYS_Department_Search", conditions); 
+				return base.Search("SYS_Department_Search", conditions); 
 			}
 			catch (Exception)
 			{

@@ -232,7 +232,7 @@ namespace DataAccess
 			{   	
 				// The conditions are positional and must match the parameter order of
 				// SYS_GridColumn_Search.
-				return Search("SYS_GridColumn_Search", conditions); 
+				return base.Search("SYS_GridColumn_Search", conditions); 
 			}
 			catch (Exception)
 			{

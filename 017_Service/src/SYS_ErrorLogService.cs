@@ -16,6 +16,11 @@ namespace Service
             Write(actionType, title, objExc.ToString(), warningLevel);
         }
 
+        public static void Write(ActionType actionType, string title, Exception objExc)
+        {
+            Write(actionType, title, objExc, (int)EnumWarningLevel.Normal);
+        }
+
         /// <summary>
         /// Never throws: if the database insert fails, control passes to WriteFile.
         /// </summary>

@@ -158,8 +158,9 @@ namespace SystemService
 
                             // Matching is case-insensitive but the original string is applied:
                             // "#,##0" gives Numeric, "dd/MM/yyyy" gives DateTime, and anything
-                            // else keeps the current format. A null FormatString throws here.
-                            string stemp = objGridColumn.FormatString.ToUpper();
+                            // else keeps the current format; no FormatString (as AutoCreateColumns
+                            // stores) keeps it too.
+                            string stemp = (objGridColumn.FormatString ?? "").ToUpper();
 
                             if (stemp.Contains("#"))
                             {
@@ -426,7 +427,7 @@ namespace SystemService
                                 col.VisibleIndex = objGridColumn.VisibleIndex.Value;
                             }
 
-                            string stemp = objGridColumn.FormatString.ToUpper();
+                            string stemp = (objGridColumn.FormatString ?? "").ToUpper();
 
                             if (stemp.Contains("#"))
                             {

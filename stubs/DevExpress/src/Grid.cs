@@ -1021,6 +1021,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsBand OptionsBand { get; } = new OptionsBand();
         public object Tag { get; set; }
+        public FixedStyle Fixed { get; set; }
     }
     public class OptionsBand
     {
@@ -1073,5 +1074,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
 namespace DevExpress.XtraGrid.Views.Card { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Printing { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Localization { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraPrinting { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Menu { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal class NamespaceAnchor { } }
+namespace DevExpress.Utils.Menu { internal class NamespaceAnchor { } }
