@@ -439,3 +439,14 @@ BEGIN
   ORDER BY t.`PartnerTypeID`;
 END$$
 DELIMITER ;
+
+-- written for 006_CRMManagerPartner (frmPartnerSimple, UPartner3): the suggested code of a new partner,
+-- the number after the largest all-digit PartnerCode
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `CRM_Partner_GetForAdd`()
+BEGIN
+  SELECT CAST(IFNULL(MAX(CAST(t.`PartnerCode` AS UNSIGNED)), 0) + 1 AS CHAR) AS `NewID`
+  FROM `CRM_Partner` t
+  WHERE t.`PartnerCode` REGEXP '^[0-9]+$';
+END$$
+DELIMITER ;

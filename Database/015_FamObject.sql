@@ -1404,3 +1404,16 @@ BEGIN
   ORDER BY k.`OrderIndex`, k.`DeviceKindCode`;
 END$$
 DELIMITER ;
+
+-- written for 014_FamManager (frmRemoveVoucherDetail): a removed device gets its new status and nothing else
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `FAM_Device_UpdateStatus`(
+  IN `DeviceID` BIGINT,
+  IN `DeviceStatusID` INT,
+  IN `UpdatedUser` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  UPDATE `FAM_Device` t SET t.`DeviceStatusID` = `DeviceStatusID`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`DeviceID` = `DeviceID`;
+END$$
+DELIMITER ;

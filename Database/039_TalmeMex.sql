@@ -3929,3 +3929,15 @@ BEGIN
   ORDER BY s.`OrderIndex`, s.`SanctionFormCode`;
 END$$
 DELIMITER ;
+
+-- written for 038_ValneFenHR (frmContractDetail): saving an active contract deactivates the employee's other contracts
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `HRS_Contract_SetInactiveForOther`(
+  IN `ContractID` BIGINT,
+  IN `EmployeeID` BIGINT
+)
+BEGIN
+  UPDATE `HRS_Contract` t SET t.`IsActived` = 0
+  WHERE t.`EmployeeID` = `EmployeeID` AND t.`ContractID` <> `ContractID`;
+END$$
+DELIMITER ;

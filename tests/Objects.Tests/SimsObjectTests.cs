@@ -1,0 +1,61 @@
+using System;
+using SimsObject;
+using Xunit;
+
+namespace Objects.Tests
+{
+    public class SimsObjectTests
+    {
+        [Fact]
+        public void Area_AddGetEditSearchDelete()
+        {
+            SIM_Area area = new SIM_Area();
+            area.AreaCode = Rows.Unique("A");
+            area.AreaName = "Khu A";
+            area.IsActived = true;
+            area.CreatedUser = "test";
+            Assert.True(area.Add(), Convert.ToString(area.ErrorException));
+            Assert.True(area.AreaID > 0);
+
+            area.AreaName = "Khu Bắc";
+            area.UpdatedUser = "test";
+            Assert.True(area.Update(), Convert.ToString(area.ErrorException));
+            SIM_Area read = new SIM_Area().Get(area.AreaID);
+            Assert.NotNull(read);
+            Assert.Equal(area.AreaCode, read.AreaCode);
+            Assert.Equal("Khu Bắc", read.AreaName);
+            Assert.True(Rows.Has(area.Search("@AreaCode", area.AreaCode), SIM_Area.C_AreaID, area.AreaID));
+
+            Assert.True(area.Delete(), Convert.ToString(area.ErrorException));
+            Assert.Null(new SIM_Area().Get(area.AreaID));
+        }
+
+        [Fact]
+        public void Area_FailingCallInTransaction_RollsBackEarlierAdd()
+        {
+            SIM_Area area = new SIM_Area();
+            area.AreaCode = Rows.Unique("T");
+            area.AreaName = "Rolled back";
+            Assert.True(area.BeginTransaction(), Convert.ToString(area.ErrorException));
+            Assert.True(area.Add(), Convert.ToString(area.ErrorException));
+            Assert.False(area.ExecNonQuery("SIM_Area_NoSuchProcedure"));
+            Assert.Null(new SIM_Area().Get(area.AreaID));
+        }
+
+        [Fact]
+        public void TeachingTimeAdded_SetValue_StoresPositiveNumbersOnly()
+        {
+            SIM_TeachingTimeAdded item = new SIM_TeachingTimeAdded();
+            item.SetValue(SIM_TeachingTimeAdded.C_Khac, 2.5);
+            Assert.Equal(2.5, item.Khac);
+            item.SetValue("NoSuchColumn", 7);
+            Assert.Equal(2.5, item.Khac);
+            foreach (object blank in new object[] { 0, -1, "", null, DBNull.Value })
+            {
+                item.SetValue(SIM_TeachingTimeAdded.C_Khac, 3);
+                item.SetValue(SIM_TeachingTimeAdded.C_Khac, blank);
+                Assert.Null(item.Khac);
+            }
+        }
+    }
+}
