@@ -11932,3 +11932,62 @@ CREATE TABLE `SIM_Year` (
   `ModifiedAt` DATETIME NULL,
   PRIMARY KEY (`YearID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+-- written for 029_SimsService: the lists behind the SIM_*Service pickers (no parameters)
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchCBX`()
+BEGIN
+  SELECT c.`ClassID`, c.`ClassName`, c.`ClassShortName`, c.`BranchID`, c.`SpecialBranchID`, c.`CourseID`, c.`TrainingLevelID`,
+    c.`TrainingType`, c.`ClassType`, c.`IsCollecting`, c.`IsTempClass`, c.`IsActived`
+  FROM `SIM_Class` c
+  ORDER BY c.`ClassID`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_MethodTest_SearchCbx`()
+BEGIN
+  SELECT m.`MethodTestID`, m.`MethodTestCode`, m.`MethodTestName`, m.`IsActived`, m.`OrderIndex`
+  FROM `SIM_MethodTest` m
+  ORDER BY m.`OrderIndex`, m.`MethodTestCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_Promotion_SearchCbx`()
+BEGIN
+  SELECT p.`PromotionID`, p.`PromotionCode`, p.`PromotionName`, p.`IsActived`, p.`OrderIndex`
+  FROM `SIM_Promotion` p
+  ORDER BY p.`OrderIndex`, p.`PromotionCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_School_SearchCbx`()
+BEGIN
+  SELECT s.`SchoolID`, s.`SchoolCode`, s.`SchoolName`, s.`ProvinceID`, pr.`ProvinceName`, s.`LevelList`, s.`IsDefault`, s.`IsActived`, s.`OrderIndex`
+  FROM `SIM_School` s
+  LEFT JOIN `GEN_Province` pr ON pr.`ProvinceID` = s.`ProvinceID`
+  ORDER BY s.`OrderIndex`, s.`SchoolCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_StudentPosition_SearchCBX`()
+BEGIN
+  SELECT p.`StudentPositionID`, p.`StudentPositionCode`, p.`StudentPositionName`, p.`IsDefault`, p.`IsActived`, p.`OrderIndex`
+  FROM `SIM_StudentPosition` p
+  ORDER BY p.`OrderIndex`, p.`StudentPositionCode`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_Subject_SearchCBX`()
+BEGIN
+  SELECT s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, s.`SubjectGroupID`, g.`SubjectGroupName`, g.`ScienceID`, s.`SpecialType`,
+    (SELECT b.`BranchID` FROM `SIM_SpecialBranch_Subject` bs
+       JOIN `SIM_SpecialBranch` b ON b.`SpecialBranchID` = bs.`SpecialBranchID`
+     WHERE bs.`SubjectID` = s.`SubjectID`
+     ORDER BY b.`OrderIndex`, b.`SpecialBranchID` LIMIT 1) AS `BranchID`,
+    s.`OrderIndex`
+  FROM `SIM_Subject` s
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = s.`SubjectGroupID`
+  ORDER BY s.`OrderIndex`, s.`SubjectID`;
+END$$
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchCBX`()
+BEGIN
+  SELECT t.`ScheduleID`, CONCAT_WS(' ', sb.`SubjectName`, DATE_FORMAT(t.`Date`, '%d/%m/%Y')) AS `Title`,
+    t.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, g.`ScienceID`, t.`Date`, t.`YearID`, t.`Semester`,
+    t.`ExamDateID`, e.`ExamDateName`, t.`TestOrder`, t.`IsLocked`
+  FROM `SIM_TestSchedule` t
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = t.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = sb.`SubjectGroupID`
+  LEFT JOIN `SIM_ExamDate` e ON e.`ExamDateID` = t.`ExamDateID`
+  ORDER BY t.`Date`, t.`ScheduleID`;
+END$$
+DELIMITER ;
