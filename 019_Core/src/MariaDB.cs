@@ -169,19 +169,27 @@ namespace Core
             else
                 _command.Transaction = null;
             if (_command.CommandType == CommandType.StoredProcedure)
-            {
-                foreach (string name in GetProcParameters())
-                {
-                    if (!_command.Parameters.Contains(name) && !_command.Parameters.Contains("@" + name))
-                        _command.Parameters.AddWithValue("@" + name, DBNull.Value);
-                }
-            }
+                BindLeftOutParameters(_command);
             return _command;
         }
 
-        private List<string> GetProcParameters()
+        /// <summary>
+        /// Binds as NULL every declared parameter of the command's procedure that the caller left
+        /// out. SQL Server's [Name] quoting is dropped first: MariaDB knows the procedure as Name.
+        /// </summary>
+        public static void BindLeftOutParameters(MySqlCommand command)
         {
-            string key = _connection.Database + "." + _command.CommandText;
+            command.CommandText = command.CommandText.Replace("[", "").Replace("]", "");
+            foreach (string name in GetProcParameters(command))
+            {
+                if (!command.Parameters.Contains(name) && !command.Parameters.Contains("@" + name))
+                    command.Parameters.AddWithValue("@" + name, DBNull.Value);
+            }
+        }
+
+        private static List<string> GetProcParameters(MySqlCommand command)
+        {
+            string key = command.Connection.Database + "." + command.CommandText;
             List<string> names;
             lock (_procParameters)
             {
@@ -191,9 +199,9 @@ namespace Core
             names = new List<string>();
             using (MySqlCommand cmd = new MySqlCommand(
                 "SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @Name AND ROUTINE_TYPE = 'PROCEDURE' ORDER BY ORDINAL_POSITION",
-                _connection, _command.Transaction))
+                command.Connection, command.Transaction))
             {
-                cmd.Parameters.AddWithValue("@Name", _command.CommandText);
+                cmd.Parameters.AddWithValue("@Name", command.CommandText);
                 using (MySqlDataReader reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
