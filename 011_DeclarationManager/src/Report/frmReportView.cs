@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Windows.Forms;
 
 using DevExpress.XtraReports.UI;
 
@@ -10,12 +8,12 @@ namespace SystemManager.Report
 {
     /// <summary>
     /// Print preview of a report: loads the layout file (Report/....repx), binds the caller's table,
-    /// takes the parameters the caller sets, and shows the pages with the preview's own print and
-    /// zoom buttons. It lives in 011_DeclarationManager, where the 011 &lt;-&gt; 035 circle breaks.
+    /// takes the parameters the caller sets, and shows the pages with a print button. It lives in
+    /// 011_DeclarationManager, where the 011 &lt;-&gt; 035 circle breaks.
     /// </summary>
-    public class frmReportView : PrintPreviewDialog
+    public class frmReportView : ReportPreviewForm
     {
-        readonly XtraReport report = new XtraReport();
+        readonly XtraReport report;
 
         /// <summary>The office whose report is printed; callers set it before creating the view.</summary>
         public static int? OfficeID { get; set; }
@@ -31,14 +29,15 @@ namespace SystemManager.Report
         /// <param name="flag">Every caller passes false (or leaves it out); the code tells nothing of what
         /// true asked for, so it changes nothing.</param>
         public frmReportView(DataTable data, string reportFile, bool flag = false)
+            : this(new XtraReport(), data, reportFile)
         {
+        }
+
+        frmReportView(XtraReport report, DataTable data, string reportFile) : base(report)
+        {
+            this.report = report;
             report.LoadLayout(reportFile);
             report.DataSource = data;
-            Text = report.ReportTitle;
-            Width = 1000;
-            Height = 750;
-            StartPosition = FormStartPosition.CenterScreen;
-            Document = report.PrintDocument;
         }
 
         /// <summary>Sets a parameter that the layout declares; the others are not printed.</summary>
@@ -46,7 +45,8 @@ namespace SystemManager.Report
         {
             if (report.Parameters[name] != null)
                 report.Parameters[name].Value = value;
-            PrintPreviewControl.InvalidatePreview();
+            if (IsHandleCreated)
+                RefreshPages();
         }
 
         /// <summary>Sends the report to the default printer.</summary>

@@ -2,8 +2,9 @@
 // project's own format (<report title=".." landscape="..">, <parameter name=".." caption=".."/>,
 // <column field=".." caption=".." width=".." format=".."/>), takes a data source and parameter
 // values, and draws title, parameters and a table of the rows on a System.Drawing PrintDocument,
-// page after page, shown in a Windows Forms PrintPreviewDialog. Bands, expressions, scripting and
-// the designer are not rebuilt.
+// page after page. The preview draws the same pages to A4 bitmaps itself and shows them in a Windows
+// Forms form with a print button: Mono's PrintPreviewControl and PrintDocument refuse to work when
+// no printer is installed. Bands, expressions, scripting and the designer are not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -113,8 +114,31 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreviewDialog()
         {
-            using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = document, Width = 1000, Height = 750 })
-                dlg.ShowDialog();
+            using (ReportPreviewForm form = new ReportPreviewForm(this))
+                form.ShowDialog();
+        }
+
+        /// <summary>Draws the pages on A4 bitmaps (100 dots an inch, half-inch margins), as the printer would.</summary>
+        public List<Bitmap> CreatePageImages()
+        {
+            CreateDocument();
+            nextRow = 0;
+            Rectangle page = Landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
+            List<Bitmap> pages = new List<Bitmap>();
+            PrintPageEventArgs e;
+            do
+            {
+                Bitmap image = new Bitmap(page.Width, page.Height);
+                image.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, Rectangle.Inflate(page, -50, -50), page, null);
+                    Document_PrintPage(document, e);
+                }
+                pages.Add(image);
+            } while (e.HasMorePages);
+            return pages;
         }
 
         /// <summary>The text a cell prints: the column's format, or dates as dd/MM/yyyy.</summary>
@@ -195,6 +219,51 @@ namespace DevExpress.XtraReports.UI
             if (value is DateTime d)
                 return d.ToString("dd/MM/yyyy");
             return Convert.ToString(value);
+        }
+    }
+
+    /// <summary>The print preview: the report's pages one under another, and a button that prints them.</summary>
+    public class ReportPreviewForm : Form
+    {
+        readonly XtraReport report;
+        readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
+
+        public ReportPreviewForm(XtraReport report)
+        {
+            this.report = report;
+            Width = 1000;
+            Height = 750;
+            StartPosition = FormStartPosition.CenterScreen;
+            ToolStrip tools = new ToolStrip();
+            tools.Items.Add("In", null, (s, e) => PrintPages());
+            tools.Items.Add("Đóng", null, (s, e) => Close());
+            Controls.Add(pages);
+            Controls.Add(tools);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Text = report.ReportTitle;
+            RefreshPages();
+        }
+
+        /// <summary>Draws the pages again, after the data or parameters changed.</summary>
+        public void RefreshPages()
+        {
+            foreach (System.Windows.Forms.Control c in pages.Controls.Cast<System.Windows.Forms.Control>().ToList())
+            {
+                ((PictureBox)c).Image.Dispose();
+                c.Dispose();
+            }
+            foreach (Bitmap page in report.CreatePageImages())
+                pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+        }
+
+        void PrintPages()
+        {
+            try { report.PrintDocument.Print(); }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
     }
 }
