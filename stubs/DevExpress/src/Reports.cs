@@ -41,7 +41,7 @@ namespace DevExpress.XtraReports.UI
     using DevExpress.XtraReports.Parameters;
 
     /// <summary>One printed column: the data field, its header and its share of the page width.</summary>
-    public class XRTableColumn
+    public class ReportColumn
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
@@ -66,11 +66,9 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public ParameterCollection Parameters { get; } = new ParameterCollection();
-        public List<XRTableColumn> Columns { get; } = new List<XRTableColumn>();
+        public List<ReportColumn> Columns { get; } = new List<ReportColumn>();
         /// <summary>The document that the preview shows and the printer prints.</summary>
         public PrintDocument PrintDocument { get { return document; } }
-        /// <summary>The rows that CreateDocument took from the data source.</summary>
-        public IList<DataRowView> Rows { get { return rows; } }
 
         /// <summary>Reads title, parameters and columns from a layout file, found relative to the
         /// current folder or else to the program's folder.</summary>
@@ -89,7 +87,7 @@ namespace DevExpress.XtraReports.UI
                 Parameters.Add(new Parameter { Name = e.GetAttribute("name"), Description = e.GetAttribute("caption") });
             foreach (XmlElement e in root.GetElementsByTagName("column"))
             {
-                XRTableColumn c = new XRTableColumn { FieldName = e.GetAttribute("field"), Caption = e.GetAttribute("caption") };
+                ReportColumn c = new ReportColumn { FieldName = e.GetAttribute("field"), Caption = e.GetAttribute("caption") };
                 if (e.HasAttribute("width")) c.Width = int.Parse(e.GetAttribute("width"));
                 if (e.HasAttribute("format")) c.FormatString = e.GetAttribute("format");
                 Columns.Add(c);
@@ -142,7 +140,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The text a cell prints: the column's format, or dates as dd/MM/yyyy.</summary>
-        public string GetCellText(DataRowView row, XRTableColumn column)
+        string GetCellText(DataRowView row, ReportColumn column)
         {
             if (!row.Row.Table.Columns.Contains(column.FieldName))
                 return "";
