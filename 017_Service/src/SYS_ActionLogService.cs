@@ -12,7 +12,7 @@ namespace Service
         /// Records one user action with the current session's username; a failure here is logged,
         /// never thrown to the caller.
         /// </summary>
-        public static void Write(ActionType actionType, string title, string detail, int warningLevel)
+        public static void Write(ActionType actionType, string title, string detail, int warningLevel = 0)
         {
             try
             {

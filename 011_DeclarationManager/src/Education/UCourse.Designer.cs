@@ -64,14 +64,14 @@ namespace DeclarationManager.Education
             this.uSpecialBranch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uSpecialBranch.BranchFilter = "";
-            this.uSpecialBranch.BranchID = null;
+            this.uSpecialBranch.BranchEditValue = null;
             this.uSpecialBranch.EditorLeft = 90;
             this.uSpecialBranch.Location = new System.Drawing.Point(0, 0);
             this.uSpecialBranch.Name = "uSpecialBranch";
             this.uSpecialBranch.ReadOnly = false;
             this.uSpecialBranch.Size = new System.Drawing.Size(300, 46);
             this.uSpecialBranch.SpecialBranchFilter = "";
-            this.uSpecialBranch.SpecialBranchID = null;
+            this.uSpecialBranch.SpecialBranchEditValue = null;
             this.uSpecialBranch.TabIndex = 0;
             this.uSpecialBranch.EditValueChanged += new USpecialBranch.EditValueChangedDelegate(this.uSpecialBranch_EditValueChanged);
             this.uSpecialBranch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.control_Key_Down);

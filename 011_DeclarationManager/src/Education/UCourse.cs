@@ -252,11 +252,11 @@ namespace DeclarationManager.Education
                 strFilter += " and OfficeID = '" + uOffice.EditValueString.Replace("'", "''") + "'";
             }
             
-            if (uSpecialBranch.BranchID != null)
-                strFilter =  strFilter + " and BranchID = '" + uSpecialBranch.BranchID.Replace("'", "''") + "'";
+            if (uSpecialBranch.BranchEditValue != null)
+                strFilter =  strFilter + " and BranchID = '" + uSpecialBranch.BranchEditValue.Replace("'", "''") + "'";
 
-            if (uSpecialBranch.SpecialBranchID != null)
-                strFilter = strFilter + " and SpecialBranchID = '" + uSpecialBranch.SpecialBranchID.Replace("'", "''") + "'";
+            if (uSpecialBranch.SpecialBranchEditValue != null)
+                strFilter = strFilter + " and SpecialBranchID = '" + uSpecialBranch.SpecialBranchEditValue.Replace("'", "''") + "'";
 
 
             lookupCourseID.RowFilter = strFilter;
@@ -288,7 +288,7 @@ namespace DeclarationManager.Education
             if (bolIsPostBack)
                 return;
 
-            if (uSpecialBranch.SpecialBranchID == null)
+            if (uSpecialBranch.SpecialBranchEditValue == null)
                 lookupCourseID.EditValue = null;
             FilterCourse();
         }
@@ -315,7 +315,7 @@ namespace DeclarationManager.Education
                     GetCourse();
 
                     uOffice.EditValue = objCourseEdit.OfficeID;
-                    uSpecialBranch.SpecialBranchID = objCourseEdit.SpecialBranchID;
+                    uSpecialBranch.SpecialBranchEditValue = objCourseEdit.SpecialBranchID;
                     FilterCourse();
                 }
             }

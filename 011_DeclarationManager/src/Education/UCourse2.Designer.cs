@@ -60,14 +60,14 @@ namespace DeclarationManager.Education
             // uSpecialBranch
             // 
             this.uSpecialBranch.BranchFilter = "";
-            this.uSpecialBranch.BranchID = null;
+            this.uSpecialBranch.BranchEditValue = null;
             this.uSpecialBranch.EditorLeft = 90;
             this.uSpecialBranch.Location = new System.Drawing.Point(0, 0);
             this.uSpecialBranch.Name = "uSpecialBranch";
             this.uSpecialBranch.ReadOnly = false;
             this.uSpecialBranch.Size = new System.Drawing.Size(303, 46);
             this.uSpecialBranch.SpecialBranchFilter = "";
-            this.uSpecialBranch.SpecialBranchID = null;
+            this.uSpecialBranch.SpecialBranchEditValue = null;
             this.uSpecialBranch.TabIndex = 0;
             this.uSpecialBranch.EditValueChanged += new DeclarationManager.Education.USpecialBranch.EditValueChangedDelegate(this.uSpecialBranch_EditValueChanged);
             this.uSpecialBranch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.control_Key_Down);

@@ -410,7 +410,7 @@ namespace DeclarationManager.Education
             if (bolIsPostBack == true)
                 return;
 
-            if (uSpecialBranch.SpecialBranchID == null)
+            if (uSpecialBranch.SpecialBranchEditValue == null)
                 lookupCourseID.EditValue = null;
 
             FilterCourse();
@@ -437,7 +437,7 @@ namespace DeclarationManager.Education
                 {
                     GetCourse();
                     uOffice.EditValue = objCourseEdit.OfficeID;
-                    uSpecialBranch.SpecialBranchID = objCourseEdit.SpecialBranchID;
+                    uSpecialBranch.SpecialBranchEditValue = objCourseEdit.SpecialBranchID;
 
                     FilterCourse();
                 }

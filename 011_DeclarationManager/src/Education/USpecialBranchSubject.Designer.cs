@@ -61,14 +61,14 @@ namespace DeclarationManager.Education
             this.uSpecialBranch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uSpecialBranch.BranchFilter = "";
-            this.uSpecialBranch.BranchID = null;
+            this.uSpecialBranch.BranchEditValue = null;
             this.uSpecialBranch.EditorLeft = 105;
             this.uSpecialBranch.Location = new System.Drawing.Point(0, 3);
             this.uSpecialBranch.Name = "uSpecialBranch";
             this.uSpecialBranch.ReadOnly = false;
             this.uSpecialBranch.Size = new System.Drawing.Size(300, 48);
             this.uSpecialBranch.SpecialBranchFilter = "";
-            this.uSpecialBranch.SpecialBranchID = null;
+            this.uSpecialBranch.SpecialBranchEditValue = null;
             this.uSpecialBranch.TabIndex = 2;
             this.uSpecialBranch.EditValueChanged += new DeclarationManager.Education.USpecialBranch.EditValueChangedDelegate(this.uSpecialBranch_EditValueChanged);
             this.uSpecialBranch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.control_Key_Down);

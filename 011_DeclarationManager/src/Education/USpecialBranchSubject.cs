@@ -200,11 +200,11 @@ namespace DeclarationManager.Education
             if (strSubjectFilter != null && strSubjectFilter != "") strFilter += " and (" + strSubjectFilter + ") ";
             // With no branch chosen, the subject is cleared and the list is not limited to one
             // branch.
-            if (uSpecialBranch.BranchID != null)
+            if (uSpecialBranch.BranchEditValue != null)
             {
                 // Single quotes are doubled so that an ID containing ' stays a literal in
                 // DataTable filter syntax.
-                strFilter += " and BranchID = '" + uSpecialBranch.BranchID.Replace("'", "''") + "'";
+                strFilter += " and BranchID = '" + uSpecialBranch.BranchEditValue.Replace("'", "''") + "'";
             }
             else lookupSubjectID.EditValue = null;
 
@@ -253,7 +253,7 @@ namespace DeclarationManager.Education
                     DataRow[] arrDR = SIM_SubjectService.Table.Select("SubjectID = '" + (lookupSubjectID.EditValueText ?? "").Replace("'", "''") + "'");
                     if (arrDR != null && arrDR.Length > 0)
                     {
-                        uSpecialBranch.BranchID = arrDR[0]["BranchID"].ToString();
+                        uSpecialBranch.BranchEditValue = arrDR[0]["BranchID"].ToString();
                         FilterSubject();
                     }
                 }

@@ -21,6 +21,7 @@ using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.Utils.Win;
 
 using Control;
+using Global;
 using Libs;
 using SimsObject;
 
@@ -180,6 +181,23 @@ namespace DeclarationManager.Education
                 return uSubjectList.ItemSelected;
             }
 
+        }
+        /// <summary>
+        /// The ticked subjects, or null when the dialog was closed without a choice or none is
+        /// ticked.
+        /// </summary>
+        public System.Collections.Generic.List<BO.SIM_Subject> ListSelected
+        {
+            get
+            {
+                string ids = bolIsOk ? ListIDSelected : null;
+                if (ids == null) return null;
+                System.Collections.Generic.List<BO.SIM_Subject> list = new System.Collections.Generic.List<BO.SIM_Subject>();
+                foreach (string id in ids.Split(','))
+                    foreach (DataRow dr in Data.Select("SubjectID = '" + id.Replace("'", "''") + "'"))
+                        list.Add(new BO.SIM_Subject { SubjectID = id, SubjectName = dr["SubjectName"].ToString() });
+                return list;
+            }
         }
         #endregion Properties Members
       

@@ -59,11 +59,11 @@ namespace DeclarationManager.School
             // 
             this.uArea.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.uArea.AreaID = null;
+            this.uArea.AreaEditValue = null;
             this.uArea.EditorLeft = 100;
             this.uArea.Location = new System.Drawing.Point(0, 0);
             this.uArea.Name = "uArea";
-            this.uArea.OfficeID = 0;
+            this.uArea.OfficeEditValue = 0;
             this.uArea.ReadOnly = false;
             this.uArea.Size = new System.Drawing.Size(300, 46);
             this.uArea.TabIndex = 2;

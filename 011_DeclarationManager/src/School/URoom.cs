@@ -163,16 +163,16 @@ namespace DeclarationManager.School
             // "1 = 1" lets each optional clause start with "and". For example, office 2 and area 5
             // give "1 = 1  and OfficeID = '2' and AreaID = '5'".
             string strFilter = "1 = 1 ";
-            if (uArea.OfficeID.HasValue)
+            if (uArea.OfficeEditValueInt32.HasValue)
             {
                 // The number is written as a quoted string, so the DataTable compares it after
                 // conversion to the column's type.
-                strFilter += " and OfficeID = '" + uArea.OfficeID.ToString() + "'";
+                strFilter += " and OfficeID = '" + uArea.OfficeEditValueInt32.ToString() + "'";
             }
 
-            if (uArea.AreaID.HasValue)
+            if (uArea.AreaEditValueInt32.HasValue)
             {
-                strFilter += " and AreaID = '" + uArea.AreaID.ToString() + "'";
+                strFilter += " and AreaID = '" + uArea.AreaEditValueInt32.ToString() + "'";
             }
 
             lookupRoomID.RowFilter = strFilter;
@@ -195,7 +195,7 @@ namespace DeclarationManager.School
                     DataRow[] arrDR = SIM_RoomService.Table.Select("RoomID = '" + (lookupRoomID.EditValueText ?? "").Replace("'", "''") + "'");
                     // Convert.ToInt32 throws on a DBNull area. The catch below swallows that, and
                     // the area is left unchanged.
-                    if (arrDR != null && arrDR.Length > 0) uArea.AreaID = Convert.ToInt32(arrDR[0]["AreaID"]);
+                    if (arrDR != null && arrDR.Length > 0) uArea.AreaEditValue = Convert.ToInt32(arrDR[0]["AreaID"]);
                 }
             }
             catch

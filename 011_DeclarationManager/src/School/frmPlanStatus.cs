@@ -440,7 +440,7 @@ namespace DeclarationManager.School
             switch (gvData.FocusedColumn.FieldName)
             {
                 case "PlanStatusShortName":
-                    e.Valid = ValidationHelper.ValidateEmptyString(e.Value, "Kí hiệu không được bỏ trống!", out errMsg);
+                    e.Valid = ValidationHelper.ValidateEmptyString(e.Value, "Kí hiệu không được bỏ trống!", ref errMsg);
                     if (e.Valid)
                     {
                         if (gvData.SearchRow("PlanStatusShortName", e.Value, gvData.FocusedRowHandle) >= 0)
@@ -452,7 +452,7 @@ namespace DeclarationManager.School
                     break;
 
                 case "PlanStatusName":
-                    e.Valid = ValidationHelper.ValidateEmptyString(e.Value, "Tên không được bỏ trống!", out errMsg);
+                    e.Valid = ValidationHelper.ValidateEmptyString(e.Value, "Tên không được bỏ trống!", ref errMsg);
                     if (e.Valid)
                     {
                         if (gvData.SearchRow("PlanStatusName", e.Value, gvData.FocusedRowHandle) >= 0)

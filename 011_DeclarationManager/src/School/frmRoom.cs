@@ -598,7 +598,7 @@ namespace DeclarationManager.School
 
         private void mnuItemAddSubject_Click(object sender, EventArgs e)
         {
-            Training.frmSelectSubject frm = Training.frmSelectSubject.Instance;
+            Education.frmSubjectSelect frm = Education.frmSubjectSelect.Instance;
             frm.ISMultiSelect = true;
             frm.ShowDialog();
             List<SIM_Subject> lstSelected = frm.ListSelected;

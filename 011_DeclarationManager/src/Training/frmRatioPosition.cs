@@ -71,7 +71,7 @@ namespace DeclarationManager.Training
                 {
                     gcData.DataSource = dtbSource;
 
-                    gvData.InitGridColumn("SIM_RatioPosition");
+                    SYS_GridColumnService.InitGridColumn(gvData, "SIM_RatioPosition");
                     // Refocuses the row last edited, added or deleted, matched by the editing
                     // object's ID.
                     gvData.SearchAndSelectRow("RatioPositionID", itemRatioPositionEditing.RatioPositionID);

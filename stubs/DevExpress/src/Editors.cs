@@ -597,6 +597,33 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
     }
 
+    /// <summary>Shows an image in a PictureBox; EditValue is the Image (or its bytes).</summary>
+    public class PictureEdit : BaseEdit
+    {
+        public override string EditorTypeName { get { return "PictureEdit"; } }
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
+        public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
+        protected PictureBox PictureBox { get { return (PictureBox)Inner; } }
+        protected override System.Windows.Forms.Control CreateInner() { return new PictureBox(); }
+        public Image Image
+        {
+            get { return EditValue as Image; }
+            set { EditValue = value; }
+        }
+        protected override void ShowValue()
+        {
+            object v = EditValue;
+            if (v is byte[] bytes && bytes.Length > 0) v = Image.FromStream(new System.IO.MemoryStream(bytes));
+            PictureBox.Image = v as Image;
+        }
+        protected internal override void ApplyProperties()
+        {
+            PictureBox.SizeMode = Properties.SizeMode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom
+                : Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal;
+            base.ApplyProperties();
+        }
+    }
+
     /// <summary>A number editor; EditValue is a decimal.</summary>
     public class SpinEdit : ButtonEdit
     {
@@ -836,12 +863,31 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinLeft, SpinRight, Combo, Close, Glyph, DropDown, Search, Clear }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
+    public enum ShowDropDown { SingleClick, DoubleClick, Never }
+    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+    /// <summary>A value typed into an editor of a grid, before it is posted: Valid false refuses it.</summary>
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+
+    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
     public class EditorButton
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation,
+            Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+        {
+            Kind = kind; Caption = caption; Enabled = enabled; Visible = visible; Image = image; ToolTip = toolTip; Tag = tag;
+        }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public Image Image { get; set; }

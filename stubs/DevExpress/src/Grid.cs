@@ -151,6 +151,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowGroup { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridColumnSummaryItem
@@ -218,6 +219,20 @@ namespace DevExpress.XtraGrid.Columns
         public void BestFit() { GridColumnShown?.DataGridView?.AutoResizeColumn(GridColumnShown.Index); }
         internal void Changed() { View?.OnColumnChanged(this); }
         public override string ToString() { return Caption; }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+    public class GridColumnSortInfoCollection : CollectionBase
+    {
+        public void AddRange(GridColumnSortInfo[] items)
+        {
+            foreach (GridColumnSortInfo i in items) { i.Column.SortOrder = i.SortOrder; i.Column.SortIndex = Count; List.Add(i); }
+        }
     }
 
     public class GridColumnCollection : CollectionBase
@@ -306,8 +321,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowIncrementalSearch { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
@@ -361,6 +376,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ErrorText { get; set; }
     }
 
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText) { RowHandle = rowHandle; Row = row; ErrorText = errorText; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public string ErrorText { get; set; }
+        public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; } = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
+    }
+
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
@@ -390,6 +415,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event ValidateRowEventHandler ValidateRow;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event EventHandler EndSorting;
         public event EventHandler RowCountChanged;
 
         public ColumnView()
@@ -403,6 +431,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
         public string ActiveFilterString { get; set; } = "";
+        /// <summary>Columns the rows are sorted by when a data source is bound.</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
         /// <summary>The shown rows list (a DataTable's DefaultView).</summary>
         public object DataSource { get { return GridControl == null ? null : ListHelper.GetList(GridControl.DataSource); } }
@@ -459,8 +489,24 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !grid.IsCurrentRowDirty) return;
                 ValidateRowEventArgs ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
                 ValidateRow(this, ve);
-                if (!ve.Valid) { e.Cancel = true; if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); }
+                if (ve.Valid) return;
+                InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(e.RowIndex, ve.Row, ve.ErrorText);
+                InvalidRowException?.Invoke(this, ie);
+                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.Ignore) return;
+                e.Cancel = true;
+                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError && !string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText);
             };
+            grid.CellValidating += (s, e) =>
+            {
+                // A value typed into a cell is checked by ValidatingEditor; a refused one keeps the
+                // editor open and shows its error on the cell.
+                if (ValidatingEditor == null || !grid.IsCurrentCellInEditMode || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn)) return;
+                DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.FormattedValue);
+                ValidatingEditor(this, ve);
+                grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = ve.Valid ? "" : ve.ErrorText;
+                if (!ve.Valid) e.Cancel = true;
+            };
+            grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             grid.CellFormatting += (s, e) => FormatCell(e);
             grid.DataBindingComplete += (s, e) => OnRowsShown();
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -473,6 +519,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            if (SortInfo.Count > 0 && DataSource is DataView sortView && sortView.Sort == "")
+                sortView.Sort = string.Join(", ", SortInfo.Cast<GridColumnSortInfo>().Select(i => "[" + i.Column.FieldName + "]" + (i.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")));
             RaiseDataSourceChanged();
             int prev = focusedRowHandle;
             focusedRowHandle = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
@@ -856,6 +904,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool AllowCellMerge { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
@@ -935,6 +985,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public string GroupPanelText { get; set; } = "";
+        public string NewItemRowText { get; set; } = "";
         public string ViewCaption { get; set; } = "";
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; ApplyOptions(); } }
         public int RowHeight { get; set; } = -1;
@@ -1072,6 +1123,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     }
 }
 
+namespace DevExpress.XtraGrid.Registrator { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Repository { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Card { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Printing { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceAnchor { } }

@@ -103,7 +103,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public override string EditorTypeName { get { return "PopupBaseEdit"; } }
-        public bool ShowDropDown { get; set; } = true;
+        public ShowDropDown ShowDropDown { get; set; }
         public bool ShowPopupShadow { get; set; } = true;
         public Size PopupFormMinSize { get; set; }
         public Size PopupFormSize { get; set; }
@@ -245,6 +245,13 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        private PictureSizeMode sizeMode;
+        public override string EditorTypeName { get { return "PictureEdit"; } }
+        public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
     }
 
     /// <summary>Items come from Items, or from DataSource (ValueMember / DisplayMember) when it is set.</summary>

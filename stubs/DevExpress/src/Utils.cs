@@ -75,7 +75,33 @@ namespace DevExpress.Utils
         }
     }
 
+    /// <summary>The images of an ImageCollection as a designer stores them.</summary>
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+        public System.Collections.Generic.List<Image> Images { get; } = new System.Collections.Generic.List<Image>();
+    }
+
+    /// <summary>A list of images that controls pick from by index.</summary>
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        private readonly System.Collections.Generic.List<Image> images = new System.Collections.Generic.List<Image>();
+        public ImageCollectionStreamer ImageStream
+        {
+            get { ImageCollectionStreamer s = new ImageCollectionStreamer(); s.Images.AddRange(images); return s; }
+            set { images.Clear(); if (value != null) images.AddRange(value.Images); }
+        }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
     public class SuperToolTip { }
+    public class SerializableAppearanceObject : AppearanceObject { }
+    public class KeyShortcut
+    {
+        public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
+        public System.Windows.Forms.Keys Key { get; }
+    }
     public class ToolTipController : Component { }
 }
 
@@ -85,6 +111,9 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
+
+namespace DevExpress.Utils.Win { internal class NamespaceAnchor { } }
+namespace DevExpress.Data.Filtering { internal class NamespaceAnchor { } }
 
 namespace DevExpress.LookAndFeel
 {
