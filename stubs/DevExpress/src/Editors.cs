@@ -860,14 +860,10 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinLeft, SpinRight, Combo, Close, Glyph, DropDown, Search, Clear }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
 
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-    /// <summary>A value typed into an editor of a grid, before it is posted: Valid false refuses it.</summary>
+    /// <summary>The value an editor is about to post; a handler refuses it with Valid = false and ErrorText.</summary>
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
@@ -876,6 +872,10 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
     }
 
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinLeft, SpinRight, Combo, Close, Glyph, DropDown, Search, Clear }
+    public enum BestFitMode { None, BestFit, BestFitResizePopup }
+    public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 

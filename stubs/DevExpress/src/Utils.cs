@@ -113,7 +113,6 @@ namespace DevExpress.Data
 }
 
 namespace DevExpress.Utils.Win { internal class NamespaceAnchor { } }
-namespace DevExpress.Data.Filtering { internal class NamespaceAnchor { } }
 
 namespace DevExpress.LookAndFeel
 {
