@@ -50,5 +50,19 @@ namespace Report.Tests
                 Environment.CurrentDirectory = folder;
             }
         }
+
+        [Fact]
+        public void EveryShippedLayoutLoadsAndDrawsAPage()
+        {
+            string[] files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report"), "*.repx", SearchOption.AllDirectories);
+            Assert.NotEmpty(files);
+            foreach (string file in files)
+            {
+                DevExpress.XtraReports.UI.XtraReport report = new DevExpress.XtraReports.UI.XtraReport();
+                report.LoadLayout(file);
+                Assert.NotEmpty(report.Columns);
+                Assert.Single(report.CreatePageImages());
+            }
+        }
     }
 }
