@@ -54,10 +54,11 @@ namespace DevExpress.XtraReports.UI
         readonly PrintDocument document = new PrintDocument();
         List<DataRowView> rows = new List<DataRowView>();
         int nextRow;
+        bool headDrawn;
 
         public XtraReport()
         {
-            document.BeginPrint += (s, e) => { CreateDocument(); nextRow = 0; };
+            document.BeginPrint += (s, e) => { CreateDocument(); nextRow = 0; headDrawn = false; };
             document.PrintPage += Document_PrintPage;
         }
 
@@ -121,6 +122,7 @@ namespace DevExpress.XtraReports.UI
         {
             CreateDocument();
             nextRow = 0;
+            headDrawn = false;
             Rectangle page = Landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
             List<Bitmap> pages = new List<Bitmap>();
             PrintPageEventArgs e;
@@ -164,8 +166,9 @@ namespace DevExpress.XtraReports.UI
             using (Font titleFont = new Font("Arial", 14f, FontStyle.Bold))
             {
                 StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
-                if (nextRow == 0)
+                if (!headDrawn)
                 {
+                    headDrawn = true;
                     // Title and parameters head the first page only.
                     if (!string.IsNullOrEmpty(ReportTitle))
                     {
