@@ -619,6 +619,100 @@ namespace SystemManager
         private DataTable dtbOffice = null;
         private DataTable dtbStore = null;
         /// <summary>
+        /// Builds the permission tree once: a node per permission category, under it a node per
+        /// permission group (name in Title, its own tick in Allow0), and under each group rows of up
+        /// to ALLOW_COLUMN permissions (TitleN, AllowN, PermissionIDN). ID and ParentID join the
+        /// nodes. The two "Hiện thị" boxes keep all permissions (1.), those not bound to a science /
+        /// subject group (2.) or those bound to one (3.). Later calls keep the table and clear its
+        /// ticks through ResetPermissionTree; set dtbPermissionTree to null to rebuild it.
+        /// </summary>
+        private void LoadPermissionTree()
+        {
+            if (dtbPermissionTree != null)
+            {
+                ResetPermissionTree();
+                return;
+            }
+            DataTable dtbCategory = new SYS_PermissionCategory().GetAll();
+            DataTable dtbGroup = new SYS_PermissionGroup().GetAll();
+            DataTable dtbPermission = new SYS_Permission().GetAll();
+            if (dtbCategory == null || dtbGroup == null || dtbPermission == null)
+            {
+                Libs.ErrorManager.Error("Việc lấy danh sách quyền bị lỗi!");
+                return;
+            }
+            DataTable dtb = new DataTable();
+            dtb.Columns.Add("ID", typeof(int));
+            dtb.Columns.Add("ParentID", typeof(int));
+            dtb.Columns.Add("Title", typeof(string));
+            for (int i = 0; i < ALLOW_COLUMN; i++)
+            {
+                dtb.Columns.Add("Allow" + i.ToString(), typeof(bool));
+                dtb.Columns.Add("Title" + i.ToString(), typeof(string));
+                dtb.Columns.Add("PermissionID" + i.ToString(), typeof(string));
+            }
+            string strScience = Convert.ToString(cbxHaveInScience.EditValue);
+            string strSubjectGroup = Convert.ToString(cbxHaveInSubjectGroup.EditValue);
+            // The permissions of each group, in the order GETALL returns them.
+            var permissionsOfGroup = dtbPermission.Rows.Cast<DataRow>()
+                .Where(row => !(strScience.StartsWith("2") && Convert.ToBoolean(row["HaveInScience"]))
+                    && !(strScience.StartsWith("3") && !Convert.ToBoolean(row["HaveInScience"]))
+                    && !(strSubjectGroup.StartsWith("2") && Convert.ToBoolean(row["HaveInSubjectGroup"]))
+                    && !(strSubjectGroup.StartsWith("3") && !Convert.ToBoolean(row["HaveInSubjectGroup"])))
+                .GroupBy(row => row["PermissionGroupID"].ToString()).ToDictionary(g => g.Key, g => g.ToList());
+            int intID = 0;
+            Func<object, string, int> addNode = (parentID, title) =>
+            {
+                DataRow row = dtb.NewRow();
+                row["ID"] = ++intID;
+                row["ParentID"] = parentID ?? DBNull.Value;
+                row["Title"] = title;
+                if (title != "") row["Allow0"] = false;
+                dtb.Rows.Add(row);
+                return intID;
+            };
+            // A group's node, then its permissions, ALLOW_COLUMN a row.
+            Action<object, string, string> addGroup = (parentID, strGroupID, title) =>
+            {
+                int intGroup = addNode(parentID, title == "" ? strGroupID : title);
+                DataRow row = null;
+                int intColumn = ALLOW_COLUMN;
+                foreach (DataRow permission in permissionsOfGroup[strGroupID])
+                {
+                    if (intColumn == ALLOW_COLUMN)
+                    {
+                        row = dtb.Rows[addNode(intGroup, "") - 1];
+                        intColumn = 0;
+                    }
+                    row["Title" + intColumn.ToString()] = permission["PermissionName"].ToString() != "" ? permission["PermissionName"] : permission["PermissionID"];
+                    row["Allow" + intColumn.ToString()] = false;
+                    row["PermissionID" + intColumn.ToString()] = permission["PermissionID"];
+                    intColumn++;
+                }
+                permissionsOfGroup.Remove(strGroupID);
+            };
+            foreach (DataRow category in dtbCategory.Rows)
+            {
+                var groups = dtbGroup.Rows.Cast<DataRow>().Where(g => g["PermissionCategoryID"].ToString() == category["PermissionCategoryID"].ToString()
+                    && permissionsOfGroup.ContainsKey(g["PermissionGroupID"].ToString())).ToList();
+                if (groups.Count == 0) continue;
+                string strTitle = category["PermissionCategoryName"].ToString();
+                int intCategory = addNode(null, strTitle != "" ? strTitle : category["PermissionCategoryID"].ToString());
+                foreach (DataRow group in groups)
+                    addGroup(intCategory, group["PermissionGroupID"].ToString(), group["PermissionGroupName"].ToString());
+            }
+            // Groups of no known category, then permissions of no known group, stand at the top.
+            foreach (DataRow group in dtbGroup.Rows)
+                if (permissionsOfGroup.ContainsKey(group["PermissionGroupID"].ToString()))
+                    addGroup(null, group["PermissionGroupID"].ToString(), group["PermissionGroupName"].ToString());
+            foreach (string strGroupID in permissionsOfGroup.Keys.ToList())
+                addGroup(null, strGroupID, strGroupID != "" ? strGroupID : "Khác");
+            dtbPermissionTree = dtb;
+            this.treeListPermission.DataSource = dtbPermissionTree;
+            ModifyTreeListPermission();
+            treeListPermission.ExpandAll();
+        }
+        /// <summary>
         /// Clears every Allow flag that has a filled Title on a copy of the table, then rebinds the
         /// tree to that copy.
         /// </summary>

@@ -730,6 +730,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A progress bar: Position from 0 to 100 (Properties.Minimum/Maximum).</summary>
+    public class ProgressBarControl : BaseEdit
+    {
+        protected override System.Windows.Forms.Control CreateInner() { return new ProgressBar { Minimum = 0, Maximum = 100 }; }
+        protected override void ShowValue() { ((ProgressBar)Inner).Value = Math.Max(0, Math.Min(100, Position)); }
+        public int Position
+        {
+            get { return EditValue == null ? 0 : Convert.ToInt32(EditValue); }
+            set { EditValue = value; }
+        }
+    }
+
     public class LabelControl : Label
     {
         public LabelControl()
@@ -833,6 +845,18 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+    /// <summary>The value an editor is about to post; a handler refuses it with Valid = false and ErrorText.</summary>
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinLeft, SpinRight, Combo, Close, Glyph, DropDown, Search, Clear }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }

@@ -220,6 +220,31 @@ namespace DevExpress.XtraGrid.Columns
         public override string ToString() { return Caption; }
     }
 
+    /// <summary>A sort set in the designer: the column and its direction.</summary>
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+
+    /// <summary>The view's sorted columns; each added one gives its column SortOrder and SortIndex.</summary>
+    public class GridColumnSortInfoCollection : CollectionBase
+    {
+        private readonly ColumnView view;
+        internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
+        public GridColumnSortInfo this[int index] { get { return (GridColumnSortInfo)List[index]; } }
+        public int Add(GridColumnSortInfo info) { return List.Add(info); }
+        public void AddRange(GridColumnSortInfo[] infos) { foreach (GridColumnSortInfo i in infos) Add(i); }
+        protected override void OnInsertComplete(int index, object value)
+        {
+            GridColumnSortInfo info = (GridColumnSortInfo)value;
+            info.Column.SortOrder = info.SortOrder;
+            info.Column.SortIndex = index;
+            view.ApplySort();
+        }
+    }
+
     public class GridColumnCollection : CollectionBase
     {
         private readonly ColumnView view;
@@ -361,6 +386,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ErrorText { get; set; }
     }
 
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    /// <summary>A row that ValidateRow refused: ExceptionMode tells what follows (show ErrorText, keep the row, ...).</summary>
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText) { RowHandle = rowHandle; Row = row; ErrorText = errorText; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public string ErrorText { get; set; }
+        public string WindowCaption { get; set; } = "";
+        public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; } = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
+    }
+
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
@@ -391,14 +428,31 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler RowCountChanged;
+        public event EventHandler EndSorting;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
 
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
             OptionsBehavior.Owner = this;
             OptionsSelection.Owner = this;
         }
         public GridColumnCollection Columns { get; }
+        public GridColumnSortInfoCollection SortInfo { get; }
+        /// <summary>Groups are not shown; the grouped column is sorted on instead (see SortInfo).</summary>
+        public int GroupCount { get; set; }
+        /// <summary>No group rows are made, so a data row's handle stands for itself.</summary>
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) { return groupRowHandle; }
+        /// <summary>Sorts the shown rows (a DataView) by the columns given a SortOrder.</summary>
+        internal void ApplySort()
+        {
+            if (!(DataSource is DataView dv)) return;
+            List<string> keys = Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && dv.Table.Columns.Contains(c.FieldName)).OrderBy(c => c.SortIndex)
+                .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")).ToList();
+            if (keys.Count > 0) dv.Sort = string.Join(", ", keys);
+        }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
@@ -459,9 +513,25 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !grid.IsCurrentRowDirty) return;
                 ValidateRowEventArgs ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
                 ValidateRow(this, ve);
-                if (!ve.Valid) { e.Cancel = true; if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); }
+                if (ve.Valid) return;
+                InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(e.RowIndex, ve.Row, ve.ErrorText);
+                InvalidRowException?.Invoke(this, ie);
+                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.Ignore) return;
+                e.Cancel = true;
+                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError && !string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText, ie.WindowCaption);
+            };
+            grid.CellValidating += (s, e) =>
+            {
+                // An edited cell is checked before it is written to the row; a refused value stays in the editor.
+                if (ValidatingEditor == null || !grid.IsCurrentCellDirty || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn)) return;
+                DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.FormattedValue);
+                ValidatingEditor(this, ve);
+                if (ve.Valid) return;
+                e.Cancel = true;
+                MessageBox.Show(string.IsNullOrEmpty(ve.ErrorText) ? "Invalid value" : ve.ErrorText);
             };
             grid.CellFormatting += (s, e) => FormatCell(e);
+            grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             grid.DataBindingComplete += (s, e) => OnRowsShown();
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -473,6 +543,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            ApplySort();
             RaiseDataSourceChanged();
             int prev = focusedRowHandle;
             focusedRowHandle = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
@@ -935,6 +1006,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public string GroupPanelText { get; set; } = "";
+        public string NewItemRowText { get; set; } = "";
         public string ViewCaption { get; set; } = "";
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; ApplyOptions(); } }
         public int RowHeight { get; set; } = -1;
@@ -1075,6 +1147,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 namespace DevExpress.XtraGrid.Views.Card { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Printing { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class NamespaceAnchor { } }
+namespace DevExpress.Data.Filtering { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Localization { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraPrinting { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Menu { internal class NamespaceAnchor { } }

@@ -1,9 +1,13 @@
 // Stand-in for DevExpress XtraTreeList: TreeList shows the rows of its DataSource in a DataGridView,
 // one shown column per visible TreeListColumn (caption, width, order, format, alignment, editable);
-// with no columns set, binding makes one visible column per field. The tree lines (parent/child
-// nesting) and painting are not rebuilt: rows are listed in data source order.
+// with no columns set, binding makes one visible column per field. Its Nodes are built from the
+// rows: a row's "ParentID" names the "ID" of its parent row (the DevExpress default field names);
+// rows whose parent is not found are top-level nodes. Rows are listed in data source order, every
+// node expanded, the first shown column indented by the node's level; tree lines and painting are
+// not rebuilt.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -11,10 +15,39 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
+    public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
+    /// <summary>Asks for the editor of one cell; a RepositoryItem set here replaces the column's editor.</summary>
+    public class GetCustomNodeCellEditEventArgs : EventArgs
+    {
+        public GetCustomNodeCellEditEventArgs(TreeListColumn column, TreeListNode node) { Column = column; Node = node; }
+        public TreeListColumn Column { get; }
+        public TreeListNode Node { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) { Column = column; Node = node; Value = value; }
+        public TreeListColumn Column { get; }
+        public TreeListNode Node { get; }
+        public object Value { get; }
+    }
+
+    public class TreeListOptionsView
+    {
+        internal TreeList Owner;
+        private bool autoWidth = true;
+        public bool AutoWidth { get { return autoWidth; } set { autoWidth = value; Owner?.ApplyOptions(); } }
+    }
+
     public class TreeList : System.Windows.Forms.Control, ISupportInitialize
     {
         private object dataSource;
@@ -36,12 +69,148 @@ namespace DevExpress.XtraTreeList
             };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => FormatCell(e);
+            Grid.DataBindingComplete += (s, e) => ApplyCustomCellEdits();
+            Grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                // A check box is posted at once, as the DevExpress check editor does; CellValueChanging
+                // sees the new value before it is written.
+                if (!Grid.IsCurrentCellDirty || !(Grid.CurrentCell is DataGridViewCheckBoxCell cell)) return;
+                if (Grid.Columns[cell.ColumnIndex].Tag is TreeListColumn col)
+                    CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(col, FocusedNode, cell.EditedFormattedValue));
+                Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
             Controls.Add(Grid);
             Columns = new TreeListColumnCollection(this);
+            OptionsView.Owner = this;
+            Nodes = new TreeListNodes(this, null);
             Size = new Size(400, 200);
+            ApplyOptions();
         }
 
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public event CellValueChangedEventHandler CellValueChanging;
+
         public TreeListColumnCollection Columns { get; }
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        /// <summary>The top-level nodes.</summary>
+        public TreeListNodes Nodes { get; }
+
+        internal void ApplyOptions()
+        {
+            Grid.AutoSizeColumnsMode = OptionsView.AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+        }
+
+        /// <summary>The node of the current row.</summary>
+        public TreeListNode FocusedNode
+        {
+            get { return Grid.CurrentCell == null ? null : NodeOfRow(Grid.CurrentCell.RowIndex); }
+            set
+            {
+                int index = value == null ? -1 : RowOfNode(value);
+                DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (index >= 0 && first != null) Grid.CurrentCell = Grid.Rows[index].Cells[first.Index];
+            }
+        }
+
+        /// <summary>Every node is shown, so there is nothing to expand.</summary>
+        public void ExpandAll() { }
+
+        /// <summary>The first node, in tree order, whose field holds the value.</summary>
+        public TreeListNode FindNodeByFieldValue(string fieldName, object cellValue)
+        {
+            foreach (TreeListNode node in allNodes)
+                if (ListHelper.SameValue(node.GetValue(fieldName), cellValue)) return node;
+            return null;
+        }
+
+        private readonly List<TreeListNode> allNodes = new List<TreeListNode>();
+        /// <summary>Makes one node per row and hangs each under the row whose ID is its ParentID.</summary>
+        private void BuildNodes()
+        {
+            Nodes.Items.Clear();
+            allNodes.Clear();
+            IList list = ListHelper.GetList(dataSource);
+            if (list == null) return;
+            Dictionary<string, TreeListNode> byKey = new Dictionary<string, TreeListNode>();
+            foreach (object row in list)
+            {
+                TreeListNode node = new TreeListNode(this, row is DataRowView drv ? drv.Row : row);
+                allNodes.Add(node);
+                object key = node.GetValue(KeyFieldName);
+                if (key != null && key != DBNull.Value && !byKey.ContainsKey(Convert.ToString(key))) byKey.Add(Convert.ToString(key), node);
+            }
+            foreach (TreeListNode node in allNodes)
+            {
+                object parentKey = node.GetValue(ParentFieldName);
+                TreeListNode parent;
+                if (parentKey != null && parentKey != DBNull.Value && byKey.TryGetValue(Convert.ToString(parentKey), out parent) && parent != node)
+                { node.ParentNode = parent; parent.Nodes.Items.Add(node); }
+                else Nodes.Items.Add(node);
+            }
+        }
+        private const string KeyFieldName = "ID", ParentFieldName = "ParentID";
+
+        internal TreeListNode NodeOfRow(int rowIndex)
+        {
+            IList list = ListHelper.GetList(dataSource);
+            if (list == null || rowIndex < 0 || rowIndex >= list.Count) return null;
+            object row = list[rowIndex] is DataRowView drv ? drv.Row : list[rowIndex];
+            return allNodes.FirstOrDefault(n => n.Row == row);
+        }
+        internal int RowOfNode(TreeListNode node)
+        {
+            IList list = ListHelper.GetList(dataSource);
+            if (list == null) return -1;
+            for (int i = 0; i < list.Count; i++) if ((list[i] is DataRowView drv ? drv.Row : list[i]) == node.Row) return i;
+            return -1;
+        }
+        internal void RefreshNode(TreeListNode node)
+        {
+            int index = RowOfNode(node);
+            if (index >= 0 && index < Grid.Rows.Count) Grid.InvalidateRow(index);
+        }
+
+        /// <summary>Cells given a non-check editor by CustomNodeCellEdit show as read-only text.</summary>
+        private void ApplyCustomCellEdits()
+        {
+            if (CustomNodeCellEdit == null) return;
+            foreach (DataGridViewRow row in Grid.Rows)
+            {
+                TreeListNode node = NodeOfRow(row.Index);
+                if (node == null) continue;
+                foreach (DataGridViewColumn shown in Grid.Columns)
+                {
+                    if (!(shown.Tag is TreeListColumn col) || !shown.Visible) continue;
+                    GetCustomNodeCellEditEventArgs e = new GetCustomNodeCellEditEventArgs(col, node);
+                    CustomNodeCellEdit(this, e);
+                    if (e.RepositoryItem == null || e.RepositoryItem is RepositoryItemCheckEdit || !(row.Cells[shown.Index] is DataGridViewCheckBoxCell)) continue;
+                    row.Cells[shown.Index] = new DataGridViewTextBoxCell();
+                    row.Cells[shown.Index].ReadOnly = e.RepositoryItem.ReadOnly;
+                }
+            }
+        }
+
+        /// <summary>Writes the visible columns (captions, then the rows' texts) to an .xls workbook.</summary>
+        public void ExportToXls(string filePath)
+        {
+            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("Sheet1");
+            List<TreeListColumn> cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            NPOI.SS.UserModel.IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < cols.Count; c++) header.CreateCell(c).SetCellValue(cols[c].Caption);
+            for (int r = 0; r < allNodes.Count; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r + 1);
+                TreeListNode node = NodeOfRow(r) ?? allNodes[r];
+                for (int c = 0; c < cols.Count; c++)
+                {
+                    object value = node.GetValue(cols[c].FieldName);
+                    row.CreateCell(c).SetCellValue(value == null || value == DBNull.Value ? "" : string.IsNullOrEmpty(cols[c].Format.FormatString) ? Convert.ToString(value) : cols[c].Format.GetDisplayText(value));
+                }
+            }
+            using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Create, System.IO.FileAccess.Write)) book.Write(fs);
+        }
 
         public object DataSource
         {
@@ -51,6 +220,7 @@ namespace DevExpress.XtraTreeList
                 dataSource = value;
                 Grid.DataSource = null;
                 Grid.DataSource = value;
+                BuildNodes();
                 if (Columns.Count == 0) PopulateColumns();
                 else BuildColumns();
             }
@@ -61,7 +231,13 @@ namespace DevExpress.XtraTreeList
             IList list = ListHelper.GetList(dataSource);
             PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null) : list != null && list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : null;
             if (props == null) return;
-            foreach (PropertyDescriptor pd in props) { TreeListColumn c = new TreeListColumn { FieldName = pd.Name }; Columns.Add(c); c.Visible = true; }
+            foreach (PropertyDescriptor pd in props)
+            {
+                if (pd.Name == KeyFieldName || pd.Name == ParentFieldName) continue;
+                TreeListColumn c = new TreeListColumn { FieldName = pd.Name };
+                Columns.Add(c);
+                c.Visible = true;
+            }
         }
 
         /// <summary>Makes one DataGridView column per TreeListColumn (hidden ones hidden).</summary>
@@ -70,12 +246,21 @@ namespace DevExpress.XtraTreeList
             Grid.Columns.Clear();
             foreach (TreeListColumn col in Columns)
             {
-                DataGridViewColumn shown = new DataGridViewTextBoxColumn { Tag = col, DataPropertyName = col.FieldName };
+                DataGridViewColumn shown = FieldType(col.FieldName) == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                shown.Tag = col;
+                shown.DataPropertyName = col.FieldName;
                 col.ColumnShown = shown;
                 Grid.Columns.Add(shown);
                 ShowColumn(col);
             }
             ApplyDisplayOrder();
+            ApplyCustomCellEdits();
+        }
+
+        private Type FieldType(string fieldName)
+        {
+            PropertyDescriptor pd = ListHelper.GetList(dataSource) is ITypedList tl ? tl.GetItemProperties(null).Find(fieldName, true) : null;
+            return pd?.PropertyType;
         }
 
         internal void OnColumnChanged(TreeListColumn col)
@@ -90,7 +275,8 @@ namespace DevExpress.XtraTreeList
             DataGridViewColumn shown = col.ColumnShown;
             shown.HeaderText = col.Caption;
             shown.Visible = col.Visible;
-            if (col.Width > 0) shown.Width = col.Width;
+            if (col.MinWidth > 0) shown.MinimumWidth = col.MinWidth;
+            if (col.Width > 0) shown.Width = Math.Max(col.Width, shown.MinimumWidth);
             shown.ReadOnly = !col.OptionsColumn.AllowEdit;
         }
 
@@ -109,6 +295,13 @@ namespace DevExpress.XtraTreeList
                 e.Value = col.Format.GetDisplayText(e.Value);
                 e.FormattingApplied = true;
             }
+            // The first shown column is indented by the node's level, so the nesting can be seen.
+            TreeListNode node = Grid.Columns[e.ColumnIndex].DisplayIndex == FirstShownDisplayIndex() ? NodeOfRow(e.RowIndex) : null;
+            if (node != null && node.Level > 0 && e.Value is string text)
+            {
+                e.Value = new string(' ', 4 * node.Level) + text;
+                e.FormattingApplied = true;
+            }
             switch (col.AppearanceCell.TextOptions.HAlignment)
             {
                 case HorzAlignment.Near: e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
@@ -117,8 +310,50 @@ namespace DevExpress.XtraTreeList
             }
         }
 
+        private int FirstShownDisplayIndex()
+        {
+            DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return first == null ? -1 : first.DisplayIndex;
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    /// <summary>One row of a TreeList, with its child nodes; values are read and written in the row.</summary>
+    public class TreeListNode
+    {
+        private readonly TreeList owner;
+        internal readonly object Row;
+        internal TreeListNode(TreeList owner, object row) { this.owner = owner; Row = row; Nodes = new TreeListNodes(owner, this); }
+        public TreeListNodes Nodes { get; }
+        public TreeListNode ParentNode { get; internal set; }
+        public TreeList TreeList { get { return owner; } }
+        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
+        public bool HasChildren { get { return Nodes.Count > 0; } }
+        /// <summary>A field's value, by field name or TreeListColumn.</summary>
+        public object GetValue(object columnID) { return ListHelper.GetValue(Row, FieldOf(columnID)); }
+        public void SetValue(object columnID, object value)
+        {
+            ListHelper.SetValue(Row, FieldOf(columnID), value);
+            owner.RefreshNode(this);
+        }
+        public object this[object columnID] { get { return GetValue(columnID); } set { SetValue(columnID, value); } }
+        private static string FieldOf(object columnID) { return columnID is TreeListColumn col ? col.FieldName : Convert.ToString(columnID); }
+    }
+
+    public class TreeListNodes : IEnumerable
+    {
+        internal readonly List<TreeListNode> Items = new List<TreeListNode>();
+        internal TreeListNodes(TreeList treeList, TreeListNode parentNode) { TreeList = treeList; ParentNode = parentNode; }
+        public TreeList TreeList { get; }
+        public TreeListNode ParentNode { get; }
+        public int Count { get { return Items.Count; } }
+        public TreeListNode this[int index] { get { return Items[index]; } }
+        public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
     }
 }
 
@@ -144,6 +379,8 @@ namespace DevExpress.XtraTreeList.Columns
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get { return caption ?? fieldName; } set { caption = value; Changed(); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
+        public int MinWidth { get { return minWidth; } set { minWidth = value; Changed(); } }
+        private int minWidth;
         public bool Visible
         {
             get { return visible; }
