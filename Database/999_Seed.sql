@@ -3,8 +3,9 @@
 -- UPDATE or DELETE + INSERT).
 
 -- 036_SystemObject: the administrator account (login administrator / password admin). Password
--- holds Core.Security.Secure.Encode("admin"), one of the two forms SYS_User.CheckLogin accepts.
+-- holds Libs.SOLLETROCrypt.EncryptPass("admin"), one of the two forms SYS_User.CheckLogin accepts
+-- and the one frmChangeAccount checks the old password against (and stores).
 -- SYS_User.Login loads no permissions for the user named "administrator", so no role is needed.
 DELETE FROM SYS_User WHERE Username = 'administrator';
 INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, IsDeleted, IsActived, CreatedUser, CreatedDate)
-VALUES ('administrator', 'administrator', 'TWAVfAzmPVgYF0KnJnbEhg==', 'Quản trị', 'hệ thống', 0, 1, 'administrator', NOW());
+VALUES ('administrator', 'administrator', 'jGl25bVBBBW96Qi9Te4V37Fnqchz/Eu4qB9vKrRIqRg=', 'Quản trị', 'hệ thống', 0, 1, 'administrator', NOW());
