@@ -151,6 +151,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowGroup { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridColumnSummaryItem
@@ -331,8 +332,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowIncrementalSearch { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
@@ -927,6 +928,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool AllowCellMerge { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
@@ -1153,4 +1156,6 @@ namespace DevExpress.XtraGrid.Localization { internal class NamespaceAnchor { } 
 namespace DevExpress.XtraPrinting { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Menu { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Repository { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Registrator { internal class NamespaceAnchor { } }
 namespace DevExpress.Utils.Menu { internal class NamespaceAnchor { } }
