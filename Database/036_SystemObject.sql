@@ -1306,7 +1306,7 @@ END $$
 CREATE OR REPLACE PROCEDURE SYS_User_SEARCH(IN LoginName VARCHAR(255), IN Username VARCHAR(255), IN IsStudent TINYINT(1),
   IN Keyword VARCHAR(255), IN DepartmentID INT, IN IsActived TINYINT(1))
 BEGIN
-  SELECT u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName, d.DepartmentName
+  SELECT ROW_NUMBER() OVER (ORDER BY u.Username) AS `Order`, u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName, d.DepartmentName
   FROM SYS_User u LEFT JOIN SYS_Department d ON d.DepartmentID = u.DepartmentID
   WHERE u.IsDeleted = 0
     AND (LoginName IS NULL OR u.LoginName = LoginName)

@@ -844,8 +844,39 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        private System.Threading.Thread ownerThread;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            ownerThread = System.Threading.Thread.CurrentThread;
+            base.OnHandleCreated(e);
+        }
+        /// <summary>
+        /// True on any thread but the one that made the form's window. The screens load their lists
+        /// on worker threads and marshal back through this; Mono's Form answers false there.
+        /// </summary>
+        public new bool InvokeRequired
+        {
+            get { return base.InvokeRequired || (ownerThread != null && ownerThread != System.Threading.Thread.CurrentThread); }
+        }
+
+        private readonly System.Threading.ManualResetEvent loadDone = new System.Threading.ManualResetEvent(true);
+        protected override void OnLoad(EventArgs e)
+        {
+            loadDone.Reset();
+            try { base.OnLoad(e); }
+            finally { loadDone.Set(); }
+        }
+        /// <summary>
+        /// A worker thread started from the form's Load waits for Load to end before it marshals:
+        /// under Mono an Invoke that lands while the form is still being shown crashes the process.
+        /// </summary>
+        public new object Invoke(Delegate method)
+        {
+            if (InvokeRequired) loadDone.WaitOne();
+            return base.Invoke(method);
+        }
     }
 
     public class XtraUserControl : UserControl
