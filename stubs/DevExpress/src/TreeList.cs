@@ -70,6 +70,7 @@ namespace DevExpress.XtraTreeList
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => FormatCell(e);
             Grid.DataBindingComplete += (s, e) => ApplyCustomCellEdits();
+            Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) focusedNode = NodeOfRow(Grid.CurrentCell.RowIndex); };
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 // A check box is posted at once, as the DevExpress check editor does; CellValueChanging
@@ -101,15 +102,17 @@ namespace DevExpress.XtraTreeList
             Grid.AutoSizeColumnsMode = OptionsView.AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
         }
 
-        /// <summary>The node of the current row.</summary>
+        private TreeListNode focusedNode;
+        /// <summary>The node of the current row (the first node until a row is chosen).</summary>
         public TreeListNode FocusedNode
         {
-            get { return Grid.CurrentCell == null ? null : NodeOfRow(Grid.CurrentCell.RowIndex); }
+            get { return focusedNode ?? (allNodes.Count > 0 ? allNodes[0] : null); }
             set
             {
+                focusedNode = value;
                 int index = value == null ? -1 : RowOfNode(value);
-                DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                if (index >= 0 && first != null) Grid.CurrentCell = Grid.Rows[index].Cells[first.Index];
+                DataGridViewColumn first = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                if (index >= 0 && index < Grid.Rows.Count && first != null) Grid.CurrentCell = Grid.Rows[index].Cells[first.Index];
             }
         }
 
@@ -130,6 +133,7 @@ namespace DevExpress.XtraTreeList
         {
             Nodes.Items.Clear();
             allNodes.Clear();
+            focusedNode = null;
             IList list = ListHelper.GetList(dataSource);
             if (list == null) return;
             Dictionary<string, TreeListNode> byKey = new Dictionary<string, TreeListNode>();
@@ -312,7 +316,7 @@ namespace DevExpress.XtraTreeList
 
         private int FirstShownDisplayIndex()
         {
-            DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn first = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
             return first == null ? -1 : first.DisplayIndex;
         }
 
