@@ -69,7 +69,13 @@ namespace DevExpress.XtraTreeList
             };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => FormatCell(e);
-            Grid.DataBindingComplete += (s, e) => ApplyCustomCellEdits();
+            Grid.CellPainting += (s, e) =>
+            {
+                if (!IsCustomTextCell(e.RowIndex, e.ColumnIndex)) return;
+                e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+                e.Handled = true;
+            };
+            Grid.CellBeginEdit += (s, e) => { if (IsCustomTextCell(e.RowIndex, e.ColumnIndex)) e.Cancel = true; };
             Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) focusedNode = NodeOfRow(Grid.CurrentCell.RowIndex); };
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
@@ -175,24 +181,19 @@ namespace DevExpress.XtraTreeList
             if (index >= 0 && index < Grid.Rows.Count) Grid.InvalidateRow(index);
         }
 
-        /// <summary>Cells given a non-check editor by CustomNodeCellEdit show as read-only text.</summary>
-        private void ApplyCustomCellEdits()
+        /// <summary>
+        /// A check-box cell that CustomNodeCellEdit gives another editor (a label) shows no box and
+        /// cannot be edited.
+        /// </summary>
+        private bool IsCustomTextCell(int rowIndex, int columnIndex)
         {
-            if (CustomNodeCellEdit == null) return;
-            foreach (DataGridViewRow row in Grid.Rows)
-            {
-                TreeListNode node = NodeOfRow(row.Index);
-                if (node == null) continue;
-                foreach (DataGridViewColumn shown in Grid.Columns)
-                {
-                    if (!(shown.Tag is TreeListColumn col) || !shown.Visible) continue;
-                    GetCustomNodeCellEditEventArgs e = new GetCustomNodeCellEditEventArgs(col, node);
-                    CustomNodeCellEdit(this, e);
-                    if (e.RepositoryItem == null || e.RepositoryItem is RepositoryItemCheckEdit || !(row.Cells[shown.Index] is DataGridViewCheckBoxCell)) continue;
-                    row.Cells[shown.Index] = new DataGridViewTextBoxCell();
-                    row.Cells[shown.Index].ReadOnly = e.RepositoryItem.ReadOnly;
-                }
-            }
+            if (CustomNodeCellEdit == null || rowIndex < 0 || columnIndex < 0 || !(Grid.Columns[columnIndex] is DataGridViewCheckBoxColumn)
+                || !(Grid.Columns[columnIndex].Tag is TreeListColumn col)) return false;
+            TreeListNode node = NodeOfRow(rowIndex);
+            if (node == null) return false;
+            GetCustomNodeCellEditEventArgs e = new GetCustomNodeCellEditEventArgs(col, node);
+            CustomNodeCellEdit(this, e);
+            return e.RepositoryItem != null && !(e.RepositoryItem is RepositoryItemCheckEdit);
         }
 
         /// <summary>Writes the visible columns (captions, then the rows' texts) to an .xls workbook.</summary>
@@ -258,7 +259,6 @@ namespace DevExpress.XtraTreeList
                 ShowColumn(col);
             }
             ApplyDisplayOrder();
-            ApplyCustomCellEdits();
         }
 
         private Type FieldType(string fieldName)
@@ -284,11 +284,14 @@ namespace DevExpress.XtraTreeList
             shown.ReadOnly = !col.OptionsColumn.AllowEdit;
         }
 
+        /// <summary>Visible columns by VisibleIndex, then the hidden ones, so no two share a place.</summary>
         private void ApplyDisplayOrder()
         {
             int i = 0;
-            foreach (TreeListColumn col in Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList())
-                if (col.ColumnShown != null && col.ColumnShown.DataGridView == Grid) col.ColumnShown.DisplayIndex = Math.Min(i++, Grid.Columns.Count - 1);
+            List<TreeListColumn> cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            cols.AddRange(Columns.Cast<TreeListColumn>().Where(c => !c.Visible));
+            foreach (TreeListColumn col in cols)
+                if (col.ColumnShown != null && col.ColumnShown.DataGridView == Grid) col.ColumnShown.DisplayIndex = i++;
         }
 
         private void FormatCell(DataGridViewCellFormattingEventArgs e)
