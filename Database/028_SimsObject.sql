@@ -2397,7 +2397,8 @@ CREATE OR REPLACE PROCEDURE `SIM_LearningSession_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `SIM_LearningSession` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`LearningSessionID`) AS `Order`, t.* FROM `SIM_LearningSession` t
   WHERE (`LearningSessionID` IS NULL OR t.`LearningSessionID` = `LearningSessionID`)
     AND (`LearningSessionName` IS NULL OR `LearningSessionName` = '' OR t.`LearningSessionName` = `LearningSessionName`)
     AND (`StartTime` IS NULL OR t.`StartTime` = `StartTime`)
@@ -11182,7 +11183,8 @@ CREATE OR REPLACE PROCEDURE `SIM_TestSession_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `SIM_TestSession` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`TestSessionID`) AS `Order`, t.* FROM `SIM_TestSession` t
   WHERE (`TestSessionID` IS NULL OR t.`TestSessionID` = `TestSessionID`)
     AND (`TestSessionName` IS NULL OR `TestSessionName` = '' OR t.`TestSessionName` = `TestSessionName`)
     AND (`StartTime` IS NULL OR t.`StartTime` = `StartTime`)
@@ -11989,5 +11991,35 @@ BEGIN
   LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = sb.`SubjectGroupID`
   LEFT JOIN `SIM_ExamDate` e ON e.`ExamDateID` = t.`ExamDateID`
   ORDER BY t.`Date`, t.`ScheduleID`;
+END$$
+DELIMITER ;
+
+-- ---------------------------------------------------------------- 011_DeclarationManager
+-- The subject picker (Education.USubjectList, opened by frmRoom's add-subject menu): IsSelected is
+-- the tick column; the catalogue list narrows to the subjects that a major's specialisations
+-- teach, the training list to those of one specialisation (and course).
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `SIM_Subject_SearchForSelect`(IN `BranchID` VARCHAR(50))
+BEGIN
+  SELECT CAST(0 AS UNSIGNED) AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
+  FROM `SIM_Subject` s
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = `BranchID`
+  WHERE `BranchID` IS NULL OR `BranchID` = ''
+     OR s.`SubjectID` IN (SELECT ss.`SubjectID` FROM `SIM_SpecialBranch_Subject` ss
+                          JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = ss.`SpecialBranchID`
+                          WHERE sb.`BranchID` = `BranchID`)
+  ORDER BY s.`SubjectName`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Subject_SearchForSelect_Traininig`(IN `SpecialBranchID` VARCHAR(50), IN `CourseID` INT)
+BEGIN
+  SELECT CAST(0 AS UNSIGNED) AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
+  FROM `SIM_Subject` s
+  JOIN (SELECT DISTINCT ss.`SubjectID`, ss.`SpecialBranchID` FROM `SIM_SpecialBranch_Subject` ss
+        WHERE (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR ss.`SpecialBranchID` = `SpecialBranchID`)
+          AND (`CourseID` IS NULL OR ss.`CourseID` = `CourseID`)) p ON p.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = p.`SpecialBranchID`
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = sb.`BranchID`
+  ORDER BY s.`SubjectName`;
 END$$
 DELIMITER ;
