@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
+using BO;
+using DataAccess;
+using Xunit;
+
+namespace DeclarationManager.Tests
+{
+    /// <summary>Rows that the screens pick from their lookups (office, faculty, major, building).</summary>
+    public class References : IDisposable
+    {
+        public readonly string Office = Screen.Unique("O"), Science = Screen.Unique("K"), Branch = Screen.Unique("N"), Area = Screen.Unique("D");
+
+        public References()
+        {
+            new SIM_OfficeDAO().Add(new SIM_Office { OfficeID = Office, OfficeName = "Cơ sở " + Office });
+            new SIM_ScienceDAO().Add(new SIM_Science { ScienceID = Science, ScienceName = "Khoa " + Science });
+            new SIM_BranchDAO().Add(new SIM_Branch { BranchID = Branch, BranchName = "Ngành " + Branch, ScienceID = Science });
+            new SIM_AreaDAO().Add(new SIM_Area { AreaID = Area, AreaName = "Dãy " + Area, OfficeID = Office });
+        }
+
+        public void Dispose()
+        {
+            new SIM_AreaDAO().Delete(Area);
+            new SIM_BranchDAO().Delete(Branch);
+            new SIM_ScienceDAO().Delete(Science);
+            new SIM_OfficeDAO().Delete(Office);
+        }
+    }
+
+    /// <summary>
+    /// The ribbon's 011 screens: each loads its list from MariaDB, adds a row through its own add
+    /// and save handlers, shows it after the reload, and deletes it through its delete button.
+    /// </summary>
+    public class ScreenTests : IClassFixture<References>
+    {
+        private readonly References refs;
+        public ScreenTests(References refs) { this.refs = refs; }
+
+        /// <summary>
+        /// Fills the editors named in "editor=value;..." ({id}, {name}, {office}, {science},
+        /// {branch}, {area}, {year} stand for this run's values; #n is a number, @... a date).
+        /// </summary>
+        private void Fill(Form form, string fields, string id, int year)
+        {
+            foreach (string pair in fields.Split(';'))
+            {
+                string[] kv = pair.Split(new[] { '=' }, 2);
+                string text = kv[1].Replace("{id}", id).Replace("{name}", "Tên " + id).Replace("{office}", refs.Office)
+                    .Replace("{science}", refs.Science).Replace("{branch}", refs.Branch).Replace("{area}", refs.Area).Replace("{year}", year.ToString());
+                object value = text;
+                if (text.StartsWith("#")) value = int.Parse(text.Substring(1));
+                else if (text.StartsWith("@")) value = DateTime.Parse(text.Substring(1), CultureInfo.InvariantCulture);
+                Screen.Set(form, kv[0], value);
+            }
+        }
+
+        [Theory]
+        [InlineData("School.frmOffice", "txtOfficeID={id};txtOfficeName={name}", "OfficeID", "{id}")]
+        [InlineData("Training.frmScience", "txtScienceID={id};txtScienceName={name}", "ScienceID", "{id}")]
+        [InlineData("Education.frmTrainingLevel", "txtTrainingLevelID={id};txtTrainingLevelName={name}", "TrainingLevelID", "{id}")]
+        [InlineData("Education.frmBranch", "txtBrachID={id};txtBrachName={name};lookupScienceID={science}", "BranchID", "{id}")]
+        [InlineData("Training.frmSubjectGroup", "lookupScienceID={science};txtSubjectGroupID={id};txtSubjectGroupName={name}", "SubjectGroupID", "{id}")]
+        [InlineData("School.frmArea", "txtAreaID={id};txtAreaName={name};lookupOfficeID={office}", "AreaID", "{id}")]
+        [InlineData("Education.frmSpecialBranch", "lookupBranchID={branch};txtSpecialBrachID={id};txtSpecialBrachName={name};cbxLearningLevel=#0", "SpecialBranchID", "{id}")]
+        [InlineData("Education.frmCourse", "txtCourseID={id};txtCourseName={name};calcStartYear=#2024;calcFinishYear=#2027", "CourseID", "{id}")]
+        [InlineData("School.frmRoom", "lookupAreaID={area};txtRoomID={id};txtRoomName={name};calcSizeForLearning=#40;calcSizeForTesting=#30", "RoomID", "{id}")]
+        [InlineData("Training.frmRatioPosition", "txtPositionName={name};txtRatio=#120", "PositionName", "{name}")]
+        [InlineData("Education.frmLearningSession", "txtLearningSessionName={name};calcStartLession=#1;calcFinishLession=#5;dtmStartTime=@2000-01-01 07:00;dtmFinishTime=@2000-01-01 11:00", "LearningSessionName", "{name}")]
+        [InlineData("Education.frmTestSession", "txtTestSessionName={name};calcStartLession=#1;calcFinishLession=#3;dtmStartTime=@2000-01-01 07:00;dtmFinishTime=@2000-01-01 09:00", "TestSessionName", "{name}")]
+        [InlineData("Education.frmYear", "calYearID=#{year};dtmStartAt=@2029-09-03;dtmFinishAt=@2030-06-30;txtStartWeekOfSemester2=#20", "YearID", "{year}")]
+        public void Screen_AddsARowThroughItsSave_AndDeletesIt(string screen, string fields, string keyColumn, string key)
+        {
+            Form form = Screen.Open("DeclarationManager." + screen);
+            string id = Screen.Unique("T");
+            int year = new Random().Next(5000, 9000);
+            key = key.Replace("{id}", id).Replace("{name}", "Tên " + id).Replace("{year}", year.ToString());
+
+            Screen.Click(form, "btnAdd_Click");
+            Fill(form, fields, id, year);
+            DataTable before = Screen.Table(form);
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+            Screen.Pump(() => Screen.Table(form) != before);
+            Assert.NotNull(Screen.WaitForRow(form, keyColumn, key));
+
+            Assert.Equal(new[] { "Bạn thực sự muốn xóa những dữ liệu này?" }, Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click")));
+            before = Screen.Table(form);
+            Screen.Click(form, "mnuItemRefresh_Click");
+            Screen.Pump(() => Screen.Table(form) != before);
+            Assert.Null(Screen.WaitForRow(form, keyColumn, key, false));
+        }
+
+        [Fact]
+        public void PlanStatus_SavesARowAddedInItsGrid()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmPlanStatus");
+            string name = Screen.Unique("TT");
+            DataTable table = Screen.Table(form);
+            DataRow row = table.NewRow();
+            row["PlanStatusShortName"] = name.Substring(2);
+            row["PlanStatusName"] = name;
+            row["BackColor"] = -65536;
+            table.Rows.Add(row);
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+            Screen.Pump(() => Screen.Table(form) != table);
+            DataRow saved = Screen.WaitForRow(form, "PlanStatusName", name);
+            Assert.Equal(-65536, Convert.ToInt32(saved["BackColor"]));
+            new SIM_PlanStatusDAO().Delete(Convert.ToInt32(saved["PlanStatusID"]));
+        }
+
+        [Fact]
+        public void Area_RefusesAnEmptyCode_WithItsOwnMessage()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmArea");
+            Screen.Click(form, "btnAdd_Click");
+            Screen.Set(form, "txtAreaName", "Tên");
+            Assert.Equal(new[] { "Bạn phải nhập mã dãy nhà!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+            Screen.Click(form, "btnCancel_Click");
+        }
+
+        [Fact]
+        public void Year_RefusesAStartThatIsNotAMonday()
+        {
+            Form form = Screen.Open("DeclarationManager.Education.frmYear");
+            Screen.Click(form, "btnAdd_Click");
+            Screen.Set(form, "calYearID", 4999);
+            Screen.Set(form, "dtmStartAt", new DateTime(2029, 9, 4));
+            Screen.Set(form, "dtmFinishAt", new DateTime(2030, 6, 30));
+            Assert.Equal(new[] { "Bạn phải chọn ngày bắt đầu là ngày thứ 2!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+            Screen.Click(form, "btnCancel_Click");
+        }
+    }
+}
