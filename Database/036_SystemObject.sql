@@ -1306,7 +1306,7 @@ END $$
 CREATE OR REPLACE PROCEDURE SYS_User_SEARCH(IN LoginName VARCHAR(255), IN Username VARCHAR(255), IN IsStudent TINYINT(1),
   IN Keyword VARCHAR(255), IN DepartmentID INT, IN IsActived TINYINT(1))
 BEGIN
-  SELECT u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName, d.DepartmentName
+  SELECT ROW_NUMBER() OVER (ORDER BY u.Username) AS `Order`, u.*, CONCAT_WS(' ', u.FirstName, u.LastName) AS FullName, d.DepartmentName
   FROM SYS_User u LEFT JOIN SYS_Department d ON d.DepartmentID = u.DepartmentID
   WHERE u.IsDeleted = 0
     AND (LoginName IS NULL OR u.LoginName = LoginName)
@@ -1482,3 +1482,67 @@ BEGIN
   RETURN NOW();
 END $$
 DELIMITER ;
+
+-- ---------------------------------------------------------------- 011_DeclarationManager
+-- Grid columns that the 011 screens show (Service.SYS_GridColumnService hides every column of a
+-- query without a row here). Reloading this file replaces them.
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Area', 'SIM_Branch', 'SIM_Course', 'SIM_LearningSession', 'SIM_Office', 'SIM_RatioPosition', 'SIM_Room', 'SIM_Room_Subject', 'SIM_Science', 'SIM_SpecialBranch', 'SIM_SubjectGroup', 'SIM_TestSession', 'SIM_TrainingLevel', 'SIM_Year');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Area', 'AreaID', 'Mã dãy nhà', 100, 0, 1, 1, 0, ''),
+  ('SIM_Area', 'AreaName', 'Tên dãy nhà', 250, 0, 1, 2, 0, ''),
+  ('SIM_Area', 'OfficeID', 'Cơ sở', 100, 0, 1, 3, 0, ''),
+  ('SIM_Area', 'Description', 'Ghi chú', 250, 0, 1, 4, 0, ''),
+  ('SIM_Branch', 'BranchID', 'Mã ngành', 100, 0, 1, 1, 0, ''),
+  ('SIM_Branch', 'BranchName', 'Tên ngành', 250, 0, 1, 2, 0, ''),
+  ('SIM_Branch', 'ScienceID', 'Khoa', 100, 0, 1, 3, 0, ''),
+  ('SIM_Course', 'CourseID', 'Mã khóa', 100, 0, 1, 1, 0, ''),
+  ('SIM_Course', 'CourseName', 'Tên khóa', 250, 0, 1, 2, 0, ''),
+  ('SIM_Course', 'StartYear', 'Bắt đầu', 80, 0, 1, 3, 0, ''),
+  ('SIM_Course', 'FinishYear', 'Kết thúc', 80, 0, 1, 4, 0, ''),
+  ('SIM_LearningSession', 'Order', 'STT', 40, 0, 1, 1, 0, ''),
+  ('SIM_LearningSession', 'LearningSessionName', 'Tên ca học', 200, 0, 1, 2, 0, ''),
+  ('SIM_LearningSession', 'StartTime', 'Giờ bắt đầu', 90, 0, 1, 3, 0, ''),
+  ('SIM_LearningSession', 'FinishTime', 'Giờ kết thúc', 90, 0, 1, 4, 0, ''),
+  ('SIM_LearningSession', 'StartLession', 'Tiết bắt đầu', 90, 0, 1, 5, 0, ''),
+  ('SIM_LearningSession', 'FinishLession', 'Tiết kết thúc', 90, 0, 1, 6, 0, ''),
+  ('SIM_LearningSession', 'Description', 'Ghi chú', 200, 0, 1, 7, 0, ''),
+  ('SIM_Office', 'OfficeID', 'Mã cơ sở', 100, 0, 1, 1, 0, ''),
+  ('SIM_Office', 'OfficeName', 'Tên cơ sở', 250, 0, 1, 2, 0, ''),
+  ('SIM_Office', 'Description', 'Ghi chú', 250, 0, 1, 3, 0, ''),
+  ('SIM_RatioPosition', 'RatioPositionID', 'Mã', 60, 0, 1, 1, 0, ''),
+  ('SIM_RatioPosition', 'PositionName', 'Chức vụ', 250, 0, 1, 2, 0, ''),
+  ('SIM_RatioPosition', 'Ratio', 'Hệ số', 80, 0, 1, 3, 0, ''),
+  ('SIM_RatioPosition', 'Description', 'Ghi chú', 250, 0, 1, 4, 0, ''),
+  ('SIM_Room', 'RoomID', 'Mã phòng', 100, 0, 1, 1, 0, ''),
+  ('SIM_Room', 'RoomName', 'Tên phòng', 200, 0, 1, 2, 0, ''),
+  ('SIM_Room', 'AreaID', 'Dãy nhà', 100, 0, 1, 3, 0, ''),
+  ('SIM_Room', 'SizeForLearning', 'Kích thước học', 100, 0, 1, 4, 0, ''),
+  ('SIM_Room', 'SizeForTesting', 'Kích thước thi', 100, 0, 1, 5, 0, ''),
+  ('SIM_Room', 'IsPracticeRoom', 'Phòng thực hành', 100, 0, 1, 6, 0, ''),
+  ('SIM_Room', 'Description', 'Ghi chú', 200, 0, 1, 7, 0, ''),
+  ('SIM_Room_Subject', 'SubjectID', 'Mã môn', 100, 0, 1, 1, 0, ''),
+  ('SIM_Room_Subject', 'SubjectName', 'Tên môn', 250, 0, 1, 2, 0, ''),
+  ('SIM_Science', 'ScienceID', 'Mã khoa', 100, 0, 1, 1, 0, ''),
+  ('SIM_Science', 'ScienceName', 'Tên khoa', 300, 0, 1, 2, 0, ''),
+  ('SIM_SpecialBranch', 'SpecialBranchID', 'Mã chuyên ngành', 100, 0, 1, 1, 0, ''),
+  ('SIM_SpecialBranch', 'SpecialBranchName', 'Tên chuyên ngành', 250, 0, 1, 2, 0, ''),
+  ('SIM_SpecialBranch', 'SpecialBranchShortName', 'Tên viết tắt', 120, 0, 1, 3, 0, ''),
+  ('SIM_SpecialBranch', 'BranchID', 'Ngành học', 100, 0, 1, 4, 0, ''),
+  ('SIM_SpecialBranch', 'SpecialBranchNameEn', 'Tên tiếng anh', 200, 0, 1, 5, 0, ''),
+  ('SIM_SubjectGroup', 'SubjectGroupID', 'Mã bộ môn', 100, 0, 1, 1, 0, ''),
+  ('SIM_SubjectGroup', 'SubjectGroupName', 'Tên bộ môn', 250, 0, 1, 2, 0, ''),
+  ('SIM_SubjectGroup', 'ScienceID', 'Khoa', 100, 0, 1, 3, 0, ''),
+  ('SIM_TestSession', 'Order', 'STT', 40, 0, 1, 1, 0, ''),
+  ('SIM_TestSession', 'TestSessionName', 'Tên ca thi', 200, 0, 1, 2, 0, ''),
+  ('SIM_TestSession', 'StartTime', 'Giờ bắt đầu', 90, 0, 1, 3, 0, ''),
+  ('SIM_TestSession', 'FinishTime', 'Giờ kết thúc', 90, 0, 1, 4, 0, ''),
+  ('SIM_TestSession', 'StartLession', 'Tiết bắt đầu', 90, 0, 1, 5, 0, ''),
+  ('SIM_TestSession', 'FinishLession', 'Tiết kết thúc', 90, 0, 1, 6, 0, ''),
+  ('SIM_TestSession', 'Description', 'Ghi chú', 200, 0, 1, 7, 0, ''),
+  ('SIM_TrainingLevel', 'TrainingLevelID', 'Mã bậc đào tạo', 120, 0, 1, 1, 0, ''),
+  ('SIM_TrainingLevel', 'TrainingLevelName', 'Tên bậc đào tạo', 300, 0, 1, 2, 0, ''),
+  ('SIM_Year', 'YearID', 'Mã', 60, 0, 1, 1, 0, ''),
+  ('SIM_Year', 'YearName', 'Niên học', 150, 0, 1, 2, 0, ''),
+  ('SIM_Year', 'StartAt', 'Ngày bắt đầu', 110, 0, 1, 3, 0, 'dd/MM/yyyy'),
+  ('SIM_Year', 'FinishAt', 'Ngày kết thúc', 110, 0, 1, 4, 0, 'dd/MM/yyyy'),
+  ('SIM_Year', 'StartWeekOfSemester2', 'Tuần bắt đầu HK2', 120, 0, 1, 5, 0, '');

@@ -319,7 +319,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { Grid?.Refresh(); }
         public void Focus() { Grid?.Focus(); }
         public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
-        void ISupportInitialize.BeginInit() { BeginUpdate(); }
+        // Designer initialization holds no update lock: Control.DgGridView begins one in its
+        // constructor and never ends it, which would keep its columns from ever being shown.
+        void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { EndUpdate(); }
     }
 
@@ -544,6 +546,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            // Columns shown before the data came are remade once a true/false field can get its check box.
+            if (Columns.Cast<GridColumn>().Any(c => c.GridColumnShown != null && c.ColumnEdit == null && FieldType(c.FieldName) == typeof(bool) && !(c.GridColumnShown is DataGridViewCheckBoxColumn)))
+                OnColumnsChanged();
             ApplySort();
             RaiseDataSourceChanged();
             int prev = focusedRowHandle;
@@ -570,7 +575,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnColumnChanged(GridColumn column)
         {
             if (updateCount > 0 || Grid == null) { columnsDirty = true; return; }
-            if (column.GridColumnShown == null || column.ColumnEdit != null) { OnColumnsChanged(); return; }
+            if (column.GridColumnShown == null || column.ColumnEdit != null || column.GridColumnShown.DataPropertyName != column.FieldName) { OnColumnsChanged(); return; }
             ShowColumn(column, column.GridColumnShown);
             ApplyDisplayOrder();
         }
@@ -699,7 +704,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataGridView grid = Grid;
                 if (IsShownRow(value))
                 {
-                    DataGridViewColumn first = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); // Mono's GetFirstColumn finds none here
                     if (first != null)
                     {
                         int col = grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible ? grid.CurrentCell.ColumnIndex : first.Index;
