@@ -1017,3 +1017,4 @@ namespace DevExpress.XtraEditors.Drawing
     public class MemoEditPainter { }
 }
 namespace DevExpress.XtraEditors.Designer { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { internal class NamespaceAnchor { } }

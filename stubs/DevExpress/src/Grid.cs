@@ -95,8 +95,8 @@ namespace DevExpress.XtraGrid
         public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ViewCollection : CollectionBase
@@ -293,8 +293,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { Grid?.Refresh(); }
         public void Focus() { Grid?.Focus(); }
         public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
-        void ISupportInitialize.BeginInit() { BeginUpdate(); }
-        void ISupportInitialize.EndInit() { EndUpdate(); }
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
     }
 
     public class ColumnViewOptionsBehavior
@@ -391,6 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler RowCountChanged;
+        public event EventHandler EndSorting;
 
         public ColumnView()
         {
@@ -463,6 +464,7 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             grid.CellFormatting += (s, e) => FormatCell(e);
             grid.DataBindingComplete += (s, e) => OnRowsShown();
+            grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
@@ -1079,4 +1081,5 @@ namespace DevExpress.XtraGrid.Localization { internal class NamespaceAnchor { } 
 namespace DevExpress.XtraPrinting { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Menu { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Repository { internal class NamespaceAnchor { } }
 namespace DevExpress.Utils.Menu { internal class NamespaceAnchor { } }

@@ -68,8 +68,8 @@ namespace DevExpress.XtraEditors.Repository
         }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
-        void ISupportInitialize.BeginInit() { BeginUpdate(); }
-        void ISupportInitialize.EndInit() { EndUpdate(); }
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem

@@ -1,0 +1,24 @@
+namespace General.Properties
+{
+    /// <summary>
+    /// The images that General's screens name. The original art is not in the repository, so each is
+    /// a blank placeholder of the usual button-icon size.
+    /// </summary>
+    internal class Resources
+    {
+        internal static System.Drawing.Bitmap Add { get { return Blank(); } }
+        internal static System.Drawing.Bitmap AddEvent { get { return Blank(); } }
+        internal static System.Drawing.Bitmap Cancel { get { return Blank(); } }
+        internal static System.Drawing.Bitmap Delete { get { return Blank(); } }
+        internal static System.Drawing.Bitmap Edit { get { return Blank(); } }
+        internal static System.Drawing.Bitmap excel { get { return Blank(); } }
+        internal static System.Drawing.Bitmap process { get { return Blank(); } }
+        internal static System.Drawing.Bitmap Save { get { return Blank(); } }
+        internal static System.Drawing.Bitmap Undo { get { return Blank(); } }
+
+        private static System.Drawing.Bitmap Blank()
+        {
+            return new System.Drawing.Bitmap(16, 16);
+        }
+    }
+}
