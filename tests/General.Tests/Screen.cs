@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using Libs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace General.Tests
+{
+    /// <summary>
+    /// Opens a screen as the ribbon does (Global.FormManager.Load), reaches its controls and
+    /// handlers by name, and answers the message boxes it shows.
+    /// </summary>
+    internal static class Screen
+    {
+        static Screen()
+        {
+            SettingHelper.ClassSettings["IDB"] = "Core.DataFactory";
+            UserSession.Username = "administrator";
+        }
+
+        public static Form Open(string typeName)
+        {
+            Global.FormManager.Load(typeName, false);
+            Form form = (Form)Global.FormManager.FindType(typeName).GetProperty("Instance").GetValue(null, null);
+            Pump(() => Table(form) != null);
+            return form;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Runs one of the screen's own event handlers, as its button or menu would.</summary>
+        public static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        public static DataTable Table(Form form)
+        {
+            return Get<DevExpress.XtraGrid.GridControl>(form, "gcData").DataSource as DataTable;
+        }
+
+        /// <summary>The grid's row whose field holds the value, after the screen's reload from the database.</summary>
+        public static DataRow WaitForRow(Form form, string field, object value, bool present = true)
+        {
+            DataRow found = null;
+            Pump(() =>
+            {
+                DataTable table = Table(form);
+                found = null;
+                if (table != null)
+                    foreach (DataRow row in table.Rows)
+                        if (row.RowState != DataRowState.Deleted && Convert.ToString(row[field]) == Convert.ToString(value)) found = row;
+                return (found != null) == present;
+            });
+            return found;
+        }
+
+        public static void Pump(Func<bool> until, int milliseconds = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds) throw new TimeoutException("The screen did not get there in time.");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it shows with the given result; returns
+        /// the texts of the boxes, in order.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in new List<Form>(OpenForms()))
+                {
+                    if (!open.GetType().FullName.Contains("MessageBox") || !open.Visible) continue;
+                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(text == null ? open.Text : (string)text.GetValue(open));
+                    open.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        private static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form open in Application.OpenForms) yield return open;
+        }
+
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+    }
+}
