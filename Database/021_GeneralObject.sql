@@ -1336,7 +1336,8 @@ CREATE OR REPLACE PROCEDURE `GEN_Ethnicity_SEARCH`(
   IN `Type` INT
 )
 BEGIN
-  SELECT t.* FROM `GEN_Ethnicity` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`EthnicityID`) AS `Order`, t.* FROM `GEN_Ethnicity` t
   WHERE (`EthnicityID` IS NULL OR `EthnicityID` = '' OR t.`EthnicityID` = `EthnicityID`)
     AND (`EthnicityName` IS NULL OR `EthnicityName` = '' OR t.`EthnicityName` = `EthnicityName`)
     AND (`Description` IS NULL OR `Description` = '' OR t.`Description` = `Description`)
@@ -2193,7 +2194,8 @@ CREATE OR REPLACE PROCEDURE `GEN_PreferentialObject_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `GEN_PreferentialObject` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`PreferentialObjectID`) AS `Order`, t.* FROM `GEN_PreferentialObject` t
   WHERE (`PreferentialObjectID` IS NULL OR `PreferentialObjectID` = '' OR t.`PreferentialObjectID` = `PreferentialObjectID`)
     AND (`PreferentialObjectName` IS NULL OR `PreferentialObjectName` = '' OR t.`PreferentialObjectName` = `PreferentialObjectName`)
     AND (`Description` IS NULL OR `Description` = '' OR t.`Description` = `Description`)
@@ -2311,7 +2313,8 @@ CREATE OR REPLACE PROCEDURE `GEN_Province_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `GEN_Province` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`ProvinceID`) AS `Order`, t.* FROM `GEN_Province` t
   WHERE (`ProvinceID` IS NULL OR `ProvinceID` = '' OR t.`ProvinceID` = `ProvinceID`)
     AND (`ProvinceName` IS NULL OR `ProvinceName` = '' OR t.`ProvinceName` = `ProvinceName`)
     AND (`CountryID` IS NULL OR `CountryID` = '' OR t.`CountryID` = `CountryID`)
@@ -2751,7 +2754,8 @@ CREATE OR REPLACE PROCEDURE `GEN_RewardForm_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `GEN_RewardForm` t
+  -- `Order` numbers the rows for the screen (DgGridView.SetOrder renumbers it after a sort).
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`RewardFormID`) AS `Order`, t.* FROM `GEN_RewardForm` t
   WHERE (`RewardFormID` IS NULL OR `RewardFormID` = '' OR t.`RewardFormID` = `RewardFormID`)
     AND (`RewardFormName` IS NULL OR `RewardFormName` = '' OR t.`RewardFormName` = `RewardFormName`)
     AND (`Description` IS NULL OR `Description` = '' OR t.`Description` = `Description`)

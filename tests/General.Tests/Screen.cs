@@ -21,7 +21,11 @@ namespace General.Tests
         {
             SettingHelper.ClassSettings["IDB"] = "Core.DataFactory";
             UserSession.Username = "administrator";
+            // The screens load their lists on worker threads; a fault there must fail the test.
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => { lock (Faults) Faults.Add(e.ExceptionObject as Exception); };
         }
+
+        private static readonly List<Exception> Faults = new List<Exception>();
 
         public static Form Open(string typeName)
         {
@@ -66,8 +70,10 @@ namespace General.Tests
         public static void Pump(Func<bool> until, int milliseconds = 15000)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (!until())
+            while (true)
             {
+                lock (Faults) if (Faults.Count > 0) { Exception fault = Faults[0]; Faults.Clear(); throw new Exception("A screen's worker thread failed.", fault); }
+                if (until()) return;
                 if (watch.ElapsedMilliseconds > milliseconds) throw new TimeoutException("The screen did not get there in time.");
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
