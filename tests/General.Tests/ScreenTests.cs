@@ -78,5 +78,102 @@ namespace General.Tests
             Screen.Click(form, "btnCancel_Click");
             Assert.Equal(before, Screen.Table(form).Rows.Count);
         }
+
+        /// <summary>
+        /// The address screens chain: a district is saved under its province, a ward under its
+        /// district (chosen through UDistrict, which fills the province in), and a village under its
+        /// ward (chosen through UWard, which fills district and province in).
+        /// </summary>
+        [Fact]
+        public void AddressScreens_SaveDistrictWardAndVillage_UnderTheirParents()
+        {
+            string province = Screen.Unique("P"), district = Screen.Unique("D"), ward = Screen.Unique("W"), village = Screen.Unique("V");
+            Assert.True(new GEN_Province { ProvinceID = province, ProvinceName = "Tỉnh " + province, IsActived = true }.Add());
+            GeneralService.GEN_ProvinceService.HaveNewData = true;
+            try
+            {
+                Form form = Screen.Open("General.frmDistrict");
+                Screen.Click(form, "btnAdd_Click");
+                Screen.Get<UTextEdit>(form, "txtDistrictID").Text = district;
+                Screen.Get<UTextEdit>(form, "txtDistrictName").Text = "Quận " + district;
+                ULookUpEdit lookupProvince = Screen.Get<ULookUpEdit>(form, "lookupProviceID");
+                Screen.Pump(() => { lookupProvince.EditValue = province; return province.Equals(lookupProvince.EditValue); });
+                SaveAndReload(form);
+                Assert.Equal(province, Screen.WaitForRow(form, "DistrictID", district)["ProvinceID"]);
+
+                form = Screen.Open("General.frmWard");
+                Screen.Click(form, "btnAdd_Click");
+                Screen.Get<UTextEdit>(form, "txtWardID").Text = ward;
+                Screen.Get<UTextEdit>(form, "txtWardName").Text = "Phường " + ward;
+                UDistrict uDistrict = Screen.Get<UDistrict>(form, "uDistrict");
+                Screen.Pump(() => { uDistrict.DistrictEditValue = district; return province.Equals(uDistrict.ProvinceEditValue); });
+                SaveAndReload(form);
+                Assert.Equal(district, Screen.WaitForRow(form, "WardID", ward)["DistrictID"]);
+
+                form = Screen.Open("General.frmVillage");
+                Screen.Click(form, "btnAdd_Click");
+                Screen.Get<UTextEdit>(form, "txtVillageID").Text = village;
+                Screen.Get<UTextEdit>(form, "txtVillageName").Text = "Thôn " + village;
+                UWard uWard = Screen.Get<UWard>(form, "uWard");
+                Screen.Pump(() => { uWard.WardEditValue = ward; return province.Equals(uWard.ProvinceEditValue); });
+                Assert.Equal(district, uWard.DistrictEditValue);
+                SaveAndReload(form);
+                Assert.Equal(ward, Screen.WaitForRow(form, "VillageID", village)["WardID"]);
+            }
+            finally
+            {
+                new GEN_Village { VillageID = village }.Delete();
+                new GEN_Ward { WardID = ward }.Delete();
+                new GEN_District { DistrictID = district }.Delete();
+                new GEN_Province { ProvinceID = province }.Delete();
+            }
+        }
+
+        /// <summary>
+        /// UWard's add button opens frmWardEdit with UWard's province and district, saves the new
+        /// ward there, and selects it in UWard.
+        /// </summary>
+        [Fact]
+        public void UWard_AddButton_SavesAWardAndSelectsIt()
+        {
+            string province = Screen.Unique("P"), district = Screen.Unique("D"), ward = Screen.Unique("W");
+            Assert.True(new GEN_Province { ProvinceID = province, ProvinceName = "Tỉnh " + province, IsActived = true }.Add());
+            Assert.True(new GEN_District { DistrictID = district, DistrictName = "Quận " + district, ProvinceID = province, IsActived = true }.Add());
+            GeneralService.GEN_ProvinceService.HaveNewData = GeneralService.GEN_DistrictService.HaveNewData = true;
+            Form host = new Form();
+            try
+            {
+                UWard uWard = new UWard { IsShowAddNewButton = true };
+                host.Controls.Add(uWard);
+                host.Show();
+                uWard.InitData();
+                uWard.DistrictEditValue = district;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    frmWardEdit dialog = frmWardEdit.Instance;
+                    if (!dialog.Visible || !district.Equals(dialog.DistrictEditor.DistrictEditValue)) return;
+                    timer.Stop();
+                    Screen.Get<UTextEdit>(dialog, "txtWardID").Text = ward;
+                    Screen.Get<UTextEdit>(dialog, "txtWardName").Text = "Phường " + ward;
+                    Screen.Click(dialog, "btnSave_Click");
+                };
+                timer.Start();
+                Screen.Click(uWard, "btnAddNew_Click");
+                timer.Dispose();
+                Assert.Equal(ward, uWard.WardEditValue);
+                Assert.Equal(district, uWard.DistrictEditValue);
+                GEN_Ward saved = new GEN_Ward { WardID = ward };
+                Assert.True(saved.Get());
+                Assert.Equal(district, saved.DistrictID);
+            }
+            finally
+            {
+                host.Close();
+                new GEN_Ward { WardID = ward }.Delete();
+                new GEN_District { DistrictID = district }.Delete();
+                new GEN_Province { ProvinceID = province }.Delete();
+            }
+        }
     }
 }
