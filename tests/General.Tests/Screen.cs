@@ -51,6 +51,14 @@ namespace General.Tests
             return Get<DevExpress.XtraGrid.GridControl>(form, "gcData").DataSource as DataTable;
         }
 
+        /// <summary>The rows as the grid shows them on screen.</summary>
+        public static DataGridView Shown(Form form)
+        {
+            foreach (System.Windows.Forms.Control child in Get<DevExpress.XtraGrid.GridControl>(form, "gcData").Controls)
+                if (child is DataGridView) return (DataGridView)child;
+            return null;
+        }
+
         /// <summary>The grid's row whose field holds the value, after the screen's reload from the database.</summary>
         public static DataRow WaitForRow(Form form, string field, object value, bool present = true)
         {

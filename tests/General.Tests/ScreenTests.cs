@@ -54,6 +54,9 @@ namespace General.Tests
             SaveAndReload(form);
             DataRow row = Screen.WaitForRow(form, nameColumn, name);
             object key = row[idColumn];
+            DataGridView shown = Screen.Shown(form);
+            Assert.Equal(Screen.Table(form).DefaultView.Count, shown.Rows.Count);
+            Assert.True(shown.Columns[nameColumn].Visible);
             if (idBox != null) Assert.Equal(id, key);
 
             Screen.Click(form, "btnEdit_Click");
