@@ -96,10 +96,10 @@ namespace General
         private void InitializeComponent()
         {
             uDistrict = new UDistrict { Location = new Point(12, 12), Size = new Size(360, 46), EditorLeft = 100 };
-            txtWardID = new UTextEdit { Caption = "Mã phường xã", EditorLeft = 100, Location = new Point(12, 64), Size = new Size(360, 21) };
-            txtWardName = new UTextEdit { Caption = "Tên phường xã", EditorLeft = 100, Location = new Point(12, 91), Size = new Size(360, 21) };
-            btnSave = new DgButton { Text = "Cập nhật", Image = Properties.Resources.Save, Location = new Point(216, 124), Size = new Size(75, 23) };
-            btnCancel = new DgButton { Text = "Bỏ qua", Image = Properties.Resources.Cancel, Location = new Point(297, 124), Size = new Size(75, 23) };
+            txtWardID = new UTextEdit { Caption = "Mã phường xã:", EditorLeft = 100, Location = new Point(12, 64), Size = new Size(360, 21) };
+            txtWardName = new UTextEdit { Caption = "Tên phường xã:", EditorLeft = 100, Location = new Point(12, 91), Size = new Size(360, 21) };
+            btnSave = new DgButton { Text = "Cập nhật", Image = Properties.Resources.Save, Location = new Point(186, 124), Size = new Size(90, 23) };
+            btnCancel = new DgButton { Text = "Bỏ qua", Image = Properties.Resources.Cancel, Location = new Point(282, 124), Size = new Size(90, 23) };
             btnSave.Click += btnSave_Click;
             btnCancel.Click += btnCancel_Click;
             Controls.AddRange(new System.Windows.Forms.Control[] { uDistrict, txtWardID, txtWardName, btnSave, btnCancel });
