@@ -178,5 +178,32 @@ namespace General.Tests
                 new GEN_Province { ProvinceID = province }.Delete();
             }
         }
+
+        /// <summary>The numbered lists number their rows again in the order shown after a sort.</summary>
+        [Fact]
+        public void NumberedScreen_NumbersItsRowsAgain_AfterASort()
+        {
+            // The codes sort as the names do, so the descending sort reverses the numbering from the database.
+            string first = Screen.Unique("PA"), second = Screen.Unique("PB");
+            Assert.True(new GEN_Province { ProvinceID = first, ProvinceName = "A " + first }.Add());
+            Assert.True(new GEN_Province { ProvinceID = second, ProvinceName = "B " + second }.Add());
+            try
+            {
+                Form form = Screen.Open("General.frmProvince");
+                DataTable before = Screen.Table(form);
+                Screen.Click(form, "mnuItemRefresh_Click");
+                Screen.Pump(() => Screen.Table(form) != before);
+                DataGridView shown = Screen.Shown(form);
+                shown.Sort(shown.Columns["ProvinceName"], System.ComponentModel.ListSortDirection.Descending);
+                for (int i = 0; i < shown.Rows.Count; i++)
+                    Assert.Equal(i + 1, Convert.ToInt32(((DataRowView)shown.Rows[i].DataBoundItem)["Order"]));
+                Assert.True(shown.Rows.Count >= 2);
+            }
+            finally
+            {
+                new GEN_Province { ProvinceID = first }.Delete();
+                new GEN_Province { ProvinceID = second }.Delete();
+            }
+        }
     }
 }
