@@ -95,8 +95,8 @@ namespace DevExpress.XtraGrid
         public void ExportToXlsx(string filePath) { (mainView as ColumnView)?.ExportToXlsx(filePath); }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ViewCollection : CollectionBase
@@ -319,10 +319,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { Grid?.Refresh(); }
         public void Focus() { Grid?.Focus(); }
         public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
-        // Designer initialization holds no update lock: Control.DgGridView begins one in its
-        // constructor and never ends it, which would keep its columns from ever being shown.
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { EndUpdate(); }
+        // Initialising is a state, not a count: a second BeginInit (DgGridView calls one in its
+        // constructor, the form's designer another) is undone by the one EndInit.
+        private bool initializing;
+        public void BeginInit() { if (!initializing) { initializing = true; BeginUpdate(); } }
+        public void EndInit() { if (initializing) { initializing = false; EndUpdate(); } }
     }
 
     public class ColumnViewOptionsBehavior
