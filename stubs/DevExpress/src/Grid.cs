@@ -134,6 +134,23 @@ namespace DevExpress.XtraGrid
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
     }
+
+    /// <summary>A summary a view computes over a field; grouping is not rebuilt, so group summaries are only held.</summary>
+    public class GridSummaryItem
+    {
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
+        { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+    }
+    public class GridGroupSummaryItemCollection : CollectionBase
+    {
+        public void AddRange(GridSummaryItem[] items) { foreach (GridSummaryItem i in items) List.Add(i); }
+    }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -985,6 +1002,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public string GroupPanelText { get; set; } = "";
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public string NewItemRowText { get; set; } = "";
         public string ViewCaption { get; set; } = "";
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; ApplyOptions(); } }

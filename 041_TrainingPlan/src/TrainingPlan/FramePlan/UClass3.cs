@@ -6,6 +6,11 @@ using System.Windows.Forms;
 using Service;
 using SimsService;
 using SimsObject;
+using SIM_BranchService = Service.SIM_BranchService;
+using SIM_ClassService = Service.SIM_ClassService;
+using SIM_CourseService = Service.SIM_CourseService;
+using SIM_OfficeService = Service.SIM_OfficeService;
+using SIM_SpecialBranchService = Service.SIM_SpecialBranchService;
 
 namespace TrainingPlan.FramePlan
 {

@@ -292,7 +292,7 @@ namespace TrainingPlan.FramePlan
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Custom, "Order", null, "")});
             this.gvData.IndicatorWidth = 35;
             this.gvData.IsSelecting = false;
-            this.gvData.LanguageID = ((System.Nullable<int>)(1));
+            this.gvData.LanguageID = 1;
             this.gvData.Name = "gvData";
             this.gvData.OptionsCustomization.AllowBandMoving = false;
             this.gvData.OptionsCustomization.AllowColumnMoving = false;
@@ -531,7 +531,7 @@ namespace TrainingPlan.FramePlan
             {
                 factory.BeginTransaction();
                 SIM_Class_SubjectDAO dao = new SIM_Class_SubjectDAO(factory);
-                SIM_Class_Subject itemNew = new SIM_Class_Subject();
+                BO.SIM_Class_Subject itemNew = new BO.SIM_Class_Subject();
                 
                 for (int i = 0; i < gvData.RowCount; i++)
                 {
@@ -539,7 +539,7 @@ namespace TrainingPlan.FramePlan
                     // Only rows in the Modified state are sent, which skips the Added total rows.
                     if (dtRow.RowState == DataRowState.Modified)
                     {
-                        itemNew = SIM_Class_Subject.Parse(dtRow);
+                        itemNew = BO.SIM_Class_Subject.Parse(dtRow);
                         itemNew.ModifiedBy = UserSession.Username;
                         dao.Update(itemNew);
                     }
@@ -560,7 +560,7 @@ namespace TrainingPlan.FramePlan
             }
         }
 
-        private void WriteLog(SIM_SpecialBranch_Subject itemOld, SIM_SpecialBranch_Subject itemNew)
+        private void WriteLog(BO.SIM_SpecialBranch_Subject itemOld, BO.SIM_SpecialBranch_Subject itemNew)
         {
             
         }
@@ -1333,7 +1333,7 @@ namespace TrainingPlan.FramePlan
         private void PrintSoLenLop(DataRow drwPrint, string reportTemplate, bool autoPrint = false)
         {
             string strTeacher = "";
-            DataTable dt = new SIM_Class().GetDataTable("SIM_ScheduleChecking_SearchForWin", "@ClassSubjectID", drwPrint["ClassSubjectID"]);
+            DataTable dt = new SimsObject.SIM_Class().GetDataTable("SIM_ScheduleChecking_SearchForWin", "@ClassSubjectID", drwPrint["ClassSubjectID"]);
             if (dt != null)
             {
                 foreach (DataRow dr in dt.Rows)

@@ -78,9 +78,9 @@ namespace TrainingPlan.FramePlan
             // With no class-subject id nothing is loaded, and the designer defaults stay in place.
             if (lngClassSubjectID > 0)
             {
-                SIM_Class_Subject classSubject = new SIM_Class_SubjectDAO().Get(lngClassSubjectID);
-                SIM_Class objClass = new SIM_ClassDAO().Get(classSubject.ClassID);
-                SIM_Subject objSubject = new SIM_SubjectDAO().Get(classSubject.SubjectID);
+                BO.SIM_Class_Subject classSubject = new SIM_Class_SubjectDAO().Get(lngClassSubjectID);
+                BO.SIM_Class objClass = new SIM_ClassDAO().Get(classSubject.ClassID);
+                BO.SIM_Subject objSubject = new SIM_SubjectDAO().Get(classSubject.SubjectID);
                 txtClass.Text = objClass.ClassID + " - " + objClass.ClassName;
                 txtSubjectShortName.Text = objSubject.SubjectShortName;
                 txtSubjectName.Text = objSubject.SubjectName;
