@@ -208,8 +208,16 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Search`(IN `ClassSubjectID` BIGINT, IN `Semester` INT, IN `YearID` INT, IN `ClassID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `TheoryQuantity` INT, IN `PracticeQuantity` INT, IN `TestQuantity` INT, IN `DoneQuantity` INT, IN `UnitText` INT, IN `TeachingBy` VARCHAR(255), IN `TeachingAtRoom` VARCHAR(255), IN `TeachingAtRoomPractice` VARCHAR(255), IN `ClassSubjectStatus` INT, IN `ClassSubjectStatusType` INT, IN `BigClassID` VARCHAR(50), IN `StartTestWeek` INT, IN `FinishTestWeek` INT, IN `TestTeacher1` VARCHAR(255), IN `TestTeacher2` VARCHAR(255), IN `TestAtRoom` VARCHAR(255), IN `TestAtRoom2` VARCHAR(255), IN `Days` VARCHAR(255), IN `ClassSubjectSession` INT, IN `DaysOfPractice` VARCHAR(255), IN `ClassSubjectSessionOfPractice` INT, IN `MarkRatio1` DOUBLE, IN `MarkRatio2` DOUBLE, IN `MarkRatio3` DOUBLE, IN `MarkRatio4` DOUBLE, IN `MarkRatio5` DOUBLE, IN `Mark1Number` INT, IN `Mark2Number` INT, IN `TotalFee` INT, IN `OrderIndex` BIGINT, IN `IsLockedMark` TINYINT(1), IN `IsLockedExam1` TINYINT(1), IN `IsLocked` TINYINT(1), IN `IsOldData` TINYINT(1), IN `TheoryQuantityOfTraining` INT, IN `PracticeQuantityOfTraining` INT, IN `TestQuantityOfTraining` INT, IN `MethodTestID` INT, IN `IsContractTeaching` TINYINT(1), IN `IsContractTeachingOfPractice` TINYINT(1), IN `ReplaceTeacherID` VARCHAR(50), IN `ReplaceTeacherIDOfPractice` VARCHAR(255), IN `TeachingPrice` BIGINT, IN `TeachingPriceForPractice` BIGINT)
 BEGIN
-  SELECT a.*, j1.`SubjectName` AS `SubjectName` FROM `SIM_Class_Subject` a
+  -- The class's and year's names and the flags are for frmClass_SubjectDetail (041); JSON_TABLE
+  -- gives the flags the TINYINT(1) type that the data layer reads as bool (the grid's check boxes).
+  SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, c.`ClassShortName`, y.`YearName` AS `YearText`,
+    fs.`b` AS `IsSelected`, fd.`b` AS `IsDone`, fg.`b` AS `IsGraduationSubject` FROM `SIM_Class_Subject` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = a.`ClassID`
+  LEFT JOIN `SIM_Year` y ON y.`YearID` = a.`YearID`
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fs ON fs.`b` = 0
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fd ON fd.`b` = (IFNULL(a.`DoneQuantity`, 0) > 0)
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fg ON fg.`b` = (IFNULL(j1.`SpecialType`, 0) IN (2, 3, 4))
   WHERE (`ClassSubjectID` IS NULL OR a.`ClassSubjectID` = `ClassSubjectID`)
     AND (`Semester` IS NULL OR a.`Semester` = `Semester`)
     AND (`YearID` IS NULL OR a.`YearID` = `YearID`)
@@ -870,8 +878,15 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Subject_Search`(IN `SpecialBranchSubjectID` INT, IN `Semester` INT, IN `Year` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(255), IN `CourseID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `TheoryQuantity` INT, IN `PracticeQuantity` INT, IN `TestQuantity` INT, IN `UnitText` INT, IN `ExamWeek` INT, IN `Mark1Number` INT, IN `Mark2Number` INT, IN `TheoryFee` INT, IN `PracticeFee` INT, IN `TotalFee` INT)
 BEGIN
-  SELECT a.*, j1.`SubjectName` AS `SubjectName` FROM `SIM_SpecialBranch_Subject` a
+  -- Order, the year/semester cells (Semester + semester + year) and IsIgnoreAuto are filled by
+  -- frmSpecialBranch_SubjectDetail (041); JSON_TABLE types IsIgnoreAuto TINYINT(1), read as bool.
+  SELECT a.*, j1.`SubjectName` AS `SubjectName`, CAST(NULL AS SIGNED) AS `Order`,
+    CAST(NULL AS SIGNED) AS `Semester11`, CAST(NULL AS SIGNED) AS `Semester21`, CAST(NULL AS SIGNED) AS `Semester12`,
+    CAST(NULL AS SIGNED) AS `Semester22`, CAST(NULL AS SIGNED) AS `Semester13`, CAST(NULL AS SIGNED) AS `Semester23`,
+    CAST(NULL AS SIGNED) AS `Semester14`, CAST(NULL AS SIGNED) AS `Semester24`, CAST(NULL AS SIGNED) AS `Semester15`,
+    CAST(NULL AS SIGNED) AS `Semester25`, fi.`b` AS `IsIgnoreAuto` FROM `SIM_SpecialBranch_Subject` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fi ON fi.`b` = 0
   WHERE (`SpecialBranchSubjectID` IS NULL OR a.`SpecialBranchSubjectID` = `SpecialBranchSubjectID`)
     AND (`Semester` IS NULL OR a.`Semester` = `Semester`)
     AND (`Year` IS NULL OR a.`Year` = `Year`)

@@ -354,36 +354,27 @@ CREATE OR REPLACE PROCEDURE `SIM_Class_MonthInfo_SEARCH`(
   IN `TrainingType` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
   IN `YearID` INT,
   IN `Semester` INT,
-  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Month` DATETIME,
-  IN `StudentCountHead` INT,
-  IN `StudentCountDetail` INT,
-  IN `LearningSessionGood` INT,
-  IN `NoPermissionQuantity` INT,
-  IN `LevelOrder` INT,
-  IN `Description` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `CreatedDate` DATETIME,
-  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `UpdatedDate` DATETIME,
-  IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+  IN `Month` DATETIME
 )
 BEGIN
-  SELECT t.* FROM `SIM_Class_MonthInfo` t
-  WHERE (`YearID` IS NULL OR t.`YearID` = `YearID`)
-    AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
-    AND (`ClassID` IS NULL OR `ClassID` = '' OR t.`ClassID` = `ClassID`)
-    AND (`Month` IS NULL OR t.`Month` = `Month`)
-    AND (`StudentCountHead` IS NULL OR t.`StudentCountHead` = `StudentCountHead`)
-    AND (`StudentCountDetail` IS NULL OR t.`StudentCountDetail` = `StudentCountDetail`)
-    AND (`LearningSessionGood` IS NULL OR t.`LearningSessionGood` = `LearningSessionGood`)
-    AND (`NoPermissionQuantity` IS NULL OR t.`NoPermissionQuantity` = `NoPermissionQuantity`)
-    AND (`LevelOrder` IS NULL OR t.`LevelOrder` = `LevelOrder`)
-    AND (`Description` IS NULL OR `Description` = '' OR t.`Description` = `Description`)
-    AND (`CreatedDate` IS NULL OR t.`CreatedDate` = `CreatedDate`)
-    AND (`CreatedUser` IS NULL OR `CreatedUser` = '' OR t.`CreatedUser` = `CreatedUser`)
-    AND (`UpdatedDate` IS NULL OR t.`UpdatedDate` = `UpdatedDate`)
-    AND (`UpdatedUser` IS NULL OR `UpdatedUser` = '' OR t.`UpdatedUser` = `UpdatedUser`)
-  ORDER BY t.`ClassID`, t.`Month`;
+  -- frmClass_MonthInfo (041): every class of the checked faculties, courses and levels (comma
+  -- lists, empty for all) and of the training type, with its figures of the month. ClassID1 is
+  -- the class; ClassID is empty where the month has no figures yet, and Month, YearID and
+  -- Semester are then those asked for, so that the screen's save adds them.
+  SELECT m.`ClassID`, IFNULL(m.`Month`, `Month`) AS `Month`, IFNULL(m.`YearID`, `YearID`) AS `YearID`,
+    IFNULL(m.`Semester`, `Semester`) AS `Semester`, m.`StudentCountHead`, m.`StudentCountDetail`,
+    m.`LearningSessionGood`, m.`NoPermissionQuantity`, m.`LevelOrder`, m.`Description`,
+    m.`CreatedDate`, m.`CreatedUser`, m.`UpdatedDate`, m.`UpdatedUser`,
+    c.`ClassID` AS `ClassID1`, c.`ClassName`, c.`ClassShortName`, c.`ClassSize`, c.`ScienceID`, c.`CourseID`,
+    c.`TrainingLevelID`, c.`TrainingType`, 0 AS `IsEdit`
+  FROM `SIM_Class` c
+  LEFT JOIN `SIM_Class_MonthInfo` m ON m.`ClassID` = c.`ClassID`
+    AND DATE_FORMAT(m.`Month`, '%Y%m') = DATE_FORMAT(`Month`, '%Y%m')
+  WHERE (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`))
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`))
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`))
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+  ORDER BY c.`ClassID`;
 END$$
 DELIMITER ;
 
@@ -11938,7 +11929,7 @@ DELIMITER $$
 CREATE OR REPLACE PROCEDURE `SIM_Class_SearchCBX`()
 BEGIN
   SELECT c.`ClassID`, c.`ClassName`, c.`ClassShortName`, c.`BranchID`, c.`SpecialBranchID`, c.`CourseID`, c.`TrainingLevelID`,
-    c.`TrainingType`, c.`ClassType`, c.`IsCollecting`, c.`IsTempClass`, c.`IsActived`
+    c.`TrainingType`, c.`ClassType`, c.`IsCollecting`, c.`IsTempClass`, c.`IsActived`, c.`ScienceID`, c.`OfficeID`
   FROM `SIM_Class` c
   ORDER BY c.`ClassID`;
 END$$

@@ -99,7 +99,7 @@ namespace TrainingPlan.FramePlan
                    , "@TrainingLevelIDList", uScienceCourseTypeLevel.TrainingLevelIDEditValue
                    , "@TrainingType", uScienceCourseTypeLevel.TrainingTypeEditValue
                    , "@YearID", uYearSemester.YearIDEditValue,
-                   "@Semester", uYearSemester.SemesterEditValue);
+                   "@Semester", uYearSemester.SemesterEditValue, "@Month", dtmMonth.EditValueDateTime);
             if (dtbData != null)
             {
                 gcData.DataSource = dtbData;
