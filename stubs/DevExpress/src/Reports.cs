@@ -2,8 +2,9 @@
 // project's own format (<report title=".." landscape="..">, <parameter name=".." caption=".."/>,
 // <column field=".." caption=".." width=".." format=".."/>), takes a data source and parameter
 // values, and draws title, parameters and a table of the rows on a System.Drawing PrintDocument,
-// page after page, shown in a Windows Forms PrintPreviewDialog. Bands, expressions, scripting and
-// the designer are not rebuilt.
+// page after page. The preview draws the same pages to A4 bitmaps itself and shows them in a Windows
+// Forms form with a print button: Mono's PrintPreviewControl and PrintDocument refuse to work when
+// no printer is installed. Bands, expressions, scripting and the designer are not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -40,7 +41,7 @@ namespace DevExpress.XtraReports.UI
     using DevExpress.XtraReports.Parameters;
 
     /// <summary>One printed column: the data field, its header and its share of the page width.</summary>
-    public class XRTableColumn
+    public class ReportColumn
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
@@ -53,10 +54,11 @@ namespace DevExpress.XtraReports.UI
         readonly PrintDocument document = new PrintDocument();
         List<DataRowView> rows = new List<DataRowView>();
         int nextRow;
+        bool headDrawn;
 
         public XtraReport()
         {
-            document.BeginPrint += (s, e) => { CreateDocument(); nextRow = 0; };
+            document.BeginPrint += (s, e) => { CreateDocument(); nextRow = 0; headDrawn = false; };
             document.PrintPage += Document_PrintPage;
         }
 
@@ -65,11 +67,9 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public ParameterCollection Parameters { get; } = new ParameterCollection();
-        public List<XRTableColumn> Columns { get; } = new List<XRTableColumn>();
+        public List<ReportColumn> Columns { get; } = new List<ReportColumn>();
         /// <summary>The document that the preview shows and the printer prints.</summary>
         public PrintDocument PrintDocument { get { return document; } }
-        /// <summary>The rows that CreateDocument took from the data source.</summary>
-        public IList<DataRowView> Rows { get { return rows; } }
 
         /// <summary>Reads title, parameters and columns from a layout file, found relative to the
         /// current folder or else to the program's folder.</summary>
@@ -88,7 +88,7 @@ namespace DevExpress.XtraReports.UI
                 Parameters.Add(new Parameter { Name = e.GetAttribute("name"), Description = e.GetAttribute("caption") });
             foreach (XmlElement e in root.GetElementsByTagName("column"))
             {
-                XRTableColumn c = new XRTableColumn { FieldName = e.GetAttribute("field"), Caption = e.GetAttribute("caption") };
+                ReportColumn c = new ReportColumn { FieldName = e.GetAttribute("field"), Caption = e.GetAttribute("caption") };
                 if (e.HasAttribute("width")) c.Width = int.Parse(e.GetAttribute("width"));
                 if (e.HasAttribute("format")) c.FormatString = e.GetAttribute("format");
                 Columns.Add(c);
@@ -113,12 +113,36 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreviewDialog()
         {
-            using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = document, Width = 1000, Height = 750 })
-                dlg.ShowDialog();
+            using (ReportPreviewForm form = new ReportPreviewForm(this))
+                form.ShowDialog();
+        }
+
+        /// <summary>Draws the pages on A4 bitmaps (100 dots an inch, half-inch margins), as the printer would.</summary>
+        public List<Bitmap> CreatePageImages()
+        {
+            CreateDocument();
+            nextRow = 0;
+            headDrawn = false;
+            Rectangle page = Landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
+            List<Bitmap> pages = new List<Bitmap>();
+            PrintPageEventArgs e;
+            do
+            {
+                Bitmap image = new Bitmap(page.Width, page.Height);
+                image.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, Rectangle.Inflate(page, -50, -50), page, null);
+                    Document_PrintPage(document, e);
+                }
+                pages.Add(image);
+            } while (e.HasMorePages);
+            return pages;
         }
 
         /// <summary>The text a cell prints: the column's format, or dates as dd/MM/yyyy.</summary>
-        public string GetCellText(DataRowView row, XRTableColumn column)
+        string GetCellText(DataRowView row, ReportColumn column)
         {
             if (!row.Row.Table.Columns.Contains(column.FieldName))
                 return "";
@@ -142,8 +166,9 @@ namespace DevExpress.XtraReports.UI
             using (Font titleFont = new Font("Arial", 14f, FontStyle.Bold))
             {
                 StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
-                if (nextRow == 0)
+                if (!headDrawn)
                 {
+                    headDrawn = true;
                     // Title and parameters head the first page only.
                     if (!string.IsNullOrEmpty(ReportTitle))
                     {
@@ -195,6 +220,51 @@ namespace DevExpress.XtraReports.UI
             if (value is DateTime d)
                 return d.ToString("dd/MM/yyyy");
             return Convert.ToString(value);
+        }
+    }
+
+    /// <summary>The print preview: the report's pages one under another, and a button that prints them.</summary>
+    public class ReportPreviewForm : Form
+    {
+        readonly XtraReport report;
+        readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.DimGray };
+
+        public ReportPreviewForm(XtraReport report)
+        {
+            this.report = report;
+            Width = 1000;
+            Height = 750;
+            StartPosition = FormStartPosition.CenterScreen;
+            ToolStrip tools = new ToolStrip();
+            tools.Items.Add("In", null, (s, e) => PrintPages());
+            tools.Items.Add("Đóng", null, (s, e) => Close());
+            Controls.Add(pages);
+            Controls.Add(tools);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Text = report.ReportTitle;
+            RefreshPages();
+        }
+
+        /// <summary>Draws the pages again, after the data or parameters changed.</summary>
+        public void RefreshPages()
+        {
+            foreach (System.Windows.Forms.Control c in pages.Controls.Cast<System.Windows.Forms.Control>().ToList())
+            {
+                ((PictureBox)c).Image.Dispose();
+                c.Dispose();
+            }
+            foreach (Bitmap page in report.CreatePageImages())
+                pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+        }
+
+        void PrintPages()
+        {
+            try { report.PrintDocument.Print(); }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
     }
 }
