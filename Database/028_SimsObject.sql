@@ -12014,3 +12014,32 @@ BEGIN
   ORDER BY s.`SubjectName`;
 END$$
 DELIMITER ;
+
+-- 041_TrainingPlan: frmClass_SubjectDetail's prints (also called by 034's mark and teaching-log screens).
+DELIMITER $$
+-- The marks of a class subject's students (or, without a class subject, of the class's students
+-- in the subject), with the names the score sheets print.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
+  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT sm.*, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  WHERE (`ClassSubjectID` IS NULL OR sm.`ClassSubjectID` = `ClassSubjectID`)
+    AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR st.`ClassID` = `ClassID`)
+    AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR sm.`SubjectID` = `SubjectID`)
+  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The teaching log of a class subject, between the dates when they are given, with the teacher's name.
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchForWin`(IN `ClassSubjectID` BIGINT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT sc.*, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`
+  FROM `SIM_ScheduleChecking` sc
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = sc.`TeacherID`
+  WHERE sc.`ClassSubjectID` = `ClassSubjectID`
+    AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`)
+    AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
+  ORDER BY sc.`Date`, sc.`Session`;
+END$$
+DELIMITER ;

@@ -67,6 +67,13 @@ namespace TrainingPlan.Tests
             if (year.HasValue) Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
         }
 
+        private static Form FindPreview()
+        {
+            foreach (Form open in Application.OpenForms)
+                if (open is SystemManager.Report.frmReportView) return open;
+            return null;
+        }
+
         private static string TeachingBy(long classSubjectID)
         {
             return Convert.ToString(Screen.Sql("SELECT TeachingBy FROM SIM_Class_Subject WHERE ClassSubjectID = @p0", classSubjectID));
@@ -141,6 +148,12 @@ namespace TrainingPlan.Tests
                 row["StudentCountHead"] = 28;
                 Screen.Click(form, "gvData_ValidateRow", new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(gvData.FocusedRowHandle, row));
                 Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                // Sỉ số lớp: the preview of the month's list, in its layout.
+                Screen.Click(form, "mnuItemPrint1_Click");
+                Form preview = null;
+                Screen.Pump(() => (preview = FindPreview()) != null);
+                Assert.Equal("SỈ SỐ LỚP", preview.Text);
+                preview.Close();
                 form.Close();
 
                 Assert.Equal(28, Convert.ToInt32(Screen.Sql("SELECT StudentCountHead FROM SIM_Class_MonthInfo WHERE ClassID = @p0 AND Month = @p1 AND YearID = @p2 AND Semester = 2", p + "L", month, year)));
