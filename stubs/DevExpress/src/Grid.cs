@@ -336,7 +336,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { Grid?.Refresh(); }
         public void Focus() { Grid?.Focus(); }
         public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
-        void ISupportInitialize.BeginInit() { BeginUpdate(); }
+        // Designer initialization holds no update lock: Control.DgGridView begins one in its
+        // constructor and never ends it, which would keep its columns from ever being shown.
+        void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { EndUpdate(); }
     }
 
