@@ -589,7 +589,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnColumnChanged(GridColumn column)
         {
             if (updateCount > 0 || Grid == null) { columnsDirty = true; return; }
-            if (column.GridColumnShown == null || column.ColumnEdit != null) { OnColumnsChanged(); return; }
+            if (column.GridColumnShown == null || column.ColumnEdit != null || column.GridColumnShown.DataPropertyName != column.FieldName) { OnColumnsChanged(); return; }
             ShowColumn(column, column.GridColumnShown);
             ApplyDisplayOrder();
         }
