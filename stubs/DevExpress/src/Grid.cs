@@ -563,6 +563,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            // Columns shown before the data came are remade once a true/false field can get its check box.
+            if (Columns.Cast<GridColumn>().Any(c => c.GridColumnShown != null && c.ColumnEdit == null && FieldType(c.FieldName) == typeof(bool) && !(c.GridColumnShown is DataGridViewCheckBoxColumn)))
+                OnColumnsChanged();
             ApplySort();
             RaiseDataSourceChanged();
             int prev = focusedRowHandle;
