@@ -1546,3 +1546,17 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Year', 'StartAt', 'Ngày bắt đầu', 110, 0, 1, 3, 0, 'dd/MM/yyyy'),
   ('SIM_Year', 'FinishAt', 'Ngày kết thúc', 110, 0, 1, 4, 0, 'dd/MM/yyyy'),
   ('SIM_Year', 'StartWeekOfSemester2', 'Tuần bắt đầu HK2', 120, 0, 1, 5, 0, '');
+
+-- ---------------------------------------------------------------- 041_TrainingPlan
+-- Grid columns of frmClass_MonthInfo (query SIM_Class_MonthInfo); the month's figures are edited.
+DELETE FROM SYS_GridColumn WHERE QueryName = 'SIM_Class_MonthInfo';
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Class_MonthInfo', 'ClassID1', 'Mã lớp', 100, 0, 1, 1, 0, ''),
+  ('SIM_Class_MonthInfo', 'ClassName', 'Tên lớp', 220, 0, 1, 2, 0, ''),
+  ('SIM_Class_MonthInfo', 'ClassSize', 'Sĩ số', 60, 0, 1, 3, 0, ''),
+  ('SIM_Class_MonthInfo', 'StudentCountHead', 'Sĩ số đầu tháng', 100, 1, 1, 4, 0, ''),
+  ('SIM_Class_MonthInfo', 'StudentCountDetail', 'Sĩ số hiện tại', 100, 1, 1, 5, 0, ''),
+  ('SIM_Class_MonthInfo', 'LearningSessionGood', 'Buổi học tốt', 100, 1, 1, 6, 0, ''),
+  ('SIM_Class_MonthInfo', 'NoPermissionQuantity', 'Vắng không phép', 110, 1, 1, 7, 0, ''),
+  ('SIM_Class_MonthInfo', 'LevelOrder', 'Xếp hạng', 80, 1, 1, 8, 0, ''),
+  ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');

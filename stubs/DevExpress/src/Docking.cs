@@ -127,14 +127,15 @@ namespace DevExpress.XtraBars.Docking
             RootPanels.Add(panel);
             return panel;
         }
-        /// <summary>Root panels are docked before the other controls (after those named in TopZIndexControls).</summary>
+        /// <summary>Root panels are docked before the other controls (after those named in TopZIndexControls); a Fill panel after them all.</summary>
         private void Attach()
         {
             if (form == null) return;
             foreach (DockPanel panel in RootPanels)
             {
                 if (panel.Parent != form) form.Controls.Add(panel);
-                form.Controls.SetChildIndex(panel, form.Controls.Count - 1);
+                // A panel that fills the form is docked last, in what the others leave.
+                form.Controls.SetChildIndex(panel, panel.Dock == DockingStyle.Fill ? 0 : form.Controls.Count - 1);
             }
             System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[form.Controls.Count];
             form.Controls.CopyTo(controls, 0);
