@@ -363,14 +363,15 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Puts the text on the clipboard, as plain text and as RTF.
+        /// Puts the text on the clipboard, as plain text and as RTF; a cell's end mark becomes a line end.
         /// </summary>
         public void Copy()
         {
+            string text = this.text.Replace("\r\a", "\r\n");
             DataObject data = new DataObject();
             data.SetData(DataFormats.UnicodeText, text);
             data.SetData(DataFormats.Rtf, "{\\rtf1\\ansi " + string.Concat(text.Select(c => c == '\\' || c == '{' || c == '}' ? "\\" + c
-                : c > 127 ? "\\u" + (short)c + "?" : c == '\r' ? "\\par " : c.ToString())) + "}");
+                : c > 127 ? "\\u" + (short)c + "?" : c == '\n' ? "\\par " : c == '\r' ? "" : c.ToString())) + "}");
             Clipboard.SetDataObject(data, true);
         }
     }
