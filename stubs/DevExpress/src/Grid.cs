@@ -721,7 +721,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataGridView grid = Grid;
                 if (IsShownRow(value))
                 {
-                    DataGridViewColumn first = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); // Mono's GetFirstColumn finds none here
                     if (first != null)
                     {
                         int col = grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible ? grid.CurrentCell.ColumnIndex : first.Index;
