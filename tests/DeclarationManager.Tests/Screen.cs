@@ -61,6 +61,14 @@ namespace DeclarationManager.Tests
             return ((DevExpress.XtraGrid.GridControl)Get(form, "gcData")).DataSource as DataTable;
         }
 
+        /// <summary>The Windows Forms grid that shows the screen's list.</summary>
+        public static DataGridView Shown(Form form)
+        {
+            foreach (System.Windows.Forms.Control child in ((System.Windows.Forms.Control)Get(form, "gcData")).Controls)
+                if (child is DataGridView) return (DataGridView)child;
+            return null;
+        }
+
         /// <summary>The grid's row whose field holds the value, once the screen has reloaded it.</summary>
         public static DataRow WaitForRow(Form form, string field, object value, bool present = true)
         {

@@ -85,6 +85,9 @@ namespace DeclarationManager.Tests
             Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
             Screen.Pump(() => Screen.Table(form) != before);
             Assert.NotNull(Screen.WaitForRow(form, keyColumn, key));
+            DataGridView shown = Screen.Shown(form);
+            Assert.Equal(Screen.Table(form).DefaultView.Count, shown.Rows.Count);
+            Assert.True(shown.Columns[keyColumn].Visible);
 
             Assert.Equal(new[] { "Bạn thực sự muốn xóa những dữ liệu này?" }, Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click")));
             before = Screen.Table(form);

@@ -830,10 +830,73 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
+    /// <summary>
+    /// The screens load their lists on worker threads: "if (InvokeRequired) Invoke(LoadData)".
+    /// Under Mono a form's own InvokeRequired answers false on every thread (its creator thread is
+    /// left unset), and Control.Invoke from a worker thread now and then crashes the runtime. So
+    /// the form keeps the thread that created its handle, and a worker's Invoke waits in a queue
+    /// that a timer of that thread runs; an exception goes back to the caller, as Invoke does.
+    /// </summary>
     public class XtraForm : Form
     {
+        private System.Threading.Thread handleThread;
+        private Timer callTimer;
+        private readonly System.Collections.Concurrent.ConcurrentQueue<QueuedCall> calls = new System.Collections.Concurrent.ConcurrentQueue<QueuedCall>();
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public new bool InvokeRequired
+        {
+            get { return handleThread != null ? handleThread != System.Threading.Thread.CurrentThread : base.InvokeRequired; }
+        }
+        public new object Invoke(Delegate method) { return Invoke(method, null); }
+        public new object Invoke(Delegate method, params object[] args)
+        {
+            if (!InvokeRequired || callTimer == null) return base.Invoke(method, args);
+            QueuedCall call = new QueuedCall { Method = method, Args = args };
+            calls.Enqueue(call);
+            call.Done.Wait();
+            if (call.Error != null) throw call.Error;
+            return call.Result;
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            handleThread = System.Threading.Thread.CurrentThread;
+            callTimer = new Timer { Interval = 10 };
+            callTimer.Tick += (s, a) => RunCalls(null);
+            callTimer.Start();
+            base.OnHandleCreated(e);
+        }
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            if (callTimer != null) { callTimer.Dispose(); callTimer = null; }
+            RunCalls(new ObjectDisposedException(Name));
+            base.OnHandleDestroyed(e);
+        }
+        private void RunCalls(Exception closed)
+        {
+            QueuedCall call;
+            while (calls.TryDequeue(out call))
+            {
+                try
+                {
+                    if (closed != null) call.Error = closed;
+                    else call.Result = call.Method.DynamicInvoke(call.Args);
+                }
+                catch (System.Reflection.TargetInvocationException ex) { call.Error = ex.InnerException; }
+                finally { call.Done.Set(); }
+            }
+        }
+        private class QueuedCall
+        {
+            public Delegate Method;
+            public object[] Args;
+            public object Result;
+            public Exception Error;
+            public readonly System.Threading.ManualResetEventSlim Done = new System.Threading.ManualResetEventSlim(false);
+        }
     }
 
     public class XtraUserControl : UserControl

@@ -319,8 +319,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() { Grid?.Refresh(); }
         public void Focus() { Grid?.Focus(); }
         public bool IsFocusedView { get { return Grid != null && Grid.Focused; } }
-        void ISupportInitialize.BeginInit() { BeginUpdate(); }
-        void ISupportInitialize.EndInit() { EndUpdate(); }
+        // Initialising is a state, not a count: a second BeginInit (DgGridView calls one in its
+        // constructor, the form's designer another) is undone by the one EndInit.
+        private bool initializing;
+        public void BeginInit() { if (!initializing) { initializing = true; BeginUpdate(); } }
+        public void EndInit() { if (initializing) { initializing = false; EndUpdate(); } }
     }
 
     public class ColumnViewOptionsBehavior
@@ -699,7 +702,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataGridView grid = Grid;
                 if (IsShownRow(value))
                 {
-                    DataGridViewColumn first = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    // Mono's Columns.GetFirstColumn(Visible) finds no column, so the first shown one is looked up here.
+                    DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                     if (first != null)
                     {
                         int col = grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible ? grid.CurrentCell.ColumnIndex : first.Index;
