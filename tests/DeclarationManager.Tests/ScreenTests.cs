@@ -97,6 +97,49 @@ namespace DeclarationManager.Tests
         }
 
         [Fact]
+        public void Room_SavesTheSubjectsOfItsGrid_AndShowsThemWhenEdited()
+        {
+            string subject = Screen.Unique("M"), id = Screen.Unique("P");
+            new SIM_SubjectDAO().Add(new SIM_Subject { SubjectID = subject, SubjectName = "Môn " + subject });
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.School.frmRoom");
+                Screen.Click(form, "btnAdd_Click");
+                Fill(form, "lookupAreaID={area};txtRoomID={id};txtRoomName={name};calcSizeForLearning=#40;calcSizeForTesting=#30", id, 0);
+                // As the add-subject menu does: a row in the subject grid's table.
+                DevExpress.XtraGrid.Views.Base.ColumnView subjects = (DevExpress.XtraGrid.Views.Base.ColumnView)Screen.Get(form, "gvSubject");
+                ((DataView)subjects.DataSource).Table.Rows.Add(((DataView)subjects.DataSource).Table.NewRow().ItemArray);
+                subjects.SetRowCellValue(0, "SubjectID", subject);
+                DataTable before = Screen.Table(form);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+                Screen.Pump(() => Screen.Table(form) != before);
+                Screen.WaitForRow(form, "RoomID", id);
+
+                Screen.Click(form, "btnEdit_Click");
+                Assert.Equal(new[] { subject }, new[] { Convert.ToString(subjects.GetRowCellValue(0, "SubjectID")) });
+                Assert.Equal(1, subjects.RowCount);
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally
+            {
+                new SIM_Subject_RoomDAO().DeleteOfRoom(id);
+                new SIM_RoomDAO().Delete(id);
+                new SIM_SubjectDAO().Delete(subject);
+            }
+        }
+
+        [Fact]
+        public void Room_PrintsItsListInAPreview()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmRoom");
+            Screen.Click(form, "btnPrint_Click");
+            Form preview = null;
+            foreach (Form open in Application.OpenForms) if (open is SystemManager.Report.frmReportView) preview = open;
+            Assert.Equal("DANH SÁCH PHÒNG HỌC", preview.Text);
+            preview.Close();
+        }
+
+        [Fact]
         public void PlanStatus_SavesARowAddedInItsGrid()
         {
             Form form = Screen.Open("DeclarationManager.School.frmPlanStatus");
