@@ -354,36 +354,27 @@ CREATE OR REPLACE PROCEDURE `SIM_Class_MonthInfo_SEARCH`(
   IN `TrainingType` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
   IN `YearID` INT,
   IN `Semester` INT,
-  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Month` DATETIME,
-  IN `StudentCountHead` INT,
-  IN `StudentCountDetail` INT,
-  IN `LearningSessionGood` INT,
-  IN `NoPermissionQuantity` INT,
-  IN `LevelOrder` INT,
-  IN `Description` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `CreatedDate` DATETIME,
-  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `UpdatedDate` DATETIME,
-  IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+  IN `Month` DATETIME
 )
 BEGIN
-  SELECT t.* FROM `SIM_Class_MonthInfo` t
-  WHERE (`YearID` IS NULL OR t.`YearID` = `YearID`)
-    AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
-    AND (`ClassID` IS NULL OR `ClassID` = '' OR t.`ClassID` = `ClassID`)
-    AND (`Month` IS NULL OR t.`Month` = `Month`)
-    AND (`StudentCountHead` IS NULL OR t.`StudentCountHead` = `StudentCountHead`)
-    AND (`StudentCountDetail` IS NULL OR t.`StudentCountDetail` = `StudentCountDetail`)
-    AND (`LearningSessionGood` IS NULL OR t.`LearningSessionGood` = `LearningSessionGood`)
-    AND (`NoPermissionQuantity` IS NULL OR t.`NoPermissionQuantity` = `NoPermissionQuantity`)
-    AND (`LevelOrder` IS NULL OR t.`LevelOrder` = `LevelOrder`)
-    AND (`Description` IS NULL OR `Description` = '' OR t.`Description` = `Description`)
-    AND (`CreatedDate` IS NULL OR t.`CreatedDate` = `CreatedDate`)
-    AND (`CreatedUser` IS NULL OR `CreatedUser` = '' OR t.`CreatedUser` = `CreatedUser`)
-    AND (`UpdatedDate` IS NULL OR t.`UpdatedDate` = `UpdatedDate`)
-    AND (`UpdatedUser` IS NULL OR `UpdatedUser` = '' OR t.`UpdatedUser` = `UpdatedUser`)
-  ORDER BY t.`ClassID`, t.`Month`;
+  -- frmClass_MonthInfo (041): every class of the checked faculties, courses and levels (comma
+  -- lists, empty for all) and of the training type, with its figures of the month. ClassID1 is
+  -- the class; ClassID is empty where the month has no figures yet, and Month, YearID and
+  -- Semester are then those asked for, so that the screen's save adds them.
+  SELECT m.`ClassID`, IFNULL(m.`Month`, `Month`) AS `Month`, IFNULL(m.`YearID`, `YearID`) AS `YearID`,
+    IFNULL(m.`Semester`, `Semester`) AS `Semester`, m.`StudentCountHead`, m.`StudentCountDetail`,
+    m.`LearningSessionGood`, m.`NoPermissionQuantity`, m.`LevelOrder`, m.`Description`,
+    m.`CreatedDate`, m.`CreatedUser`, m.`UpdatedDate`, m.`UpdatedUser`,
+    c.`ClassID` AS `ClassID1`, c.`ClassName`, c.`ClassShortName`, c.`ClassSize`, c.`ScienceID`, c.`CourseID`,
+    c.`TrainingLevelID`, c.`TrainingType`, 0 AS `IsEdit`
+  FROM `SIM_Class` c
+  LEFT JOIN `SIM_Class_MonthInfo` m ON m.`ClassID` = c.`ClassID`
+    AND DATE_FORMAT(m.`Month`, '%Y%m') = DATE_FORMAT(`Month`, '%Y%m')
+  WHERE (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`))
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`))
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`))
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+  ORDER BY c.`ClassID`;
 END$$
 DELIMITER ;
 
@@ -11940,7 +11931,7 @@ DELIMITER $$
 CREATE OR REPLACE PROCEDURE `SIM_Class_SearchCBX`()
 BEGIN
   SELECT c.`ClassID`, c.`ClassName`, c.`ClassShortName`, c.`BranchID`, c.`SpecialBranchID`, c.`CourseID`, c.`TrainingLevelID`,
-    c.`TrainingType`, c.`ClassType`, c.`IsCollecting`, c.`IsTempClass`, c.`IsActived`
+    c.`TrainingType`, c.`ClassType`, c.`IsCollecting`, c.`IsTempClass`, c.`IsActived`, c.`ScienceID`, c.`OfficeID`
   FROM `SIM_Class` c
   ORDER BY c.`ClassID`;
 END$$
@@ -12021,5 +12012,34 @@ BEGIN
   LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = p.`SpecialBranchID`
   LEFT JOIN `SIM_Branch` b ON b.`BranchID` = sb.`BranchID`
   ORDER BY s.`SubjectName`;
+END$$
+DELIMITER ;
+
+-- 041_TrainingPlan: frmClass_SubjectDetail's prints (also called by 034's mark and teaching-log screens).
+DELIMITER $$
+-- The marks of a class subject's students (or, without a class subject, of the class's students
+-- in the subject), with the names the score sheets print.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
+  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT sm.*, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  WHERE (`ClassSubjectID` IS NULL OR sm.`ClassSubjectID` = `ClassSubjectID`)
+    AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR st.`ClassID` = `ClassID`)
+    AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR sm.`SubjectID` = `SubjectID`)
+  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The teaching log of a class subject, between the dates when they are given, with the teacher's name.
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchForWin`(IN `ClassSubjectID` BIGINT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT sc.*, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`
+  FROM `SIM_ScheduleChecking` sc
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = sc.`TeacherID`
+  WHERE sc.`ClassSubjectID` = `ClassSubjectID`
+    AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`)
+    AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
+  ORDER BY sc.`Date`, sc.`Session`;
 END$$
 DELIMITER ;
