@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BO;
 using DataAccess;
 using Xunit;
+using Screen = TestHelpers.Screen;
 
 namespace DeclarationManager.Tests
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Control;
 using GeneralObject;
 using Xunit;
+using Screen = TestHelpers.Screen;
 
 namespace General.Tests
 {
@@ -30,6 +31,16 @@ namespace General.Tests
             Screen.Click(form, "mnuItemRefresh_Click");
             Screen.Pump(() => Screen.Table(form) != before);
             Assert.Null(Screen.WaitForRow(form, idColumn, id, false));
+        }
+
+        /// <summary>Opens the address screen of the kind (District, Ward, Village) and adds a row with the code and its name.</summary>
+        private static Form NewAddress(string kind, string id, string namePrefix)
+        {
+            Form form = Screen.Open("General.frm" + kind);
+            Screen.Click(form, "btnAdd_Click");
+            Screen.Get<UTextEdit>(form, "txt" + kind + "ID").Text = id;
+            Screen.Get<UTextEdit>(form, "txt" + kind + "Name").Text = namePrefix + id;
+            return form;
         }
 
         [Theory]
@@ -95,28 +106,19 @@ namespace General.Tests
             GeneralService.GEN_ProvinceService.HaveNewData = true;
             try
             {
-                Form form = Screen.Open("General.frmDistrict");
-                Screen.Click(form, "btnAdd_Click");
-                Screen.Get<UTextEdit>(form, "txtDistrictID").Text = district;
-                Screen.Get<UTextEdit>(form, "txtDistrictName").Text = "Quận " + district;
+                Form form = NewAddress("District", district, "Quận ");
                 ULookUpEdit lookupProvince = Screen.Get<ULookUpEdit>(form, "lookupProviceID");
                 Screen.Pump(() => { lookupProvince.EditValue = province; return province.Equals(lookupProvince.EditValue); });
                 SaveAndReload(form);
                 Assert.Equal(province, Screen.WaitForRow(form, "DistrictID", district)["ProvinceID"]);
 
-                form = Screen.Open("General.frmWard");
-                Screen.Click(form, "btnAdd_Click");
-                Screen.Get<UTextEdit>(form, "txtWardID").Text = ward;
-                Screen.Get<UTextEdit>(form, "txtWardName").Text = "Phường " + ward;
+                form = NewAddress("Ward", ward, "Phường ");
                 UDistrict uDistrict = Screen.Get<UDistrict>(form, "uDistrict");
                 Screen.Pump(() => { uDistrict.DistrictEditValue = district; return province.Equals(uDistrict.ProvinceEditValue); });
                 SaveAndReload(form);
                 Assert.Equal(district, Screen.WaitForRow(form, "WardID", ward)["DistrictID"]);
 
-                form = Screen.Open("General.frmVillage");
-                Screen.Click(form, "btnAdd_Click");
-                Screen.Get<UTextEdit>(form, "txtVillageID").Text = village;
-                Screen.Get<UTextEdit>(form, "txtVillageName").Text = "Thôn " + village;
+                form = NewAddress("Village", village, "Thôn ");
                 UWard uWard = Screen.Get<UWard>(form, "uWard");
                 Screen.Pump(() => { uWard.WardEditValue = ward; return province.Equals(uWard.ProvinceEditValue); });
                 Assert.Equal(district, uWard.DistrictEditValue);

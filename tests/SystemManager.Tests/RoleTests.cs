@@ -7,6 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Libs;
 using SystemObject;
 using Xunit;
+using Screen = TestHelpers.Screen;
 
 namespace SystemManager.Tests
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Libs;
 using SystemObject;
 using Xunit;
+using Screen = TestHelpers.Screen;
 
 namespace SystemManager.Tests
 {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Control;
 using Xunit;
+using Screen = TestHelpers.Screen;
 
 namespace TrainingPlan.Tests
 {
