@@ -4048,7 +4048,10 @@ CREATE OR REPLACE PROCEDURE `GEN_Village_SEARCH`(
   IN `AddMark` DOUBLE
 )
 BEGIN
-  SELECT t.* FROM `GEN_Village` t
+  -- UVillage/UVillageH filter their lists by ProvinceID or DistrictID as well as WardID.
+  SELECT t.*, w.`DistrictID`, d.`ProvinceID` FROM `GEN_Village` t
+  LEFT JOIN `GEN_Ward` w ON w.`WardID` = t.`WardID`
+  LEFT JOIN `GEN_District` d ON d.`DistrictID` = w.`DistrictID`
   WHERE (`VillageID` IS NULL OR `VillageID` = '' OR t.`VillageID` = `VillageID`)
     AND (`VillageName` IS NULL OR `VillageName` = '' OR t.`VillageName` = `VillageName`)
     AND (`WardID` IS NULL OR `WardID` = '' OR t.`WardID` = `WardID`)
@@ -4267,7 +4270,10 @@ CREATE OR REPLACE PROCEDURE `GEN_Ward_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `GEN_Ward` t
+  -- UWard filters its list by ProvinceID and shows the district's and province's names.
+  SELECT t.*, d.`DistrictName`, d.`ProvinceID`, p.`ProvinceName` FROM `GEN_Ward` t
+  LEFT JOIN `GEN_District` d ON d.`DistrictID` = t.`DistrictID`
+  LEFT JOIN `GEN_Province` p ON p.`ProvinceID` = d.`ProvinceID`
   WHERE (`WardID` IS NULL OR `WardID` = '' OR t.`WardID` = `WardID`)
     AND (`WardName` IS NULL OR `WardName` = '' OR t.`WardName` = `WardName`)
     AND (`DistrictID` IS NULL OR `DistrictID` = '' OR t.`DistrictID` = `DistrictID`)
