@@ -169,6 +169,27 @@ namespace DeclarationManager.Tests
         }
 
         [Fact]
+        public void Area_ExportsItsListToAnExcelFile()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmArea");
+            Screen.WaitForRow(form, "AreaID", refs.Area);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Screen.Unique("area") + ".xls");
+            try
+            {
+                Assert.Equal(new[] { "Đã xuất excel thành công!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "mnuItemExportToExcel_Click"), texts => texts.Count > 0, file));
+                using (System.IO.FileStream stream = System.IO.File.OpenRead(file))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = NPOI.SS.UserModel.WorkbookFactory.Create(stream).GetSheetAt(0);
+                    List<string> cells = new List<string>();
+                    for (int r = 0; r <= sheet.LastRowNum; r++)
+                        foreach (NPOI.SS.UserModel.ICell cell in sheet.GetRow(r)) cells.Add(cell.ToString());
+                    Assert.Contains("Dãy " + refs.Area, cells);
+                }
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
+        [Fact]
         public void Year_RefusesAStartThatIsNotAMonday()
         {
             Form form = Screen.Open("DeclarationManager.Education.frmYear");

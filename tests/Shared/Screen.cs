@@ -155,9 +155,9 @@ namespace TestHelpers
         /// <summary>
         /// Runs the action and pumps for a while after it (until the texts satisfy the condition,
         /// if one is given), answering every message box shown with the given result; returns the
-        /// texts of the boxes, in order.
+        /// texts of the boxes, in order. A save-file dialog is answered with the path saveAs.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action, Func<List<string>, bool> until = null)
+        public static List<string> Answering(DialogResult answer, Action action, Func<List<string>, bool> until = null, string saveAs = null)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 50 };
@@ -165,6 +165,14 @@ namespace TestHelpers
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (saveAs != null && open.Visible && open.Text == "Save As")
+                    {
+                        // Mono's file dialog: the file name box is its one editable combo box.
+                        List<System.Windows.Forms.Control> all = Descendants(open).ToList();
+                        all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
+                        all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        continue;
+                    }
                     if (!open.GetType().FullName.Contains("MessageBox") || !open.Visible) continue;
                     FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add(text == null ? open.Text : (string)text.GetValue(open));
@@ -180,6 +188,15 @@ namespace TestHelpers
             }
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (System.Windows.Forms.Control grandchild in Descendants(child)) yield return grandchild;
+            }
         }
 
         public static List<string> Answer(DialogResult answer, Action action)
