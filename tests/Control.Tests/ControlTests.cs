@@ -3,6 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono can crash when test classes load assemblies on parallel threads, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Control.Tests
 {
     public class ControlTests

@@ -5,6 +5,9 @@ using Core;
 using DataAccess;
 using Xunit;
 
+// Mono can crash when test classes load assemblies on parallel threads, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Data.Tests
 {
     /// <summary>

@@ -2,6 +2,9 @@ using System;
 using Libs;
 using Xunit;
 
+// Mono can crash when test classes load assemblies on parallel threads, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Libs.Tests
 {
     public class LibsRulesTests

@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using Xunit;
+
+// Mono can crash when test classes load assemblies on parallel threads, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Objects.Tests
 {
