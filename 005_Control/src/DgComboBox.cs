@@ -49,6 +49,7 @@ namespace Control
         public int? EditValueInt32
         {
             get { return Libs.MyConvert.ToInt32(this.EditValue); }
+            set { this.EditValue = value; }
         }
 
         protected override void Dispose(bool disposing)

@@ -28,7 +28,7 @@ namespace ExamManager.Declaration
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.lookupQuestionBankID = new ExamManager.Control.UGridLookUpEdit();
+			this.lookupQuestionBankID = new global::Control.UGridLookUpEdit();
 			this.uSubject = new ExamManager.Declaration.USubject();
 			this.SuspendLayout();
 			// 
@@ -52,8 +52,8 @@ namespace ExamManager.Declaration
 			this.lookupQuestionBankID.Size = new System.Drawing.Size(300, 21);
 			this.lookupQuestionBankID.TabIndex = 1;
 			this.lookupQuestionBankID.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.lookupQuestionBankID.EditValueChanged += new ExamManager.Control.UGridLookUpEdit.EditValueChangedDelegate(this.lookupQuestionBankID_EditValueChanged);
-			this.lookupQuestionBankID.Key_Down += new ExamManager.Control.UGridLookUpEdit.Key_DownDelegate(this.control_Key_Down);
+			this.lookupQuestionBankID.EditValueChanged += new global::Control.UGridLookUpEdit.EditValueChangedDelegate(this.lookupQuestionBankID_EditValueChanged);
+			this.lookupQuestionBankID.Key_Down += new global::Control.UGridLookUpEdit.Key_DownDelegate(this.control_Key_Down);
 			this.lookupQuestionBankID.Validated += new System.EventHandler(this.lookupQuestionBankID_Validated);
 			// 
 			// uSubject

@@ -133,14 +133,14 @@ namespace ExamManager.ShareExam
                     gcTestSchedule.DataSource = dtbTestSchedule;
                     // bolIsRefresh is true only on the first load and after the refresh menu.
                     // Later loads pass false.
-                    SYS_GridColumnService.InitGridColumn(gvTestSchedule, "EXM_TestSchedule_List_ForShared", bolIsRefresh);
+                    SystemService.SYS_GridColumnService.InitGridColumn(gvTestSchedule, "EXM_TestSchedule_List_ForShared", bolIsRefresh);
 
                     // Exams hang off a schedule row, so the exam grid is bound and Add is enabled
                     // only when the subject has schedules.
                     if (dtbTestSchedule.Rows.Count > 0)
                     {
                         gcExam.DataSource = dtbExam;
-                        SYS_GridColumnService.InitGridColumn(gvExam, "EXM_Exam_List_ForShared", bolIsRefresh);
+                        SystemService.SYS_GridColumnService.InitGridColumn(gvExam, "EXM_Exam_List_ForShared", bolIsRefresh);
                         mnuItemAddExam.Enabled = true;
                         mnuItemDeleteExam.Enabled = dtbExam.Rows.Count > 0 && UserSession.HasPermission(PERMISSION_EDIT);
                         // Data has just come from the database, so there is nothing to save yet.

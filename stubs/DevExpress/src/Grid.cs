@@ -97,6 +97,22 @@ namespace DevExpress.XtraGrid
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
         public void BeginInit() { }
         public void EndInit() { }
+        /// <summary>Detail levels of a master-detail grid: held only, the rows are shown flat.</summary>
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+    }
+
+    public class GridLevelTree
+    {
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public class GridLevelNodeCollection : CollectionBase
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (GridLevelNode n in nodes) List.Add(n); }
     }
 
     public class ViewCollection : CollectionBase
@@ -236,6 +252,8 @@ namespace DevExpress.XtraGrid.Columns
         public void BestFit() { GridColumnShown?.DataGridView?.AutoResizeColumn(GridColumnShown.Index); }
         internal void Changed() { View?.OnColumnChanged(this); }
         public override string ToString() { return Caption; }
+        /// <summary>The field sorted and grouped on in place of FieldName; held only.</summary>
+        public string FieldNameSortGroup { get; set; }
     }
 
     /// <summary>A sort set in the designer: the column and its direction.</summary>

@@ -191,7 +191,7 @@ namespace ExamManager.Declaration.LoreMatrix
                     objLoreMatrix.CommitTransaction();
                     string strValue = "Số id ma trận tri thức: " + myRow["LoreMatrixID"].ToString() + "\r\n";
                     SystemObject.SYS_ActionLog objLog = new SystemObject.SYS_ActionLog();
-                    objLog.WriteActionLog("Xoá ma trận tri thức", strValue, (int)SystemObject.ActionLogType.Delete, (int)SystemObject.ActionLogStatus.Successful, UserSession.Username);
+                    objLog.WriteActionLog("Xoá ma trận tri thức", strValue, (int)SystemObject.ActionLogType.DEL, (int)SystemObject.ActionLogStatus.Successful, UserSession.Username);
                     gvData.DeleteRow(gvData.FocusedRowHandle);
                 }
             }

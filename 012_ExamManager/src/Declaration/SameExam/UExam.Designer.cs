@@ -29,7 +29,7 @@ namespace ExamManager.Declaration.SameExam
         private void InitializeComponent()
         {
             this.lookupExamID = new Control.UGridLookUpEdit();
-            this.uSubject = new ExamManager.Declaration.SameExam.USubject();
+            this.uSubject = new ExamManager.Declaration.USubject();
             this.uYearSemester = new DeclarationManager.Education.UYearSemester();
             this.SuspendLayout();
             // 
@@ -68,7 +68,7 @@ namespace ExamManager.Declaration.SameExam
             this.uSubject.Size = new System.Drawing.Size(331, 71);
             this.uSubject.SubjectID = null;
             this.uSubject.TabIndex = 2;
-            this.uSubject.EditValueChanged += new ExamManager.Declaration.SameExam.USubject.EditValueChangedDelegate(this.uSubject_EditValueChanged);
+            this.uSubject.EditValueChanged += new ExamManager.Declaration.USubject.EditValueChangedDelegate(this.uSubject_EditValueChanged);
             this.uSubject.KeyDown += new System.Windows.Forms.KeyEventHandler(this.control_Key_Down);
             // 
             // uYearSemester
