@@ -724,14 +724,22 @@ CREATE OR REPLACE PROCEDURE `EXM_ExamDetail_SEARCH`(
   IN `Mark` DECIMAL(18,4)
 )
 BEGIN
-  SELECT t.* FROM `EXM_ExamDetail` t
+  -- With the question's code, name, type, group and level, and the IsDeleted flag that
+  -- frmExamDetail marks removed rows with.
+  SELECT t.*, q.`QuestionCode`, q.`QuestionName`, q.`QuestionTypeID`, qt.`QuestionTypeName`,
+    qg.`QuestionGroupName`, ql.`QuestionLevelName`, 0 AS `IsDeleted`
+  FROM `EXM_ExamDetail` t
+  LEFT JOIN `EXM_Question` q ON q.`QuestionID` = t.`QuestionID`
+  LEFT JOIN `EXM_QuestionType` qt ON qt.`QuestionTypeID` = q.`QuestionTypeID`
+  LEFT JOIN `EXM_QuestionGroup` qg ON qg.`QuestionGroupID` = q.`QuestionGroupID`
+  LEFT JOIN `EXM_QuestionLevel` ql ON ql.`QuestionLevelID` = q.`QuestionLevelID`
   WHERE (`ExamID` IS NULL OR t.`ExamID` = `ExamID`)
     AND (`ExamDetailID` IS NULL OR t.`ExamDetailID` = `ExamDetailID`)
     AND (`QuestionID` IS NULL OR t.`QuestionID` = `QuestionID`)
     AND (`ExamSchemaDetailID` IS NULL OR t.`ExamSchemaDetailID` = `ExamSchemaDetailID`)
     AND (`OrderIndex` IS NULL OR t.`OrderIndex` = `OrderIndex`)
     AND (`Mark` IS NULL OR t.`Mark` = `Mark`)
-  ORDER BY t.`ExamDetailID`;
+  ORDER BY t.`OrderIndex`, t.`ExamDetailID`;
 END$$
 DELIMITER ;
 
@@ -1079,7 +1087,9 @@ CREATE OR REPLACE PROCEDURE `EXM_ExamSchemaDetail_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `EXM_ExamSchemaDetail` t
+  -- frmExamSchemaDetail links lore matrix rows to a part through ExamSchemaDetailTempID (the
+  -- stored ID, or a random one for a new part) and marks removed parts with IsDeleted.
+  SELECT t.*, t.`ExamSchemaDetailID` AS `ExamSchemaDetailTempID`, 0 AS `IsDeleted` FROM `EXM_ExamSchemaDetail` t
   WHERE (`ExamSchemaID` IS NULL OR t.`ExamSchemaID` = `ExamSchemaID`)
     AND (`ExamSchemaDetailID` IS NULL OR t.`ExamSchemaDetailID` = `ExamSchemaDetailID`)
     AND (`ExamSchemaDetailName` IS NULL OR `ExamSchemaDetailName` = '' OR t.`ExamSchemaDetailName` = `ExamSchemaDetailName`)
@@ -1179,8 +1189,16 @@ CREATE OR REPLACE PROCEDURE `EXM_ExamSchemaDetail_LoreMatrix_SEARCH`(
   IN `LoreMatrixID` BIGINT
 )
 BEGIN
-  SELECT t.* FROM `EXM_ExamSchemaDetail_LoreMatrix` t
-  WHERE (`ExamSchemaDetail_LoreMatrixID` IS NULL OR t.`ExamSchemaDetail_LoreMatrixID` = `ExamSchemaDetail_LoreMatrixID`)
+  -- The entries of one schema's parts, named by question bank, lesson and level.
+  SELECT t.*, CONCAT_WS(' - ', qb.`QuestionBankName`, l.`LessonName`, ll.`LoreLevelName`) AS `LoreMatrixName`, 0 AS `IsDeleted`
+  FROM `EXM_ExamSchemaDetail_LoreMatrix` t
+  JOIN `EXM_ExamSchemaDetail` d ON d.`ExamSchemaDetailID` = t.`ExamSchemaDetailID`
+  LEFT JOIN `EXM_LoreMatrix` lm ON lm.`LoreMatrixID` = t.`LoreMatrixID`
+  LEFT JOIN `EXM_QuestionBank` qb ON qb.`QuestionBankID` = lm.`QuestionBankID`
+  LEFT JOIN `EXM_Lesson` l ON l.`LessonID` = lm.`LessonID`
+  LEFT JOIN `EXM_LoreLevel` ll ON ll.`LoreLevelID` = lm.`LoreLevelID`
+  WHERE (`ExamSchemaID` IS NULL OR d.`ExamSchemaID` = `ExamSchemaID`)
+    AND (`ExamSchemaDetail_LoreMatrixID` IS NULL OR t.`ExamSchemaDetail_LoreMatrixID` = `ExamSchemaDetail_LoreMatrixID`)
     AND (`ExamSchemaDetailID` IS NULL OR t.`ExamSchemaDetailID` = `ExamSchemaDetailID`)
     AND (`LoreMatrixID` IS NULL OR t.`LoreMatrixID` = `LoreMatrixID`)
   ORDER BY t.`ExamSchemaDetail_LoreMatrixID`;
@@ -3047,5 +3065,189 @@ BEGIN
   FROM `EXM_QuestionBank` q
   LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = q.`SubjectID`
   ORDER BY q.`SubjectID`, q.`OrderIndex`, q.`QuestionBankID`;
+END$$
+DELIMITER ;
+
+-- 012 Exam screens: original exams, exam schemas, lore matrix, exams shared to test schedules,
+-- and the select dialogs they open.
+DELIMITER $$
+-- Lore matrix entries for the pick list and for ULoreMatrix's lookup: by ID, by subject, or by
+-- a piece of the entry's name (question bank, lesson, level) and the bank code.
+CREATE OR REPLACE PROCEDURE `EXM_LoreMatrix_SearchForSelect`(IN `FullName` VARCHAR(4000), IN `QuestionBankCode` VARCHAR(255),
+  IN `LoreMatrixID` BIGINT, IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT * FROM (
+    SELECT lm.`LoreMatrixID`, CONCAT_WS(' - ', qb.`QuestionBankName`, l.`LessonName`, ll.`LoreLevelName`) AS `LoreMatrixName`,
+      qb.`QuestionBankCode`, qb.`QuestionBankName`, l.`LessonName`, ll.`LoreLevelName`, lm.`RequestQuestionCount`,
+      qb.`SubjectID`, lm.`QuestionBankID`
+    FROM `EXM_LoreMatrix` lm
+    JOIN `EXM_QuestionBank` qb ON qb.`QuestionBankID` = lm.`QuestionBankID`
+    LEFT JOIN `EXM_Lesson` l ON l.`LessonID` = lm.`LessonID`
+    LEFT JOIN `EXM_LoreLevel` ll ON ll.`LoreLevelID` = lm.`LoreLevelID`
+  ) x
+  WHERE (`LoreMatrixID` IS NULL OR x.`LoreMatrixID` = `LoreMatrixID`)
+    AND (`SubjectID` IS NULL OR `SubjectID` = '' OR x.`SubjectID` = `SubjectID`)
+    AND (`QuestionBankCode` IS NULL OR `QuestionBankCode` = '' OR x.`QuestionBankCode` = `QuestionBankCode`)
+    AND (`FullName` IS NULL OR `FullName` = '' OR x.`LoreMatrixName` LIKE CONCAT('%', `FullName`, '%'))
+  ORDER BY x.`LoreMatrixName`;
+END$$
+
+-- Upsert of one cell of the lore matrix (question bank x lesson x level).
+CREATE OR REPLACE PROCEDURE `EXM_LoreMatrix_AddOrEdit`(IN `QuestionBankID` BIGINT, IN `LessonID` BIGINT, IN `LoreLevelID` INT,
+  IN `RequestQuestionCount` INT, IN `CreatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `EXM_LoreMatrix` lm SET lm.`RequestQuestionCount` = `RequestQuestionCount`, lm.`UpdatedUser` = `CreatedUser`, lm.`UpdatedDate` = NOW()
+  WHERE lm.`QuestionBankID` = `QuestionBankID` AND lm.`LessonID` = `LessonID` AND lm.`LoreLevelID` = `LoreLevelID`;
+  IF ROW_COUNT() = 0 AND NOT EXISTS (SELECT 1 FROM `EXM_LoreMatrix` lm WHERE lm.`QuestionBankID` = `QuestionBankID`
+      AND lm.`LessonID` = `LessonID` AND lm.`LoreLevelID` = `LoreLevelID`) THEN
+    INSERT INTO `EXM_LoreMatrix` (`QuestionBankID`, `LessonID`, `LoreLevelID`, `RequestQuestionCount`, `CreatedUser`, `CreatedDate`)
+    VALUES (`QuestionBankID`, `LessonID`, `LoreLevelID`, `RequestQuestionCount`, `CreatedUser`, NOW());
+  END IF;
+END$$
+
+-- The questions of a subject (through their lore matrix's question bank) for the pick list.
+CREATE OR REPLACE PROCEDURE `EXM_Question_SearchForSelect`(IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT q.`QuestionID`, q.`QuestionCode`, q.`QuestionName`, qt.`QuestionTypeName`, qg.`QuestionGroupName`,
+    ql.`QuestionLevelName`, qb.`QuestionBankName`
+  FROM `EXM_Question` q
+  LEFT JOIN `EXM_LoreMatrix` lm ON lm.`LoreMatrixID` = q.`LoreMatrixID`
+  LEFT JOIN `EXM_QuestionBank` qb ON qb.`QuestionBankID` = lm.`QuestionBankID`
+  LEFT JOIN `EXM_QuestionType` qt ON qt.`QuestionTypeID` = q.`QuestionTypeID`
+  LEFT JOIN `EXM_QuestionGroup` qg ON qg.`QuestionGroupID` = q.`QuestionGroupID`
+  LEFT JOIN `EXM_QuestionLevel` ql ON ql.`QuestionLevelID` = q.`QuestionLevelID`
+  WHERE IFNULL(q.`IsDeleted`, 0) = 0
+    AND (`SubjectID` IS NULL OR `SubjectID` = '' OR qb.`SubjectID` = `SubjectID`)
+  ORDER BY q.`OrderIndex`, q.`QuestionCode`;
+END$$
+
+-- The original exams of a subject (through their schema) for the pick list.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_SearchForSelect`(IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT e.`ExamID`, e.`ExamCode`, e.`ExamName`, s.`ExamSchemaName`, e.`IsReviewed`
+  FROM `EXM_Exam` e
+  LEFT JOIN `EXM_ExamSchema` s ON s.`ExamSchemaID` = e.`ExamSchemaID`
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0
+    AND (`SubjectID` IS NULL OR `SubjectID` = '' OR s.`SubjectID` = `SubjectID`)
+  ORDER BY e.`ExamCode`;
+END$$
+
+-- The equivalent exams of a subject for the pick list.
+CREATE OR REPLACE PROCEDURE `EXM_SameExam_SearchForSelect`(IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT se.`SameExamID`, se.`SameExamCode`, e.`ExamCode`, e.`ExamName`
+  FROM `EXM_SameExam` se
+  JOIN `EXM_Exam` e ON e.`ExamID` = se.`ExamID`
+  LEFT JOIN `EXM_ExamSchema` s ON s.`ExamSchemaID` = e.`ExamSchemaID`
+  WHERE (`SubjectID` IS NULL OR `SubjectID` = '' OR s.`SubjectID` = `SubjectID`)
+  ORDER BY se.`SameExamCode`;
+END$$
+
+-- The exam and its questions, in order, as frmExamDetail's print button reads them.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_PrintVoucher`(IN `ExamID` BIGINT)
+BEGIN
+  SELECT e.`ExamCode`, e.`ExamName`, s.`ExamSchemaName`, d.`OrderIndex`, q.`QuestionCode`, q.`QuestionName`,
+    q.`QuestionContent`, d.`Mark`
+  FROM `EXM_Exam` e
+  LEFT JOIN `EXM_ExamSchema` s ON s.`ExamSchemaID` = e.`ExamSchemaID`
+  LEFT JOIN `EXM_ExamDetail` d ON d.`ExamID` = e.`ExamID`
+  LEFT JOIN `EXM_Question` q ON q.`QuestionID` = d.`QuestionID`
+  WHERE e.`ExamID` = `ExamID`
+  ORDER BY d.`OrderIndex`, d.`ExamDetailID`;
+END$$
+
+-- Fills a new exam from its schema: for each part, as many questions as the part asks for, drawn
+-- at random from the part's lore matrix entries (or, with none, from its question bank), each
+-- question once; then numbers them.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_AutoCreateDetail`(IN `ExamID` BIGINT)
+BEGIN
+  DECLARE vDone INT DEFAULT 0;
+  DECLARE vDetailID BIGINT;
+  DECLARE vBankID BIGINT;
+  DECLARE vCount INT;
+  DECLARE cur CURSOR FOR
+    SELECT d.`ExamSchemaDetailID`, d.`QuestionBankID`, IFNULL(d.`QuestionCount`, 0)
+    FROM `EXM_ExamSchemaDetail` d JOIN `EXM_Exam` e ON e.`ExamSchemaID` = d.`ExamSchemaID`
+    WHERE e.`ExamID` = `ExamID` ORDER BY d.`OrderIndex`, d.`ExamSchemaDetailID`;
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET vDone = 1;
+  OPEN cur;
+  parts: LOOP
+    FETCH cur INTO vDetailID, vBankID, vCount;
+    IF vDone = 1 THEN LEAVE parts; END IF;
+    INSERT INTO `EXM_ExamDetail` (`ExamID`, `QuestionID`, `ExamSchemaDetailID`)
+    SELECT `ExamID`, q.`QuestionID`, vDetailID
+    FROM `EXM_Question` q
+    JOIN `EXM_LoreMatrix` lm ON lm.`LoreMatrixID` = q.`LoreMatrixID`
+    WHERE IFNULL(q.`IsDeleted`, 0) = 0 AND q.`IsActived` = 1
+      AND NOT EXISTS (SELECT 1 FROM `EXM_ExamDetail` x WHERE x.`ExamID` = `ExamID` AND x.`QuestionID` = q.`QuestionID`)
+      AND (lm.`LoreMatrixID` IN (SELECT dl.`LoreMatrixID` FROM `EXM_ExamSchemaDetail_LoreMatrix` dl WHERE dl.`ExamSchemaDetailID` = vDetailID)
+        OR (NOT EXISTS (SELECT 1 FROM `EXM_ExamSchemaDetail_LoreMatrix` dl WHERE dl.`ExamSchemaDetailID` = vDetailID)
+            AND lm.`QuestionBankID` = vBankID))
+    ORDER BY RAND()
+    LIMIT vCount;
+  END LOOP;
+  CLOSE cur;
+  SET @n = 0;
+  UPDATE `EXM_ExamDetail` d SET d.`OrderIndex` = (@n := @n + 1)
+  WHERE d.`ExamID` = `ExamID` ORDER BY d.`ExamSchemaDetailID`, d.`ExamDetailID`;
+END$$
+
+-- The original exam's question marks carried to its equivalent exams' questions.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_ModifyMarkForSameExam`(IN `ExamID` BIGINT)
+BEGIN
+  UPDATE `EXM_SameExamDetail` sd
+  JOIN `EXM_SameExam` se ON se.`SameExamID` = sd.`SameExamID`
+  JOIN `EXM_ExamDetail` d ON d.`ExamID` = se.`ExamID` AND d.`QuestionID` = sd.`QuestionID`
+  SET sd.`Mark` = d.`Mark`
+  WHERE se.`ExamID` = `ExamID`;
+END$$
+
+-- The same marks carried to the tests done on those equivalent exams; a true answer scores the
+-- question's mark, and each test's total is summed again.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_ModifyMarkForDoneExam`(IN `ExamID` BIGINT)
+BEGIN
+  UPDATE `EXM_DoneExamDetail` dd
+  JOIN `EXM_DoneExam` de ON de.`DoneExamID` = dd.`DoneExamID`
+  JOIN `EXM_SameExam` se ON se.`SameExamID` = de.`SameExamID`
+  JOIN `EXM_ExamDetail` d ON d.`ExamID` = se.`ExamID` AND d.`QuestionID` = dd.`QuestionID`
+  SET dd.`Mark` = d.`Mark`, dd.`DoMark` = IF(dd.`IsTrueSelected` = 1, d.`Mark`, 0)
+  WHERE se.`ExamID` = `ExamID`;
+  UPDATE `EXM_DoneExam` de
+  JOIN `EXM_SameExam` se ON se.`SameExamID` = de.`SameExamID`
+  SET de.`Mark` = (SELECT SUM(IFNULL(dd.`DoMark`, 0)) FROM `EXM_DoneExamDetail` dd WHERE dd.`DoneExamID` = de.`DoneExamID`)
+  WHERE se.`ExamID` = `ExamID`;
+END$$
+
+-- The original exams given to the test schedules of a subject's exam round.
+CREATE OR REPLACE PROCEDURE `EXM_TestSchedule_Exam_Search`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `TestOrder` VARCHAR(20), IN `ExamDateID` INT)
+BEGIN
+  SELECT t.*, e.`ExamCode`, e.`ExamName`, 0 AS `IsDeleted`
+  FROM `EXM_TestSchedule_Exam` t
+  JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = t.`TestScheduleID`
+  LEFT JOIN `EXM_Exam` e ON e.`ExamID` = t.`ExamID`
+  WHERE ts.`SubjectID` = `SubjectID`
+    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  ORDER BY t.`TestScheduleID`, e.`ExamCode`;
+END$$
+
+-- The equivalent exams given to the test schedules of a subject's exam round.
+CREATE OR REPLACE PROCEDURE `EXM_TestSchedule_SameExam_Search`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `TestOrder` VARCHAR(20), IN `ExamDateID` INT)
+BEGIN
+  SELECT t.*, se.`SameExamCode`, e.`ExamCode`, 0 AS `IsDeleted`
+  FROM `EXM_TestSchedule_SameExam` t
+  JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = t.`TestScheduleID`
+  LEFT JOIN `EXM_SameExam` se ON se.`SameExamID` = t.`SameExamID`
+  LEFT JOIN `EXM_Exam` e ON e.`ExamID` = se.`ExamID`
+  WHERE ts.`SubjectID` = `SubjectID`
+    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  ORDER BY t.`TestScheduleID`, se.`SameExamCode`;
 END$$
 DELIMITER ;

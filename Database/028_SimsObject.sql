@@ -12043,3 +12043,74 @@ BEGIN
   ORDER BY sc.`Date`, sc.`Session`;
 END$$
 DELIMITER ;
+
+-- 012 Exam screens: the test schedules that original and equivalent exams are given to
+-- (frmShareExamTestSchedule, frmShareSameExamTestSchedule; 034's exam scheduling screens call the
+-- last two too). TestOrder arrives as the combo box's text, '' when none is chosen.
+DELIMITER $$
+-- One row per subject and exam round with test schedules, with how many schedules and how many
+-- original exams are given to them.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_Exam_SearchForMakeExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(20))
+BEGIN
+  SELECT ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`,
+    ts.`YearID`, ts.`Semester`, ts.`TestOrder`, COUNT(DISTINCT ts.`ScheduleID`) AS `TestScheduleCount`,
+    COUNT(te.`TestSchedule_ExamID`) AS `ExamCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` sb ON sb.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = sg.`ScienceID`
+  LEFT JOIN `EXM_TestSchedule_Exam` te ON te.`TestScheduleID` = ts.`ScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR sg.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR `SubjectGroupID` = '' OR sb.`SubjectGroupID` = `SubjectGroupID`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`, ts.`YearID`, ts.`Semester`, ts.`TestOrder`
+  ORDER BY sb.`SubjectName`, ts.`TestOrder`;
+END$$
+
+-- The same list, counting the equivalent exams given.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SameExam_SearchForMakeExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(20))
+BEGIN
+  SELECT ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`,
+    ts.`YearID`, ts.`Semester`, ts.`TestOrder`, COUNT(DISTINCT ts.`ScheduleID`) AS `TestScheduleCount`,
+    COUNT(te.`TestSchedule_SameExamID`) AS `SameExamCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` sb ON sb.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = sg.`ScienceID`
+  LEFT JOIN `EXM_TestSchedule_SameExam` te ON te.`TestScheduleID` = ts.`ScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR sg.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR `SubjectGroupID` = '' OR sb.`SubjectGroupID` = `SubjectGroupID`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`, ts.`YearID`, ts.`Semester`, ts.`TestOrder`
+  ORDER BY sb.`SubjectName`, ts.`TestOrder`;
+END$$
+
+-- The test schedules of a subject's exam round (year, semester, round, exam period when given).
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
+  IN `Semester` INT, IN `TestOrder` VARCHAR(20), IN `ExamDateID` INT)
+BEGIN
+  SELECT ts.* FROM `SIM_TestSchedule` ts
+  WHERE ts.`SubjectID` = `SubjectID`
+    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  ORDER BY ts.`Date`, ts.`TestSessionID`, ts.`ScheduleID`;
+END$$
+
+-- Removes a subject's exam round: its test schedules and the exams given to them.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
+BEGIN
+  DELETE te FROM `EXM_TestSchedule_Exam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE te FROM `EXM_TestSchedule_SameExam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE ts FROM `SIM_TestSchedule` ts
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+END$$
+DELIMITER ;
