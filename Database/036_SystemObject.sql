@@ -1615,3 +1615,36 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_MonthInfo', 'NoPermissionQuantity', 'Vắng không phép', 110, 1, 1, 7, 0, ''),
   ('SIM_Class_MonthInfo', 'LevelOrder', 'Xếp hạng', 80, 1, 1, 8, 0, ''),
   ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');
+
+-- ---------------------------------------------------------------- 012_ExamManager
+-- Grid columns of the exam screens: an original exam's questions, an exam schema's parts and
+-- their lore matrix entries, and the test schedules with the exams given to them.
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('EXM_ExamDetail_Search', 'EXM_ExamSchemaDetail_Search', 'EXM_ExamSchemaDetail_LoreMatrix_Search', 'EXM_TestSchedule_List_ForShared', 'EXM_Exam_List_ForShared', 'EXM_SameExam_List_ForShared');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('EXM_ExamDetail_Search', 'OrderIndex', 'STT', 50, 1, 1, 1, 0, ''),
+  ('EXM_ExamDetail_Search', 'QuestionCode', 'Mã câu hỏi', 100, 0, 1, 2, 0, ''),
+  ('EXM_ExamDetail_Search', 'QuestionName', 'Tên câu hỏi', 250, 0, 1, 3, 0, ''),
+  ('EXM_ExamDetail_Search', 'QuestionTypeName', 'Loại câu hỏi', 120, 0, 1, 4, 0, ''),
+  ('EXM_ExamDetail_Search', 'QuestionGroupName', 'Nhóm câu hỏi', 120, 0, 1, 5, 0, ''),
+  ('EXM_ExamDetail_Search', 'QuestionLevelName', 'Mức độ', 100, 0, 1, 6, 0, ''),
+  ('EXM_ExamDetail_Search', 'ExamSchemaDetailID', 'Phần của cấu trúc', 150, 1, 1, 7, 0, ''),
+  ('EXM_ExamDetail_Search', 'Mark', 'Điểm', 70, 1, 1, 8, 0, '#,##0.00'),
+  ('EXM_ExamSchemaDetail_Search', 'OrderIndex', 'STT', 50, 1, 1, 1, 0, ''),
+  ('EXM_ExamSchemaDetail_Search', 'ExamSchemaDetailName', 'Tên phần', 200, 1, 1, 2, 0, ''),
+  ('EXM_ExamSchemaDetail_Search', 'QuestionBankID', 'Ngân hàng câu hỏi', 180, 1, 1, 3, 0, ''),
+  ('EXM_ExamSchemaDetail_Search', 'QuestionCount', 'Số câu', 70, 1, 1, 4, 0, ''),
+  ('EXM_ExamSchemaDetail_Search', 'RatingMarkID', 'Thang điểm', 120, 1, 1, 5, 0, ''),
+  ('EXM_ExamSchemaDetail_Search', 'IsChangePositionQuestion', 'Đảo câu', 70, 1, 1, 6, 0, ''),
+  ('EXM_ExamSchemaDetail_LoreMatrix_Search', 'LoreMatrixName', 'Ma trận tri thức', 350, 0, 1, 1, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'Week', 'Tuần', 50, 0, 1, 1, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'Date', 'Ngày thi', 90, 0, 1, 2, 0, 'dd/MM/yyyy'),
+  ('EXM_TestSchedule_List_ForShared', 'TestSessionID', 'Ca thi', 80, 0, 1, 3, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'RoomID', 'Phòng', 80, 0, 1, 4, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'TeacherID1', 'Giám thị 1', 120, 0, 1, 5, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'RoomID2', 'Phòng 2', 80, 0, 1, 6, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'TeacherID2', 'Giám thị 2', 120, 0, 1, 7, 0, ''),
+  ('EXM_TestSchedule_List_ForShared', 'IsPractice', 'Thực hành', 70, 0, 1, 8, 0, ''),
+  ('EXM_Exam_List_ForShared', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 1, 0, ''),
+  ('EXM_Exam_List_ForShared', 'ExamName', 'Tên đề gốc', 220, 0, 1, 2, 0, ''),
+  ('EXM_SameExam_List_ForShared', 'SameExamCode', 'Mã đề tương đương', 120, 0, 1, 1, 0, ''),
+  ('EXM_SameExam_List_ForShared', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 2, 0, '');

@@ -820,7 +820,7 @@ namespace DevExpress.XtraEditors
     }
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         /// <summary>An image drawn in the panel, placed by ContentImageAlignment.</summary>
         public Image ContentImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
@@ -833,6 +833,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new Controls.BorderStyles BorderStyle { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public class GroupControl : GroupBox

@@ -2,11 +2,12 @@
 // on the Windows Forms SplitContainer. SplitterPosition is the size of the first panel, which keeps
 // its size when the control is resized, as the fixed panel does.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class SplitContainerControl : SplitContainer
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         // A position set before the control is large enough for it waits here until it fits.
         private int pendingPosition = -1;
@@ -44,5 +45,8 @@ namespace DevExpress.XtraEditors
             SplitterDistance = pendingPosition;
             pendingPosition = -1;
         }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 }
