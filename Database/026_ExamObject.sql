@@ -3054,8 +3054,12 @@ BEGIN
 END$$
 CREATE OR REPLACE PROCEDURE `EXM_ExamSchema_SearchCBX`()
 BEGIN
-  SELECT s.`ExamSchemaID`, s.`ExamSchemaCode`, s.`ExamSchemaName`, s.`SubjectID`, s.`YearID`, s.`Semester`, s.`IsActived`, s.`OrderIndex`
+  -- With the subject's group and science, which UExamSchema filters the list on.
+  SELECT s.`ExamSchemaID`, s.`ExamSchemaCode`, s.`ExamSchemaName`, s.`SubjectID`, s.`YearID`, s.`Semester`, s.`IsActived`, s.`OrderIndex`,
+    sb.`SubjectGroupID`, sg.`ScienceID`
   FROM `EXM_ExamSchema` s
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
   WHERE IFNULL(s.`IsDeleted`, 0) = 0
   ORDER BY s.`OrderIndex`, s.`ExamSchemaID`;
 END$$
@@ -3158,28 +3162,29 @@ END$$
 
 -- Fills a new exam from its schema: for each part, as many questions as the part asks for, drawn
 -- at random from the part's lore matrix entries (or, with none, from its question bank), each
--- question once; then numbers them.
+-- question once; then numbers them and returns the exam's ID.
 CREATE OR REPLACE PROCEDURE `EXM_Exam_AutoCreateDetail`(IN `ExamID` BIGINT)
 BEGIN
   DECLARE vDone INT DEFAULT 0;
   DECLARE vDetailID BIGINT;
   DECLARE vBankID BIGINT;
   DECLARE vCount INT;
+  DECLARE vExamID BIGINT DEFAULT `ExamID`;
   DECLARE cur CURSOR FOR
     SELECT d.`ExamSchemaDetailID`, d.`QuestionBankID`, IFNULL(d.`QuestionCount`, 0)
     FROM `EXM_ExamSchemaDetail` d JOIN `EXM_Exam` e ON e.`ExamSchemaID` = d.`ExamSchemaID`
-    WHERE e.`ExamID` = `ExamID` ORDER BY d.`OrderIndex`, d.`ExamSchemaDetailID`;
+    WHERE e.`ExamID` = vExamID ORDER BY d.`OrderIndex`, d.`ExamSchemaDetailID`;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET vDone = 1;
   OPEN cur;
   parts: LOOP
     FETCH cur INTO vDetailID, vBankID, vCount;
     IF vDone = 1 THEN LEAVE parts; END IF;
     INSERT INTO `EXM_ExamDetail` (`ExamID`, `QuestionID`, `ExamSchemaDetailID`)
-    SELECT `ExamID`, q.`QuestionID`, vDetailID
+    SELECT vExamID, q.`QuestionID`, vDetailID
     FROM `EXM_Question` q
     JOIN `EXM_LoreMatrix` lm ON lm.`LoreMatrixID` = q.`LoreMatrixID`
     WHERE IFNULL(q.`IsDeleted`, 0) = 0 AND q.`IsActived` = 1
-      AND NOT EXISTS (SELECT 1 FROM `EXM_ExamDetail` x WHERE x.`ExamID` = `ExamID` AND x.`QuestionID` = q.`QuestionID`)
+      AND NOT EXISTS (SELECT 1 FROM `EXM_ExamDetail` x WHERE x.`ExamID` = vExamID AND x.`QuestionID` = q.`QuestionID`)
       AND (lm.`LoreMatrixID` IN (SELECT dl.`LoreMatrixID` FROM `EXM_ExamSchemaDetail_LoreMatrix` dl WHERE dl.`ExamSchemaDetailID` = vDetailID)
         OR (NOT EXISTS (SELECT 1 FROM `EXM_ExamSchemaDetail_LoreMatrix` dl WHERE dl.`ExamSchemaDetailID` = vDetailID)
             AND lm.`QuestionBankID` = vBankID))
@@ -3189,7 +3194,8 @@ BEGIN
   CLOSE cur;
   SET @n = 0;
   UPDATE `EXM_ExamDetail` d SET d.`OrderIndex` = (@n := @n + 1)
-  WHERE d.`ExamID` = `ExamID` ORDER BY d.`ExamSchemaDetailID`, d.`ExamDetailID`;
+  WHERE d.`ExamID` = vExamID ORDER BY d.`ExamSchemaDetailID`, d.`ExamDetailID`;
+  SELECT vExamID AS `ExamID`;
 END$$
 
 -- The original exam's question marks carried to its equivalent exams' questions.
