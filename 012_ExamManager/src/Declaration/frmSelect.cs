@@ -47,6 +47,7 @@ namespace ExamManager.Declaration
             Text = title;
             ClientSize = new System.Drawing.Size(640, 400);
             KeyPreview = true;
+            ((System.ComponentModel.ISupportInitialize)gvData).BeginInit();
             gcData.MainView = gvData;
             gvData.GridControl = gcData;
             gvData.OptionsBehavior.Editable = false;
@@ -62,6 +63,7 @@ namespace ExamManager.Declaration
             gvData.DoubleClick += (s, e) => SelectAndClose();
             KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Controls.AddRange(new System.Windows.Forms.Control[] { gcData, btnSelect, btnClose });
+            ((System.ComponentModel.ISupportInitialize)gvData).EndInit();
             Load += (s, e) =>
             {
                 IsOk = false;
