@@ -2652,5 +2652,13 @@ namespace SimsObject
             Get();
         }
         #endregion 9- Constructor Methods - End
+
+        /// <summary>
+        /// Values of Status, as UStudentStatus lists them (4: Buộc thôi học).
+        /// </summary>
+        public enum StudentStatus
+        {
+            HasDropped = 4
+        }
     }
 }
