@@ -24,11 +24,6 @@ namespace StudentManager.Student
     {
         #region 私有变量
 
-        /// <summary>
-        /// Holds the single shared window; starts null and stays null until something assigns it,
-        /// so any reader must allow for a missing instance.
-        /// </summary>
-        private static frmStudent _instance = null;
 
         #endregion
 

@@ -645,5 +645,307 @@ namespace StudentManager.Student
 
 
         #endregion
+            #region Save
+        /// <summary>
+        /// Shows in lblCheckResult whether the entered name, birth date and code clash with an
+        /// existing record (the same check as frmStudentEdit's); IsValidEditForm reads the label.
+        /// </summary>
+        private void CheckStudent()
+        {
+            string iOut = new SIM_Student().CheckForEdit("@FullName", txtStudentFirstName.TextTrim + " " + txtStudentLastName.TextTrim, "@BirthDay",
+                txtBirthDay.Text, "@BirthMonth", txtBirthMonth.Text, "@BirthYear", txtBirthYear.Text, "@StudentCode", txtStudentCode.TextTrim, "@OldStudentCode", itemStudentEditing.StudentCode);
+            lblCheckResult.Text = iOut != "" ? iOut : "Hợp lệ!";
+            lblCheckResult.ForeColor = iOut != "" ? Color.Red : Color.Blue;
+        }
+
+        /// <summary>
+        /// Copies the detail tab back into itemStudentEditing (the fields ShowEditForm fills) and
+        /// adds or updates it, with its image, inside the caller's transaction.
+        /// </summary>
+        private bool SaveEditForm(IData objDB)
+        {
+            itemStudentEditing.StudentCode = txtStudentCode.TextTrim;
+            itemStudentEditing.StudentFirstName = txtStudentFirstName.TextTrim;
+            itemStudentEditing.StudentLastName = txtStudentLastName.TextTrim;
+            itemStudentEditing.Gender = rdoMale.Checked;
+            itemStudentEditing.BirthDay = txtBirthDay.EditValueInt32;
+            itemStudentEditing.BirthMonth = txtBirthMonth.EditValueInt32;
+            itemStudentEditing.BirthYear = txtBirthYear.EditValueInt32;
+            itemStudentEditing.BirthPlace = txtBirthPlace.Text;
+            itemStudentEditing.PersonID = txtPersonID.TextTrim;
+            itemStudentEditing.PersionIDPlace = txtPersionIDPlace.TextTrim;
+            itemStudentEditing.PersionIDDate = dtmPersionIDDate.EditValueDateTime;
+            itemStudentEditing.Budget = MyConvert.ToInt64(txtBudget.EditValue);
+            itemStudentEditing.Funds = MyConvert.ToInt64(txtFunds.EditValue);
+            itemStudentEditing.EthnicityID = lookupEthnicityID.EditValueString;
+            itemStudentEditing.ReligionID = lookupReligionID.EditValueString;
+            itemStudentEditing.LiveAddress = txtLiveAddress.Text;
+            itemStudentEditing.LiveProvinceID = uVillageH.ProvinceEditValueString;
+            itemStudentEditing.LiveDistrictID = uVillageH.DistrictEditValueString;
+            itemStudentEditing.LiveWardID = uVillageH.WardEditValueString;
+            itemStudentEditing.LiveVillageID = uVillageH.VillageEditValueString;
+            itemStudentEditing.AreaID = lookupAreaID.EditValueString;
+            itemStudentEditing.System = cbxSystem.Text;
+            itemStudentEditing.PreferentialObjectID = lookupPreferentialObjectID.EditValueString;
+            itemStudentEditing.ComponentFamilyID = lookupComponentFamilyID.EditValueString;
+            itemStudentEditing.ContactAddress = txtContactAddress.Text;
+            itemStudentEditing.Tel = txtTel.Text;
+            itemStudentEditing.Email = txtEmail.Text;
+            itemStudentEditing.FatherAddress = txtFatherAddress.Text;
+            itemStudentEditing.FatherJob = txtFatherJob.Text;
+            itemStudentEditing.FatherName = txtFatherName.Text;
+            itemStudentEditing.OriginPlace = txtOriginPlace.Text;
+            itemStudentEditing.MortherAddress = txtMortherAddress.Text;
+            itemStudentEditing.MortherJob = txtMortherJob.Text;
+            itemStudentEditing.MortherName = txtMortherName.Text;
+            itemStudentEditing.GraduationSchool = txtGraduationSchool.Text;
+            itemStudentEditing.GraduationYear = txtGraduationYear.EditValueInt32;
+            itemStudentEditing.Mark1 = calcMark1.EditValueDouble;
+            itemStudentEditing.Mark2 = calcMark2.EditValueDouble;
+            itemStudentEditing.Mark3 = calcMark3.EditValueDouble;
+            itemStudentEditing.ExamStudentNumber = txtExamStudentNumber.Text;
+            itemStudentEditing.LevelStudentID = lookupLevelStudentID.EditValueInt32;
+            // The reverse of ShowEditForm: index i stands for level i + 8, index 0 for none.
+            itemStudentEditing.LevelClass = cbxLevelClass.SelectedIndex > 0 ? cbxLevelClass.SelectedIndex + 8 : (int?)null;
+            itemStudentEditing.IsReceived = chkIsReceived.Checked;
+            itemStudentEditing.IsReceiveCandidateForm = chkIsReceiveCandidateForm.Checked;
+            itemStudentEditing.IsReceiveDiploma = chkIsReceiveDiploma.Checked;
+            itemStudentEditing.IsReceiveHealthCer = chkIsReceiveHealthCer.Checked;
+            itemStudentEditing.IsReceiveImage = chkIsReceiveImage.Checked;
+            itemStudentEditing.IsReceiveLearningForm = chkIsReceiveLearningForm.Checked;
+            itemStudentEditing.IsReceiveNotifyCopy = chkIsReceiveNotifyCopy.Checked;
+            itemStudentEditing.IsReceivePersonCer = chkIsReceivePersonCer.Checked;
+            itemStudentEditing.IsReceiveSubjectMark = chkIsReceiveSubjectMark.Checked;
+            itemStudentEditing.IsReceiveTempDiploma = chkIsReceiveTempDiploma.Checked;
+            itemStudentEditing.IsReceiveTranscripts = chkIsReceiveTranscripts.Checked;
+            itemStudentEditing.IsReceiveWorkingCer = chkIsReceiveWorkingCer.Checked;
+            itemStudentEditing.IsReceiveMoney = chkIsReceiveMoney.Checked;
+            itemStudentEditing.IsReceiveHousehold = chkIsReceiveHousehold.Checked;
+            itemStudentEditing.IsUnionCard = chkIsUnionCard.Checked;
+            itemStudentEditing.IsUnionBook = chkIsUnionBook.Checked;
+            itemStudentEditing.IsReceivePreferentialObjectCer = chkIsReceivePreferentialObjectCer.Checked;
+            itemStudentEditing.IsReceiveAssure = chkIsReceiveAssure.Checked;
+            itemStudentEditing.Description = txtDescription.Text;
+            itemStudentEditing.RealLearningDate = dtmRealLearningDate.EditValueDateTime;
+            itemStudentEditing.ReceivedDate = dtmReceivedDate.EditValueDate;
+            itemStudentEditing.TempClass1 = txtTempClass1.Text;
+            itemStudentEditing.TempClass2 = txtTempClass2.Text;
+            itemStudentEditing.TempClass3 = txtTempClass3.Text;
+            itemStudentEditing.Status = uStudentStatus1.EditValueInt32;
+            itemStudentEditing.SubType = cbxSubType.SelectedIndex >= 0 ? cbxSubType.SelectedIndex : (int?)null;
+            itemStudentEditing.IsInDorm = chkIsInDorm.Checked;
+            itemStudentEditing.LiveFromDate = dtmLiveFromDate.EditValueDateTime;
+            itemStudentEditing.LiveToDate = dtmLiveToDate.EditValueDateTime;
+            itemStudentEditing.StudentPositionID = lookupStudentPositionID.EditValueInt32;
+            itemStudentEditing.ShirtSize = lookupShirtSizeID.EditValueString;
+            itemStudentEditing.ShoesSize = lookupShoesSizeID.EditValueInt32;
+            itemStudentEditing.IsReturnMoney = chkIsReturnMoney.Checked;
+            itemStudentEditing.PromotionID = lookupPromotionID.EditValueInt32;
+            itemStudentEditing.DiscountPercentFee = txtDiscountPercentFee.EditValueDouble;
+            itemStudentEditing.PromotionOtherName = txtPromotionOtherName.Text;
+            itemStudentEditing.ClassID = uClass21.ClassIDEditValue;
+            itemStudentEditing.IDB = objDB;
+            if (itemStudentEditing.StudentID == null)
+            {
+                itemStudentEditing.CreatedUser = UserSession.Username;
+                itemStudentEditing.OrderIndex = 0;
+                if (!itemStudentEditing.Add())
+                {
+                    ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
+                    return false;
+                }
+            }
+            else
+            {
+                itemStudentEditing.UpdatedUser = UserSession.Username;
+                if (!itemStudentEditing.Update())
+                {
+                    ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
+                    return false;
+                }
+            }
+            if (!uImage.UpdateObjectID(itemStudentEditing.StudentID, objDB))
+            {
+                ErrorManager.Error("Việc cập nhật hình bị lỗi!");
+                return false;
+            }
+            return true;
+        }
+        #endregion
+
+        #region Event
+        private void frmStudent_Load(object sender, EventArgs e)
+        {
+            CheckPermission();
+            new System.Threading.Thread(LoadReferenceData).Start();
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            new System.Threading.Thread(LoadData).Start();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            ShowEditForm(null);
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            DataRow row = gvData.GetFocusedDataRow();
+            if (row != null) ShowEditForm(Convert.ToInt64(row["StudentID"]));
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            {
+                DeleteData();
+                mnuItemEdit.Enabled = btnEdit.Enabled = gvData.GetFocusedDataRow() != null;
+                SIM_StudentService.HaveNewData = true;
+            }
+        }
+
+        private void btnSaveEdit_Click(object sender, EventArgs e)
+        {
+            if (!IsValidEditForm()) return;
+            IData edb = Data.CreateData();
+            edb.BeginTransaction();
+            if (SaveEditForm(edb))
+            {
+                edb.CommitTransaction();
+                // Cleared before the tab switch, which tcData_SelectedPageChanging refuses while editing.
+                bolIsEditing = false;
+                new System.Threading.Thread(LoadData).Start();
+                tcData.SelectedTabPage = tpList;
+                SIM_StudentService.HaveNewData = true;
+            }
+            else edb.RollBackTransaction();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            bolIsEditing = false;
+            tcData.SelectedTabPage = tpList;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void tcData_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
+        {
+            if ((!bolIsEditing && e.Page == tpDetail) || (bolIsEditing && e.Page == tpList)) e.Cancel = true;
+        }
+
+        private void frmStudent_KeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyData)
+            {
+                case Keys.F2: if (!bolIsEditing) btnEdit_Click(sender, null); break;
+                case Keys.F4: if (btnDelete.Enabled && !bolIsEditing) btnDelete_Click(sender, null); break;
+                case Keys.F5: if (!bolIsEditing) mnuItemRefresh_Click(sender, null); break;
+                case Keys.F6: if (btnSaveEdit.Enabled && bolIsEditing) btnSaveEdit_Click(sender, null); break;
+                case Keys.F8: if (btnAdd.Enabled && !bolIsEditing) btnAdd_Click(sender, null); break;
+                case Keys.Escape: if (bolIsEditing) btnCancel_Click(sender, null); break;
+            }
+        }
+
+        private void gvData_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            mnuItemDelete.Enabled = btnDelete.Enabled = gvData.SelectedRowsCount > 0 && UserSession.HasPermission(PERMISSION_DELETE);
+        }
+
+        private void mnuItemRefresh_Click(object sender, EventArgs e)
+        {
+            bolIsRefresh = true;
+            RefreshReferenceData();
+            new System.Threading.Thread(LoadData).Start();
+        }
+
+        private void mnuItemExportToExcel_Click(object sender, EventArgs e)
+        {
+            gvData.QuickExportToExcel();
+        }
+
+        private void mnuItemCheckAll_Click(object sender, EventArgs e) { gvData.CheckAll(); }
+        private void mnuItemUnCheckAll_Click(object sender, EventArgs e) { gvData.UnCheckAll(); }
+        private void mnuItemCheck_Click(object sender, EventArgs e) { gvData.CheckSelected(); }
+        private void mnuItemUncheck_Click(object sender, EventArgs e) { gvData.UnCheckSelected(); }
+
+        private void mnuItemSave_Click(object sender, EventArgs e)
+        {
+            SIM_Student item = new SIM_Student();
+            item.BeginTransaction();
+            for (int i = 0; i < gvData.RowCount; i++)
+            {
+                item.StudentID = Convert.ToInt64(gvData.GetDataRow(i)["StudentID"]);
+                item.OrderIndex = i;
+                if (!item.UpdateOrderIndex())
+                {
+                    ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
+                    return;
+                }
+            }
+            item.CommitTransaction();
+            MessageManager.Info("Đã cập nhật thứ tự sinh viên!");
+        }
+
+        /// <summary>Previews the checked rows that pass filter with the layout given.</summary>
+        private void PrintChecked(string filter, string reportFile)
+        {
+            if (dtbData == null) return;
+            DataTable dtSelected = dtbData.Copy();
+            dtSelected.DefaultView.RowFilter = filter;
+            SystemManager.Report.frmReportView frm = new SystemManager.Report.frmReportView(dtSelected.DefaultView.ToTable(), reportFile, false);
+            frm.SetParameter("pDatePrint", DateTime.Now.ToString("dd/MM/yyyy"));
+            frm.Show();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_InDanhSachSinhVien.repx");
+        }
+
+        private void mnuItem1_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_InDanhSachSinhVien.repx");
+        }
+
+        private void mnuItem2_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_InDanhSachSinhVien2.repx");
+        }
+
+        private void mnuItemPrintInDorm_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsInDorm = 1 and IsSelected = 1", "Report/StudentManager/Student/Student_DanhSachNoiTru.repx");
+        }
+
+        private void mnuItemView_Click(object sender, EventArgs e)
+        {
+            DataRow row = gvData.GetFocusedDataRow();
+            if (row == null) return;
+            frmStudentInfor.Instance.LoadData(null, Convert.ToInt64(row["StudentID"]));
+            frmStudentInfor.Instance.ShowDialog();
+        }
+
+        // Left: what these printouts and dialogs held (their layouts, data and the copy and
+        // history dialogs) is not in the repository.
+        private void mnuItemCopyStudent_Click(object sender, EventArgs e) { }
+        private void mau3ToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void mau09ToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void mau10ToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void mau13ToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void mau14ToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void mnuItemPrintIn4_Click(object sender, EventArgs e) { }
+        private void mnuItemRegisterLearning_Click(object sender, EventArgs e) { }
+        private void btnPrintRegisterLearning_Click(object sender, EventArgs e) { }
+        private void btnCloseRegisterLearning_Click(object sender, EventArgs e) { }
+        private void mnuItemAddHistoryPrintCer_Click(object sender, EventArgs e) { }
+        private void mnuItemViewHistoryPrintCer_Click(object sender, EventArgs e) { }
+        private void mnuItemEditData_Click(object sender, EventArgs e) { }
+        #endregion
     }
 }

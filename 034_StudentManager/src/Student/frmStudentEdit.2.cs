@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Control;
+using Global;
 using JalvoZo;
 using DevExpress.Data;
 using DevExpress.XtraEditors;

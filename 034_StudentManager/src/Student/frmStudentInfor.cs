@@ -121,7 +121,7 @@ namespace StudentManager.Student
                 // already holds a column named Order.
                 lstSubjectMark.Columns.Add("Order", typeof(int));
                 gcData1.DataSource = lstSubjectMark;
-                gvData1.SetOrder(new string[] { "Order" });
+                gvData1.SetOrder("Order");
                 // ModifyGrid runs after the data is bound and before BestFitColumns, so fitting
                 // sees the final captions and hidden columns.
                 ModifyGrid();

@@ -11,6 +11,8 @@ namespace StudentManager.StudentCollection
     using System.Data;
     using System.Threading;
     using System.Windows.Forms;
+    using SIM_ClassService = Service.SIM_ClassService;
+    using SIM_SpecialBranchService = Service.SIM_SpecialBranchService;
     using DevExpress.XtraEditors;
 
     public partial class frmStudentCollectionDetail : FormBase, IForm
@@ -151,7 +153,7 @@ namespace StudentManager.StudentCollection
             // The same message variable is passed by ref to every check below; only the text from
             // the check that fails reaches the label.
             string message = "";
-            if (!MyLibs.IsValidEmail(txtEmail.Text, true, ref message))
+            if (!MyLibs.IsValidEmail(txtEmail.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -159,7 +161,7 @@ namespace StudentManager.StudentCollection
                 return false;
             }
 
-            if (!MyLibs.IsValidTelNumber(txtTel.Text, true, ref message))
+            if (!MyLibs.IsValidTelNumber(txtTel.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -169,7 +171,7 @@ namespace StudentManager.StudentCollection
 
             // The father and mother address boxes are validated as years and the messages speak of
             // birth years, so these fields hold the parents' years of birth.
-            if (!MyLibs.IsValidYearNumber(txtFatherAddress.Text, true, ref message))
+            if (!MyLibs.IsValidYearNumber(txtFatherAddress.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -178,7 +180,7 @@ namespace StudentManager.StudentCollection
                 return false;
             }
 
-            if (!MyLibs.IsValidYearNumber(txtMortherAddress.Text, true, ref message))
+            if (!MyLibs.IsValidYearNumber(txtMortherAddress.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -187,7 +189,7 @@ namespace StudentManager.StudentCollection
                 return false;
             }
 
-            if (!MyLibs.IsValidNumber(txtPersonID.Text, true, ref message))
+            if (!MyLibs.IsValidNumber(txtPersonID.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -198,7 +200,7 @@ namespace StudentManager.StudentCollection
 
             // The contact tel and contact email boxes are both checked as phone numbers, and the
             // focus moves to the father and mother job boxes rather than to the box that failed.
-            if (!MyLibs.IsValidTelNumber(txtContactTel.Text, true, ref message))
+            if (!MyLibs.IsValidTelNumber(txtContactTel.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -207,7 +209,7 @@ namespace StudentManager.StudentCollection
                 return false;
             }
 
-            if (!MyLibs.IsValidTelNumber(txtContactEmail.Text, true, ref message))
+            if (!MyLibs.IsValidTelNumber(txtContactEmail.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;
@@ -216,7 +218,7 @@ namespace StudentManager.StudentCollection
                 return false;
             }
 
-            if (!MyLibs.IsValidTelNumber(txtTel.Text, true, ref message))
+            if (!MyLibs.IsValidTelNumber(txtTel.Text, true, out message))
             {
                 lblCheckResult.Text = message;
                 lblCheckResult.ForeColor = System.Drawing.Color.Red;

@@ -10,9 +10,5 @@ namespace StudentManager.StudentCollection
 {
 public partial class frmStudentCollectionDetail : FormBase , IForm
 {
-/// <summary>
-/// Shared single instance; null until one is created.
-/// </summary>
-private static frmStudentCollectionDetail _instance = null;
 }
 }

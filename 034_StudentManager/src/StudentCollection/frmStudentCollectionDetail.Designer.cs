@@ -1209,7 +1209,7 @@ namespace StudentManager.StudentCollection
             this.txtMark3.ReadOnly = false;
             this.txtMark3.Size = new System.Drawing.Size(115, 21);
             this.txtMark3.TabIndex = 45;
-            this.txtMark3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtMark1_KeyUp);
+            this.txtMark3.KeyUp += this.txtMark1_KeyUp;
             this.txtMark3.Leave += new System.EventHandler(this.txtMark1_Leave);
             // 
             // dgLabel4
@@ -1423,7 +1423,7 @@ namespace StudentManager.StudentCollection
             this.txtMark2.ReadOnly = false;
             this.txtMark2.Size = new System.Drawing.Size(131, 21);
             this.txtMark2.TabIndex = 44;
-            this.txtMark2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtMark1_KeyUp);
+            this.txtMark2.KeyUp += this.txtMark1_KeyUp;
             this.txtMark2.Leave += new System.EventHandler(this.txtMark1_Leave);
             // 
             // lblExperience
@@ -1470,7 +1470,7 @@ namespace StudentManager.StudentCollection
             this.txtMark1.ReadOnly = false;
             this.txtMark1.Size = new System.Drawing.Size(136, 21);
             this.txtMark1.TabIndex = 43;
-            this.txtMark1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtMark1_KeyUp);
+            this.txtMark1.KeyUp += this.txtMark1_KeyUp;
             this.txtMark1.Leave += new System.EventHandler(this.txtMark1_Leave);
             // 
             // txtSummaryMark

@@ -208,7 +208,7 @@ namespace StudentManager.StudentCollection
             if (item.Get())
             {
                 string FirstName = "", LastName = "";
-                Global.MyLibs.TachHoTen(item.FullName, ref FirstName, ref LastName);
+                Global.MyLibs.TachHoTen(item.FullName, out FirstName, out LastName);
                 txtStudentFirstName.Text = FirstName;
                 txtStudentLastName.Text = LastName;
                 txtContactAddress.Text = item.Address;

@@ -136,6 +136,7 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string TextStringFormat { get; set; }
     }
     public class NavigatorButtons
     {
@@ -948,6 +949,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
     public enum NewItemRowPosition { None, Top, Bottom }
