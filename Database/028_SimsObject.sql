@@ -12043,3 +12043,87 @@ BEGIN
   ORDER BY sc.`Date`, sc.`Session`;
 END$$
 DELIMITER ;
+
+-- 034 Student screens
+DELIMITER $$
+-- Replaces the generated SIM_Student_SEARCH above: the student list of frmStudent, frmStandardOutput,
+-- frmStudentSkills, frmSelectStudent and 001's receipts, with the class's keys and names and an
+-- IsSelected column for the grids' check marks. Deleted students are left out; IsGetStatus0 = 0
+-- leaves out students of status 0. The name matches a part of the full name or of its
+-- unaccented form; StartAt picks the students who started learning in that month.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
+  IN `FullName` VARCHAR(255), IN `FullNameEn` VARCHAR(255), IN `StudentCode` VARCHAR(50),
+  IN `StudentID` BIGINT, IN `IsGetStatus0` TINYINT(1), IN `OfficeID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `CourseIDList` VARCHAR(4000), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `ScienceID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `PersonID` VARCHAR(50), IN `Status` INT,
+  IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT)
+BEGIN
+  SELECT t.*, 0 AS `IsSelected`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+    c.`ClassName`, c.`ScienceID`, c.`BranchID`, c.`TrainingLevelID`, c.`TrainingType`, c.`OfficeID`
+  FROM `SIM_Student` t
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
+    AND (`StudentCode` IS NULL OR `StudentCode` = '' OR t.`StudentCode` = `StudentCode`)
+    AND (IFNULL(`FullName`, '') = '' OR CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) LIKE CONCAT('%', `FullName`, '%')
+         OR (IFNULL(`FullNameEn`, '') <> '' AND t.`FullnameEn` LIKE CONCAT('%', `FullNameEn`, '%')))
+    AND (`IsGetStatus0` IS NULL OR `IsGetStatus0` = 1 OR IFNULL(t.`Status`, 0) <> 0)
+    AND (`Status` IS NULL OR t.`Status` = `Status`)
+    AND (IFNULL(`ClassID`, '') = '' OR t.`ClassID` = `ClassID`)
+    AND (IFNULL(`CourseID`, '') = '' OR IFNULL(c.`CourseID`, t.`CourseID`) = `CourseID`)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(IFNULL(c.`CourseID`, t.`CourseID`), `CourseIDList`) > 0)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR IFNULL(c.`SpecialBranchID`, t.`SpecialBranchID`) = `SpecialBranchID`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`OfficeID`, '') = '' OR c.`OfficeID` = `OfficeID`)
+    AND (IFNULL(`PersonID`, '') = '' OR t.`PersonID` = `PersonID`)
+    AND (`IsInDorm` IS NULL OR t.`IsInDorm` = `IsInDorm`)
+    AND (`StartAt` IS NULL OR (t.`RealLearningDate` >= `StartAt` AND t.`RealLearningDate` < `StartAt` + INTERVAL 1 MONTH))
+    AND (`SubType` IS NULL OR t.`SubType` = `SubType`)
+    AND (`PromotionID` IS NULL OR t.`PromotionID` = `PromotionID`)
+  ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentFirstName`, t.`StudentLastName`;
+END$$
+
+-- frmStudent's check before a save: the code taken by another student (OldStudentCode is the
+-- record's own code), else another student of the same full name and birth date; '' when neither.
+CREATE OR REPLACE PROCEDURE `SIM_Student_CheckForEdit`(
+  IN `FullName` VARCHAR(255), IN `BirthDay` VARCHAR(10), IN `BirthMonth` VARCHAR(10), IN `BirthYear` VARCHAR(10),
+  IN `StudentCode` VARCHAR(50), IN `OldStudentCode` VARCHAR(50), IN `BirthDateText` VARCHAR(50),
+  IN `StudentCollectionCode` VARCHAR(50), IN `OldStudentCollectionCode` VARCHAR(50), IN `StudentCollectionPeriodID` BIGINT)
+BEGIN
+  DECLARE vCode VARCHAR(50) DEFAULT NULL;
+  IF EXISTS (SELECT 1 FROM `SIM_Student` t WHERE t.`StudentCode` = `StudentCode` AND IFNULL(t.`IsDeleted`, 0) = 0
+             AND (`OldStudentCode` IS NULL OR t.`StudentCode` <> `OldStudentCode`)) THEN
+    SELECT 'Mã sinh viên đã tồn tại!' AS `Result`;
+  ELSE
+    SELECT t.`StudentCode` INTO vCode FROM `SIM_Student` t
+    WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) = TRIM(`FullName`)
+      AND IFNULL(t.`BirthDay`, 0) = IFNULL(NULLIF(`BirthDay`, ''), 0) AND IFNULL(t.`BirthMonth`, 0) = IFNULL(NULLIF(`BirthMonth`, ''), 0)
+      AND IFNULL(t.`BirthYear`, 0) = IFNULL(NULLIF(`BirthYear`, ''), 0)
+      AND (`OldStudentCode` IS NULL OR t.`StudentCode` <> `OldStudentCode`)
+    LIMIT 1;
+    SELECT IF(vCode IS NULL, '', CONCAT('Trùng họ tên và ngày sinh với sinh viên ', vCode, '!')) AS `Result`;
+  END IF;
+END$$
+
+-- Chuẩn đầu ra (frmStandardOutput): a student's output standards.
+CREATE OR REPLACE PROCEDURE `SIM_Student_StandardOutput`(
+  IN `StudentID` BIGINT, IN `IsForeignLanguage` TINYINT(1), IN `IsInformaticsCertificate` TINYINT(1),
+  IN `IsLifeSkills` TINYINT(1), IN `IsCultural` TINYINT(1), IN `IsPT` TINYINT(1), IN `Note` TEXT)
+BEGIN
+  UPDATE `SIM_Student` t SET t.`IsForeignLanguage` = `IsForeignLanguage`, t.`IsInformaticsCertificate` = `IsInformaticsCertificate`,
+    t.`IsLifeSkills` = `IsLifeSkills`, t.`IsCultural` = `IsCultural`, t.`IsPT` = `IsPT`, t.`Note` = `Note`
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+-- Kỹ năng sống (frmStudentSkills): a student's life skills.
+CREATE OR REPLACE PROCEDURE `SIM_StudentSkills`(
+  IN `StudentID` BIGINT, IN `IsExertion` TINYINT(1), IN `IsSharp` TINYINT(1), IN `IsReady` TINYINT(1))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`IsExertion` = `IsExertion`, t.`IsSharp` = `IsSharp`, t.`IsReady` = `IsReady`
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+DELIMITER ;

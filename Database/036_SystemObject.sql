@@ -1615,3 +1615,38 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_MonthInfo', 'NoPermissionQuantity', 'Vắng không phép', 110, 1, 1, 7, 0, ''),
   ('SIM_Class_MonthInfo', 'LevelOrder', 'Xếp hạng', 80, 1, 1, 8, 0, ''),
   ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');
+
+-- ---------------------------------------------------------------- 034_StudentManager (student side)
+-- Grid columns of the student screens (frmStudent: SIM_Student; frmStandardOutput:
+-- SIM_StandardOutputStudents; frmStudentSkills: SIM_StudentSkills; frmSanctionStatistic: SIM_Sanction).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student', 'SIM_StandardOutputStudents', 'SIM_StudentSkills', 'SIM_Sanction');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Student', 'IsSelected', 'Chọn', 45, 1, 1, 1, 0, ''),
+  ('SIM_Student', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 2, 0, ''),
+  ('SIM_Student', 'StudentFirstName', 'Họ đệm', 140, 0, 1, 3, 0, ''),
+  ('SIM_Student', 'StudentLastName', 'Tên', 70, 0, 1, 4, 0, ''),
+  ('SIM_Student', 'BirthDateText', 'Ngày sinh', 80, 0, 1, 5, 0, ''),
+  ('SIM_Student', 'Gender', 'Nam', 45, 0, 1, 6, 0, ''),
+  ('SIM_Student', 'ClassID', 'Mã lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_Student', 'ClassName', 'Tên lớp', 160, 0, 1, 8, 0, ''),
+  ('SIM_Student', 'Tel', 'Điện thoại', 90, 0, 1, 9, 0, ''),
+  ('SIM_Student', 'LiveAddress', 'Địa chỉ', 200, 0, 1, 10, 0, ''),
+  ('SIM_Student', 'Status', 'Trạng thái', 70, 0, 1, 11, 0, ''),
+  ('SIM_Student', 'GroupSmallClassRegister', 'Nhóm lớp', 70, 1, 1, 12, 0, ''),
+  ('SIM_StandardOutputStudents', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 1, 0, ''),
+  ('SIM_StandardOutputStudents', 'StudentFirstName', 'Họ đệm', 140, 0, 1, 2, 0, ''),
+  ('SIM_StandardOutputStudents', 'StudentLastName', 'Tên', 70, 0, 1, 3, 0, ''),
+  ('SIM_StandardOutputStudents', 'ClassID', 'Mã lớp', 90, 0, 1, 4, 0, ''),
+  ('SIM_StandardOutputStudents', 'IsForeignLanguage', 'Ngoại ngữ', 75, 1, 1, 5, 0, ''),
+  ('SIM_StandardOutputStudents', 'IsInformaticsCertificate', 'Tin học', 75, 1, 1, 6, 0, ''),
+  ('SIM_StandardOutputStudents', 'IsLifeSkills', 'Kỹ năng sống', 85, 1, 1, 7, 0, ''),
+  ('SIM_StandardOutputStudents', 'IsCultural', 'Văn hóa', 75, 1, 1, 8, 0, ''),
+  ('SIM_StandardOutputStudents', 'IsPT', 'Thể chất', 75, 1, 1, 9, 0, ''),
+  ('SIM_StandardOutputStudents', 'Note', 'Ghi chú', 200, 1, 1, 10, 0, ''),
+  ('SIM_StudentSkills', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 1, 0, ''),
+  ('SIM_StudentSkills', 'StudentFirstName', 'Họ đệm', 140, 0, 1, 2, 0, ''),
+  ('SIM_StudentSkills', 'StudentLastName', 'Tên', 70, 0, 1, 3, 0, ''),
+  ('SIM_StudentSkills', 'ClassID', 'Mã lớp', 90, 0, 1, 4, 0, ''),
+  ('SIM_StudentSkills', 'IsExertion', 'Cần cù', 75, 1, 1, 5, 0, ''),
+  ('SIM_StudentSkills', 'IsSharp', 'Nhanh nhẹn', 75, 1, 1, 6, 0, ''),
+  ('SIM_StudentSkills', 'IsReady', 'Sẵn sàng', 75, 1, 1, 7, 0, '');
