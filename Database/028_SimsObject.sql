@@ -12127,3 +12127,42 @@ BEGIN
   WHERE t.`StudentID` = `StudentID`;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Replaces the generated SIM_Sanction_SEARCH above: frmSanctionStatistic's list (Danh sách SV bị kỷ
+-- luật), filtered by the class picker, year and semester, decision number, signing dates, state and
+-- sanction form, with the student's code, name and class and the form's name. IsDaily picks the
+-- sanction forms of that kind (0: the decisions, 1: the daily ones).
+CREATE OR REPLACE PROCEDURE `SIM_Sanction_SEARCH`(
+  IN `SanctionID` BIGINT, IN `StudentID` BIGINT, IN `ScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50),
+  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `DecisionNo` VARCHAR(255), IN `SigningdateStart` DATETIME, IN `SigningdateEnd` DATETIME,
+  IN `IsActived` TINYINT(1), IN `SanctionFormID` VARCHAR(255), IN `IsDaily` TINYINT(1))
+BEGIN
+  SELECT t.*, st.`StudentCode`, CONCAT_WS(' ', st.`StudentFirstName`, st.`StudentLastName`) AS `FullName`,
+    st.`BirthDateText`, st.`ClassID`, c.`ClassName`, f.`SanctionFormName`
+  FROM `SIM_Sanction` t
+  JOIN `SIM_Student` st ON st.`StudentID` = t.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `GEN_SanctionForm` f ON f.`SanctionFormID` = t.`SanctionFormID`
+  WHERE (`SanctionID` IS NULL OR t.`SanctionID` = `SanctionID`)
+    AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
+    AND (IFNULL(`ClassID`, '') = '' OR st.`ClassID` = `ClassID`)
+    AND (IFNULL(`CourseID`, '') = '' OR IFNULL(c.`CourseID`, st.`CourseID`) = `CourseID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR IFNULL(c.`SpecialBranchID`, st.`SpecialBranchID`) = `SpecialBranchID`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`YearID` IS NULL OR t.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
+    AND (IFNULL(`DecisionNo`, '') = '' OR t.`DecisionNo` = `DecisionNo`)
+    AND (`SigningdateStart` IS NULL OR t.`Signingdate` >= `SigningdateStart`)
+    AND (`SigningdateEnd` IS NULL OR t.`Signingdate` < `SigningdateEnd` + INTERVAL 1 DAY)
+    AND (`IsActived` IS NULL OR t.`IsActived` = `IsActived`)
+    AND (IFNULL(`SanctionFormID`, '') = '' OR t.`SanctionFormID` = `SanctionFormID`)
+    AND (`IsDaily` IS NULL OR IFNULL(f.`IsDaily`, 0) = `IsDaily`)
+  ORDER BY t.`Signingdate` DESC, st.`ClassID`, st.`StudentLastName`;
+END$$
+DELIMITER ;

@@ -1650,3 +1650,13 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_StudentSkills', 'IsExertion', 'Cần cù', 75, 1, 1, 5, 0, ''),
   ('SIM_StudentSkills', 'IsSharp', 'Nhanh nhẹn', 75, 1, 1, 6, 0, ''),
   ('SIM_StudentSkills', 'IsReady', 'Sẵn sàng', 75, 1, 1, 7, 0, '');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Sanction', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 1, 0, ''),
+  ('SIM_Sanction', 'FullName', 'Họ tên', 180, 0, 1, 2, 0, ''),
+  ('SIM_Sanction', 'ClassID', 'Lớp', 90, 0, 1, 3, 0, ''),
+  ('SIM_Sanction', 'DecisionNo', 'Số quyết định', 100, 0, 1, 4, 0, ''),
+  ('SIM_Sanction', 'Signingdate', 'Ngày ký', 85, 0, 1, 5, 0, 'dd/MM/yyyy'),
+  ('SIM_Sanction', 'SanctionFormName', 'Hình thức', 140, 0, 1, 6, 0, ''),
+  ('SIM_Sanction', 'Reason', 'Lý do', 200, 0, 1, 7, 0, ''),
+  ('SIM_Sanction', 'IsSuspended', 'Đình chỉ', 60, 0, 1, 8, 0, ''),
+  ('SIM_Sanction', 'IsActived', 'Hiệu lực', 60, 0, 1, 9, 0, '');

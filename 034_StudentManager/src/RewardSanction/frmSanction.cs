@@ -1,0 +1,174 @@
+using System;
+using System.Windows.Forms;
+using Control;
+using Global;
+using Libs;
+using SimsObject;
+
+namespace StudentManager.RewardSanction
+{
+    /// <summary>
+    /// Kỷ luật: one sanction of one student, added or edited. frmSanctionStatistic opens it for a
+    /// new sanction, or after LoadData(sanctionID, studentID) for the focused row, and reloads
+    /// its list when IsOk; the ribbon opens it through FormManager as a dialog. Written in its
+    /// plainest form from what those callers set and read; the fields are SIM_Sanction's.
+    /// </summary>
+    public class frmSanction : FormBase, IForm
+    {
+        private static frmSanction _instance = null;
+        public static frmSanction Instance
+        {
+            get { if (_instance == null || _instance.IsDisposed) _instance = new frmSanction(); return _instance; }
+        }
+
+        public void Run(bool isShowDialog)
+        {
+            FormManager.Run(Instance, isShowDialog);
+        }
+
+        private SIM_Sanction itemEditing = new SIM_Sanction();
+        private bool bolLoaded = false;
+        public bool IsOk { get; private set; }
+
+        private Student.UStudent uStudent = new Student.UStudent();
+        private DeclarationManager.Education.UYearSemester uYearSemester = new DeclarationManager.Education.UYearSemester();
+        private ULookUpEdit lookupSanctionFormID = new ULookUpEdit();
+        private UTextEdit txtDecisionNo = new UTextEdit();
+        private UTextEdit txtSigner = new UTextEdit();
+        private UTextEdit txtReason = new UTextEdit();
+        private UTextEdit txtDescription = new UTextEdit();
+        private UDateEdit dtmSigningdate = new UDateEdit();
+        private UDateEdit dtmEffectiveDate = new UDateEdit();
+        private UDateEdit dtmExpiredDate = new UDateEdit();
+        private CheckBox chkIsSuspended = new CheckBox { Text = "Đình chỉ học" };
+        private CheckBox chkIsActived = new CheckBox { Text = "Còn hiệu lực", Checked = true };
+
+        public frmSanction()
+        {
+            Text = "Kỷ luật sinh viên";
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new System.Drawing.Size(710, 400);
+            uStudent.SetBounds(10, 10, 690, 102);
+            Controls.Add(uStudent);
+            uYearSemester.SetBounds(10, 118, 400, 26);
+            Controls.Add(uYearSemester);
+            object[] fields = { "Số quyết định:", txtDecisionNo, "Ngày ký:", dtmSigningdate, "Người ký:", txtSigner,
+                "Hình thức:", lookupSanctionFormID, "Hiệu lực từ:", dtmEffectiveDate, "Đến ngày:", dtmExpiredDate,
+                "Lý do:", txtReason, "Ghi chú:", txtDescription };
+            for (int i = 0; i < fields.Length / 2; i++)
+            {
+                int x = 10 + (i % 2) * 350, y = 152 + (i / 2) * 32;
+                Controls.Add(new Label { Text = (string)fields[2 * i], Left = x, Top = y + 3, Width = 100 });
+                System.Windows.Forms.Control editor = (System.Windows.Forms.Control)fields[2 * i + 1];
+                editor.SetBounds(x + 100, y, 235, 22);
+                Controls.Add(editor);
+            }
+            chkIsSuspended.SetBounds(110, 286, 150, 22);
+            chkIsActived.SetBounds(460, 286, 150, 22);
+            Controls.Add(chkIsSuspended);
+            Controls.Add(chkIsActived);
+            Button btnSave = new Button { Text = "Lưu", Left = 530, Top = 360, Width = 80 };
+            Button btnClose = new Button { Text = "Đóng", Left = 620, Top = 360, Width = 80, DialogResult = DialogResult.Cancel };
+            btnSave.Click += btnSave_Click;
+            Controls.Add(btnSave);
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
+            Load += frmSanction_Load;
+            FormClosed += delegate { bolLoaded = false; };
+        }
+
+        private void frmSanction_Load(object sender, EventArgs e)
+        {
+            GeneralService.GEN_SanctionFormService.InitLookUpEdit(lookupSanctionFormID);
+            uYearSemester.InitData(true);
+            IsOk = false;
+            if (!bolLoaded) ResetData();
+            else ShowData();
+        }
+
+        /// <summary>Shows the sanction of that id (of that student) when the form opens.</summary>
+        public void LoadData(long sanctionID, long studentID)
+        {
+            itemEditing = new SIM_Sanction();
+            itemEditing.SanctionID = sanctionID;
+            if (!itemEditing.Get())
+            {
+                ErrorManager.Error("Việc lấy thông tin bị lỗi!");
+                return;
+            }
+            itemEditing.StudentID = studentID;
+            bolLoaded = true;
+            if (IsHandleCreated) ShowData();
+        }
+
+        private void ShowData()
+        {
+            uStudent.LoadStudentInfo(itemEditing.StudentID);
+            uYearSemester.YearIDEditValue = itemEditing.YearID;
+            uYearSemester.SemesterEditValue = itemEditing.Semester;
+            txtDecisionNo.Text = itemEditing.DecisionNo;
+            dtmSigningdate.EditValue = itemEditing.Signingdate;
+            txtSigner.Text = itemEditing.Signer;
+            lookupSanctionFormID.EditValue = itemEditing.SanctionFormID;
+            dtmEffectiveDate.EditValue = itemEditing.EffectiveDate;
+            dtmExpiredDate.EditValue = itemEditing.ExpiredDate;
+            txtReason.Text = itemEditing.Reason;
+            txtDescription.Text = itemEditing.Description;
+            chkIsSuspended.Checked = itemEditing.IsSuspended;
+            chkIsActived.Checked = itemEditing.IsActived;
+        }
+
+        private void ResetData()
+        {
+            itemEditing = new SIM_Sanction();
+            uStudent.Reset();
+            txtDecisionNo.Text = txtSigner.Text = txtReason.Text = txtDescription.Text = "";
+            dtmSigningdate.EditValue = dtmEffectiveDate.EditValue = dtmExpiredDate.EditValue = null;
+            lookupSanctionFormID.EditValue = null;
+            chkIsSuspended.Checked = false;
+            chkIsActived.Checked = true;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!uStudent.IsValidData()) return;
+            if (txtDecisionNo.TextTrim == "")
+            {
+                MessageManager.Warning("Bạn phải nhập số quyết định!");
+                txtDecisionNo.Focus();
+                return;
+            }
+            itemEditing.StudentID = uStudent.StudentID;
+            itemEditing.YearID = MyConvert.ToInt32(uYearSemester.YearIDEditValue);
+            itemEditing.Semester = MyConvert.ToInt32(uYearSemester.SemesterEditValue);
+            itemEditing.DecisionNo = txtDecisionNo.TextTrim;
+            itemEditing.Signingdate = dtmSigningdate.EditValueDateTime;
+            itemEditing.Signer = txtSigner.TextTrim;
+            itemEditing.SanctionFormID = lookupSanctionFormID.EditValueString;
+            itemEditing.EffectiveDate = dtmEffectiveDate.EditValueDateTime;
+            itemEditing.ExpiredDate = dtmExpiredDate.EditValueDateTime;
+            itemEditing.Reason = txtReason.TextTrim;
+            itemEditing.Description = txtDescription.TextTrim;
+            itemEditing.IsSuspended = chkIsSuspended.Checked;
+            itemEditing.IsActived = chkIsActived.Checked;
+            bool saved;
+            if (itemEditing.SanctionID == null)
+            {
+                itemEditing.CreatedUser = UserSession.Username;
+                saved = itemEditing.Add();
+            }
+            else
+            {
+                itemEditing.UpdatedUser = UserSession.Username;
+                saved = itemEditing.Update();
+            }
+            if (!saved)
+            {
+                ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
+                return;
+            }
+            IsOk = true;
+            Close();
+        }
+    }
+}
