@@ -12166,3 +12166,167 @@ BEGIN
   ORDER BY t.`Signingdate` DESC, st.`ClassID`, st.`StudentLastName`;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Báo cáo-thống kê (frmBaoCaoThongKeHocSinh): the students of the chosen science, course, training
+-- level, type and year, one row a trade (branch). TuyenMoi: started learning between FromDate and
+-- ToDate; TotNghiep: status 2 (Tốt nghiệp); Nu: women; DanTocThieuSo: an ethnicity other than Kinh;
+-- NguoiNongThon: an area named as rural (nông thôn, NT). The lists arrive as comma-separated keys;
+-- a year picks the courses that run through it (StartYear to FinishYear).
+CREATE OR REPLACE PROCEDURE `SIM_Student_ThongKeHocVien_TheoNghe`(
+  IN `ScienceIDList` VARCHAR(4000), IN `CourseIDList` VARCHAR(4000), IN `TrainingLevelIDList` VARCHAR(4000),
+  IN `TrainingType` VARCHAR(50), IN `YearID` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT c.`BranchID`, b.`BranchName`, COUNT(*) AS `TongSo`,
+    SUM(st.`RealLearningDate` IS NOT NULL AND (`FromDate` IS NULL OR st.`RealLearningDate` >= `FromDate`)
+        AND (`ToDate` IS NULL OR st.`RealLearningDate` < `ToDate` + INTERVAL 1 DAY)) AS `TuyenMoi`,
+    SUM(IFNULL(st.`Status`, 0) = 2) AS `TotNghiep`,
+    SUM(st.`Gender` = 0) AS `Nu`,
+    SUM(e.`EthnicityID` IS NOT NULL AND e.`EthnicityName` <> 'Kinh') AS `DanTocThieuSo`,
+    SUM(a.`AreaID` IS NOT NULL AND (a.`AreaName` LIKE '%nông thôn%' OR a.`AreaName` LIKE '%NT%')) AS `NguoiNongThon`
+  FROM `SIM_Student` st
+  JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = c.`BranchID`
+  LEFT JOIN `GEN_Ethnicity` e ON e.`EthnicityID` = st.`EthnicityID`
+  LEFT JOIN `GEN_Area` a ON a.`AreaID` = st.`AreaID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  WHERE IFNULL(st.`IsDeleted`, 0) = 0
+    AND (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`) > 0)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`) > 0)
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`) > 0)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`YearID` IS NULL OR `YearID` BETWEEN co.`StartYear` AND co.`FinishYear`)
+  GROUP BY c.`BranchID`, b.`BranchName`
+  ORDER BY b.`BranchName`;
+END$$
+
+-- The second statistic of frmBaoCaoThongKeHocSinh, one row a trade: TongSo_DongTien, the students
+-- whose fee is received (IsReceiveMoney); TongSo_SoCap and TongSo_TrenSoCap, the students of
+-- an elementary (Sơ cấp) training level and of the others.
+CREATE OR REPLACE PROCEDURE `SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo`(
+  IN `ScienceIDList` VARCHAR(4000), IN `CourseIDList` VARCHAR(4000), IN `TrainingLevelIDList` VARCHAR(4000),
+  IN `TrainingType` VARCHAR(50), IN `YearID` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT c.`BranchID`, b.`BranchName`, COUNT(*) AS `TongSo`,
+    SUM(st.`IsReceiveMoney` = 1) AS `TongSo_DongTien`,
+    SUM(IFNULL(tl.`TrainingLevelName`, '') LIKE '%Sơ cấp%') AS `TongSo_SoCap`,
+    SUM(IFNULL(tl.`TrainingLevelName`, '') NOT LIKE '%Sơ cấp%') AS `TongSo_TrenSoCap`
+  FROM `SIM_Student` st
+  JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = c.`BranchID`
+  LEFT JOIN `SIM_TrainingLevel` tl ON tl.`TrainingLevelID` = c.`TrainingLevelID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  WHERE IFNULL(st.`IsDeleted`, 0) = 0
+    AND (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`) > 0)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`) > 0)
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`) > 0)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`YearID` IS NULL OR `YearID` BETWEEN co.`StartYear` AND co.`FinishYear`)
+    AND (`FromDate` IS NULL OR st.`RealLearningDate` >= `FromDate`)
+    AND (`ToDate` IS NULL OR st.`RealLearningDate` < `ToDate` + INTERVAL 1 DAY)
+  GROUP BY c.`BranchID`, b.`BranchName`
+  ORDER BY b.`BranchName`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Status, order and small-class group of one student (frmStudent's list menus, frmSanction).
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateStatus`(IN `StudentID` BIGINT, IN `Status` INT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`Status` = `Status`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateOrderIndex`(IN `StudentID` BIGINT, IN `OrderIndex` BIGINT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`OrderIndex` = `OrderIndex` WHERE t.`StudentID` = `StudentID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateGroupSmallClassRegister`(IN `StudentID` BIGINT, IN `GroupSmallClassRegister` INT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`GroupSmallClassRegister` = `GroupSmallClassRegister`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+-- Hồ sơ dự tuyển (frmStudentCollectionDetail): students of that personal ID suspended (status 3),
+-- with the class and the date of the suspension.
+CREATE OR REPLACE PROCEDURE `SIM_Student_CheckPersonID`(IN `PersonID` VARCHAR(50))
+BEGIN
+  SELECT st.`StudentID`, st.`StudentCode`, c.`ClassName`, s.`EffectiveDate`
+  FROM `SIM_Student` st
+  JOIN `SIM_Sanction` s ON s.`StudentID` = st.`StudentID` AND s.`IsSuspended` = 1
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  WHERE IFNULL(`PersonID`, '') <> '' AND st.`PersonID` = `PersonID` AND st.`Status` = 3 AND IFNULL(st.`IsDeleted`, 0) = 0
+  ORDER BY s.`EffectiveDate` DESC;
+END$$
+
+-- The check before a file is saved: its code taken by another file ('Mã hồ sơ đã tồn tại'), or by
+-- a deleted one ('Mã hồ sơ đã tồn tại trong thùng rác', which the save removes first); else
+-- another file of the same name and birth date in the period; '' when none.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_CheckForEdit`(
+  IN `FullName` VARCHAR(255), IN `BirthDay` VARCHAR(10), IN `BirthMonth` VARCHAR(10), IN `BirthYear` VARCHAR(10),
+  IN `StudentCode` VARCHAR(50), IN `OldStudentCode` VARCHAR(50), IN `BirthDateText` VARCHAR(50),
+  IN `StudentCollectionCode` VARCHAR(50), IN `OldStudentCollectionCode` VARCHAR(50), IN `StudentCollectionPeriodID` VARCHAR(50))
+BEGIN
+  DECLARE vCode VARCHAR(50) DEFAULT NULL;
+  IF EXISTS (SELECT 1 FROM `SIM_StudentCollection` t WHERE t.`StudentCollectionCode` = `StudentCollectionCode` AND IFNULL(t.`IsDeleted`, 0) = 0
+             AND (`OldStudentCollectionCode` IS NULL OR t.`StudentCollectionCode` <> `OldStudentCollectionCode`)) THEN
+    SELECT 'Mã hồ sơ đã tồn tại' AS `Result`;
+  ELSEIF EXISTS (SELECT 1 FROM `SIM_StudentCollection` t WHERE t.`StudentCollectionCode` = `StudentCollectionCode` AND t.`IsDeleted` = 1) THEN
+    SELECT 'Mã hồ sơ đã tồn tại trong thùng rác' AS `Result`;
+  ELSE
+    SELECT t.`StudentCollectionCode` INTO vCode FROM `SIM_StudentCollection` t
+    WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) = TRIM(`FullName`)
+      AND IFNULL(t.`BirthDateText`, '') = IFNULL(`BirthDateText`, '')
+      AND (`StudentCollectionPeriodID` IS NULL OR t.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`)
+      AND (`OldStudentCollectionCode` IS NULL OR t.`StudentCollectionCode` <> `OldStudentCollectionCode`)
+    LIMIT 1;
+    SELECT IF(vCode IS NULL, '', CONCAT('Trùng họ tên và ngày sinh với hồ sơ ', vCode, '!')) AS `Result`;
+  END IF;
+END$$
+
+-- Removes for good the deleted file holding that code.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_Remove`(IN `StudentCollectionCode` VARCHAR(50))
+BEGIN
+  DELETE FROM `SIM_StudentCollection` WHERE `SIM_StudentCollection`.`StudentCollectionCode` = `StudentCollectionCode`
+    AND `SIM_StudentCollection`.`IsDeleted` = 1;
+END$$
+
+-- A period's figures for a new file: the next file number of the period (from StartNo, after the
+-- highest numeric code already given), and its training level and that level's LearningLevel.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollectionPeriod_GetInfo`(IN `StudentCollectionPeriodID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50))
+BEGIN
+  SELECT p.`StudentCollectionPeriodID`, p.`TrainingLevelID`, tl.`LearningLevel`, p.`CourseID`,
+    CAST(GREATEST(IFNULL(p.`StartNo`, 1),
+      IFNULL((SELECT MAX(CAST(sc.`StudentCollectionCode` AS UNSIGNED)) + 1 FROM `SIM_StudentCollection` sc
+              WHERE sc.`StudentCollectionPeriodID` = p.`StudentCollectionPeriodID` AND sc.`StudentCollectionCode` REGEXP '^[0-9]+$'), 0)) AS CHAR) AS `NewStudentCollectionID`
+  FROM `SIM_StudentCollectionPeriod` p
+  LEFT JOIN `SIM_TrainingLevel` tl ON tl.`TrainingLevelID` = p.`TrainingLevelID`
+  WHERE p.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`;
+END$$
+
+-- Puts the files of the list (";id;id;") into the class as students, their code the file's code,
+-- and marks each file with the class.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_FillToClass`(IN `ListStudentCollectionID` TEXT, IN `ClassID` VARCHAR(50), IN `CreatedUser` VARCHAR(255))
+BEGIN
+  INSERT INTO `SIM_Student` (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`,
+    `BirthYear`, `BirthDateText`, `Gender`, `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`,
+    `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`,
+    `PreferentialObjectID`, `ComponentFamilyID`, `SpecialBranchID`, `GraduationYear`, `GraduationSchool`, `Mark1`, `Mark2`, `Mark3`,
+    `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `StudentCollectionID`, `Status`,
+    `LevelStudentID`, `LevelClass`, `SchoolID`, `ShirtSize`, `ShoesSize`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`,
+    `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  SELECT sc.`StudentCollectionCode`, sc.`StudentFirstName`, sc.`StudentLastName`, sc.`FullnameEn`, `ClassID`, sc.`BirthDay`, sc.`BirthMonth`,
+    sc.`BirthYear`, sc.`BirthDateText`, sc.`Gender`, sc.`EthnicityID`, sc.`ReligionID`, sc.`BirthPlace`, sc.`OriginPlace`, sc.`LiveAddress`, sc.`LiveProvinceID`,
+    sc.`LiveDistrictID`, sc.`LiveWardID`, sc.`LiveVillageID`, sc.`Tel`, sc.`Email`, sc.`PersonID`, sc.`PersionIDDate`, sc.`PersionIDPlace`, sc.`AreaID`,
+    sc.`PreferentialObjectID`, sc.`ComponentFamilyID`, sc.`SpecialBranchIDOk`, sc.`GraduationYear`, sc.`GraduationSchool`, sc.`Mark1`, sc.`Mark2`, sc.`Mark3`,
+    sc.`FatherName`, sc.`FatherJob`, sc.`FatherAddress`, sc.`MortherName`, sc.`MortherJob`, sc.`MortherAddress`, sc.`StudentCollectionID`, 1,
+    sc.`LevelStudentID`, sc.`LevelClass`, sc.`SchoolID`, sc.`ShirtSize`, sc.`ShoesSize`, sc.`PromotionID`, sc.`PromotionOtherName`, sc.`DiscountPercentFee`,
+    0, `CreatedUser`, NOW()
+  FROM `SIM_StudentCollection` sc
+  WHERE INSTR(`ListStudentCollectionID`, CONCAT(';', sc.`StudentCollectionID`, ';')) > 0
+    AND NOT EXISTS (SELECT 1 FROM `SIM_Student` st WHERE st.`StudentCollectionID` = sc.`StudentCollectionID` AND IFNULL(st.`IsDeleted`, 0) = 0);
+  UPDATE `SIM_StudentCollection` sc SET sc.`ClassID` = `ClassID`
+  WHERE INSTR(`ListStudentCollectionID`, CONCAT(';', sc.`StudentCollectionID`, ';')) > 0;
+END$$
+DELIMITER ;

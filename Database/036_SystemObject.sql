@@ -1618,8 +1618,10 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
 
 -- ---------------------------------------------------------------- 034_StudentManager (student side)
 -- Grid columns of the student screens (frmStudent: SIM_Student; frmStandardOutput:
--- SIM_StandardOutputStudents; frmStudentSkills: SIM_StudentSkills; frmSanctionStatistic: SIM_Sanction).
-DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student', 'SIM_StandardOutputStudents', 'SIM_StudentSkills', 'SIM_Sanction');
+-- SIM_StandardOutputStudents; frmStudentSkills: SIM_StudentSkills; frmSanctionStatistic: SIM_Sanction;
+-- frmBaoCaoThongKeHocSinh: its two statistics).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student', 'SIM_StandardOutputStudents', 'SIM_StudentSkills', 'SIM_Sanction',
+  'SIM_Student_ThongKeHocVien_TheoNghe', 'SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('SIM_Student', 'IsSelected', 'Chọn', 45, 1, 1, 1, 0, ''),
   ('SIM_Student', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 2, 0, ''),
@@ -1659,4 +1661,16 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Sanction', 'SanctionFormName', 'Hình thức', 140, 0, 1, 6, 0, ''),
   ('SIM_Sanction', 'Reason', 'Lý do', 200, 0, 1, 7, 0, ''),
   ('SIM_Sanction', 'IsSuspended', 'Đình chỉ', 60, 0, 1, 8, 0, ''),
-  ('SIM_Sanction', 'IsActived', 'Hiệu lực', 60, 0, 1, 9, 0, '');
+  ('SIM_Sanction', 'IsActived', 'Hiệu lực', 60, 0, 1, 9, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'BranchName', 'Nghề', 220, 0, 1, 1, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'TongSo', 'Tổng số', 70, 0, 1, 2, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'TuyenMoi', 'Tuyển mới', 70, 0, 1, 3, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'TotNghiep', 'Tốt nghiệp', 70, 0, 1, 4, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'Nu', 'Nữ', 60, 0, 1, 5, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'DanTocThieuSo', 'Dân tộc thiểu số', 100, 0, 1, 6, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe', 'NguoiNongThon', 'Người nông thôn', 100, 0, 1, 7, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'BranchName', 'Nghề', 220, 0, 1, 1, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo', 'Tổng số', 70, 0, 1, 2, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_DongTien', 'Đã đóng tiền', 90, 0, 1, 3, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_SoCap', 'Sơ cấp', 70, 0, 1, 4, 0, ''),
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_TrenSoCap', 'Trên sơ cấp', 80, 0, 1, 5, 0, '');

@@ -151,6 +151,7 @@ namespace StudentManager.RewardSanction
             itemEditing.Description = txtDescription.TextTrim;
             itemEditing.IsSuspended = chkIsSuspended.Checked;
             itemEditing.IsActived = chkIsActived.Checked;
+            itemEditing.BeginTransaction();
             bool saved;
             if (itemEditing.SanctionID == null)
             {
@@ -162,11 +163,24 @@ namespace StudentManager.RewardSanction
                 itemEditing.UpdatedUser = UserSession.Username;
                 saved = itemEditing.Update();
             }
+            // A suspension puts the student in status 3 (Đình chỉ); frmSanctionStatistic sets
+            // status 1 back when it deletes the sanction.
+            if (saved && itemEditing.IsSuspended)
+            {
+                SIM_Student student = new SIM_Student();
+                student.IDB = itemEditing.IDB;
+                student.StudentID = itemEditing.StudentID;
+                student.Status = 3;
+                student.UpdatedUser = UserSession.Username;
+                saved = student.UpdateStatus();
+            }
             if (!saved)
             {
+                itemEditing.RollBackTransaction();
                 ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
                 return;
             }
+            itemEditing.CommitTransaction();
             IsOk = true;
             Close();
         }
