@@ -18,8 +18,18 @@ namespace StudentManager.Tests
                 "VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 'CQ', 30)", id, "Lớp " + id);
         }
 
+        private static long Student(string code, string classID, int gender = 1, int status = 1)
+        {
+            return Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, ClassID, Status, Gender) " +
+                "VALUES (@p0, 'Trần', 'Bình', @p1, @p3, @p2); SELECT LAST_INSERT_ID()", code, classID, gender, status));
+        }
+
         private static void Clean(string prefix)
         {
+            Screen.Sql("DELETE FROM SIM_Reward WHERE DecisionNo LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_Sanction WHERE DecisionNo LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM GEN_RewardForm WHERE RewardFormID LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_Branch WHERE BranchID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Student WHERE StudentCode LIKE @p0 OR ClassID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", prefix + "%");
         }
@@ -95,6 +105,106 @@ namespace StudentManager.Tests
                 Screen.Click(form, "btnCancel_Click");
                 form.Close();
                 Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Student WHERE ClassID = @p0", p + "L")));
+            }
+            finally { Clean(p); }
+        }
+    
+        /// <summary>
+        /// Chuẩn đầu ra and Kỹ năng sống: the class's students are listed, and the standards or
+        /// skills ticked in the grid are written by the save menu.
+        /// </summary>
+        [Theory]
+        [InlineData("StudentManager.Student.frmStandardOutput", "IsForeignLanguage", "mnuItemUpdateCerNo_Click")]
+        [InlineData("StudentManager.Student.frmStudentSkills", "IsSharp", "mnuItemUpdateCerNo_Click")]
+        public void StandardsAndSkills_TickedInTheListAreSaved(string screen, string field, string save)
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Class(p + "L");
+                Screen.Sql("UPDATE SIM_Class SET CourseID = @p0 WHERE ClassID = @p1", p + "K", p + "L");
+                long id = Student(p + "01", p + "L");
+                Form form = Screen.Open(screen);
+                Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass").CourseIDEditValue = p + "K";
+                Screen.Click(form, "btnSearch_Click");
+                DataRow row = Screen.WaitForRow(form, "StudentCode", p + "01");
+                row[field] = true;
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, save));
+                form.Close();
+                Assert.Equal(1, Convert.ToInt32(Screen.Sql("SELECT " + field + " FROM SIM_Student WHERE StudentID = @p0", id)));
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>Khen thưởng: a reward decision saved for the student picked.</summary>
+        [Fact]
+        public void Reward_SavedForTheStudent()
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Class(p + "L");
+                long id = Student(p + "01", p + "L");
+                Screen.Sql("INSERT INTO GEN_RewardForm (RewardFormID, RewardFormName) VALUES (@p0, 'Giấy khen')", p + "F");
+                GeneralService.GEN_RewardFormService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.RewardSanction.frmReward");
+                Screen.Get<StudentManager.Student.UStudent>(form, "uStudent").LoadStudentInfo(id);
+                Screen.Set(form, "LookRewardFormID", p + "F");
+                Screen.Set(form, "txtDecisionNo", p + "QD");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Assert.Equal(p + "F", Screen.Sql("SELECT RewardFormID FROM SIM_Reward WHERE StudentID = @p0 AND DecisionNo = @p1", id, p + "QD"));
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>
+        /// Danh sách SV bị kỷ luật: a decision's sanctions are found by its number; deleting a
+        /// suspension gives the student back status 1 (Đang học).
+        /// </summary>
+        [Fact]
+        public void SanctionList_FindsTheDecision_AndDeletingASuspensionRestoresTheStudent()
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Class(p + "L");
+                long id = Student(p + "01", p + "L", 1, 3);
+                Screen.Sql("INSERT INTO SIM_Sanction (StudentID, DecisionNo, Reason, IsSuspended, IsActived) VALUES (@p0, @p1, 'Vắng học', 1, 1)", id, p + "QD");
+                Form form = Screen.Open("StudentManager.RewardSanction.frmSanctionStatistic");
+                Screen.Set(form, "txtDecisionNo", p + "QD");
+                Screen.Click(form, "btnSearch_Click");
+                DataRow row = Screen.WaitForRow(form, "StudentCode", p + "01");
+                Assert.Equal("Trần Bình", row["FullName"]);
+
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click"));
+                form.Close();
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Sanction WHERE DecisionNo = @p0", p + "QD")));
+                Assert.Equal(1, Convert.ToInt32(Screen.Sql("SELECT Status FROM SIM_Student WHERE StudentID = @p0", id)));
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>
+        /// Báo cáo-thống kê: the statistic by trade counts a class's students, its women and its
+        /// graduates (status 2) under the class's trade.
+        /// </summary>
+        [Fact]
+        public void Statistic_CountsTheStudentsOfATrade()
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Branch (BranchID, BranchName) VALUES (@p0, @p1)", p + "B", "Nghề " + p);
+                Class(p + "L");
+                Screen.Sql("UPDATE SIM_Class SET BranchID = @p0 WHERE ClassID = @p1", p + "B", p + "L");
+                Student(p + "01", p + "L", 0, 1);
+                Student(p + "02", p + "L", 1, 2);
+                Student(p + "03", p + "L", 0, 2);
+                Form form = Screen.Open("StudentManager.Student.frmBaoCaoThongKeHocSinh");
+                Screen.Click(form, "btnTK_Nghe_GioiTinh_DanToc_Click");
+                DataRow row = Screen.WaitForRow(form, "BranchID", p + "B");
+                form.Close();
+                Assert.Equal(new[] { 3, 2, 2 }, new[] { Convert.ToInt32(row["TongSo"]), Convert.ToInt32(row["Nu"]), Convert.ToInt32(row["TotNghiep"]) });
             }
             finally { Clean(p); }
         }
