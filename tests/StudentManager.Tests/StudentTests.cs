@@ -30,6 +30,10 @@ namespace StudentManager.Tests
             Screen.Sql("DELETE FROM SIM_Sanction WHERE DecisionNo LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM GEN_RewardForm WHERE RewardFormID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Branch WHERE BranchID LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_StudentCollection WHERE StudentCollectionPeriodID LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_StudentCollectionPeriod WHERE StudentCollectionPeriodID LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_LevelStudent WHERE LevelStudentName LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Student WHERE StudentCode LIKE @p0 OR ClassID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", prefix + "%");
         }
@@ -205,6 +209,38 @@ namespace StudentManager.Tests
                 DataRow row = Screen.WaitForRow(form, "BranchID", p + "B");
                 form.Close();
                 Assert.Equal(new[] { 3, 2, 2 }, new[] { Convert.ToInt32(row["TongSo"]), Convert.ToInt32(row["Nu"]), Convert.ToInt32(row["TotNghiep"]) });
+            }
+            finally { Clean(p); }
+        }
+    
+        /// <summary>
+        /// Hồ sơ dự tuyển: a file entered in a collection period gets the period's next number
+        /// and is saved with the trade and the name typed.
+        /// </summary>
+        [Fact]
+        public void CollectionFile_SavedWithThePeriodsNextNumber()
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo) VALUES (@p0, 'Đợt 1', 7001)", p + "D");
+                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Nghề thử')", p + "N");
+                long level = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_LevelStudent (LevelStudentName, IsActived, LevelValue) VALUES (@p0, 1, '3'); SELECT LAST_INSERT_ID()", p + "THPT"));
+                SimsService.SIM_StudentCollectionPeriodService.HaveNewData = true;
+                Service.SIM_SpecialBranchService.HaveNewData = true;
+                SimsService.SIM_LevelStudentService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.StudentCollection.frmStudentCollectionDetail");
+                Screen.Set(form, "lookupStudentCollectionPeriodID", p + "D");
+                Screen.Set(form, "lookupSpecialBranchID", p + "N");
+                Screen.Set(form, "lookupLevelStudentID", (int)level);
+                Screen.Set(form, "txtStudentFirstName", "Lê Thị");
+                Screen.Set(form, "txtStudentLastName", "Hoa");
+                Screen.Set(form, "txtGraduationYear", "2023");
+                Screen.Set(form, "mskNS", "05/06/2005");
+                Screen.Click(form, "mskNS_Validated");
+                Assert.Equal("7001", Screen.Get<Control.UTextEdit>(form, "txtStudentCollectionCode").Text);
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                Assert.Equal("Hoa", Screen.Sql("SELECT StudentLastName FROM SIM_StudentCollection WHERE StudentCollectionCode = '7001' AND StudentCollectionPeriodID = @p0 AND SpecialBranchID = @p1", p + "D", p + "N"));
             }
             finally { Clean(p); }
         }
