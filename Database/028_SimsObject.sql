@@ -12330,3 +12330,21 @@ BEGIN
   WHERE INSTR(`ListStudentCollectionID`, CONCAT(';', sc.`StudentCollectionID`, ';')) > 0;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Replaces the generated SIM_StudentCollection_SEARCH above: the file that frmStudentCollectionDetail
+-- prints (receipt of the file, admission letter), with its period's name and CollectionType (which
+-- picks the receipt's layout), the trade's name and the full name.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_SEARCH`(IN `StudentCollectionID` BIGINT, IN `StudentCollectionPeriodID` VARCHAR(255))
+BEGIN
+  SELECT t.*, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+    p.`StudentCollectionPeriodName`, p.`CollectionType`, p.`StartDate`, p.`FinishDate`, sb.`SpecialBranchName`
+  FROM `SIM_StudentCollection` t
+  LEFT JOIN `SIM_StudentCollectionPeriod` p ON p.`StudentCollectionPeriodID` = t.`StudentCollectionPeriodID`
+  LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = t.`SpecialBranchID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`StudentCollectionID` IS NULL OR t.`StudentCollectionID` = `StudentCollectionID`)
+    AND (IFNULL(`StudentCollectionPeriodID`, '') = '' OR t.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`)
+  ORDER BY t.`StudentCollectionCode`;
+END$$
+DELIMITER ;

@@ -50,6 +50,13 @@ namespace StudentManager.Tests
             Screen.Set(form, "uStudentStatus1", 1);
         }
 
+        private static Form FindPreview()
+        {
+            foreach (Form open in Application.OpenForms)
+                if (open is SystemManager.Report.frmReportView) return open;
+            return null;
+        }
+
         private static DataRow Search(Form form, string code)
         {
             Screen.Set(form, "txtStudentCode_Search", code);
@@ -61,7 +68,8 @@ namespace StudentManager.Tests
 
         /// <summary>
         /// Hồ sơ sinh viên: a student added on the detail tab and saved is found again by the
-        /// list's search, with the class and name entered; Sửa shows the record again.
+        /// list's search, with the class and name entered; Sửa shows the record again, and the
+        /// checked list prints.
         /// </summary>
         [Fact]
         public void Student_SavedAndFoundAgain()
@@ -83,6 +91,13 @@ namespace StudentManager.Tests
                 Screen.Click(form, "btnEdit_Click");
                 Assert.Equal("An", Screen.Get<Control.UTextEdit>(form, "txtStudentLastName").Text);
                 Screen.Click(form, "btnCancel_Click");
+
+                // In danh sách prints the checked rows.
+                Screen.Click(form, "mnuItemCheckAll_Click");
+                Screen.Click(form, "btnPrint_Click");
+                Form preview = FindPreview();
+                Assert.Equal("DANH SÁCH SINH VIÊN", preview.Text);
+                preview.Close();
                 form.Close();
             }
             finally { Clean(p); }
@@ -214,8 +229,8 @@ namespace StudentManager.Tests
         }
     
         /// <summary>
-        /// Hồ sơ dự tuyển: a file entered in a collection period gets the period's next number
-        /// and is saved with the trade and the name typed.
+        /// Hồ sơ dự tuyển: a file entered in a collection period gets the period's next number;
+        /// In phiếu saves it, with the trade and the name typed, and previews its receipt.
         /// </summary>
         [Fact]
         public void CollectionFile_SavedWithThePeriodsNextNumber()
@@ -223,7 +238,7 @@ namespace StudentManager.Tests
             string p = Screen.Unique("SV");
             try
             {
-                Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo) VALUES (@p0, 'Đợt 1', 7001)", p + "D");
+                Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo, CollectionType) VALUES (@p0, 'Đợt 1', 7001, 1)", p + "D");
                 Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Nghề thử')", p + "N");
                 long level = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_LevelStudent (LevelStudentName, IsActived, LevelValue) VALUES (@p0, 1, '3'); SELECT LAST_INSERT_ID()", p + "THPT"));
                 SimsService.SIM_StudentCollectionPeriodService.HaveNewData = true;
@@ -239,7 +254,11 @@ namespace StudentManager.Tests
                 Screen.Set(form, "mskNS", "05/06/2005");
                 Screen.Click(form, "mskNS_Validated");
                 Assert.Equal("7001", Screen.Get<Control.UTextEdit>(form, "txtStudentCollectionCode").Text);
-                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnPrint_Click"));
+                Form preview = FindPreview();
+                Assert.Equal("PHIẾU NHẬN HỒ SƠ", preview.Text);
+                preview.Close();
+                form.Close();
                 Assert.Equal("Hoa", Screen.Sql("SELECT StudentLastName FROM SIM_StudentCollection WHERE StudentCollectionCode = '7001' AND StudentCollectionPeriodID = @p0 AND SpecialBranchID = @p1", p + "D", p + "N"));
             }
             finally { Clean(p); }
