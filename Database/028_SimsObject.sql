@@ -12059,9 +12059,11 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
   IN `ScienceID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `PersonID` VARCHAR(50), IN `Status` INT,
   IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT)
 BEGIN
-  SELECT t.*, 0 AS `IsSelected`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+  SELECT t.*, fs.`b` AS `IsSelected`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
     c.`ClassName`, c.`ScienceID`, c.`BranchID`, c.`TrainingLevelID`, c.`TrainingType`, c.`OfficeID`
   FROM `SIM_Student` t
+  -- A TINYINT(1) false, which the data layer reads as bool (the grid's check box).
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fs
   LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
   WHERE IFNULL(t.`IsDeleted`, 0) = 0
     AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
