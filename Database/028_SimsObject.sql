@@ -12350,3 +12350,31 @@ BEGIN
   ORDER BY t.`StudentCollectionCode`;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Quá trình học tập (frmStudentInfor, opened from frmStudent's list): a student's marks, the last
+-- learning of each subject, with the subject's name, units and kind and the year and semester.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchFinal`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT sm.*, s.`SubjectName`, IFNULL(s.`UnitText`, 0) AS `UnitText`, s.`SpecialType`, cs.`Semester`, cs.`YearID`,
+    y.`YearName` AS `SchoolYear`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Subject` s ON s.`SubjectID` = sm.`SubjectID`
+  LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  LEFT JOIN `SIM_Year` y ON y.`YearID` = cs.`YearID`
+  WHERE sm.`StudentID` = `StudentID`
+    AND NOT EXISTS (SELECT 1 FROM `SIM_SubjectMark` o WHERE o.`StudentID` = sm.`StudentID` AND o.`SubjectID` = sm.`SubjectID`
+                    AND IFNULL(o.`OrderLearning`, 0) > IFNULL(sm.`OrderLearning`, 0))
+  ORDER BY cs.`YearID`, cs.`Semester`, s.`SubjectName`;
+END$$
+
+-- The conduct marks of a student, one row a year, with the year's name.
+CREATE OR REPLACE PROCEDURE `SIM_SearchSummaryEthicMark`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT e.*, y.`YearName`
+  FROM `SIM_SummaryEthicMark` e
+  LEFT JOIN `SIM_Year` y ON y.`YearID` = e.`YearID`
+  WHERE e.`StudentID` = `StudentID`
+  ORDER BY e.`YearID`;
+END$$
+DELIMITER ;

@@ -1619,9 +1619,9 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
 -- ---------------------------------------------------------------- 034_StudentManager (student side)
 -- Grid columns of the student screens (frmStudent: SIM_Student; frmStandardOutput:
 -- SIM_StandardOutputStudents; frmStudentSkills: SIM_StudentSkills; frmSanctionStatistic: SIM_Sanction;
--- frmBaoCaoThongKeHocSinh: its two statistics).
+-- frmBaoCaoThongKeHocSinh: its two statistics; frmStudentInfor: SIM_SearchSummaryEthicMark).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student', 'SIM_StandardOutputStudents', 'SIM_StudentSkills', 'SIM_Sanction',
-  'SIM_Student_ThongKeHocVien_TheoNghe', 'SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo');
+  'SIM_Student_ThongKeHocVien_TheoNghe', 'SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'SIM_SearchSummaryEthicMark');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('SIM_Student', 'IsSelected', 'Chọn', 45, 1, 1, 1, 0, ''),
   ('SIM_Student', 'StudentCode', 'Mã sinh viên', 100, 0, 1, 2, 0, ''),
@@ -1673,4 +1673,11 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo', 'Tổng số', 70, 0, 1, 2, 0, ''),
   ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_DongTien', 'Đã đóng tiền', 90, 0, 1, 3, 0, ''),
   ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_SoCap', 'Sơ cấp', 70, 0, 1, 4, 0, ''),
-  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_TrenSoCap', 'Trên sơ cấp', 80, 0, 1, 5, 0, '');
+  ('SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo', 'TongSo_TrenSoCap', 'Trên sơ cấp', 80, 0, 1, 5, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'YearName', 'Năm học', 100, 0, 1, 1, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicMark1', 'Điểm HK1', 70, 0, 1, 2, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicLevel1', 'Xếp loại HK1', 80, 0, 1, 3, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicMark2', 'Điểm HK2', 70, 0, 1, 4, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicLevel2', 'Xếp loại HK2', 80, 0, 1, 5, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicMark', 'Điểm cả năm', 80, 0, 1, 6, 0, ''),
+  ('SIM_SearchSummaryEthicMark', 'EthicLevel', 'Xếp loại cả năm', 90, 0, 1, 7, 0, '');
