@@ -34,6 +34,7 @@ namespace StudentManager.Tests
             Screen.Sql("DELETE FROM SIM_StudentCollectionPeriod WHERE StudentCollectionPeriodID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_LevelStudent WHERE LevelStudentName LIKE @p0", prefix + "%");
+            Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Student WHERE StudentCode LIKE @p0 OR ClassID LIKE @p0", prefix + "%");
             Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", prefix + "%");
         }
@@ -177,18 +178,26 @@ namespace StudentManager.Tests
         }
 
         /// <summary>
-        /// Danh sách SV bị kỷ luật: a decision's sanctions are found by its number; deleting a
-        /// suspension gives the student back status 1 (Đang học).
+        /// Kỷ luật and Danh sách SV bị kỷ luật: a suspension saved for a student puts the student
+        /// in status 3 (Đình chỉ); the list finds it by its decision number, and deleting it
+        /// gives the student back status 1 (Đang học).
         /// </summary>
         [Fact]
-        public void SanctionList_FindsTheDecision_AndDeletingASuspensionRestoresTheStudent()
+        public void Suspension_SavedListedAndDeleted_MovesTheStudentsStatus()
         {
             string p = Screen.Unique("SV");
             try
             {
                 Class(p + "L");
-                long id = Student(p + "01", p + "L", 1, 3);
-                Screen.Sql("INSERT INTO SIM_Sanction (StudentID, DecisionNo, Reason, IsSuspended, IsActived) VALUES (@p0, @p1, 'Vắng học', 1, 1)", id, p + "QD");
+                long id = Student(p + "01", p + "L");
+                Form edit = Screen.Open("StudentManager.RewardSanction.frmSanction");
+                Screen.Get<StudentManager.Student.UStudent>(edit, "uStudent").LoadStudentInfo(id);
+                Screen.Set(edit, "txtDecisionNo", p + "QD");
+                Screen.Set(edit, "txtReason", "Vắng học");
+                Screen.Get<CheckBox>(edit, "chkIsSuspended").Checked = true;
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(edit, "btnSave_Click")));
+                Assert.Equal(3, Convert.ToInt32(Screen.Sql("SELECT Status FROM SIM_Student WHERE StudentID = @p0", id)));
+
                 Form form = Screen.Open("StudentManager.RewardSanction.frmSanctionStatistic");
                 Screen.Set(form, "txtDecisionNo", p + "QD");
                 Screen.Click(form, "btnSearch_Click");
@@ -238,8 +247,9 @@ namespace StudentManager.Tests
             string p = Screen.Unique("SV");
             try
             {
-                Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo, CollectionType) VALUES (@p0, 'Đợt 1', 7001, 1)", p + "D");
-                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Nghề thử')", p + "N");
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName, LearningLevel) VALUES (@p0, 'Trung cấp', 2)", p + "T");
+                Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo, CollectionType, TrainingLevelID) VALUES (@p0, 'Đợt 1', 7001, 1, @p1)", p + "D", p + "T");
+                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName, LearningLevel) VALUES (@p0, 'Nghề thử', 2)", p + "N");
                 long level = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_LevelStudent (LevelStudentName, IsActived, LevelValue) VALUES (@p0, 1, '3'); SELECT LAST_INSERT_ID()", p + "THPT"));
                 SimsService.SIM_StudentCollectionPeriodService.HaveNewData = true;
                 Service.SIM_SpecialBranchService.HaveNewData = true;

@@ -50,21 +50,15 @@ namespace StudentManager.RewardSanction
             ClientSize = new System.Drawing.Size(710, 400);
             uStudent.SetBounds(10, 10, 690, 102);
             Controls.Add(uStudent);
-            uYearSemester.SetBounds(10, 118, 400, 26);
+            uYearSemester.SetBounds(10, 118, 300, 46);
             Controls.Add(uYearSemester);
             object[] fields = { "Số quyết định:", txtDecisionNo, "Ngày ký:", dtmSigningdate, "Người ký:", txtSigner,
                 "Hình thức:", lookupSanctionFormID, "Hiệu lực từ:", dtmEffectiveDate, "Đến ngày:", dtmExpiredDate,
                 "Lý do:", txtReason, "Ghi chú:", txtDescription };
             for (int i = 0; i < fields.Length / 2; i++)
-            {
-                int x = 10 + (i % 2) * 350, y = 152 + (i / 2) * 32;
-                Controls.Add(new Label { Text = (string)fields[2 * i], Left = x, Top = y + 3, Width = 100 });
-                System.Windows.Forms.Control editor = (System.Windows.Forms.Control)fields[2 * i + 1];
-                editor.SetBounds(x + 100, y, 235, 22);
-                Controls.Add(editor);
-            }
-            chkIsSuspended.SetBounds(110, 286, 150, 22);
-            chkIsActived.SetBounds(460, 286, 150, 22);
+                Place((System.Windows.Forms.Control)fields[2 * i + 1], (string)fields[2 * i], 10 + (i % 2) * 350, 172 + (i / 2) * 32);
+            chkIsSuspended.SetBounds(110, 304, 150, 22);
+            chkIsActived.SetBounds(460, 304, 150, 22);
             Controls.Add(chkIsSuspended);
             Controls.Add(chkIsActived);
             Button btnSave = new Button { Text = "Lưu", Left = 530, Top = 360, Width = 80 };
@@ -75,6 +69,16 @@ namespace StudentManager.RewardSanction
             CancelButton = btnClose;
             Load += frmSanction_Load;
             FormClosed += delegate { bolLoaded = false; };
+        }
+
+        /// <summary>An editor of the form, with its own caption on its left.</summary>
+        private void Place(System.Windows.Forms.Control editor, string caption, int x, int y)
+        {
+            if (editor is UTextEdit) { ((UTextEdit)editor).Caption = caption; ((UTextEdit)editor).EditorLeft = 100; }
+            else if (editor is UDateEdit) { ((UDateEdit)editor).Caption = caption; ((UDateEdit)editor).EditorLeft = 100; }
+            else if (editor is ULookUpEdit) { ((ULookUpEdit)editor).Caption = caption; ((ULookUpEdit)editor).EditorLeft = 100; }
+            editor.SetBounds(x, y, 335, 22);
+            Controls.Add(editor);
         }
 
         private void frmSanction_Load(object sender, EventArgs e)

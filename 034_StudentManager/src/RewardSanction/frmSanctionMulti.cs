@@ -43,21 +43,15 @@ namespace StudentManager.RewardSanction
             Text = "Kỷ luật nhiều sinh viên";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(710, 470);
-            uYearSemester.SetBounds(10, 10, 400, 26);
+            uYearSemester.SetBounds(10, 10, 300, 46);
             Controls.Add(uYearSemester);
             object[] fields = { "Số quyết định:", txtDecisionNo, "Ngày ký:", dtmSigningdate, "Người ký:", txtSigner,
                 "Hình thức:", lookupSanctionFormID, "Hiệu lực từ:", dtmEffectiveDate, "Đến ngày:", dtmExpiredDate, "Lý do:", txtReason };
             for (int i = 0; i < fields.Length / 2; i++)
-            {
-                int x = 10 + (i % 2) * 350, y = 44 + (i / 2) * 32;
-                Controls.Add(new Label { Text = (string)fields[2 * i], Left = x, Top = y + 3, Width = 100 });
-                System.Windows.Forms.Control editor = (System.Windows.Forms.Control)fields[2 * i + 1];
-                editor.SetBounds(x + 100, y, 235, 22);
-                Controls.Add(editor);
-            }
-            chkIsSuspended.SetBounds(460, 140, 150, 22);
+                Place((System.Windows.Forms.Control)fields[2 * i + 1], (string)fields[2 * i], 10 + (i % 2) * 350, 64 + (i / 2) * 32);
+            chkIsSuspended.SetBounds(460, 160, 150, 22);
             Controls.Add(chkIsSuspended);
-            dgvStudent.SetBounds(10, 176, 690, 250);
+            dgvStudent.SetBounds(10, 192, 690, 234);
             Controls.Add(dgvStudent);
             Button btnSave = new Button { Text = "Lưu", Left = 530, Top = 436, Width = 80 };
             Button btnClose = new Button { Text = "Đóng", Left = 620, Top = 436, Width = 80, DialogResult = DialogResult.Cancel };
@@ -67,6 +61,16 @@ namespace StudentManager.RewardSanction
             CancelButton = btnClose;
             Load += frmSanctionMulti_Load;
             FormClosed += delegate { Data = null; };
+        }
+
+        /// <summary>An editor of the form, with its own caption on its left.</summary>
+        private void Place(System.Windows.Forms.Control editor, string caption, int x, int y)
+        {
+            if (editor is UTextEdit) { ((UTextEdit)editor).Caption = caption; ((UTextEdit)editor).EditorLeft = 100; }
+            else if (editor is UDateEdit) { ((UDateEdit)editor).Caption = caption; ((UDateEdit)editor).EditorLeft = 100; }
+            else if (editor is ULookUpEdit) { ((ULookUpEdit)editor).Caption = caption; ((ULookUpEdit)editor).EditorLeft = 100; }
+            editor.SetBounds(x, y, 335, 22);
+            Controls.Add(editor);
         }
 
         private void frmSanctionMulti_Load(object sender, EventArgs e)
