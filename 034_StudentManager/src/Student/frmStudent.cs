@@ -931,18 +931,69 @@ namespace StudentManager.Student
             frmStudentInfor.Instance.ShowDialog();
         }
 
-        // Left: what these printouts and dialogs held (their layouts, data and the copy and
-        // history dialogs) is not in the repository.
+        // The printed lists of the menu (each titled as its item): the checked rows.
+        private void mau3ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_Mau03.repx");
+        }
+
+        private void mau09ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_Mau09.repx");
+        }
+
+        private void mau10ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_Mau10.repx");
+        }
+
+        private void mau13ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_Mau13.repx");
+        }
+
+        private void mau14ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_Mau14.repx");
+        }
+
+        private void mnuItemPrintIn4_Click(object sender, EventArgs e)
+        {
+            PrintChecked("IsSelected = 1", "Report/StudentManager/Student/Student_DanhSachVanHoa.repx");
+        }
+
+        // Phiếu đăng ký học tập: the panel asks the year and semester, then prints the checked rows.
+        private void mnuItemRegisterLearning_Click(object sender, EventArgs e)
+        {
+            grcYear.Visible = true;
+            grcYear.BringToFront();
+        }
+
+        private void btnCloseRegisterLearning_Click(object sender, EventArgs e)
+        {
+            grcYear.Visible = false;
+        }
+
+        private void btnPrintRegisterLearning_Click(object sender, EventArgs e)
+        {
+            if (uYearSemester.YearIDEditValue == null || uYearSemester.SemesterEditValue == null)
+            {
+                MessageManager.Warning("Bạn phải chọn niên học và học kỳ!");
+                return;
+            }
+            if (dtbData == null) return;
+            DataTable dtSelected = dtbData.Copy();
+            dtSelected.DefaultView.RowFilter = "IsSelected = 1";
+            SystemManager.Report.frmReportView frm = new SystemManager.Report.frmReportView(dtSelected.DefaultView.ToTable(), "Report/StudentManager/Student/Student_PhieuDangKyHocTap.repx", false);
+            frm.SetParameter("pYear", uYearSemester.YearIDEditValue.ToString());
+            frm.SetParameter("pSemester", uYearSemester.SemesterEditValue.ToString());
+            frm.Show();
+            grcYear.Visible = false;
+        }
+
+        // Left: the copy dialog (frmCopyStudent), the certificate history and the data correction
+        // that these items opened are not in the repository.
         private void mnuItemCopyStudent_Click(object sender, EventArgs e) { }
-        private void mau3ToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void mau09ToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void mau10ToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void mau13ToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void mau14ToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void mnuItemPrintIn4_Click(object sender, EventArgs e) { }
-        private void mnuItemRegisterLearning_Click(object sender, EventArgs e) { }
-        private void btnPrintRegisterLearning_Click(object sender, EventArgs e) { }
-        private void btnCloseRegisterLearning_Click(object sender, EventArgs e) { }
         private void mnuItemAddHistoryPrintCer_Click(object sender, EventArgs e) { }
         private void mnuItemViewHistoryPrintCer_Click(object sender, EventArgs e) { }
         private void mnuItemEditData_Click(object sender, EventArgs e) { }
