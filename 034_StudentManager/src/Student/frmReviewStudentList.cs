@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using Control;
-using Global;
 using Libs;
 
 namespace StudentManager.Student

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Control;
-using Global;
 using JalvoZo;
 using DevExpress.Data;
 using DevExpress.XtraEditors;

@@ -9,7 +9,7 @@ using Word = Microsoft.Office.Interop.Word;
 
 namespace StudentManager.Student
 {
-    public partial class frmStudentEdit : Global.FormBase, Global.IForm
+    public partial class frmStudentEdit : Control.FormBase, Control.IForm
     {
         public const string PERMISSION_ADD = "SIM_StudentEdit_Add";
         public const string PERMISSION_DELETE = "SIM_StudentEdit_Delete";
