@@ -12114,3 +12114,338 @@ BEGIN
   WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
 END$$
 DELIMITER ;
+
+-- 034 Student screens
+DELIMITER $$
+-- Replaces the generated SIM_Student_SEARCH above: the student list of frmStudent, frmStandardOutput,
+-- frmStudentSkills, frmSelectStudent and 001's receipts, with the class's keys and names and an
+-- IsSelected column for the grids' check marks. Deleted students are left out; IsGetStatus0 = 0
+-- leaves out students of status 0. The name matches a part of the full name or of its
+-- unaccented form; StartAt picks the students who started learning in that month.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
+  IN `FullName` VARCHAR(255), IN `FullNameEn` VARCHAR(255), IN `StudentCode` VARCHAR(50),
+  IN `StudentID` BIGINT, IN `IsGetStatus0` TINYINT(1), IN `OfficeID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `CourseIDList` VARCHAR(4000), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `ScienceID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `PersonID` VARCHAR(50), IN `Status` INT,
+  IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT)
+BEGIN
+  SELECT t.*, fs.`b` AS `IsSelected`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+    c.`ClassName`, c.`ScienceID`, c.`BranchID`, c.`TrainingLevelID`, c.`TrainingType`, c.`OfficeID`
+  FROM `SIM_Student` t
+  -- A TINYINT(1) false, which the data layer reads as bool (the grid's check box).
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) fs
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
+    AND (`StudentCode` IS NULL OR `StudentCode` = '' OR t.`StudentCode` = `StudentCode`)
+    AND (IFNULL(`FullName`, '') = '' OR CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) LIKE CONCAT('%', `FullName`, '%')
+         OR (IFNULL(`FullNameEn`, '') <> '' AND t.`FullnameEn` LIKE CONCAT('%', `FullNameEn`, '%')))
+    AND (`IsGetStatus0` IS NULL OR `IsGetStatus0` = 1 OR IFNULL(t.`Status`, 0) <> 0)
+    AND (`Status` IS NULL OR t.`Status` = `Status`)
+    AND (IFNULL(`ClassID`, '') = '' OR t.`ClassID` = `ClassID`)
+    AND (IFNULL(`CourseID`, '') = '' OR IFNULL(c.`CourseID`, t.`CourseID`) = `CourseID`)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(IFNULL(c.`CourseID`, t.`CourseID`), `CourseIDList`) > 0)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR IFNULL(c.`SpecialBranchID`, t.`SpecialBranchID`) = `SpecialBranchID`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`OfficeID`, '') = '' OR c.`OfficeID` = `OfficeID`)
+    AND (IFNULL(`PersonID`, '') = '' OR t.`PersonID` = `PersonID`)
+    AND (`IsInDorm` IS NULL OR t.`IsInDorm` = `IsInDorm`)
+    AND (`StartAt` IS NULL OR (t.`RealLearningDate` >= `StartAt` AND t.`RealLearningDate` < `StartAt` + INTERVAL 1 MONTH))
+    AND (`SubType` IS NULL OR t.`SubType` = `SubType`)
+    AND (`PromotionID` IS NULL OR t.`PromotionID` = `PromotionID`)
+  ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentFirstName`, t.`StudentLastName`;
+END$$
+
+-- frmStudent's check before a save: the code taken by another student (OldStudentCode is the
+-- record's own code), else another student of the same full name and birth date; '' when neither.
+CREATE OR REPLACE PROCEDURE `SIM_Student_CheckForEdit`(
+  IN `FullName` VARCHAR(255), IN `BirthDay` VARCHAR(10), IN `BirthMonth` VARCHAR(10), IN `BirthYear` VARCHAR(10),
+  IN `StudentCode` VARCHAR(50), IN `OldStudentCode` VARCHAR(50), IN `BirthDateText` VARCHAR(50),
+  IN `StudentCollectionCode` VARCHAR(50), IN `OldStudentCollectionCode` VARCHAR(50), IN `StudentCollectionPeriodID` BIGINT)
+BEGIN
+  DECLARE vCode VARCHAR(50) DEFAULT NULL;
+  IF EXISTS (SELECT 1 FROM `SIM_Student` t WHERE t.`StudentCode` = `StudentCode` AND IFNULL(t.`IsDeleted`, 0) = 0
+             AND (`OldStudentCode` IS NULL OR t.`StudentCode` <> `OldStudentCode`)) THEN
+    SELECT 'Mã sinh viên đã tồn tại!' AS `Result`;
+  ELSE
+    SELECT t.`StudentCode` INTO vCode FROM `SIM_Student` t
+    WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) = TRIM(`FullName`)
+      AND IFNULL(t.`BirthDay`, 0) = IFNULL(NULLIF(`BirthDay`, ''), 0) AND IFNULL(t.`BirthMonth`, 0) = IFNULL(NULLIF(`BirthMonth`, ''), 0)
+      AND IFNULL(t.`BirthYear`, 0) = IFNULL(NULLIF(`BirthYear`, ''), 0)
+      AND (`OldStudentCode` IS NULL OR t.`StudentCode` <> `OldStudentCode`)
+    LIMIT 1;
+    SELECT IF(vCode IS NULL, '', CONCAT('Trùng họ tên và ngày sinh với sinh viên ', vCode, '!')) AS `Result`;
+  END IF;
+END$$
+
+-- Chuẩn đầu ra (frmStandardOutput): a student's output standards.
+CREATE OR REPLACE PROCEDURE `SIM_Student_StandardOutput`(
+  IN `StudentID` BIGINT, IN `IsForeignLanguage` TINYINT(1), IN `IsInformaticsCertificate` TINYINT(1),
+  IN `IsLifeSkills` TINYINT(1), IN `IsCultural` TINYINT(1), IN `IsPT` TINYINT(1), IN `Note` TEXT)
+BEGIN
+  UPDATE `SIM_Student` t SET t.`IsForeignLanguage` = `IsForeignLanguage`, t.`IsInformaticsCertificate` = `IsInformaticsCertificate`,
+    t.`IsLifeSkills` = `IsLifeSkills`, t.`IsCultural` = `IsCultural`, t.`IsPT` = `IsPT`, t.`Note` = `Note`
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+-- Kỹ năng sống (frmStudentSkills): a student's life skills.
+CREATE OR REPLACE PROCEDURE `SIM_StudentSkills`(
+  IN `StudentID` BIGINT, IN `IsExertion` TINYINT(1), IN `IsSharp` TINYINT(1), IN `IsReady` TINYINT(1))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`IsExertion` = `IsExertion`, t.`IsSharp` = `IsSharp`, t.`IsReady` = `IsReady`
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Replaces the generated SIM_Sanction_SEARCH above: frmSanctionStatistic's list (Danh sách SV bị kỷ
+-- luật), filtered by the class picker, year and semester, decision number, signing dates, state and
+-- sanction form, with the student's code, name and class and the form's name. IsDaily picks the
+-- sanction forms of that kind (0: the decisions, 1: the daily ones).
+CREATE OR REPLACE PROCEDURE `SIM_Sanction_SEARCH`(
+  IN `SanctionID` BIGINT, IN `StudentID` BIGINT, IN `ScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50),
+  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `DecisionNo` VARCHAR(255), IN `SigningdateStart` DATETIME, IN `SigningdateEnd` DATETIME,
+  IN `IsActived` TINYINT(1), IN `SanctionFormID` VARCHAR(255), IN `IsDaily` TINYINT(1))
+BEGIN
+  SELECT t.*, st.`StudentCode`, CONCAT_WS(' ', st.`StudentFirstName`, st.`StudentLastName`) AS `FullName`,
+    st.`BirthDateText`, st.`ClassID`, c.`ClassName`, f.`SanctionFormName`
+  FROM `SIM_Sanction` t
+  JOIN `SIM_Student` st ON st.`StudentID` = t.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `GEN_SanctionForm` f ON f.`SanctionFormID` = t.`SanctionFormID`
+  WHERE (`SanctionID` IS NULL OR t.`SanctionID` = `SanctionID`)
+    AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
+    AND (IFNULL(`ClassID`, '') = '' OR st.`ClassID` = `ClassID`)
+    AND (IFNULL(`CourseID`, '') = '' OR IFNULL(c.`CourseID`, st.`CourseID`) = `CourseID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR IFNULL(c.`SpecialBranchID`, st.`SpecialBranchID`) = `SpecialBranchID`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`YearID` IS NULL OR t.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
+    AND (IFNULL(`DecisionNo`, '') = '' OR t.`DecisionNo` = `DecisionNo`)
+    AND (`SigningdateStart` IS NULL OR t.`Signingdate` >= `SigningdateStart`)
+    AND (`SigningdateEnd` IS NULL OR t.`Signingdate` < `SigningdateEnd` + INTERVAL 1 DAY)
+    AND (`IsActived` IS NULL OR t.`IsActived` = `IsActived`)
+    AND (IFNULL(`SanctionFormID`, '') = '' OR t.`SanctionFormID` = `SanctionFormID`)
+    AND (`IsDaily` IS NULL OR IFNULL(f.`IsDaily`, 0) = `IsDaily`)
+  ORDER BY t.`Signingdate` DESC, st.`ClassID`, st.`StudentLastName`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Báo cáo-thống kê (frmBaoCaoThongKeHocSinh): the students of the chosen science, course, training
+-- level, type and year, one row a trade (branch). TuyenMoi: started learning between FromDate and
+-- ToDate; TotNghiep: status 2 (Tốt nghiệp); Nu: women; DanTocThieuSo: an ethnicity other than Kinh;
+-- NguoiNongThon: an area named as rural (nông thôn, NT). The lists arrive as comma-separated keys;
+-- a year picks the courses that run through it (StartYear to FinishYear).
+CREATE OR REPLACE PROCEDURE `SIM_Student_ThongKeHocVien_TheoNghe`(
+  IN `ScienceIDList` VARCHAR(4000), IN `CourseIDList` VARCHAR(4000), IN `TrainingLevelIDList` VARCHAR(4000),
+  IN `TrainingType` VARCHAR(50), IN `YearID` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT c.`BranchID`, b.`BranchName`, COUNT(*) AS `TongSo`,
+    SUM(st.`RealLearningDate` IS NOT NULL AND (`FromDate` IS NULL OR st.`RealLearningDate` >= `FromDate`)
+        AND (`ToDate` IS NULL OR st.`RealLearningDate` < `ToDate` + INTERVAL 1 DAY)) AS `TuyenMoi`,
+    SUM(IFNULL(st.`Status`, 0) = 2) AS `TotNghiep`,
+    SUM(st.`Gender` = 0) AS `Nu`,
+    SUM(e.`EthnicityID` IS NOT NULL AND e.`EthnicityName` <> 'Kinh') AS `DanTocThieuSo`,
+    SUM(a.`AreaID` IS NOT NULL AND (a.`AreaName` LIKE '%nông thôn%' OR a.`AreaName` LIKE '%NT%')) AS `NguoiNongThon`
+  FROM `SIM_Student` st
+  JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = c.`BranchID`
+  LEFT JOIN `GEN_Ethnicity` e ON e.`EthnicityID` = st.`EthnicityID`
+  LEFT JOIN `GEN_Area` a ON a.`AreaID` = st.`AreaID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  WHERE IFNULL(st.`IsDeleted`, 0) = 0
+    AND (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`) > 0)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`) > 0)
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`) > 0)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`YearID` IS NULL OR `YearID` BETWEEN co.`StartYear` AND co.`FinishYear`)
+  GROUP BY c.`BranchID`, b.`BranchName`
+  ORDER BY b.`BranchName`;
+END$$
+
+-- The second statistic of frmBaoCaoThongKeHocSinh, one row a trade: TongSo_DongTien, the students
+-- whose fee is received (IsReceiveMoney); TongSo_SoCap and TongSo_TrenSoCap, the students of
+-- an elementary (Sơ cấp) training level and of the others.
+CREATE OR REPLACE PROCEDURE `SIM_Student_ThongKeHocVien_TheoNghe_HocPhi_TrinhDo`(
+  IN `ScienceIDList` VARCHAR(4000), IN `CourseIDList` VARCHAR(4000), IN `TrainingLevelIDList` VARCHAR(4000),
+  IN `TrainingType` VARCHAR(50), IN `YearID` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT c.`BranchID`, b.`BranchName`, COUNT(*) AS `TongSo`,
+    SUM(st.`IsReceiveMoney` = 1) AS `TongSo_DongTien`,
+    SUM(IFNULL(tl.`TrainingLevelName`, '') LIKE '%Sơ cấp%') AS `TongSo_SoCap`,
+    SUM(IFNULL(tl.`TrainingLevelName`, '') NOT LIKE '%Sơ cấp%') AS `TongSo_TrenSoCap`
+  FROM `SIM_Student` st
+  JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = c.`BranchID`
+  LEFT JOIN `SIM_TrainingLevel` tl ON tl.`TrainingLevelID` = c.`TrainingLevelID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  WHERE IFNULL(st.`IsDeleted`, 0) = 0
+    AND (IFNULL(`ScienceIDList`, '') = '' OR FIND_IN_SET(c.`ScienceID`, `ScienceIDList`) > 0)
+    AND (IFNULL(`CourseIDList`, '') = '' OR FIND_IN_SET(c.`CourseID`, `CourseIDList`) > 0)
+    AND (IFNULL(`TrainingLevelIDList`, '') = '' OR FIND_IN_SET(c.`TrainingLevelID`, `TrainingLevelIDList`) > 0)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`YearID` IS NULL OR `YearID` BETWEEN co.`StartYear` AND co.`FinishYear`)
+    AND (`FromDate` IS NULL OR st.`RealLearningDate` >= `FromDate`)
+    AND (`ToDate` IS NULL OR st.`RealLearningDate` < `ToDate` + INTERVAL 1 DAY)
+  GROUP BY c.`BranchID`, b.`BranchName`
+  ORDER BY b.`BranchName`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Status, order and small-class group of one student (frmStudent's list menus, frmSanction).
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateStatus`(IN `StudentID` BIGINT, IN `Status` INT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`Status` = `Status`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateOrderIndex`(IN `StudentID` BIGINT, IN `OrderIndex` BIGINT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`OrderIndex` = `OrderIndex` WHERE t.`StudentID` = `StudentID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateGroupSmallClassRegister`(IN `StudentID` BIGINT, IN `GroupSmallClassRegister` INT, IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_Student` t SET t.`GroupSmallClassRegister` = `GroupSmallClassRegister`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`StudentID` = `StudentID`;
+END$$
+
+-- Hồ sơ dự tuyển (frmStudentCollectionDetail): students of that personal ID suspended (status 3),
+-- with the class and the date of the suspension.
+CREATE OR REPLACE PROCEDURE `SIM_Student_CheckPersonID`(IN `PersonID` VARCHAR(50))
+BEGIN
+  SELECT st.`StudentID`, st.`StudentCode`, c.`ClassName`, s.`EffectiveDate`
+  FROM `SIM_Student` st
+  JOIN `SIM_Sanction` s ON s.`StudentID` = st.`StudentID` AND s.`IsSuspended` = 1
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  WHERE IFNULL(`PersonID`, '') <> '' AND st.`PersonID` = `PersonID` AND st.`Status` = 3 AND IFNULL(st.`IsDeleted`, 0) = 0
+  ORDER BY s.`EffectiveDate` DESC;
+END$$
+
+-- The check before a file is saved: its code taken by another file ('Mã hồ sơ đã tồn tại'), or by
+-- a deleted one ('Mã hồ sơ đã tồn tại trong thùng rác', which the save removes first); else
+-- another file of the same name and birth date in the period; '' when none.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_CheckForEdit`(
+  IN `FullName` VARCHAR(255), IN `BirthDay` VARCHAR(10), IN `BirthMonth` VARCHAR(10), IN `BirthYear` VARCHAR(10),
+  IN `StudentCode` VARCHAR(50), IN `OldStudentCode` VARCHAR(50), IN `BirthDateText` VARCHAR(50),
+  IN `StudentCollectionCode` VARCHAR(50), IN `OldStudentCollectionCode` VARCHAR(50), IN `StudentCollectionPeriodID` VARCHAR(50))
+BEGIN
+  DECLARE vCode VARCHAR(50) DEFAULT NULL;
+  IF EXISTS (SELECT 1 FROM `SIM_StudentCollection` t WHERE t.`StudentCollectionCode` = `StudentCollectionCode` AND IFNULL(t.`IsDeleted`, 0) = 0
+             AND (`OldStudentCollectionCode` IS NULL OR t.`StudentCollectionCode` <> `OldStudentCollectionCode`)) THEN
+    SELECT 'Mã hồ sơ đã tồn tại' AS `Result`;
+  ELSEIF EXISTS (SELECT 1 FROM `SIM_StudentCollection` t WHERE t.`StudentCollectionCode` = `StudentCollectionCode` AND t.`IsDeleted` = 1) THEN
+    SELECT 'Mã hồ sơ đã tồn tại trong thùng rác' AS `Result`;
+  ELSE
+    SELECT t.`StudentCollectionCode` INTO vCode FROM `SIM_StudentCollection` t
+    WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) = TRIM(`FullName`)
+      AND IFNULL(t.`BirthDateText`, '') = IFNULL(`BirthDateText`, '')
+      AND (`StudentCollectionPeriodID` IS NULL OR t.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`)
+      AND (`OldStudentCollectionCode` IS NULL OR t.`StudentCollectionCode` <> `OldStudentCollectionCode`)
+    LIMIT 1;
+    SELECT IF(vCode IS NULL, '', CONCAT('Trùng họ tên và ngày sinh với hồ sơ ', vCode, '!')) AS `Result`;
+  END IF;
+END$$
+
+-- Removes for good the deleted file holding that code.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_Remove`(IN `StudentCollectionCode` VARCHAR(50))
+BEGIN
+  DELETE FROM `SIM_StudentCollection` WHERE `SIM_StudentCollection`.`StudentCollectionCode` = `StudentCollectionCode`
+    AND `SIM_StudentCollection`.`IsDeleted` = 1;
+END$$
+
+-- A period's figures for a new file: the next file number of the period (from StartNo, after the
+-- highest numeric code already given), and its training level and that level's LearningLevel.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollectionPeriod_GetInfo`(IN `StudentCollectionPeriodID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50))
+BEGIN
+  SELECT p.`StudentCollectionPeriodID`, p.`TrainingLevelID`, tl.`LearningLevel`, p.`CourseID`,
+    CAST(GREATEST(IFNULL(p.`StartNo`, 1),
+      IFNULL((SELECT MAX(CAST(sc.`StudentCollectionCode` AS UNSIGNED)) + 1 FROM `SIM_StudentCollection` sc
+              WHERE sc.`StudentCollectionPeriodID` = p.`StudentCollectionPeriodID` AND sc.`StudentCollectionCode` REGEXP '^[0-9]+$'), 0)) AS CHAR) AS `NewStudentCollectionID`
+  FROM `SIM_StudentCollectionPeriod` p
+  LEFT JOIN `SIM_TrainingLevel` tl ON tl.`TrainingLevelID` = p.`TrainingLevelID`
+  WHERE p.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`;
+END$$
+
+-- Puts the files of the list (";id;id;") into the class as students, their code the file's code,
+-- and marks each file with the class.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_FillToClass`(IN `ListStudentCollectionID` TEXT, IN `ClassID` VARCHAR(50), IN `CreatedUser` VARCHAR(255))
+BEGIN
+  INSERT INTO `SIM_Student` (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`,
+    `BirthYear`, `BirthDateText`, `Gender`, `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`,
+    `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`,
+    `PreferentialObjectID`, `ComponentFamilyID`, `SpecialBranchID`, `GraduationYear`, `GraduationSchool`, `Mark1`, `Mark2`, `Mark3`,
+    `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `StudentCollectionID`, `Status`,
+    `LevelStudentID`, `LevelClass`, `SchoolID`, `ShirtSize`, `ShoesSize`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`,
+    `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  SELECT sc.`StudentCollectionCode`, sc.`StudentFirstName`, sc.`StudentLastName`, sc.`FullnameEn`, `ClassID`, sc.`BirthDay`, sc.`BirthMonth`,
+    sc.`BirthYear`, sc.`BirthDateText`, sc.`Gender`, sc.`EthnicityID`, sc.`ReligionID`, sc.`BirthPlace`, sc.`OriginPlace`, sc.`LiveAddress`, sc.`LiveProvinceID`,
+    sc.`LiveDistrictID`, sc.`LiveWardID`, sc.`LiveVillageID`, sc.`Tel`, sc.`Email`, sc.`PersonID`, sc.`PersionIDDate`, sc.`PersionIDPlace`, sc.`AreaID`,
+    sc.`PreferentialObjectID`, sc.`ComponentFamilyID`, sc.`SpecialBranchIDOk`, sc.`GraduationYear`, sc.`GraduationSchool`, sc.`Mark1`, sc.`Mark2`, sc.`Mark3`,
+    sc.`FatherName`, sc.`FatherJob`, sc.`FatherAddress`, sc.`MortherName`, sc.`MortherJob`, sc.`MortherAddress`, sc.`StudentCollectionID`, 1,
+    sc.`LevelStudentID`, sc.`LevelClass`, sc.`SchoolID`, sc.`ShirtSize`, sc.`ShoesSize`, sc.`PromotionID`, sc.`PromotionOtherName`, sc.`DiscountPercentFee`,
+    0, `CreatedUser`, NOW()
+  FROM `SIM_StudentCollection` sc
+  WHERE INSTR(`ListStudentCollectionID`, CONCAT(';', sc.`StudentCollectionID`, ';')) > 0
+    AND NOT EXISTS (SELECT 1 FROM `SIM_Student` st WHERE st.`StudentCollectionID` = sc.`StudentCollectionID` AND IFNULL(st.`IsDeleted`, 0) = 0);
+  UPDATE `SIM_StudentCollection` sc SET sc.`ClassID` = `ClassID`
+  WHERE INSTR(`ListStudentCollectionID`, CONCAT(';', sc.`StudentCollectionID`, ';')) > 0;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Replaces the generated SIM_StudentCollection_SEARCH above: the file that frmStudentCollectionDetail
+-- prints (receipt of the file, admission letter), with its period's name and CollectionType (which
+-- picks the receipt's layout), the trade's name and the full name.
+CREATE OR REPLACE PROCEDURE `SIM_StudentCollection_SEARCH`(IN `StudentCollectionID` BIGINT, IN `StudentCollectionPeriodID` VARCHAR(255))
+BEGIN
+  SELECT t.*, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+    p.`StudentCollectionPeriodName`, p.`CollectionType`, p.`StartDate`, p.`FinishDate`, sb.`SpecialBranchName`
+  FROM `SIM_StudentCollection` t
+  LEFT JOIN `SIM_StudentCollectionPeriod` p ON p.`StudentCollectionPeriodID` = t.`StudentCollectionPeriodID`
+  LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = t.`SpecialBranchID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`StudentCollectionID` IS NULL OR t.`StudentCollectionID` = `StudentCollectionID`)
+    AND (IFNULL(`StudentCollectionPeriodID`, '') = '' OR t.`StudentCollectionPeriodID` = `StudentCollectionPeriodID`)
+  ORDER BY t.`StudentCollectionCode`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Quá trình học tập (frmStudentInfor, opened from frmStudent's list): a student's marks, the last
+-- learning of each subject, with the subject's name, units and kind and the year and semester.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchFinal`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT sm.*, s.`SubjectName`, IFNULL(s.`UnitText`, 0) AS `UnitText`, s.`SpecialType`, cs.`Semester`, cs.`YearID`,
+    y.`YearName` AS `SchoolYear`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Subject` s ON s.`SubjectID` = sm.`SubjectID`
+  LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  LEFT JOIN `SIM_Year` y ON y.`YearID` = cs.`YearID`
+  WHERE sm.`StudentID` = `StudentID`
+    AND NOT EXISTS (SELECT 1 FROM `SIM_SubjectMark` o WHERE o.`StudentID` = sm.`StudentID` AND o.`SubjectID` = sm.`SubjectID`
+                    AND IFNULL(o.`OrderLearning`, 0) > IFNULL(sm.`OrderLearning`, 0))
+  ORDER BY cs.`YearID`, cs.`Semester`, s.`SubjectName`;
+END$$
+
+-- The conduct marks of a student, one row a year, with the year's name.
+CREATE OR REPLACE PROCEDURE `SIM_SearchSummaryEthicMark`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT e.*, y.`YearName`
+  FROM `SIM_SummaryEthicMark` e
+  LEFT JOIN `SIM_Year` y ON y.`YearID` = e.`YearID`
+  WHERE e.`StudentID` = `StudentID`
+  ORDER BY e.`YearID`;
+END$$
+DELIMITER ;
