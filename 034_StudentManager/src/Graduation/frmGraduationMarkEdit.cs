@@ -22,6 +22,7 @@ using DevExpress.XtraPrinting;
 
 using Libs;
 using Control;
+using Global;
 using ExamObject;
 using ExamManager;
 using SimsObject;

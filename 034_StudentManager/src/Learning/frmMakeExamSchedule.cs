@@ -26,6 +26,10 @@ using Service;
 using SimsObject;
 using SimsService;
 using SystemManager.Report;
+using SIM_Class = SimsObject.SIM_Class;
+using SIM_Subject = SimsObject.SIM_Subject;
+using SIM_TeacherService = Service.SIM_TeacherService;
+using SIM_RoomService = Service.SIM_RoomService;
 
 #endregion
 

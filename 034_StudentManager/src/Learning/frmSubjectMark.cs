@@ -15,6 +15,8 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using BO;
 using DataAccess;
 using System.Threading;
+using SIM_Class_Subject = SimsObject.SIM_Class_Subject;
+using SIM_Subject = SimsObject.SIM_Subject;
 
 namespace StudentManager.Learning
 {

@@ -19,6 +19,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using SystemObject;
 using Global;
+using MachineIdentify = Core.Security.MachineIdentify;
 
 namespace StudentManager.Learning
 {

@@ -948,6 +948,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
     public enum NewItemRowPosition { None, Top, Bottom }
@@ -1090,6 +1091,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.FormatCell(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            DrawCell(e);
             AppearanceObject a = new AppearanceObject();
             RowStyle?.Invoke(this, new RowStyleEventArgs(e.RowIndex, a));
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn, a));
@@ -1102,6 +1104,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ShowCustomization() { }
+
+        /// <summary>CustomDrawCell's DisplayText replaces the cell's text.</summary>
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        private void DrawCell(DataGridViewCellFormattingEventArgs e)
+        {
+            if (CustomDrawCell == null || !(Grid.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
+            object value = GetRowCellValue(e.RowIndex, col);
+            RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.RowIndex, col, value, Convert.ToString(e.Value));
+            CustomDrawCell(this, ce);
+            if (ce.DisplayText != Convert.ToString(e.Value)) { e.Value = ce.DisplayText; e.FormattingApplied = true; }
+        }
     }
 }
 
