@@ -210,7 +210,9 @@ CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Search`(IN `ClassSubjectID` BIGIN
 BEGIN
   -- The class's and year's names and the flags are for frmClass_SubjectDetail (041); JSON_TABLE
   -- gives the flags the TINYINT(1) type that the data layer reads as bool (the grid's check boxes).
+  -- The subject's mark settings are for frmSubjectMark (034), which reads them on the chosen row.
   SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, c.`ClassShortName`, y.`YearName` AS `YearText`,
+    j1.`SpecialType`, j1.`IsTextMark`, j1.`IsPractice`, j1.`TheoryRatio`, j1.`PracticeRatio`,
     fs.`b` AS `IsSelected`, fd.`b` AS `IsDone`, fg.`b` AS `IsGraduationSubject` FROM `SIM_Class_Subject` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
   LEFT JOIN `SIM_Class` c ON c.`ClassID` = a.`ClassID`

@@ -12017,20 +12017,6 @@ DELIMITER ;
 
 -- 041_TrainingPlan: frmClass_SubjectDetail's prints (also called by 034's mark and teaching-log screens).
 DELIMITER $$
--- The marks of a class subject's students (or, without a class subject, of the class's students
--- in the subject), with the names the score sheets print.
-CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
-  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
-BEGIN
-  SELECT sm.*, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`
-  FROM `SIM_SubjectMark` sm
-  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
-  WHERE (`ClassSubjectID` IS NULL OR sm.`ClassSubjectID` = `ClassSubjectID`)
-    AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR st.`ClassID` = `ClassID`)
-    AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR sm.`SubjectID` = `SubjectID`)
-  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
-END$$
-
 -- The teaching log of a class subject, between the dates when they are given, with the teacher's name.
 CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchForWin`(IN `ClassSubjectID` BIGINT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
 BEGIN
@@ -12041,5 +12027,63 @@ BEGIN
     AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`)
     AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
   ORDER BY sc.`Date`, sc.`Session`;
+END$$
+DELIMITER ;
+
+-- 034 Learning screens
+DELIMITER $$
+-- A class subject's mark book (frmSubjectMark; also the class programme's score sheet and the mark
+-- transfers): its mark rows, and, given a class subject, a blank row for each student of its class
+-- who has none yet, with the subject's and class subject's mark settings the totals rest on.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
+  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT p.`StudentID`, p.`SubjectID`, p.`ClassSubjectID`,
+    sm.`SubjectMarkID`, sm.`OrderLearning`, sm.`Mark11`, sm.`Mark12`, sm.`Mark13`, sm.`Mark14`,
+    sm.`Mark15`, sm.`Mark16`, sm.`Mark17`, sm.`Mark21`, sm.`Mark22`, sm.`Mark23`, sm.`Mark24`,
+    sm.`Mark25`, sm.`Mark26`, sm.`Mark27`, sm.`Mark28`, sm.`Mark29`, sm.`Mark210`, sm.`Mark211`,
+    sm.`Mark212`, sm.`Mark213`, sm.`Mark214`, sm.`Mark215`, sm.`Mark216`, sm.`Mark217`, sm.`Mark218`,
+    sm.`Mark219`, sm.`Mark220`, sm.`Mark221`, sm.`Mark222`, sm.`Mark223`, sm.`Mark224`, sm.`Mark225`,
+    sm.`TestAverage`, sm.`TheoryExam1`, sm.`TheoryExam2`, sm.`TheoryExam3`, sm.`PracticeExam1`,
+    sm.`PracticeExam2`, sm.`PracticeExam3`, sm.`Exam1`, sm.`Exam2`, sm.`Exam3`, sm.`Summary1`,
+    sm.`Summary2`, sm.`Summary3`, sm.`FinalSummary`, sm.`OldClassSubjectID`, sm.`HaveExamRegister`,
+    sm.`Passed`, sm.`NotAllowExam`, sm.`AllowExam`, sm.`TestDay`, sm.`AllowExamDescription`,
+    sm.`LearningLevel`, sm.`OtherFinalSummary`, sm.`OrderIndex`, sm.`OrderIndexExam`,
+    sm.`OrderIndexExam2`, sm.`IsIgnore`, sm.`ReRegisterID`, sm.`Money`, sm.`IsPayment`, sm.`IsLast`,
+    sm.`GroupSmallClass`, sm.`CreatedDate`, sm.`CreatedUser`, sm.`UpdatedDate`, sm.`UpdatedUser`,
+    st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    0 AS `IsEdit`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
+    s.`RequestMinMark`, cs.`Mark1Number`, cs.`Mark2Number`, cs.`MarkRatio1`, cs.`MarkRatio2`, cs.`MarkRatio3`,
+    cs.`MarkRatio4`, IFNULL(cs.`IsOldData`, 0) AS `IsOldData`, c.`RegulationID`
+  FROM (
+    SELECT m.`SubjectMarkID` AS `MarkID`, m.`StudentID`, m.`SubjectID`, m.`ClassSubjectID`
+    FROM `SIM_SubjectMark` m
+    JOIN `SIM_Student` ms ON ms.`StudentID` = m.`StudentID`
+    WHERE (`ClassSubjectID` IS NULL OR m.`ClassSubjectID` = `ClassSubjectID`)
+      AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR ms.`ClassID` = `ClassID`)
+      AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR m.`SubjectID` = `SubjectID`)
+    UNION ALL
+    SELECT NULL, cst.`StudentID`, c0.`SubjectID`, c0.`ClassSubjectID`
+    FROM `SIM_Class_Subject` c0
+    JOIN `SIM_Student` cst ON cst.`ClassID` = c0.`ClassID`
+    WHERE c0.`ClassSubjectID` = `ClassSubjectID`
+      AND NOT EXISTS (SELECT 1 FROM `SIM_SubjectMark` x WHERE x.`StudentID` = cst.`StudentID` AND x.`ClassSubjectID` = c0.`ClassSubjectID`)
+  ) p
+  JOIN `SIM_Student` st ON st.`StudentID` = p.`StudentID`
+  LEFT JOIN `SIM_SubjectMark` sm ON sm.`SubjectMarkID` = p.`MarkID`
+  LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = p.`SubjectID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = IFNULL(cs.`ClassID`, st.`ClassID`)
+  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- Marks the last learning of each student's subject (the newest mark row) with IsLast.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_UpdateIsLast`()
+BEGIN
+  UPDATE `SIM_SubjectMark` sm
+  JOIN (SELECT l.`StudentID`, l.`SubjectID`, MAX(l.`SubjectMarkID`) AS `LastID`
+        FROM `SIM_SubjectMark` l GROUP BY l.`StudentID`, l.`SubjectID`) t
+    ON t.`StudentID` = sm.`StudentID` AND t.`SubjectID` = sm.`SubjectID`
+  SET sm.`IsLast` = (sm.`SubjectMarkID` = t.`LastID`);
 END$$
 DELIMITER ;
