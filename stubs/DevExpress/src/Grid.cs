@@ -136,6 +136,7 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string TextStringFormat { get; set; }
     }
     public class NavigatorButtons
     {
