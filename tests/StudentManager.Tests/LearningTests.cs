@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SimsService;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace StudentManager.Tests
+{
+    /// <summary>
+    /// The Learning side of 034: a mark entered and saved through frmSubjectMark, opened as the
+    /// ribbon opens it; then the mark rules the book rests on (SIM_SubjectMarkService, the
+    /// screen's check of a typed mark).
+    /// </summary>
+    public class LearningTests
+    {
+        private static readonly Random Numbers = new Random();
+
+        /// <summary>A year, a class of two students, a subject and its class subject (regulation 9, 2 HS1 and 1 HS2 columns).</summary>
+        private sealed class Book : IDisposable
+        {
+            public readonly int Year = 900000 + Numbers.Next(90000);
+            public readonly string Prefix = Screen.Unique("L");
+            public readonly long ClassSubjectID, Student1, Student2;
+            public string ClassID { get { return Prefix + "C"; } }
+            public string SubjectID { get { return Prefix + "S"; } }
+
+            public Book()
+            {
+                Screen.Sql("INSERT INTO SIM_Year (YearID, YearName) VALUES (@p0, @p1)", Year, "Năm " + Year);
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsCollecting, IsTempClass, IsActived, RegulationID) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 9)", ClassID, "Lớp " + ClassID);
+                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, SpecialType, IsTextMark, IsPractice, TheoryRatio, PracticeRatio, Mark1Number, Mark2Number) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 1, 2, 1)", SubjectID, "Môn " + SubjectID);
+                Student1 = Student("An");
+                Student2 = Student("Bình");
+                ClassSubjectID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TestQuantity, UnitText, Mark1Number, Mark2Number, IsLocked, IsOldData, TeachingBy) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, 2, 2, 2, 1, 0, 0, ''); SELECT LAST_INSERT_ID()", Year, ClassID, SubjectID));
+            }
+
+            private long Student(string name)
+            {
+                return Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, ClassID) VALUES (@p0, 'Nguyễn', @p1, @p2); SELECT LAST_INSERT_ID()",
+                    Screen.Unique("SV"), name, ClassID));
+            }
+
+            public void Dispose()
+            {
+                Screen.Sql("DELETE FROM SIM_SubjectMark WHERE SubjectID = @p0", SubjectID);
+                Screen.Sql("DELETE FROM SIM_Class_Subject WHERE SubjectID = @p0", SubjectID);
+                Screen.Sql("DELETE FROM SIM_Student WHERE ClassID = @p0", ClassID);
+                Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", SubjectID);
+                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", ClassID);
+                Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", Year);
+            }
+        }
+
+        [Fact]
+        public void MarkEnteredAndSaved()
+        {
+            using (Book book = new Book())
+            {
+                Form form = Screen.Open("StudentManager.Learning.frmSubjectMark");
+                try
+                {
+                    TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+                    uClass.UYearSemester.YearIDEditValue = book.Year;
+                    uClass.UYearSemester.SemesterEditValue = 1;
+                    Screen.Set(uClass, "lookupClassID", book.ClassID);
+                    Screen.Pump(() => uClass.ClassSubject != null && uClass.ClassSubject.Select("ClassSubjectID = " + book.ClassSubjectID).Length == 1);
+                    // Picking the class subject loads its book: a blank row for each student of the class.
+                    uClass.ClassSubjectIDEditValue = book.ClassSubjectID;
+                    DataRow row = Screen.WaitForRow(form, "StudentID", book.Student1);
+                    Assert.Equal(2, Screen.Table(form).Rows.Count);
+
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
+                    view.FocusedRowHandle = Screen.Table(form).DefaultView.Cast<DataRowView>().ToList().FindIndex(r => r.Row == row);
+                    row["Mark11"] = 7; row["Mark21"] = 8; row["Exam1"] = 8;
+                    Screen.Call(form, "gvData_ValidateRow", view, new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(view.FocusedRowHandle, row));
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+
+                    // (7 + 8 x 2) / 3 = 7.7 for the tests, then (7.7 x 4 + 8 x 6) / 10 = 7.9 with the exam.
+                    Assert.Equal(7.9, Convert.ToDouble(Screen.Sql("SELECT FinalSummary FROM SIM_SubjectMark WHERE StudentID = @p0 AND ClassSubjectID = @p1", book.Student1, book.ClassSubjectID)));
+                    Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND IsLast = 1 AND Passed = 1", book.Student1)));
+                    // The first save writes the whole book, the student without marks too.
+                    Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND ClassSubjectID = @p1", book.Student2, book.ClassSubjectID)));
+                }
+                finally { form.Close(); }
+            }
+        }
+    }
+}
