@@ -74,6 +74,15 @@ namespace StudentManager.Tests
 
                     DevExpress.XtraGrid.Views.Grid.GridView view = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
                     view.FocusedRowHandle = Screen.Table(form).DefaultView.Cast<DataRowView>().ToList().FindIndex(r => r.Row == row);
+                    // A typed mark above 10 is refused; a comma is read as the decimal point.
+                    DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs typed = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("11");
+                    Screen.Call(form, "gvData_ValidatingEditor", view, typed);
+                    Assert.False(typed.Valid);
+                    typed = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("7,5");
+                    Screen.Call(form, "gvData_ValidatingEditor", view, typed);
+                    Assert.True(typed.Valid);
+                    Assert.Equal("7.5", typed.Value);
+
                     row["Mark11"] = 7; row["Mark21"] = 8; row["Exam1"] = 8;
                     Screen.Call(form, "gvData_ValidateRow", view, new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(view.FocusedRowHandle, row));
                     Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
@@ -86,6 +95,63 @@ namespace StudentManager.Tests
                 }
                 finally { form.Close(); }
             }
+        }
+
+        /// <summary>A mark-book row as SearchForEdit gives it: regulation 9, one HS1 and one HS2 column, no practice.</summary>
+        private static DataRow MarkRow(params object[] values)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in ("SpecialType IsTextMark IsOldData RegulationID RequestMinMark Mark1Number Mark2Number IsPractice TheoryRatio PracticeRatio " +
+                "OrderLearning Mark11 Mark21 TestAverage Exam1 Exam2 Exam3 Summary1 Summary2 Summary3 FinalSummary Passed LearningLevel OtherFinalSummary NotAllowExam").Split(' '))
+                table.Columns.Add(column);
+            DataRow row = table.NewRow();
+            row["SpecialType"] = 0; row["IsTextMark"] = false; row["IsOldData"] = false; row["RegulationID"] = 9; row["RequestMinMark"] = 0;
+            row["Mark1Number"] = 1; row["Mark2Number"] = 1; row["IsPractice"] = false; row["TheoryRatio"] = 1; row["PracticeRatio"] = 1;
+            for (int i = 0; i < values.Length; i += 2) row[(string)values[i]] = values[i + 1];
+            table.Rows.Add(row);
+            return row;
+        }
+
+        [Fact]
+        public void BestAttemptCountsAndMinimumMarkDecidesPass()
+        {
+            // Tests average 4; exams 4 and 6 give (4 x 4 + 4 x 6) / 10 = 4.0 and 5.2: the better one counts.
+            DataRow row = MarkRow("Mark11", 4, "Exam1", 4, "Exam2", 6);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("4", row["Summary1"].ToString());
+            Assert.Equal("5.2", row["FinalSummary"].ToString());
+            Assert.Equal("1", row["Passed"].ToString());
+            Assert.Equal("1", row["OrderLearning"].ToString());
+            // The subject's own minimum replaces 5.
+            row = MarkRow("Mark11", 4, "Exam1", 4, "Exam2", 6, "RequestMinMark", 6);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("0", row["Passed"].ToString());
+        }
+
+        [Fact]
+        public void ExamAloneWithoutTestMarksAndNoExamNoResult()
+        {
+            DataRow row = MarkRow("Exam1", 7);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("7", row["FinalSummary"].ToString());
+            row = MarkRow("Mark11", 9);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("9", row["TestAverage"].ToString());
+            Assert.Equal(DBNull.Value, row["FinalSummary"]);
+            Assert.Equal(DBNull.Value, row["Passed"]);
+        }
+
+        [Fact]
+        public void TextMarkPassesOnlyWithD()
+        {
+            // Text marks are stored as 110 (Đ) and 100 (CĐ); the best attempt counts.
+            DataRow row = MarkRow("IsTextMark", true, "Summary1", 100, "Summary2", 110);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("110", row["FinalSummary"].ToString());
+            Assert.Equal("1", row["Passed"].ToString());
+            row = MarkRow("IsTextMark", true, "Summary1", 100);
+            SIM_SubjectMarkService.TotalRow(row);
+            Assert.Equal("0", row["Passed"].ToString());
         }
     }
 }
