@@ -12086,4 +12086,96 @@ BEGIN
     ON t.`StudentID` = sm.`StudentID` AND t.`SubjectID` = sm.`SubjectID`
   SET sm.`IsLast` = (sm.`SubjectMarkID` = t.`LastID`);
 END$$
+-- Exam scheduling (frmMakeExamSchedule). TestOrder arrives as the combo box's text.
+-- The classes of a subject in a year and semester, or of a training kind, ticked off.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchSimpleList`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `ClassType` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `ScienceID` VARCHAR(50), IN `IsRegulation43` TINYINT(1), IN `ListClassID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE (`SubjectID` IS NULL OR EXISTS (SELECT 1 FROM `SIM_Class_Subject` cs WHERE cs.`ClassID` = c.`ClassID`
+           AND cs.`SubjectID` = `SubjectID` AND (`YearID` IS NULL OR cs.`YearID` = `YearID`)
+           AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)))
+    AND (`ClassType` IS NULL OR c.`ClassType` = `ClassType`)
+    AND (`SpecialBranchID` IS NULL OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (`CourseID` IS NULL OR c.`CourseID` = `CourseID`)
+    AND (`ScienceID` IS NULL OR c.`ScienceID` = `ScienceID`)
+    AND (`IsRegulation43` IS NULL OR IFNULL(c.`IsRegulation43`, 0) = `IsRegulation43`)
+    AND (IFNULL(`ListClassID`, '') = '' OR LOCATE(CONCAT(',', c.`ClassID`, ','), `ListClassID`) > 0)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The students who learn the subject in the year and semester (a mark row of one of its class
+-- subjects), each with the exam room of the sitting (TestOrder) they are placed in, if any.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
+  IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsEdit`,
+    ROW_NUMBER() OVER (ORDER BY st.`StudentLastName`, st.`StudentFirstName`, st.`StudentCode`) AS `Order`,
+    sm.`SubjectMarkID`, es.`ExamScheduleID`, es.`TestScheduleID`, es.`ExamCode`, es.`OrderIndex`, es.`SameExamID`,
+    es.`CreatedDate`, es.`CreatedUser`, es.`UpdatedDate`, es.`UpdatedUser`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    c.`ClassName`, c.`ScienceID`, CAST(IFNULL(sm.`AllowExam`, 0) AS SIGNED) AS `AllowExam`,
+    CAST(IFNULL(sm.`HaveExamRegister`, 0) AS SIGNED) AS `HaveExamRegister`, CAST(`TestOrder` AS SIGNED) AS `TestOrder`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN (SELECT e.* FROM `SIM_ExamSchedule` e
+             JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
+             WHERE t.`SubjectID` = `SubjectID` AND t.`YearID` = `YearID` AND t.`Semester` = `Semester`
+               AND t.`TestOrder` = `TestOrder`) es ON es.`SubjectMarkID` = sm.`SubjectMarkID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE sm.`SubjectID` = `SubjectID` AND cs.`YearID` = `YearID` AND cs.`Semester` = `Semester`
+  ORDER BY `Order`;
+END$$
+
+-- The exam rooms of a subject's sitting; ScheduleID2 is the key the screen joins its students on.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
+  IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
+BEGIN
+  SELECT ts.*, ts.`ScheduleID` AS `ScheduleID2`, 0 AS `IsEdit`
+  FROM `SIM_TestSchedule` ts
+  WHERE ts.`SubjectID` = `SubjectID` AND ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND ts.`TestOrder` = `TestOrder` AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  ORDER BY ts.`Date`, ts.`TestSessionID`, ts.`RoomID`;
+END$$
+
+-- The exam schedules of a year and semester: one row a subject and sitting, with its rooms and students.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(10))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY s.`SubjectName`, ts.`TestOrder`) AS `Order`, f.`b` AS `IsSelected`,
+    ts.`YearID`, ts.`Semester`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`, g.`SubjectGroupName`,
+    g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, MAX(ts.`ExamDateID`) AS `ExamDateID`,
+    MIN(ts.`Date`) AS `Date`, COUNT(DISTINCT ts.`ScheduleID`) AS `RoomCount`, COUNT(es.`ExamScheduleID`) AS `StudentCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` s ON s.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = s.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = g.`ScienceID`
+  LEFT JOIN `SIM_ExamSchedule` es ON es.`TestScheduleID` = ts.`ScheduleID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR g.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR s.`SubjectGroupID` = `SubjectGroupID`)
+    AND (IFNULL(`TestOrder`, '') = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`YearID`, ts.`Semester`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`, g.`SubjectGroupName`,
+    g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, f.`b`
+  ORDER BY `Order`;
+END$$
+
+-- Deletes a subject's sitting: its students' places, then its rooms.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
+BEGIN
+  DELETE es FROM `SIM_ExamSchedule` es
+  JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = es.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` = `TestOrder`;
+  DELETE ts FROM `SIM_TestSchedule` ts
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` = `TestOrder`;
+END$$
 DELIMITER ;

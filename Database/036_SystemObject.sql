@@ -1615,3 +1615,22 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_MonthInfo', 'NoPermissionQuantity', 'Vắng không phép', 110, 1, 1, 7, 0, ''),
   ('SIM_Class_MonthInfo', 'LevelOrder', 'Xếp hạng', 80, 1, 1, 8, 0, ''),
   ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');
+
+-- ---------------------------------------------------------------- 034_StudentManager (Learning)
+-- Grid columns of frmMakeExamSchedule's students to place (SIM_ReRegister_StudentList) and
+-- students placed in a room (SIM_ExamSchedule_StudentList, whose exam code and order are edited).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_ReRegister_StudentList', 'SIM_ExamSchedule_StudentList');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_ReRegister_StudentList', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_ReRegister_StudentList', 'Order', 'STT', 50, 0, 1, 2, 0, ''),
+  ('SIM_ReRegister_StudentList', 'StudentCode', 'Mã SV', 100, 0, 1, 3, 0, ''),
+  ('SIM_ReRegister_StudentList', 'StudentLastName', 'Họ', 150, 0, 1, 4, 0, ''),
+  ('SIM_ReRegister_StudentList', 'StudentFirstName', 'Tên', 80, 0, 1, 5, 0, ''),
+  ('SIM_ReRegister_StudentList', 'ClassID', 'Lớp', 90, 0, 1, 6, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'OrderIndex', 'STT', 50, 1, 1, 2, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'ExamCode', 'Số báo danh', 100, 1, 1, 3, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'StudentCode', 'Mã SV', 100, 0, 1, 4, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'StudentLastName', 'Họ', 150, 0, 1, 5, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'StudentFirstName', 'Tên', 80, 0, 1, 6, 0, ''),
+  ('SIM_ExamSchedule_StudentList', 'ClassID', 'Lớp', 90, 0, 1, 7, 0, '');

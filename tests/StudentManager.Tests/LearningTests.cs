@@ -28,7 +28,7 @@ namespace StudentManager.Tests
 
             public Book()
             {
-                Screen.Sql("INSERT INTO SIM_Year (YearID, YearName) VALUES (@p0, @p1)", Year, "Năm " + Year);
+                Screen.Sql("INSERT INTO SIM_Year (YearID, YearName, StartAt) VALUES (@p0, @p1, '2026-09-07')", Year, "Năm " + Year);
                 Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsCollecting, IsTempClass, IsActived, RegulationID) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 9)", ClassID, "Lớp " + ClassID);
                 Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, SpecialType, IsTextMark, IsPractice, TheoryRatio, PracticeRatio, Mark1Number, Mark2Number) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 1, 2, 1)", SubjectID, "Môn " + SubjectID);
                 Student1 = Student("An");
@@ -43,8 +43,19 @@ namespace StudentManager.Tests
                     Screen.Unique("SV"), name, ClassID));
             }
 
+            /// <summary>Both students learn the class subject and may sit its exam.</summary>
+            public void Register()
+            {
+                foreach (long student in new[] { Student1, Student2 })
+                    Screen.Sql("INSERT INTO SIM_SubjectMark (StudentID, SubjectID, ClassSubjectID, OrderLearning, AllowExam, HaveExamRegister, IsIgnore) VALUES (@p0, @p1, @p2, 1, 1, 0, 0)", student, SubjectID, ClassSubjectID);
+            }
+
             public void Dispose()
             {
+                Screen.Sql("DELETE es FROM SIM_ExamSchedule es JOIN SIM_TestSchedule ts ON ts.ScheduleID = es.TestScheduleID WHERE ts.SubjectID = @p0", SubjectID);
+                Screen.Sql("DELETE FROM SIM_TestSchedule WHERE SubjectID = @p0", SubjectID);
+                Screen.Sql("DELETE FROM SIM_ExamDate WHERE YearID = @p0", Year);
+                Screen.Sql("DELETE FROM SIM_Room WHERE RoomID = @p0", Prefix + "R");
                 Screen.Sql("DELETE FROM SIM_SubjectMark WHERE SubjectID = @p0", SubjectID);
                 Screen.Sql("DELETE FROM SIM_Class_Subject WHERE SubjectID = @p0", SubjectID);
                 Screen.Sql("DELETE FROM SIM_Student WHERE ClassID = @p0", ClassID);
@@ -92,6 +103,81 @@ namespace StudentManager.Tests
                     Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND IsLast = 1 AND Passed = 1", book.Student1)));
                     // The first save writes the whole book, the student without marks too.
                     Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND ClassSubjectID = @p1", book.Student2, book.ClassSubjectID)));
+                }
+                finally { form.Close(); }
+            }
+        }
+
+        /// <summary>Answers the room dialog that the screen opens: picks the room and closes it.</summary>
+        private static void PickRoom(string roomID, Action open)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                DeclarationManager.School.frmSelectRoom dialog = DeclarationManager.School.frmSelectRoom.Instance;
+                if (!dialog.Visible) return;
+                DevExpress.XtraGrid.Views.Grid.GridView rooms = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gvData");
+                int handle = ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(dialog, "gcData").DataSource).Rows.IndexOf(
+                    ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(dialog, "gcData").DataSource).Select("RoomID = '" + roomID + "'")[0]);
+                rooms.FocusedRowHandle = handle;
+                Screen.Call(dialog, "Choose");
+            };
+            timer.Start();
+            try { open(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void StudentsPlacedInExamRoomAndSaved()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                string room = book.Prefix + "R";
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, IsActived, SizeForTesting) VALUES (@p0, @p1, 1, 40)", room, "Phòng " + room);
+                long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived) VALUES ('Đợt thi', @p0, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
+                long session = Convert.ToInt64(Screen.Sql("SELECT MIN(TestSessionID) FROM SIM_TestSession") is long id ? id
+                    : Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName) VALUES ('Ca 1'); SELECT LAST_INSERT_ID()"));
+                Service.SIM_RoomService.HaveNewData = true;
+                SimsService.SIM_ExamDateService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
+                try
+                {
+                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
+                    Screen.Pump(() => uExamDate.IsInit);
+                    Screen.Click(form, "btnAdd_Click");
+                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
+                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
+                    uExamDate.ExamDateID = (int)examDate;
+                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    DataTable classes = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource;
+                    classes.Select("ClassID = '" + book.ClassID + "'")[0]["IsSelected"] = true;
+                    Screen.Call(form, "FilterStudent");
+
+                    // A room added through the room dialog, given its date and sitting.
+                    PickRoom(room, () => Screen.Click(form, "mnuItemAddRoom_Click"));
+                    DataTable rooms = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcTestSchedule").DataSource;
+                    DataRow schedule = rooms.Select("RoomID = '" + room + "'")[0];
+                    DevExpress.XtraGrid.Views.Grid.GridView roomView = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvTestSchedule");
+                    roomView.FocusedRowHandle = rooms.Rows.IndexOf(schedule);
+                    // A room without its date is refused.
+                    DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs check = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(roomView.FocusedRowHandle, schedule);
+                    Screen.Answering(DialogResult.OK, () => Screen.Call(form, "gvTestSchedule_ValidateRow", roomView, check));
+                    Assert.False(check.Valid);
+                    schedule["Date"] = new DateTime(2026, 9, 23);
+                    schedule["TestSessionID"] = session;
+                    check = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(roomView.FocusedRowHandle, schedule);
+                    Screen.Call(form, "gvTestSchedule_ValidateRow", roomView, check);
+                    Assert.True(check.Valid);
+
+                    Screen.Click(form, "btnAddAll_Click");
+                    Screen.Set(form, "txtPrefixExamCode", "T");
+                    Screen.Set(form, "txtStartExamCode", "005");
+                    Screen.Click(form, "btnCreateExamCode_Click");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+
+                    // The 23rd of September is in the third week from the year's start (the 7th), a Wednesday.
+                    Assert.Equal("3 3", Convert.ToString(Screen.Sql("SELECT CONCAT(Week + 1, ' ', Day) FROM SIM_TestSchedule WHERE SubjectID = @p0 AND RoomID = @p1 AND TestOrder = 1", book.SubjectID, room)));
+                    Assert.Equal("T005,T006", Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(es.ExamCode ORDER BY es.ExamCode) FROM SIM_ExamSchedule es JOIN SIM_TestSchedule ts ON ts.ScheduleID = es.TestScheduleID WHERE ts.SubjectID = @p0", book.SubjectID)));
                 }
                 finally { form.Close(); }
             }
