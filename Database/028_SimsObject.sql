@@ -12178,4 +12178,13 @@ BEGIN
   DELETE ts FROM `SIM_TestSchedule` ts
   WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` = `TestOrder`;
 END$$
+-- Mark transfer from the old database (frmSyncSubjectMark): the class's graduation subjects.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Graduation`(IN `ClassID` VARCHAR(50))
+BEGIN
+  SELECT cs.*, s.`SubjectName`, s.`SpecialType`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE cs.`ClassID` = `ClassID` AND IFNULL(s.`SpecialType`, 0) IN (2, 3, 4)
+  ORDER BY s.`SubjectName`;
+END$$
 DELIMITER ;

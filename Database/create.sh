@@ -34,4 +34,14 @@ for f in $(LC_ALL=C ls *.sql | LC_ALL=C sort); do
   mysql -uroot --default-character-set=utf8mb4 --init-command="SET FOREIGN_KEY_CHECKS=0" "$DB" < "$f" \
     || { echo "create.sh: loading $f failed" >&2; exit 1; }
 done
+# The old mark database that the mark-transfer screens (034) read, on this machine.
+OLD=B_OldSchoolData
+mysql -uroot <<SQL
+CREATE DATABASE IF NOT EXISTS $OLD CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci;
+GRANT ALL PRIVILEGES ON $OLD.* TO 'school'@'localhost';
+GRANT ALL PRIVILEGES ON $OLD.* TO 'school'@'127.0.0.1';
+FLUSH PRIVILEGES;
+SQL
+mysql -uroot --default-character-set=utf8mb4 "$OLD" < old/B_OldSchoolData.sql \
+  || { echo "create.sh: loading old/B_OldSchoolData.sql failed" >&2; exit 1; }
 echo "create.sh: database $DB loaded"

@@ -183,6 +183,73 @@ namespace StudentManager.Tests
             }
         }
 
+        /// <summary>Types this machine's old mark database into a transfer screen and tests the connection.</summary>
+        private static void ConnectOld(Form form)
+        {
+            Screen.Set(form, "txtServerName", "localhost");
+            Screen.Set(form, "txtLoginName", "school");
+            Screen.Set(form, "txtPassword", "school");
+            Screen.Set(form, "txtDBName", "B_OldSchoolData");
+            Assert.Contains("Kết nối thành công!", Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnConnect_Click")));
+        }
+
+        private static object Old(string sql, params object[] values)
+        {
+            return Screen.Sql(sql.Replace("FROM ", "FROM B_OldSchoolData.").Replace("INTO ", "INTO B_OldSchoolData."), values);
+        }
+
+        [Fact]
+        public void PartMarkTransferListsTheOldClasses()
+        {
+            using (Book book = new Book())
+            {
+                Old("INSERT INTO DM_LopHoc (MaLopHoc, TenLopHoc) VALUES (@p0, 'Lớp cũ')", book.ClassID);
+                Form form = Screen.Open("StudentManager.Learning.frmSyncSubjectMark1");
+                try
+                {
+                    ConnectOld(form);
+                    TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+                    Screen.Set(uClass, "lookupClassID", book.ClassID);
+                    Screen.Call(uClass, "lookupClassID_Validated", null, EventArgs.Empty);
+                    DataTable old = (DataTable)Screen.Get<Control.ULookUpEdit>(form, "lookClaasOld").DataSource;
+                    Assert.Equal("Lớp cũ", old.Select("MaLopHoc = '" + book.ClassID + "'")[0]["TenLopHoc"]);
+                }
+                finally { form.Close(); Old("DELETE FROM DM_LopHoc WHERE MaLopHoc = @p0", book.ClassID); }
+            }
+        }
+
+        [Fact]
+        public void GraduationMarkTransferListsTheOldSubjects()
+        {
+            using (Book book = new Book())
+            {
+                long key = 900000000 + Numbers.Next(90000000);
+                Screen.Sql("UPDATE SIM_Subject SET SpecialType = 2 WHERE SubjectID = @p0", book.SubjectID);
+                Old("INSERT INTO LopHoc (LopHoc, Ma) VALUES (@p0, @p1)", key, book.ClassID);
+                Old("INSERT INTO MonHoc (MonHoc, Ten) VALUES (@p0, 'Thi tốt nghiệp')", key);
+                Old("INSERT INTO MonTN (montn, MonHoc, LopHoc) VALUES (@p0, @p0, @p0)", key);
+                Form form = Screen.Open("StudentManager.Learning.frmSyncSubjectMark");
+                try
+                {
+                    ConnectOld(form);
+                    TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+                    Screen.Set(uClass, "lookupClassID", book.ClassID);
+                    Screen.Call(uClass, "lookupClassID_Validated", null, EventArgs.Empty);
+                    // The class's graduation subject beside the old database's.
+                    Assert.Single(((DataTable)Screen.Get<Control.ULookUpEdit>(form, "lookupClassSubjectID").DataSource).Select("SubjectID = '" + book.SubjectID + "'"));
+                    DataTable old = (DataTable)Screen.Get<Control.ULookUpEdit>(form, "lookupOldClassSubjectID").DataSource;
+                    Assert.Equal(key, Convert.ToInt64(old.Rows[old.Rows.Count - 1]["MHLop"]));
+                }
+                finally
+                {
+                    form.Close();
+                    Old("DELETE FROM MonTN WHERE montn = @p0", key);
+                    Old("DELETE FROM MonHoc WHERE MonHoc = @p0", key);
+                    Old("DELETE FROM LopHoc WHERE LopHoc = @p0", key);
+                }
+            }
+        }
+
         /// <summary>A mark-book row as SearchForEdit gives it: regulation 9, one HS1 and one HS2 column, no practice.</summary>
         private static DataRow MarkRow(params object[] values)
         {
