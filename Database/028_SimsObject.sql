@@ -12187,4 +12187,43 @@ BEGIN
   WHERE cs.`ClassID` = `ClassID` AND IFNULL(s.`SpecialType`, 0) IN (2, 3, 4)
   ORDER BY s.`SubjectName`;
 END$$
+-- Teaching logs (frmScheduleCheckingSummary): the class subjects chosen by the class's kind, each
+-- entry of their logs between the dates (a class subject without one gives one empty row), with
+-- the review the screen sets.
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchSummary`(IN `ScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50),
+  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50),
+  IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT, IN `YearID` INT, IN `Semester` INT, IN `FromDate` DATETIME,
+  IN `ToDate` DATETIME, IN `OfficeIDOfRoom` VARCHAR(50))
+BEGIN
+  SELECT sc.*, 0 AS `IsEdit`, cs.`ClassSubjectID` AS `ClassSubjectID1`, cs.`ClassID`, c.`ClassName`, cs.`SubjectID`,
+    s.`SubjectName`, cs.`YearID`, cs.`Semester`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  LEFT JOIN `SIM_ScheduleChecking` sc ON sc.`ClassSubjectID` = cs.`ClassSubjectID`
+    AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`) AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = IFNULL(sc.`TeacherID`, cs.`TeachingBy`)
+  WHERE (`ScienceID` IS NULL OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (`BranchID` IS NULL OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (`ClassID` IS NULL OR cs.`ClassID` = `ClassID`)
+    AND (`ClassSubjectID` IS NULL OR cs.`ClassSubjectID` = `ClassSubjectID`)
+    AND (`YearID` IS NULL OR cs.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND (`OfficeIDOfRoom` IS NULL OR EXISTS (SELECT 1 FROM `SIM_Room` r JOIN `SIM_Area` a ON a.`AreaID` = r.`AreaID`
+           WHERE r.`RoomID` = cs.`TeachingAtRoom` AND a.`OfficeID` = `OfficeIDOfRoom`))
+  ORDER BY cs.`ClassID`, s.`SubjectName`, sc.`Date`, sc.`Session`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_UpdateReview`(IN `ScheduleCheckingID` BIGINT, IN `IsReviewed` TINYINT(1),
+  IN `ReviewComment` TEXT, IN `ReviewUser` VARCHAR(255), IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_ScheduleChecking` sc
+  SET sc.`IsReviewed` = `IsReviewed`, sc.`ReviewComment` = `ReviewComment`, sc.`ReviewUser` = `ReviewUser`,
+    sc.`UpdatedUser` = `UpdatedUser`, sc.`UpdatedDate` = NOW()
+  WHERE sc.`ScheduleCheckingID` = `ScheduleCheckingID`;
+END$$
 DELIMITER ;

@@ -1619,7 +1619,8 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
 -- ---------------------------------------------------------------- 034_StudentManager (Learning)
 -- Grid columns of frmMakeExamSchedule's students to place (SIM_ReRegister_StudentList) and
 -- students placed in a room (SIM_ExamSchedule_StudentList, whose exam code and order are edited).
-DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_ReRegister_StudentList', 'SIM_ExamSchedule_StudentList');
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_ReRegister_StudentList', 'SIM_ExamSchedule_StudentList',
+  'SIM_ScheduleChecking_SearchForWin', 'SIM_ScheduleChecking_SearchSummary');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('SIM_ReRegister_StudentList', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
   ('SIM_ReRegister_StudentList', 'Order', 'STT', 50, 0, 1, 2, 0, ''),
@@ -1633,4 +1634,25 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_ExamSchedule_StudentList', 'StudentCode', 'Mã SV', 100, 0, 1, 4, 0, ''),
   ('SIM_ExamSchedule_StudentList', 'StudentLastName', 'Họ', 150, 0, 1, 5, 0, ''),
   ('SIM_ExamSchedule_StudentList', 'StudentFirstName', 'Tên', 80, 0, 1, 6, 0, ''),
-  ('SIM_ExamSchedule_StudentList', 'ClassID', 'Lớp', 90, 0, 1, 7, 0, '');
+  ('SIM_ExamSchedule_StudentList', 'ClassID', 'Lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'Date', 'Ngày', 90, 0, 1, 1, 0, 'dd/MM/yyyy'),
+  ('SIM_ScheduleChecking_SearchForWin', 'Session', 'Buổi', 50, 0, 1, 2, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'TheoryQuantity', 'LT', 50, 0, 1, 3, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'PracticeQuantity', 'TH', 50, 0, 1, 4, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'TestQuantity', 'KT', 50, 0, 1, 5, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'LearningContent', 'Nội dung bài giảng', 250, 0, 1, 6, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'OffStudentCount', 'Vắng', 50, 0, 1, 7, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'TeacherName', 'Giáo viên', 150, 0, 1, 8, 0, ''),
+  ('SIM_ScheduleChecking_SearchForWin', 'Description', 'Ghi chú', 150, 0, 1, 9, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'ClassID', 'Lớp', 90, 0, 1, 1, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'SubjectName', 'Môn học', 180, 0, 1, 2, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'Date', 'Ngày', 90, 0, 1, 3, 0, 'dd/MM/yyyy'),
+  ('SIM_ScheduleChecking_SearchSummary', 'Session', 'Buổi', 50, 0, 1, 4, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'TheoryQuantity', 'LT', 50, 0, 1, 5, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'PracticeQuantity', 'TH', 50, 0, 1, 6, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'TestQuantity', 'KT', 50, 0, 1, 7, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'LearningContent', 'Nội dung bài giảng', 220, 0, 1, 8, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'OffStudentCount', 'Vắng', 50, 0, 1, 9, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'TeacherName', 'Giáo viên', 150, 0, 1, 10, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'IsReviewed', 'Duyệt', 60, 1, 1, 11, 0, ''),
+  ('SIM_ScheduleChecking_SearchSummary', 'ReviewComment', 'Nhận xét', 200, 1, 1, 12, 0, '');
