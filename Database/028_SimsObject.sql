@@ -12226,4 +12226,60 @@ BEGIN
     sc.`UpdatedUser` = `UpdatedUser`, sc.`UpdatedDate` = NOW()
   WHERE sc.`ScheduleCheckingID` = `ScheduleCheckingID`;
 END$$
+-- Class-subject registration under regulation 43 (frmRegisterClassSubject43). ListClassID and
+-- SubjectListID arrive as ",A,B,".
+-- The students of the listed classes.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchSimpleList`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `ClassType` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `ScienceID` VARCHAR(50), IN `IsRegulation43` TINYINT(1), IN `ListClassID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, st.*, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`
+  FROM `SIM_Student` st
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0
+  ORDER BY st.`ClassID`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The class subjects open for registration in a year and semester: those of the regulation-43
+-- classes of the training level and kind.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForRegister43`(IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `YearID` INT, IN `Semester` INT, IN `SubjectListID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, cs.*, s.`SubjectName`, c.`ClassName`, c.`ClassShortName`, c.`SpecialBranchID`, c.`CourseID`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE cs.`YearID` = `YearID` AND cs.`Semester` = `Semester` AND IFNULL(c.`IsRegulation43`, 0) = 1
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`SubjectListID`, '') = '' OR LOCATE(CONCAT(',', cs.`SubjectID`, ','), `SubjectListID`) > 0)
+  ORDER BY s.`SubjectName`, c.`ClassName`;
+END$$
+
+-- The registrations (mark rows) of the listed subjects in the year and semester's class subjects.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForRegister43`(IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `YearID` INT, IN `Semester` INT, IN `SubjectListID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsDel`, 0 AS `IsEdit`, sm.`SubjectMarkID`, sm.`StudentID`, sm.`SubjectID`,
+    sm.`ClassSubjectID`, sm.`CreatedUser`, IFNULL(sm.`Money`, 0) AS `Money`, sm.`IsPayment`, sm.`FinalSummary`,
+    st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`,
+    st.`BirthDateText`, st.`ClassID` AS `ClassOfStudent`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE cs.`YearID` = `YearID` AND cs.`Semester` = `Semester`
+    AND LOCATE(CONCAT(',', sm.`SubjectID`, ','), IFNULL(`SubjectListID`, '')) > 0
+  ORDER BY st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+-- A new registration's learning order: one more than the student's earlier mark rows of the subject.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_AutoUpdateOrderLearning`(IN `SubjectMarkID` BIGINT, IN `StudentID` BIGINT,
+  IN `SubjectID` VARCHAR(50))
+BEGIN
+  DECLARE earlier INT;
+  SELECT COUNT(*) INTO earlier FROM `SIM_SubjectMark` x
+  WHERE x.`StudentID` = `StudentID` AND x.`SubjectID` = `SubjectID` AND x.`SubjectMarkID` < `SubjectMarkID`;
+  UPDATE `SIM_SubjectMark` sm SET sm.`OrderLearning` = earlier + 1 WHERE sm.`SubjectMarkID` = `SubjectMarkID`;
+END$$
 DELIMITER ;

@@ -33,8 +33,8 @@ namespace StudentManager.Tests
                 Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, SpecialType, IsTextMark, IsPractice, TheoryRatio, PracticeRatio, Mark1Number, Mark2Number) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 1, 2, 1)", SubjectID, "Môn " + SubjectID);
                 Student1 = Student("An");
                 Student2 = Student("Bình");
-                ClassSubjectID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TestQuantity, UnitText, Mark1Number, Mark2Number, IsLocked, IsOldData, TeachingBy) " +
-                    "VALUES (1, @p0, @p1, @p2, 30, 0, 2, 2, 2, 1, 0, 0, ''); SELECT LAST_INSERT_ID()", Year, ClassID, SubjectID));
+                ClassSubjectID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TestQuantity, UnitText, Mark1Number, Mark2Number, IsLocked, IsOldData, TeachingBy, TotalFee) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, 2, 2, 2, 1, 0, 0, '', 500000); SELECT LAST_INSERT_ID()", Year, ClassID, SubjectID));
             }
 
             private long Student(string name)
@@ -180,6 +180,40 @@ namespace StudentManager.Tests
                     Assert.Equal("T005,T006", Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(es.ExamCode ORDER BY es.ExamCode) FROM SIM_ExamSchedule es JOIN SIM_TestSchedule ts ON ts.ScheduleID = es.TestScheduleID WHERE ts.SubjectID = @p0", book.SubjectID)));
                 }
                 finally { form.Close(); }
+            }
+        }
+
+        [Fact]
+        public void StudentsRegisteredToClassSubject43()
+        {
+            using (Book book = new Book())
+            {
+                string level = book.Prefix + "T";
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName, RegulationID) VALUES (@p0, 'Cao đẳng', 43)", level);
+                Screen.Sql("UPDATE SIM_Class SET IsRegulation43 = 1, TrainingLevelID = @p1, TrainingType = 'CQ' WHERE ClassID = @p0", book.ClassID, level);
+                Form form = Screen.Open("StudentManager.Learning.frmRegisterClassSubject43");
+                try
+                {
+                    DeclarationManager.Education.UScienceCourseTypeLevelV kind = Screen.Get<DeclarationManager.Education.UScienceCourseTypeLevelV>(form, "uScienceCourseTypeLevel");
+                    kind.TrainingLevelIDEditValue = level;
+                    kind.TrainingTypeEditValue = "CQ";
+                    DeclarationManager.Education.UYearSemester term = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester");
+                    term.YearIDEditValue = book.Year;
+                    term.SemesterEditValue = 1;
+                    Screen.Click(form, "btnSearch_Click");
+                    // The class's students, all ticked classes, beside the term's class subjects.
+                    Assert.Equal(2, ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcStudent").DataSource).DefaultView.Count);
+                    DataTable subjects = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClassSubject").DataSource;
+                    subjects.Select("ClassSubjectID = " + book.ClassSubjectID)[0]["IsSelected"] = true;
+                    Screen.Click(form, "btnAddAll_Click");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    Assert.Equal(2L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE ClassSubjectID = @p0 AND OrderLearning = 1", book.ClassSubjectID)));
+                }
+                finally
+                {
+                    form.Close();
+                    Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", level);
+                }
             }
         }
 
