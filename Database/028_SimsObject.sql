@@ -12282,4 +12282,43 @@ BEGIN
   WHERE x.`StudentID` = `StudentID` AND x.`SubjectID` = `SubjectID` AND x.`SubjectMarkID` < `SubjectMarkID`;
   UPDATE `SIM_SubjectMark` sm SET sm.`OrderLearning` = earlier + 1 WHERE sm.`SubjectMarkID` = `SubjectMarkID`;
 END$$
+-- Registration to logic classes (frmRegisterLogicClass), for a year and semester.
+-- The students of the listed classes; IsDel = 1 for those already in a logic class this term.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForRegisterLogicClass`(IN `ListClassID` TEXT, IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`,
+    CAST(EXISTS (SELECT 1 FROM `SIM_RegisterLogicClass` r WHERE r.`StudentID` = st.`StudentID`
+      AND r.`YearID` = `YearID` AND r.`Semester` = `Semester`) AS SIGNED) AS `IsDel`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`,
+    st.`BirthDateText`, st.`ClassID`
+  FROM `SIM_Student` st
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0
+  ORDER BY st.`ClassID`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The logic classes, with the number of students registered in each this term.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchLogicClass`(IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*,
+    (SELECT COUNT(*) FROM `SIM_RegisterLogicClass` r WHERE r.`ClassID` = c.`ClassID`
+       AND r.`YearID` = `YearID` AND r.`Semester` = `Semester`) AS `StudentCount`
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE IFNULL(c.`IsLogicClass`, 0) = 1
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The term's registrations to logic classes.
+CREATE OR REPLACE PROCEDURE `SIM_RegisterLogicClass_SearchForRegister`(IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsDel`, 0 AS `IsEdit`, r.`RegisterLogicClassID`, r.`StudentID`,
+    r.`ClassID` AS `LogicClassID`, r.`GroupSmallClassRegister`, r.`CreatedUser`, st.`StudentCode`, st.`StudentFirstName`,
+    st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`, st.`BirthDateText`, st.`ClassID` AS `ClassOfStudent`
+  FROM `SIM_RegisterLogicClass` r
+  JOIN `SIM_Student` st ON st.`StudentID` = r.`StudentID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE r.`YearID` = `YearID` AND r.`Semester` = `Semester`
+  ORDER BY st.`StudentLastName`, st.`StudentFirstName`;
+END$$
 DELIMITER ;

@@ -1617,10 +1617,13 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');
 
 -- ---------------------------------------------------------------- 034_StudentManager (Learning)
--- Grid columns of frmMakeExamSchedule's students to place (SIM_ReRegister_StudentList) and
--- students placed in a room (SIM_ExamSchedule_StudentList, whose exam code and order are edited).
+-- Grid columns of the Learning screens: frmMakeExamSchedule's students to place (SIM_ReRegister_StudentList)
+-- and placed in a room (SIM_ExamSchedule_StudentList, exam code and order edited), the teaching
+-- logs, and the registration screens (regulation 43, logic classes).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_ReRegister_StudentList', 'SIM_ExamSchedule_StudentList',
-  'SIM_ScheduleChecking_SearchForWin', 'SIM_ScheduleChecking_SearchSummary');
+  'SIM_ScheduleChecking_SearchForWin', 'SIM_ScheduleChecking_SearchSummary', 'SIM_Student_Register43',
+  'SIM_Class_Subject_Register43', 'SIM_SubjectMark_Register43', 'SIM_Student_SearchForRegisterLogicClass',
+  'SIM_Class_SearchLogicClass', 'SIM_RegisterLogicClass_SearchForRegister');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('SIM_ReRegister_StudentList', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
   ('SIM_ReRegister_StudentList', 'Order', 'STT', 50, 0, 1, 2, 0, ''),
@@ -1655,4 +1658,46 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_ScheduleChecking_SearchSummary', 'OffStudentCount', 'Vắng', 50, 0, 1, 9, 0, ''),
   ('SIM_ScheduleChecking_SearchSummary', 'TeacherName', 'Giáo viên', 150, 0, 1, 10, 0, ''),
   ('SIM_ScheduleChecking_SearchSummary', 'IsReviewed', 'Duyệt', 60, 1, 1, 11, 0, ''),
-  ('SIM_ScheduleChecking_SearchSummary', 'ReviewComment', 'Nhận xét', 200, 1, 1, 12, 0, '');
+  ('SIM_ScheduleChecking_SearchSummary', 'ReviewComment', 'Nhận xét', 200, 1, 1, 12, 0, ''),
+  ('SIM_Student_Register43', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_Student_Register43', 'StudentCode', 'Mã SV', 100, 0, 1, 2, 0, ''),
+  ('SIM_Student_Register43', 'StudentLastName', 'Họ', 150, 0, 1, 3, 0, ''),
+  ('SIM_Student_Register43', 'StudentFirstName', 'Tên', 80, 0, 1, 4, 0, ''),
+  ('SIM_Student_Register43', 'GenderText', 'Giới tính', 60, 0, 1, 5, 0, ''),
+  ('SIM_Student_Register43', 'BirthDateText', 'Ngày sinh', 90, 0, 1, 6, 0, ''),
+  ('SIM_Student_Register43', 'ClassID', 'Lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'StudentCode', 'Mã SV', 100, 0, 1, 2, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'StudentLastName', 'Họ', 150, 0, 1, 3, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'StudentFirstName', 'Tên', 80, 0, 1, 4, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'GenderText', 'Giới tính', 60, 0, 1, 5, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'BirthDateText', 'Ngày sinh', 90, 0, 1, 6, 0, ''),
+  ('SIM_Student_SearchForRegisterLogicClass', 'ClassID', 'Lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_Class_Subject_Register43', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_Class_Subject_Register43', 'SubjectID', 'Mã môn', 90, 0, 1, 2, 0, ''),
+  ('SIM_Class_Subject_Register43', 'SubjectName', 'Tên môn', 180, 0, 1, 3, 0, ''),
+  ('SIM_Class_Subject_Register43', 'ClassName', 'Lớp học phần', 150, 0, 1, 4, 0, ''),
+  ('SIM_Class_Subject_Register43', 'UnitText', 'ĐVHT', 50, 0, 1, 5, 0, ''),
+  ('SIM_Class_Subject_Register43', 'TotalFee', 'Học phí', 90, 0, 1, 6, 0, ''),
+  ('SIM_SubjectMark_Register43', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_SubjectMark_Register43', 'StudentCode', 'Mã SV', 100, 0, 1, 2, 0, ''),
+  ('SIM_SubjectMark_Register43', 'StudentLastName', 'Họ', 150, 0, 1, 3, 0, ''),
+  ('SIM_SubjectMark_Register43', 'StudentFirstName', 'Tên', 80, 0, 1, 4, 0, ''),
+  ('SIM_SubjectMark_Register43', 'GenderText', 'Giới tính', 60, 0, 1, 5, 0, ''),
+  ('SIM_SubjectMark_Register43', 'BirthDateText', 'Ngày sinh', 90, 0, 1, 6, 0, ''),
+  ('SIM_SubjectMark_Register43', 'ClassOfStudent', 'Lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_SubjectMark_Register43', 'Money', 'Học phí', 90, 0, 1, 8, 0, ''),
+  ('SIM_SubjectMark_Register43', 'IsPayment', 'Đã nộp', 60, 0, 1, 9, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'StudentCode', 'Mã SV', 100, 0, 1, 2, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'StudentLastName', 'Họ', 150, 0, 1, 3, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'StudentFirstName', 'Tên', 80, 0, 1, 4, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'GenderText', 'Giới tính', 60, 0, 1, 5, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'BirthDateText', 'Ngày sinh', 90, 0, 1, 6, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'ClassOfStudent', 'Lớp', 90, 0, 1, 7, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'LogicClassID', 'Lớp ảo', 90, 0, 1, 8, 0, ''),
+  ('SIM_RegisterLogicClass_SearchForRegister', 'GroupSmallClassRegister', 'Nhóm', 60, 1, 1, 9, 0, ''),
+  ('SIM_Class_SearchLogicClass', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('SIM_Class_SearchLogicClass', 'ClassID', 'Mã lớp', 90, 0, 1, 2, 0, ''),
+  ('SIM_Class_SearchLogicClass', 'ClassName', 'Tên lớp', 180, 0, 1, 3, 0, ''),
+  ('SIM_Class_SearchLogicClass', 'StudentCount', 'Sĩ số', 60, 0, 1, 4, 0, '');
