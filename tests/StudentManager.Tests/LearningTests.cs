@@ -217,6 +217,43 @@ namespace StudentManager.Tests
             }
         }
 
+        [Fact]
+        public void StudentsRegisteredToLogicClass()
+        {
+            using (Book book = new Book())
+            {
+                string level = book.Prefix + "T", logic = book.Prefix + "V";
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName) VALUES (@p0, 'Trung cấp')", level);
+                Screen.Sql("UPDATE SIM_Class SET TrainingLevelID = @p1, TrainingType = 'CQ' WHERE ClassID = @p0", book.ClassID, level);
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassType, IsLogicClass, IsActived) VALUES (@p0, 'Lớp ảo', 1, 1, 1)", logic);
+                Form form = Screen.Open("StudentManager.Learning.frmRegisterLogicClass");
+                try
+                {
+                    // Searching without the training level and kind is refused.
+                    Assert.Contains("Bạn phải chọn bậc - loại đào tạo!", Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSearch_Click")));
+                    DeclarationManager.Education.UScienceCourseTypeLevelV kind = Screen.Get<DeclarationManager.Education.UScienceCourseTypeLevelV>(form, "uScienceCourseTypeLevel");
+                    kind.TrainingLevelIDEditValue = level;
+                    kind.TrainingTypeEditValue = "CQ";
+                    DeclarationManager.Education.UYearSemester term = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester");
+                    term.YearIDEditValue = book.Year;
+                    term.SemesterEditValue = 1;
+                    Screen.Click(form, "btnSearch_Click");
+                    DataTable logics = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcLogicClass").DataSource;
+                    Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvLogicClass").FocusedRowHandle = logics.DefaultView.Cast<DataRowView>().ToList().FindIndex(r => (string)r["ClassID"] == logic);
+                    Screen.Click(form, "btnAddAll_Click");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    Assert.Equal(2L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_RegisterLogicClass WHERE ClassID = @p0 AND YearID = @p1 AND Semester = 1", logic, book.Year)));
+                }
+                finally
+                {
+                    form.Close();
+                    Screen.Sql("DELETE FROM SIM_RegisterLogicClass WHERE ClassID = @p0", logic);
+                    Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", logic);
+                    Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", level);
+                }
+            }
+        }
+
         /// <summary>Types this machine's old mark database into a transfer screen and tests the connection.</summary>
         private static void ConnectOld(Form form)
         {
