@@ -65,6 +65,69 @@ namespace StudentManager.Tests
             }
         }
 
+        /// <summary>Picks the book's term, class and class subject in the screen's UClass1.</summary>
+        private static void PickClassSubject(Form form, Book book)
+        {
+            TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+            uClass.UYearSemester.YearIDEditValue = book.Year;
+            uClass.UYearSemester.SemesterEditValue = 1;
+            Screen.Set(uClass, "lookupClassID", book.ClassID);
+            Screen.Call(uClass, "lookupClassID_Validated", null, EventArgs.Empty);
+            Screen.Pump(() => uClass.ClassSubject != null && uClass.ClassSubject.Select("ClassSubjectID = " + book.ClassSubjectID).Length == 1);
+            uClass.ClassSubjectIDEditValue = book.ClassSubjectID;
+        }
+
+        /// <summary>Two entries of the book's teaching log, in September.</summary>
+        private static void Log(Book book)
+        {
+            foreach (int day in new[] { 8, 15 })
+                Screen.Sql("INSERT INTO SIM_ScheduleChecking (ClassSubjectID, Date, Session, TheoryQuantity, PracticeQuantity, TestQuantity, LearningContent, OffStudentCount, IsReviewed) " +
+                    "VALUES (@p0, @p1, 1, 4, 0, 0, 'Bài mở đầu', 1, 0)", book.ClassSubjectID, new DateTime(2026, 9, day));
+        }
+
+        [Fact]
+        public void TeachingLogListedAndPrinted()
+        {
+            using (Book book = new Book())
+            {
+                Log(book);
+                Form form = Screen.Open("StudentManager.ScheduleChecking.frmScheduleCheckingList");
+                try
+                {
+                    PickClassSubject(form, book);
+                    Screen.Set(form, "dtmFromDate", new DateTime(2026, 9, 1));
+                    Screen.Set(form, "dtmToDate", new DateTime(2026, 9, 10));
+                    Screen.Click(form, "btnSearch_Click");
+                    Assert.Equal(1, Screen.Table(form).Rows.Count);
+                    Screen.Click(form, "btnPrint_Click");
+                    Form preview = Application.OpenForms.Cast<Form>().First(f => f is SystemManager.Report.frmReportView);
+                    preview.Close();
+                }
+                finally { form.Close(); Screen.Sql("DELETE FROM SIM_ScheduleChecking WHERE ClassSubjectID = @p0", book.ClassSubjectID); }
+            }
+        }
+
+        [Fact]
+        public void TeachingLogReviewedAndSaved()
+        {
+            using (Book book = new Book())
+            {
+                Log(book);
+                Form form = Screen.Open("StudentManager.ScheduleChecking.frmScheduleCheckingSummary");
+                try
+                {
+                    PickClassSubject(form, book);
+                    Screen.Click(form, "btnSearch_Click");
+                    Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 2);
+                    Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").FocusedRowHandle = 1;
+                    Screen.Click(form, "mnuItemCheck_Review_Click");
+                    Screen.Click(form, "btnSaveReview_Click");
+                    Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_ScheduleChecking WHERE ClassSubjectID = @p0 AND IsReviewed = 1 AND ReviewUser = 'administrator'", book.ClassSubjectID)));
+                }
+                finally { form.Close(); Screen.Sql("DELETE FROM SIM_ScheduleChecking WHERE ClassSubjectID = @p0", book.ClassSubjectID); }
+            }
+        }
+
         [Fact]
         public void MarkEnteredAndSaved()
         {
@@ -73,13 +136,8 @@ namespace StudentManager.Tests
                 Form form = Screen.Open("StudentManager.Learning.frmSubjectMark");
                 try
                 {
-                    TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
-                    uClass.UYearSemester.YearIDEditValue = book.Year;
-                    uClass.UYearSemester.SemesterEditValue = 1;
-                    Screen.Set(uClass, "lookupClassID", book.ClassID);
-                    Screen.Pump(() => uClass.ClassSubject != null && uClass.ClassSubject.Select("ClassSubjectID = " + book.ClassSubjectID).Length == 1);
                     // Picking the class subject loads its book: a blank row for each student of the class.
-                    uClass.ClassSubjectIDEditValue = book.ClassSubjectID;
+                    PickClassSubject(form, book);
                     DataRow row = Screen.WaitForRow(form, "StudentID", book.Student1);
                     Assert.Equal(2, Screen.Table(form).Rows.Count);
 
