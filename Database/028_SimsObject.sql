@@ -12134,14 +12134,16 @@ BEGIN
   ORDER BY `Order`;
 END$$
 
--- The exam rooms of a subject's sitting; ScheduleID2 is the key the screen joins its students on.
+-- The exam rooms of a subject's sitting (of an exam date, for the graduation exams); ScheduleID2 is
+-- the key the screen joins its students on.
 CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
   IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
 BEGIN
   SELECT ts.*, ts.`ScheduleID` AS `ScheduleID2`, 0 AS `IsEdit`
   FROM `SIM_TestSchedule` ts
-  WHERE ts.`SubjectID` = `SubjectID` AND ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
-    AND ts.`TestOrder` = `TestOrder` AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  WHERE ts.`SubjectID` = `SubjectID` AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`) AND (IFNULL(`TestOrder`, '') = '' OR ts.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
   ORDER BY ts.`Date`, ts.`TestSessionID`, ts.`RoomID`;
 END$$
 
@@ -12320,5 +12322,59 @@ BEGIN
   JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
   WHERE r.`YearID` = `YearID` AND r.`Semester` = `Semester`
   ORDER BY st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+-- Graduation exams (frmMakeGraduationExamSchedule), organised by exam date.
+-- The exam schedules of a year and semester (or of one exam date): one row a subject and sitting.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchGraduationExamSchedule`(IN `YearID` INT, IN `Semester` INT, IN `ExamDateID` INT)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY d.`ExamDateName`, s.`SubjectName`) AS `Order`, f.`b` AS `IsSelected`,
+    ts.`YearID`, ts.`Semester`, ts.`ExamDateID`, d.`ExamDateName`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`,
+    g.`SubjectGroupName`, g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, MIN(ts.`Date`) AS `Date`,
+    COUNT(DISTINCT ts.`ScheduleID`) AS `RoomCount`, COUNT(es.`ExamScheduleID`) AS `StudentCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` s ON s.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_ExamDate` d ON d.`ExamDateID` = ts.`ExamDateID`
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = s.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = g.`ScienceID`
+  LEFT JOIN `SIM_ExamSchedule` es ON es.`TestScheduleID` = ts.`ScheduleID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE IFNULL(s.`SpecialType`, 0) IN (2, 3, 4)
+    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`) AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  GROUP BY ts.`YearID`, ts.`Semester`, ts.`ExamDateID`, d.`ExamDateName`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`,
+    g.`SubjectGroupName`, g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, f.`b`
+  ORDER BY `Order`;
+END$$
+
+-- The classes that learn the graduation subject, ticked off.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchForGraduationExamSchedule`(IN `SubjectID` VARCHAR(50), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE EXISTS (SELECT 1 FROM `SIM_Class_Subject` cs WHERE cs.`ClassID` = c.`ClassID` AND cs.`SubjectID` = `SubjectID`)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The students who learn the graduation subject, each with the exam room of the exam date they are
+-- placed in, if any.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForMakeGraduationExamSchedule`(IN `SubjectID` VARCHAR(50), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsEdit`,
+    ROW_NUMBER() OVER (ORDER BY st.`StudentLastName`, st.`StudentFirstName`, st.`StudentCode`) AS `Order`,
+    sm.`SubjectMarkID`, es.`ExamScheduleID`, es.`TestScheduleID`, es.`ExamCode`, es.`OrderIndex`, es.`SameExamID`,
+    es.`CreatedDate`, es.`CreatedUser`, es.`UpdatedDate`, es.`UpdatedUser`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    c.`ClassName`, c.`ScienceID`, CAST(IFNULL(sm.`AllowExam`, 0) AS SIGNED) AS `AllowExam`,
+    CAST(IFNULL(sm.`HaveExamRegister`, 0) AS SIGNED) AS `HaveExamRegister`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN (SELECT e.* FROM `SIM_ExamSchedule` e
+             JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
+             WHERE t.`SubjectID` = `SubjectID` AND t.`ExamDateID` = `ExamDateID`) es ON es.`SubjectMarkID` = sm.`SubjectMarkID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE sm.`SubjectID` = `SubjectID` AND IFNULL(sm.`IsLast`, 1) = 1
+  ORDER BY `Order`;
 END$$
 DELIMITER ;
