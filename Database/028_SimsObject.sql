@@ -12374,7 +12374,7 @@ BEGIN
              JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
              WHERE t.`SubjectID` = `SubjectID` AND t.`ExamDateID` = `ExamDateID`) es ON es.`SubjectMarkID` = sm.`SubjectMarkID`
   JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
-  WHERE sm.`SubjectID` = `SubjectID` AND IFNULL(sm.`IsLast`, 1) = 1
+  WHERE sm.`SubjectID` = `SubjectID`
   ORDER BY `Order`;
 END$$
 DELIMITER ;

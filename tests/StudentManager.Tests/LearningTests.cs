@@ -379,6 +379,39 @@ namespace StudentManager.Tests
             }
         }
 
+        [Fact]
+        public void GraduationExamListedOpenedAndDeleted()
+        {
+            using (Book book = new Book())
+            {
+                Screen.Sql("UPDATE SIM_Subject SET SpecialType = 2 WHERE SubjectID = @p0", book.SubjectID);
+                book.Register();
+                long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived, IsGraduation) VALUES ('Thi tốt nghiệp', @p0, 1, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
+                long schedule = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_TestSchedule (SubjectID, YearID, Semester, TestOrder, ExamDateID, RoomID, Date, Week, Day) VALUES (@p0, @p1, 1, 1, @p2, 'P1', '2026-12-01', 12, 2); SELECT LAST_INSERT_ID()", book.SubjectID, book.Year, examDate));
+                Screen.Sql("INSERT INTO SIM_ExamSchedule (SubjectMarkID, TestScheduleID, ExamCode, OrderIndex) SELECT SubjectMarkID, @p0, CONCAT('TN', StudentID), 1 FROM SIM_SubjectMark WHERE SubjectID = @p1", schedule, book.SubjectID);
+                SimsService.SIM_ExamDateService.HaveNewData = true;
+                SimsService.SIM_SubjectService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Graduation.frmMakeGraduationExamSchedule");
+                try
+                {
+                    DeclarationManager.Education.UYearSemester term = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemesterSearch");
+                    Screen.Pump(() => Screen.Get<Control.ULookUpEdit>(form, "lookupSubjectID").DataSource != null);
+                    term.YearIDEditValue = book.Year;
+                    term.SemesterEditValue = 1;
+                    Screen.Click(form, "btnSearch_Click");
+                    DataTable list = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcList").DataSource;
+                    Assert.Equal(2L, Convert.ToInt64(list.Select("SubjectID = '" + book.SubjectID + "'")[0]["StudentCount"]));
+                    // Opened, the sitting shows its room and the two students placed in it.
+                    Screen.Click(form, "btnEdit_Click");
+                    Assert.Equal(2, ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcData").DataSource).Select("TestScheduleID = " + schedule).Length);
+                    Screen.Click(form, "btnCancel_Click");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click"));
+                    Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_TestSchedule WHERE ScheduleID = @p0", schedule)));
+                }
+                finally { form.Close(); }
+            }
+        }
+
         /// <summary>A mark-book row as SearchForEdit gives it: regulation 9, one HS1 and one HS2 column, no practice.</summary>
         private static DataRow MarkRow(params object[] values)
         {
