@@ -12377,4 +12377,16 @@ BEGIN
   WHERE sm.`SubjectID` = `SubjectID`
   ORDER BY `Order`;
 END$$
+-- Locks the mark books saved in a session of frmSubjectMark; ListID arrives as ";12;15;".
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_LockList`(IN `ListID` TEXT, IN `ModifiedBy` VARCHAR(255), IN `IsLocked` TINYINT(1))
+BEGIN
+  UPDATE `SIM_Class_Subject` cs SET cs.`IsLocked` = `IsLocked`, cs.`ModifiedBy` = `ModifiedBy`, cs.`ModifiedAt` = NOW()
+  WHERE LOCATE(CONCAT(';', cs.`ClassSubjectID`, ';'), IFNULL(`ListID`, '')) > 0;
+END$$
+
+-- Deletes a class subject's whole mark book (frmSubjectMark's delete all).
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_DeleteOfClassSubject`(IN `ClassSubjectID` BIGINT)
+BEGIN
+  DELETE sm FROM `SIM_SubjectMark` sm WHERE sm.`ClassSubjectID` = `ClassSubjectID`;
+END$$
 DELIMITER ;
