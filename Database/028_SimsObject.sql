@@ -12135,7 +12135,7 @@ BEGIN
 END$$
 
 -- The exam rooms of a subject's sitting (of an exam date, for the graduation exams); ScheduleID2 is
--- the key the screen joins its students on.
+-- the key 034's screens join their students on (012's exam sharing screens call it too).
 CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
   IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
 BEGIN
@@ -12170,15 +12170,19 @@ BEGIN
   ORDER BY `Order`;
 END$$
 
--- Deletes a subject's sitting: its students' places, then its rooms.
+-- Deletes a subject's sitting: its students' places, the exams given to its rooms (012), then its rooms.
 CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
   IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
 BEGIN
   DELETE es FROM `SIM_ExamSchedule` es
   JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = es.`TestScheduleID`
-  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` = `TestOrder`;
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE te FROM `EXM_TestSchedule_Exam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE te FROM `EXM_TestSchedule_SameExam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
   DELETE ts FROM `SIM_TestSchedule` ts
-  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` = `TestOrder`;
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
 END$$
 -- Mark transfer from the old database (frmSyncSubjectMark): the class's graduation subjects.
 CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Graduation`(IN `ClassID` VARCHAR(50))
@@ -12389,4 +12393,52 @@ CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_DeleteOfClassSubject`(IN `ClassSubj
 BEGIN
   DELETE sm FROM `SIM_SubjectMark` sm WHERE sm.`ClassSubjectID` = `ClassSubjectID`;
 END$$
+DELIMITER ;
+
+-- 012 Exam screens: the test schedules that original and equivalent exams are given to
+-- (frmShareExamTestSchedule, frmShareSameExamTestSchedule; 034's exam scheduling screens call the
+-- last two too). TestOrder arrives as the combo box's text, '' when none is chosen.
+DELIMITER $$
+-- One row per subject and exam round with test schedules, with how many schedules and how many
+-- original exams are given to them.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_Exam_SearchForMakeExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(20))
+BEGIN
+  SELECT ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`,
+    ts.`YearID`, ts.`Semester`, ts.`TestOrder`, COUNT(DISTINCT ts.`ScheduleID`) AS `TestScheduleCount`,
+    COUNT(te.`TestSchedule_ExamID`) AS `ExamCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` sb ON sb.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = sg.`ScienceID`
+  LEFT JOIN `EXM_TestSchedule_Exam` te ON te.`TestScheduleID` = ts.`ScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR sg.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR `SubjectGroupID` = '' OR sb.`SubjectGroupID` = `SubjectGroupID`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`, ts.`YearID`, ts.`Semester`, ts.`TestOrder`
+  ORDER BY sb.`SubjectName`, ts.`TestOrder`;
+END$$
+
+-- The same list, counting the equivalent exams given.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SameExam_SearchForMakeExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(20))
+BEGIN
+  SELECT ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`,
+    ts.`YearID`, ts.`Semester`, ts.`TestOrder`, COUNT(DISTINCT ts.`ScheduleID`) AS `TestScheduleCount`,
+    COUNT(te.`TestSchedule_SameExamID`) AS `SameExamCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` sb ON sb.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = sg.`ScienceID`
+  LEFT JOIN `EXM_TestSchedule_SameExam` te ON te.`TestScheduleID` = ts.`ScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR sg.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR `SubjectGroupID` = '' OR sb.`SubjectGroupID` = `SubjectGroupID`)
+    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`, ts.`YearID`, ts.`Semester`, ts.`TestOrder`
+  ORDER BY sb.`SubjectName`, ts.`TestOrder`;
+END$$
+-- SIM_TestSchedule_SearchForMakeExamSchedule and SIM_TestSchedule_DeleteForExamSchedule, which
+-- 034's exam scheduling screens call too, are in the 034 block above.
 DELIMITER ;
