@@ -161,6 +161,11 @@ namespace StudentManager.Tests
                     Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND IsLast = 1 AND Passed = 1", book.Student1)));
                     // The first save writes the whole book, the student without marks too.
                     Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE StudentID = @p0 AND ClassSubjectID = @p1", book.Student2, book.ClassSubjectID)));
+                    // Its score sheet (regulation 9) previews the book's rows.
+                    Screen.Click(form, "btnPrint_Click");
+                    Form preview = Application.OpenForms.Cast<Form>().First(f => f is SystemManager.Report.frmReportView);
+                    Assert.Equal(2, ((DataTable)((DevExpress.XtraReports.UI.XtraReport)Screen.Get(preview, "report")).DataSource).Rows.Count);
+                    preview.Close();
                 }
                 finally { form.Close(); }
             }
@@ -235,6 +240,11 @@ namespace StudentManager.Tests
 
                     // The 23rd of September is in the third week from the year's start (the 7th), a Wednesday.
                     Assert.Equal("3 3", Convert.ToString(Screen.Sql("SELECT CONCAT(Week + 1, ' ', Day) FROM SIM_TestSchedule WHERE SubjectID = @p0 AND RoomID = @p1 AND TestOrder = 1", book.SubjectID, room)));
+                    // The exam list previews the students of the room.
+                    Screen.Click(form, "mnuItemPrint1_Click");
+                    Form preview = Application.OpenForms.Cast<Form>().First(f => f is SystemManager.Report.frmReportView);
+                    Assert.Equal(2, ((DataTable)((DevExpress.XtraReports.UI.XtraReport)Screen.Get(preview, "report")).DataSource).Rows.Count);
+                    preview.Close();
                     Assert.Equal("T005,T006", Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(es.ExamCode ORDER BY es.ExamCode) FROM SIM_ExamSchedule es JOIN SIM_TestSchedule ts ON ts.ScheduleID = es.TestScheduleID WHERE ts.SubjectID = @p0", book.SubjectID)));
                 }
                 finally { form.Close(); }
