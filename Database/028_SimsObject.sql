@@ -12393,6 +12393,21 @@ CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_DeleteOfClassSubject`(IN `ClassSubj
 BEGIN
   DELETE sm FROM `SIM_SubjectMark` sm WHERE sm.`ClassSubjectID` = `ClassSubjectID`;
 END$$
+-- The class subjects (groups) of a programme subject under regulation 43, for UClass1's subject
+-- list (frmSubjectMark, the mark transfers and the teaching logs), with the subject's mark settings.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchList43`(IN `SpecialBranchSubjectID` INT, IN `YearID` INT,
+  IN `Semester` INT, IN `OfficeID` VARCHAR(50))
+BEGIN
+  SELECT cs.*, s.`SubjectName`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
+    c.`ClassName`, c.`ClassShortName`, c.`GroupSmallClass`, c.`OfficeID`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE c.`SpecialBranchSubjectID` = `SpecialBranchSubjectID`
+    AND (`YearID` IS NULL OR cs.`YearID` = `YearID`) AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND (`OfficeID` IS NULL OR c.`OfficeID` = `OfficeID`)
+  ORDER BY c.`GroupSmallClass`, c.`ClassName`;
+END$$
 DELIMITER ;
 
 -- 012 Exam screens: the test schedules that original and equivalent exams are given to
