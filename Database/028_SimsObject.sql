@@ -12017,20 +12017,6 @@ DELIMITER ;
 
 -- 041_TrainingPlan: frmClass_SubjectDetail's prints (also called by 034's mark and teaching-log screens).
 DELIMITER $$
--- The marks of a class subject's students (or, without a class subject, of the class's students
--- in the subject), with the names the score sheets print.
-CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
-  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
-BEGIN
-  SELECT sm.*, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`
-  FROM `SIM_SubjectMark` sm
-  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
-  WHERE (`ClassSubjectID` IS NULL OR sm.`ClassSubjectID` = `ClassSubjectID`)
-    AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR st.`ClassID` = `ClassID`)
-    AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR sm.`SubjectID` = `SubjectID`)
-  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
-END$$
-
 -- The teaching log of a class subject, between the dates when they are given, with the teacher's name.
 CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchForWin`(IN `ClassSubjectID` BIGINT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
 BEGIN
@@ -12041,6 +12027,386 @@ BEGIN
     AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`)
     AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
   ORDER BY sc.`Date`, sc.`Session`;
+END$$
+DELIMITER ;
+
+-- 034 Learning screens
+DELIMITER $$
+-- A class subject's mark book (frmSubjectMark; also the class programme's score sheet and the mark
+-- transfers): its mark rows, and, given a class subject, a blank row for each student of its class
+-- who has none yet, with the subject's and class subject's mark settings the totals rest on.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
+  IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT p.`StudentID`, p.`SubjectID`, p.`ClassSubjectID`,
+    sm.`SubjectMarkID`, sm.`OrderLearning`, sm.`Mark11`, sm.`Mark12`, sm.`Mark13`, sm.`Mark14`,
+    sm.`Mark15`, sm.`Mark16`, sm.`Mark17`, sm.`Mark21`, sm.`Mark22`, sm.`Mark23`, sm.`Mark24`,
+    sm.`Mark25`, sm.`Mark26`, sm.`Mark27`, sm.`Mark28`, sm.`Mark29`, sm.`Mark210`, sm.`Mark211`,
+    sm.`Mark212`, sm.`Mark213`, sm.`Mark214`, sm.`Mark215`, sm.`Mark216`, sm.`Mark217`, sm.`Mark218`,
+    sm.`Mark219`, sm.`Mark220`, sm.`Mark221`, sm.`Mark222`, sm.`Mark223`, sm.`Mark224`, sm.`Mark225`,
+    sm.`TestAverage`, sm.`TheoryExam1`, sm.`TheoryExam2`, sm.`TheoryExam3`, sm.`PracticeExam1`,
+    sm.`PracticeExam2`, sm.`PracticeExam3`, sm.`Exam1`, sm.`Exam2`, sm.`Exam3`, sm.`Summary1`,
+    sm.`Summary2`, sm.`Summary3`, sm.`FinalSummary`, sm.`OldClassSubjectID`, sm.`HaveExamRegister`,
+    sm.`Passed`, sm.`NotAllowExam`, sm.`AllowExam`, sm.`TestDay`, sm.`AllowExamDescription`,
+    sm.`LearningLevel`, sm.`OtherFinalSummary`, sm.`OrderIndex`, sm.`OrderIndexExam`,
+    sm.`OrderIndexExam2`, sm.`IsIgnore`, sm.`ReRegisterID`, sm.`Money`, sm.`IsPayment`, sm.`IsLast`,
+    sm.`GroupSmallClass`, sm.`CreatedDate`, sm.`CreatedUser`, sm.`UpdatedDate`, sm.`UpdatedUser`,
+    st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    0 AS `IsEdit`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
+    s.`RequestMinMark`, cs.`Mark1Number`, cs.`Mark2Number`, cs.`MarkRatio1`, cs.`MarkRatio2`, cs.`MarkRatio3`,
+    cs.`MarkRatio4`, IFNULL(cs.`IsOldData`, 0) AS `IsOldData`, c.`RegulationID`
+  FROM (
+    SELECT m.`SubjectMarkID` AS `MarkID`, m.`StudentID`, m.`SubjectID`, m.`ClassSubjectID`
+    FROM `SIM_SubjectMark` m
+    JOIN `SIM_Student` ms ON ms.`StudentID` = m.`StudentID`
+    WHERE (`ClassSubjectID` IS NULL OR m.`ClassSubjectID` = `ClassSubjectID`)
+      AND (`ClassSubjectID` IS NOT NULL OR `ClassID` IS NULL OR ms.`ClassID` = `ClassID`)
+      AND (`ClassSubjectID` IS NOT NULL OR `SubjectID` IS NULL OR m.`SubjectID` = `SubjectID`)
+    UNION ALL
+    SELECT NULL, cst.`StudentID`, c0.`SubjectID`, c0.`ClassSubjectID`
+    FROM `SIM_Class_Subject` c0
+    JOIN `SIM_Student` cst ON cst.`ClassID` = c0.`ClassID`
+    WHERE c0.`ClassSubjectID` = `ClassSubjectID`
+      AND NOT EXISTS (SELECT 1 FROM `SIM_SubjectMark` x WHERE x.`StudentID` = cst.`StudentID` AND x.`ClassSubjectID` = c0.`ClassSubjectID`)
+  ) p
+  JOIN `SIM_Student` st ON st.`StudentID` = p.`StudentID`
+  LEFT JOIN `SIM_SubjectMark` sm ON sm.`SubjectMarkID` = p.`MarkID`
+  LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = p.`SubjectID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = IFNULL(cs.`ClassID`, st.`ClassID`)
+  ORDER BY sm.`OrderIndex`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- Marks the last learning of each student's subject (the newest mark row) with IsLast.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_UpdateIsLast`()
+BEGIN
+  UPDATE `SIM_SubjectMark` sm
+  JOIN (SELECT l.`StudentID`, l.`SubjectID`, MAX(l.`SubjectMarkID`) AS `LastID`
+        FROM `SIM_SubjectMark` l GROUP BY l.`StudentID`, l.`SubjectID`) t
+    ON t.`StudentID` = sm.`StudentID` AND t.`SubjectID` = sm.`SubjectID`
+  SET sm.`IsLast` = (sm.`SubjectMarkID` = t.`LastID`);
+END$$
+-- Exam scheduling (frmMakeExamSchedule). TestOrder arrives as the combo box's text.
+-- The classes of a subject in a year and semester, or of a training kind, ticked off.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchSimpleList`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `ClassType` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `ScienceID` VARCHAR(50), IN `IsRegulation43` TINYINT(1), IN `ListClassID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE (`SubjectID` IS NULL OR EXISTS (SELECT 1 FROM `SIM_Class_Subject` cs WHERE cs.`ClassID` = c.`ClassID`
+           AND cs.`SubjectID` = `SubjectID` AND (`YearID` IS NULL OR cs.`YearID` = `YearID`)
+           AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)))
+    AND (`ClassType` IS NULL OR c.`ClassType` = `ClassType`)
+    AND (`SpecialBranchID` IS NULL OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (`CourseID` IS NULL OR c.`CourseID` = `CourseID`)
+    AND (`ScienceID` IS NULL OR c.`ScienceID` = `ScienceID`)
+    AND (`IsRegulation43` IS NULL OR IFNULL(c.`IsRegulation43`, 0) = `IsRegulation43`)
+    AND (IFNULL(`ListClassID`, '') = '' OR LOCATE(CONCAT(',', c.`ClassID`, ','), `ListClassID`) > 0)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The students who learn the subject in the year and semester (a mark row of one of its class
+-- subjects), each with the exam room of the sitting (TestOrder) they are placed in, if any.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
+  IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsEdit`,
+    ROW_NUMBER() OVER (ORDER BY st.`StudentLastName`, st.`StudentFirstName`, st.`StudentCode`) AS `Order`,
+    sm.`SubjectMarkID`, es.`ExamScheduleID`, es.`TestScheduleID`, es.`ExamCode`, es.`OrderIndex`, es.`SameExamID`,
+    es.`CreatedDate`, es.`CreatedUser`, es.`UpdatedDate`, es.`UpdatedUser`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    c.`ClassName`, c.`ScienceID`, CAST(IFNULL(sm.`AllowExam`, 0) AS SIGNED) AS `AllowExam`,
+    CAST(IFNULL(sm.`HaveExamRegister`, 0) AS SIGNED) AS `HaveExamRegister`, CAST(`TestOrder` AS SIGNED) AS `TestOrder`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN (SELECT e.* FROM `SIM_ExamSchedule` e
+             JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
+             WHERE t.`SubjectID` = `SubjectID` AND t.`YearID` = `YearID` AND t.`Semester` = `Semester`
+               AND t.`TestOrder` = `TestOrder`) es ON es.`SubjectMarkID` = sm.`SubjectMarkID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE sm.`SubjectID` = `SubjectID` AND cs.`YearID` = `YearID` AND cs.`Semester` = `Semester`
+  ORDER BY `Order`;
+END$$
+
+-- The exam rooms of a subject's sitting (of an exam date, for the graduation exams); ScheduleID2 is
+-- the key 034's screens join their students on (012's exam sharing screens call it too).
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
+  IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
+BEGIN
+  SELECT ts.*, ts.`ScheduleID` AS `ScheduleID2`, 0 AS `IsEdit`
+  FROM `SIM_TestSchedule` ts
+  WHERE ts.`SubjectID` = `SubjectID` AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`) AND (IFNULL(`TestOrder`, '') = '' OR ts.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  ORDER BY ts.`Date`, ts.`TestSessionID`, ts.`RoomID`;
+END$$
+
+-- The exam schedules of a year and semester: one row a subject and sitting, with its rooms and students.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `ScienceID` VARCHAR(50), IN `SubjectGroupID` VARCHAR(50), IN `TestOrder` VARCHAR(10))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY s.`SubjectName`, ts.`TestOrder`) AS `Order`, f.`b` AS `IsSelected`,
+    ts.`YearID`, ts.`Semester`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`, g.`SubjectGroupName`,
+    g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, MAX(ts.`ExamDateID`) AS `ExamDateID`,
+    MIN(ts.`Date`) AS `Date`, COUNT(DISTINCT ts.`ScheduleID`) AS `RoomCount`, COUNT(es.`ExamScheduleID`) AS `StudentCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` s ON s.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = s.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = g.`ScienceID`
+  LEFT JOIN `SIM_ExamSchedule` es ON es.`TestScheduleID` = ts.`ScheduleID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester`
+    AND (`ScienceID` IS NULL OR g.`ScienceID` = `ScienceID`)
+    AND (`SubjectGroupID` IS NULL OR s.`SubjectGroupID` = `SubjectGroupID`)
+    AND (IFNULL(`TestOrder`, '') = '' OR ts.`TestOrder` = `TestOrder`)
+  GROUP BY ts.`YearID`, ts.`Semester`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`, g.`SubjectGroupName`,
+    g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, f.`b`
+  ORDER BY `Order`;
+END$$
+
+-- Deletes a subject's sitting: its students' places, the exams given to its rooms (012), then its rooms.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
+  IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
+BEGIN
+  DELETE es FROM `SIM_ExamSchedule` es
+  JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = es.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE te FROM `EXM_TestSchedule_Exam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE te FROM `EXM_TestSchedule_SameExam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+  DELETE ts FROM `SIM_TestSchedule` ts
+  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
+END$$
+-- Mark transfer from the old database (frmSyncSubjectMark): the class's graduation subjects.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Graduation`(IN `ClassID` VARCHAR(50))
+BEGIN
+  SELECT cs.*, s.`SubjectName`, s.`SpecialType`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE cs.`ClassID` = `ClassID` AND IFNULL(s.`SpecialType`, 0) IN (2, 3, 4)
+  ORDER BY s.`SubjectName`;
+END$$
+-- Teaching logs (frmScheduleCheckingSummary): the class subjects chosen by the class's kind, each
+-- entry of their logs between the dates (a class subject without one gives one empty row), with
+-- the review the screen sets.
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchSummary`(IN `ScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50),
+  IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50),
+  IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT, IN `YearID` INT, IN `Semester` INT, IN `FromDate` DATETIME,
+  IN `ToDate` DATETIME, IN `OfficeIDOfRoom` VARCHAR(50))
+BEGIN
+  SELECT sc.*, 0 AS `IsEdit`, cs.`ClassSubjectID` AS `ClassSubjectID1`, cs.`ClassID`, c.`ClassName`, cs.`SubjectID`,
+    s.`SubjectName`, cs.`YearID`, cs.`Semester`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  LEFT JOIN `SIM_ScheduleChecking` sc ON sc.`ClassSubjectID` = cs.`ClassSubjectID`
+    AND (`FromDate` IS NULL OR sc.`Date` >= `FromDate`) AND (`ToDate` IS NULL OR sc.`Date` <= `ToDate`)
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = IFNULL(sc.`TeacherID`, cs.`TeachingBy`)
+  WHERE (`ScienceID` IS NULL OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (`BranchID` IS NULL OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (`ClassID` IS NULL OR cs.`ClassID` = `ClassID`)
+    AND (`ClassSubjectID` IS NULL OR cs.`ClassSubjectID` = `ClassSubjectID`)
+    AND (`YearID` IS NULL OR cs.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND (`OfficeIDOfRoom` IS NULL OR EXISTS (SELECT 1 FROM `SIM_Room` r JOIN `SIM_Area` a ON a.`AreaID` = r.`AreaID`
+           WHERE r.`RoomID` = cs.`TeachingAtRoom` AND a.`OfficeID` = `OfficeIDOfRoom`))
+  ORDER BY cs.`ClassID`, s.`SubjectName`, sc.`Date`, sc.`Session`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_UpdateReview`(IN `ScheduleCheckingID` BIGINT, IN `IsReviewed` TINYINT(1),
+  IN `ReviewComment` TEXT, IN `ReviewUser` VARCHAR(255), IN `UpdatedUser` VARCHAR(255))
+BEGIN
+  UPDATE `SIM_ScheduleChecking` sc
+  SET sc.`IsReviewed` = `IsReviewed`, sc.`ReviewComment` = `ReviewComment`, sc.`ReviewUser` = `ReviewUser`,
+    sc.`UpdatedUser` = `UpdatedUser`, sc.`UpdatedDate` = NOW()
+  WHERE sc.`ScheduleCheckingID` = `ScheduleCheckingID`;
+END$$
+-- Class-subject registration under regulation 43 (frmRegisterClassSubject43). ListClassID and
+-- SubjectListID arrive as ",A,B,".
+-- The students of the listed classes.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchSimpleList`(IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT,
+  IN `ClassType` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `ScienceID` VARCHAR(50), IN `IsRegulation43` TINYINT(1), IN `ListClassID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, st.*, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`
+  FROM `SIM_Student` st
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0
+  ORDER BY st.`ClassID`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The class subjects open for registration in a year and semester: those of the regulation-43
+-- classes of the training level and kind.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForRegister43`(IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `YearID` INT, IN `Semester` INT, IN `SubjectListID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, cs.*, s.`SubjectName`, c.`ClassName`, c.`ClassShortName`, c.`SpecialBranchID`, c.`CourseID`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE cs.`YearID` = `YearID` AND cs.`Semester` = `Semester` AND IFNULL(c.`IsRegulation43`, 0) = 1
+    AND (`TrainingLevelID` IS NULL OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`SubjectListID`, '') = '' OR LOCATE(CONCAT(',', cs.`SubjectID`, ','), `SubjectListID`) > 0)
+  ORDER BY s.`SubjectName`, c.`ClassName`;
+END$$
+
+-- The registrations (mark rows) of the listed subjects in the year and semester's class subjects.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForRegister43`(IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
+  IN `YearID` INT, IN `Semester` INT, IN `SubjectListID` TEXT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsDel`, 0 AS `IsEdit`, sm.`SubjectMarkID`, sm.`StudentID`, sm.`SubjectID`,
+    sm.`ClassSubjectID`, sm.`CreatedUser`, IFNULL(sm.`Money`, 0) AS `Money`, sm.`IsPayment`, sm.`FinalSummary`,
+    st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`,
+    st.`BirthDateText`, st.`ClassID` AS `ClassOfStudent`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = sm.`ClassSubjectID`
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE cs.`YearID` = `YearID` AND cs.`Semester` = `Semester`
+    AND LOCATE(CONCAT(',', sm.`SubjectID`, ','), IFNULL(`SubjectListID`, '')) > 0
+  ORDER BY st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+-- A new registration's learning order: one more than the student's earlier mark rows of the subject.
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_AutoUpdateOrderLearning`(IN `SubjectMarkID` BIGINT, IN `StudentID` BIGINT,
+  IN `SubjectID` VARCHAR(50))
+BEGIN
+  DECLARE earlier INT;
+  SELECT COUNT(*) INTO earlier FROM `SIM_SubjectMark` x
+  WHERE x.`StudentID` = `StudentID` AND x.`SubjectID` = `SubjectID` AND x.`SubjectMarkID` < `SubjectMarkID`;
+  UPDATE `SIM_SubjectMark` sm SET sm.`OrderLearning` = earlier + 1 WHERE sm.`SubjectMarkID` = `SubjectMarkID`;
+END$$
+-- Registration to logic classes (frmRegisterLogicClass), for a year and semester.
+-- The students of the listed classes; IsDel = 1 for those already in a logic class this term.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForRegisterLogicClass`(IN `ListClassID` TEXT, IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`,
+    CAST(EXISTS (SELECT 1 FROM `SIM_RegisterLogicClass` r WHERE r.`StudentID` = st.`StudentID`
+      AND r.`YearID` = `YearID` AND r.`Semester` = `Semester`) AS SIGNED) AS `IsDel`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`,
+    st.`BirthDateText`, st.`ClassID`
+  FROM `SIM_Student` st
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0
+  ORDER BY st.`ClassID`, st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+
+-- The logic classes, with the number of students registered in each this term.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchLogicClass`(IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*,
+    (SELECT COUNT(*) FROM `SIM_RegisterLogicClass` r WHERE r.`ClassID` = c.`ClassID`
+       AND r.`YearID` = `YearID` AND r.`Semester` = `Semester`) AS `StudentCount`
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE IFNULL(c.`IsLogicClass`, 0) = 1
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The term's registrations to logic classes.
+CREATE OR REPLACE PROCEDURE `SIM_RegisterLogicClass_SearchForRegister`(IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsDel`, 0 AS `IsEdit`, r.`RegisterLogicClassID`, r.`StudentID`,
+    r.`ClassID` AS `LogicClassID`, r.`GroupSmallClassRegister`, r.`CreatedUser`, st.`StudentCode`, st.`StudentFirstName`,
+    st.`StudentLastName`, IF(st.`Gender`, 'Nam', 'Nữ') AS `GenderText`, st.`BirthDateText`, st.`ClassID` AS `ClassOfStudent`
+  FROM `SIM_RegisterLogicClass` r
+  JOIN `SIM_Student` st ON st.`StudentID` = r.`StudentID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE r.`YearID` = `YearID` AND r.`Semester` = `Semester`
+  ORDER BY st.`StudentLastName`, st.`StudentFirstName`;
+END$$
+-- Graduation exams (frmMakeGraduationExamSchedule), organised by exam date.
+-- The exam schedules of a year and semester (or of one exam date): one row a subject and sitting.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchGraduationExamSchedule`(IN `YearID` INT, IN `Semester` INT, IN `ExamDateID` INT)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY d.`ExamDateName`, s.`SubjectName`) AS `Order`, f.`b` AS `IsSelected`,
+    ts.`YearID`, ts.`Semester`, ts.`ExamDateID`, d.`ExamDateName`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`,
+    g.`SubjectGroupName`, g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, MIN(ts.`Date`) AS `Date`,
+    COUNT(DISTINCT ts.`ScheduleID`) AS `RoomCount`, COUNT(es.`ExamScheduleID`) AS `StudentCount`
+  FROM `SIM_TestSchedule` ts
+  JOIN `SIM_Subject` s ON s.`SubjectID` = ts.`SubjectID`
+  LEFT JOIN `SIM_ExamDate` d ON d.`ExamDateID` = ts.`ExamDateID`
+  LEFT JOIN `SIM_SubjectGroup` g ON g.`SubjectGroupID` = s.`SubjectGroupID`
+  LEFT JOIN `SIM_Science` sc ON sc.`ScienceID` = g.`ScienceID`
+  LEFT JOIN `SIM_ExamSchedule` es ON es.`TestScheduleID` = ts.`ScheduleID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE IFNULL(s.`SpecialType`, 0) IN (2, 3, 4)
+    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`) AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
+    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
+  GROUP BY ts.`YearID`, ts.`Semester`, ts.`ExamDateID`, d.`ExamDateName`, ts.`SubjectID`, s.`SubjectName`, s.`SubjectGroupID`,
+    g.`SubjectGroupName`, g.`ScienceID`, sc.`ScienceName`, ts.`TestOrder`, f.`b`
+  ORDER BY `Order`;
+END$$
+
+-- The classes that learn the graduation subject, ticked off.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchForGraduationExamSchedule`(IN `SubjectID` VARCHAR(50), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, c.*
+  FROM `SIM_Class` c
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE EXISTS (SELECT 1 FROM `SIM_Class_Subject` cs WHERE cs.`ClassID` = c.`ClassID` AND cs.`SubjectID` = `SubjectID`)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The students who learn the graduation subject, each with the exam room of the exam date they are
+-- placed in, if any.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForMakeGraduationExamSchedule`(IN `SubjectID` VARCHAR(50), IN `ExamDateID` INT)
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsEdit`,
+    ROW_NUMBER() OVER (ORDER BY st.`StudentLastName`, st.`StudentFirstName`, st.`StudentCode`) AS `Order`,
+    sm.`SubjectMarkID`, es.`ExamScheduleID`, es.`TestScheduleID`, es.`ExamCode`, es.`OrderIndex`, es.`SameExamID`,
+    es.`CreatedDate`, es.`CreatedUser`, es.`UpdatedDate`, es.`UpdatedUser`,
+    st.`StudentID`, st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    c.`ClassName`, c.`ScienceID`, CAST(IFNULL(sm.`AllowExam`, 0) AS SIGNED) AS `AllowExam`,
+    CAST(IFNULL(sm.`HaveExamRegister`, 0) AS SIGNED) AS `HaveExamRegister`
+  FROM `SIM_SubjectMark` sm
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN (SELECT e.* FROM `SIM_ExamSchedule` e
+             JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
+             WHERE t.`SubjectID` = `SubjectID` AND t.`ExamDateID` = `ExamDateID`) es ON es.`SubjectMarkID` = sm.`SubjectMarkID`
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE sm.`SubjectID` = `SubjectID`
+  ORDER BY `Order`;
+END$$
+-- Locks the mark books saved in a session of frmSubjectMark; ListID arrives as ";12;15;".
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_LockList`(IN `ListID` TEXT, IN `ModifiedBy` VARCHAR(255), IN `IsLocked` TINYINT(1))
+BEGIN
+  UPDATE `SIM_Class_Subject` cs SET cs.`IsLocked` = `IsLocked`, cs.`ModifiedBy` = `ModifiedBy`, cs.`ModifiedAt` = NOW()
+  WHERE LOCATE(CONCAT(';', cs.`ClassSubjectID`, ';'), IFNULL(`ListID`, '')) > 0;
+END$$
+
+-- Deletes a class subject's whole mark book (frmSubjectMark's delete all).
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_DeleteOfClassSubject`(IN `ClassSubjectID` BIGINT)
+BEGIN
+  DELETE sm FROM `SIM_SubjectMark` sm WHERE sm.`ClassSubjectID` = `ClassSubjectID`;
+END$$
+-- The class subjects (groups) of a programme subject under regulation 43, for UClass1's subject
+-- list (frmSubjectMark, the mark transfers and the teaching logs), with the subject's mark settings.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchList43`(IN `SpecialBranchSubjectID` INT, IN `YearID` INT,
+  IN `Semester` INT, IN `OfficeID` VARCHAR(50))
+BEGIN
+  SELECT cs.*, s.`SubjectName`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
+    c.`ClassName`, c.`ClassShortName`, c.`GroupSmallClass`, c.`OfficeID`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE c.`SpecialBranchSubjectID` = `SpecialBranchSubjectID`
+    AND (`YearID` IS NULL OR cs.`YearID` = `YearID`) AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND (`OfficeID` IS NULL OR c.`OfficeID` = `OfficeID`)
+  ORDER BY c.`GroupSmallClass`, c.`ClassName`;
 END$$
 DELIMITER ;
 
@@ -12088,31 +12454,8 @@ BEGIN
   GROUP BY ts.`SubjectID`, sb.`SubjectName`, sb.`SubjectGroupID`, sg.`SubjectGroupName`, sc.`ScienceName`, ts.`YearID`, ts.`Semester`, ts.`TestOrder`
   ORDER BY sb.`SubjectName`, ts.`TestOrder`;
 END$$
-
--- The test schedules of a subject's exam round (year, semester, round, exam period when given).
-CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
-  IN `Semester` INT, IN `TestOrder` VARCHAR(20), IN `ExamDateID` INT)
-BEGIN
-  SELECT ts.* FROM `SIM_TestSchedule` ts
-  WHERE ts.`SubjectID` = `SubjectID`
-    AND (`YearID` IS NULL OR ts.`YearID` = `YearID`)
-    AND (`Semester` IS NULL OR ts.`Semester` = `Semester`)
-    AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
-    AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
-  ORDER BY ts.`Date`, ts.`TestSessionID`, ts.`ScheduleID`;
-END$$
-
--- Removes a subject's exam round: its test schedules and the exams given to them.
-CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
-  IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
-BEGIN
-  DELETE te FROM `EXM_TestSchedule_Exam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
-  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
-  DELETE te FROM `EXM_TestSchedule_SameExam` te JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = te.`TestScheduleID`
-  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
-  DELETE ts FROM `SIM_TestSchedule` ts
-  WHERE ts.`YearID` = `YearID` AND ts.`Semester` = `Semester` AND ts.`SubjectID` = `SubjectID` AND ts.`TestOrder` <=> `TestOrder`;
-END$$
+-- SIM_TestSchedule_SearchForMakeExamSchedule and SIM_TestSchedule_DeleteForExamSchedule, which
+-- 034's exam scheduling screens call too, are in the 034 block above.
 DELIMITER ;
 
 -- 034 Student screens
