@@ -835,7 +835,7 @@ namespace DevExpress.XtraEditors
         public new Controls.BorderStyles BorderStyle { get; set; }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
@@ -845,6 +845,8 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
         private bool showCaption = true;
         private string caption = "";
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>
