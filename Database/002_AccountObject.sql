@@ -1085,7 +1085,8 @@ CREATE OR REPLACE PROCEDURE `ACC_ReceiptSegment_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `ACC_ReceiptSegment` t
+  SELECT t.*, g.`ReceiptSegmentGroupName`, g.`IsOtherReceipt`, g.`IsRequired` FROM `ACC_ReceiptSegment` t
+  LEFT JOIN `ACC_ReceiptSegmentGroup` g ON g.`ReceiptSegmentGroupID` = t.`ReceiptSegmentGroupID`
   WHERE (`ReceiptSegmentID` IS NULL OR `ReceiptSegmentID` = '' OR t.`ReceiptSegmentID` = `ReceiptSegmentID`)
     AND (`ReceiptSegmentName` IS NULL OR `ReceiptSegmentName` = '' OR t.`ReceiptSegmentName` = `ReceiptSegmentName`)
     AND (`Year` IS NULL OR t.`Year` = `Year`)
@@ -1525,3 +1526,486 @@ BEGIN
   ORDER BY t.`ReceiptID`, t.`ReceiptSegmentID`;
 END$$
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- 001 Receipt screens: receipts, their detail rows, receipt plans, discounts and debts.
+-- A student's plan row (ACC_StudentReceiptPlan) owes TotalMoney = Money * SubjectCount less
+-- DiscountPercent; what the receipts not cancelled nor deleted hold for it is paid; the rest is
+-- the debt (RemainMoney). The other receipts owe what their source row (re-register, graduation
+-- exam, graduation practice, subject mark) holds in Money.
+-- ---------------------------------------------------------------------------------------------
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptBook_GetForAddReceipt`(
+  IN `ReceiptBookID` INT
+)
+BEGIN
+  SELECT b.`ReceiptBookID`, b.`ReceiptBookCode`, b.`ReceiptBookCode2`, b.`StartReceiptNo`, b.`TotalReceiptNo`,
+    GREATEST(CAST(IFNULL(b.`StartReceiptNo`, '1') AS SIGNED),
+      IFNULL((SELECT MAX(CAST(r.`ReceiptNo` AS SIGNED)) + 1 FROM `ACC_Receipt` r
+              WHERE r.`ReceiptBookID` = b.`ReceiptBookID` AND IFNULL(r.`IsDeleted`, 0) = 0), 0)) AS `NewReceiptNo`
+  FROM `ACC_ReceiptBook` b
+  WHERE b.`ReceiptBookID` = `ReceiptBookID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail_DeleteOfReceipt`(IN `ReceiptID` BIGINT)
+BEGIN
+  DELETE d FROM `ACC_ReceiptDetail` d WHERE d.`ReceiptID` = `ReceiptID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail2_DeleteOfReceipt`(IN `ReceiptID` BIGINT)
+BEGIN
+  DELETE d FROM `ACC_ReceiptDetail2` d WHERE d.`ReceiptID` = `ReceiptID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail3_DeleteOfReceipt`(IN `ReceiptID` BIGINT)
+BEGIN
+  DELETE d FROM `ACC_ReceiptDetail3` d WHERE d.`ReceiptID` = `ReceiptID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail4_DeleteOfReceipt`(IN `ReceiptID` BIGINT)
+BEGIN
+  DELETE d FROM `ACC_ReceiptDetail4` d WHERE d.`ReceiptID` = `ReceiptID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_Receipt_SubjectMark_DeleteOfReceipt`(IN `ReceiptID` BIGINT)
+BEGIN
+  DELETE d FROM `ACC_Receipt_SubjectMark` d WHERE d.`ReceiptID` = `ReceiptID`;
+END$$
+DELIMITER ;
+
+-- Tuition items of a student: the plan rows, what other receipts paid, the debt left, and what
+-- the given receipt holds (IsSelected, Money). NoHocPhi passes ReceiptID -1.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail_GetList`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptID` BIGINT
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`TotalMoneyReceptOther` AS `RemainMoney`
+  FROM (
+    SELECT p.`StudentID`, p.`ReceiptSegmentID`, s.`ReceiptSegmentName`, s.`Year`, s.`Semester`,
+      p.`Money` AS `PlanMoney`, p.`SubjectCount`, p.`DiscountPercent`,
+      ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
+      IFNULL(p.`TotalMoney`, 0) AS `TotalMoney`,
+      IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+              WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID`
+                AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
+      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`, 0 AS `IsEdit`,
+      p.`CreatedUser`, p.`CreatedDate`
+    FROM `ACC_StudentReceiptPlan` p
+    JOIN `ACC_ReceiptSegment` s ON s.`ReceiptSegmentID` = p.`ReceiptSegmentID`
+    LEFT JOIN `ACC_ReceiptDetail` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReceiptSegmentID` = p.`ReceiptSegmentID`
+    WHERE p.`StudentID` = `StudentID`
+  ) x
+  ORDER BY x.`Year`, x.`Semester`, x.`ReceiptSegmentID`;
+END$$
+DELIMITER ;
+
+-- Items of a receipt group that are not planned per student (other receipts): the item's own
+-- money, and what the given receipt holds. A null group lists the groups marked IsOtherReceipt.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail_GetListOther`(
+  IN `ReceiptSegmentGroupID` INT,
+  IN `ReceiptID` BIGINT
+)
+BEGIN
+  SELECT s.`ReceiptSegmentID`, s.`ReceiptSegmentName`, s.`ReceiptSegmentGroupID`, s.`Money` AS `PlanMoney`,
+    IFNULL(c.`Money`, s.`Money`) AS `Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`, c.`Description`
+  FROM `ACC_ReceiptSegment` s
+  JOIN `ACC_ReceiptSegmentGroup` g ON g.`ReceiptSegmentGroupID` = s.`ReceiptSegmentGroupID`
+  LEFT JOIN `ACC_ReceiptDetail` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReceiptSegmentID` = s.`ReceiptSegmentID`
+  WHERE (`ReceiptSegmentGroupID` IS NULL AND IFNULL(g.`IsOtherReceipt`, 0) = 1)
+     OR s.`ReceiptSegmentGroupID` = `ReceiptSegmentGroupID`
+     OR c.`ReceiptID` IS NOT NULL
+  ORDER BY s.`ReceiptSegmentID`;
+END$$
+DELIMITER ;
+
+-- Re-learn (IsExamRegister 0) or re-exam (1) registrations of a student that carry a fee.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail2_GetList`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptID` BIGINT,
+  IN `ReceiptSegmentGroupID` INT,
+  IN `IsExamRegister` TINYINT(1)
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`TotalMoneyReceptOther` AS `RemainMoney`
+  FROM (
+    SELECT g.`ReRegisterID`, g.`SubjectID`, sb.`SubjectName` AS `ReasonName`, g.`YearID`, g.`Semester`,
+      IFNULL(g.`Money`, 0) AS `TotalMoney`,
+      IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail2` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+              WHERE d.`ReRegisterID` = g.`ReRegisterID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
+      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+    FROM `SIM_ReRegister` g
+    LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = g.`SubjectID`
+    LEFT JOIN `ACC_ReceiptDetail2` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReRegisterID` = g.`ReRegisterID`
+    WHERE g.`StudentID` = `StudentID`
+      AND (`IsExamRegister` IS NULL OR IFNULL(g.`IsExamRegister`, 0) = `IsExamRegister`)
+  ) x
+  ORDER BY x.`YearID`, x.`Semester`, x.`ReasonName`;
+END$$
+DELIMITER ;
+
+-- Graduation exam results of a student that carry a fee.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail3_GetList`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptID` BIGINT,
+  IN `ReceiptSegmentGroupID` INT
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`TotalMoneyReceptOther` AS `RemainMoney`
+  FROM (
+    SELECT g.`GraduationResultID`, CONCAT('Thi tốt nghiệp lần ', IFNULL(g.`OrderExam`, 1)) AS `ReasonName`,
+      IFNULL(g.`Money`, 0) AS `TotalMoney`,
+      IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail3` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+              WHERE d.`GraduationResultID` = g.`GraduationResultID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
+      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+    FROM `SIM_GraduationResult` g
+    LEFT JOIN `ACC_ReceiptDetail3` c ON c.`ReceiptID` = `ReceiptID` AND c.`GraduationResultID` = g.`GraduationResultID`
+    WHERE g.`StudentID` = `StudentID`
+  ) x
+  ORDER BY x.`GraduationResultID`;
+END$$
+DELIMITER ;
+
+-- Graduation practice registrations of a student that carry a fee.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail4_GetList`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptID` BIGINT,
+  IN `ReceiptSegmentGroupID` INT
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`TotalMoneyReceptOther` AS `RemainMoney`
+  FROM (
+    SELECT g.`RegisterGraduationPracticeID`, IFNULL(g.`Description`, 'Thực tập tốt nghiệp') AS `ReasonName`,
+      g.`YearID`, g.`Semester`, IFNULL(g.`Money`, 0) AS `TotalMoney`,
+      IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail4` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+              WHERE d.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
+      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+    FROM `SIM_RegisterGraduationPractice` g
+    LEFT JOIN `ACC_ReceiptDetail4` c ON c.`ReceiptID` = `ReceiptID` AND c.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID`
+    WHERE g.`StudentID` = `StudentID`
+  ) x
+  ORDER BY x.`YearID`, x.`Semester`;
+END$$
+DELIMITER ;
+
+-- Subject marks of a student that carry a fee (credit-based tuition).
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_Receipt_SubjectMark_GetList`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptID` BIGINT,
+  IN `ReceiptSegmentGroupID` INT
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`TotalMoneyReceptOther` AS `RemainMoney`
+  FROM (
+    SELECT m.`SubjectMarkID`, m.`SubjectID`, sb.`SubjectName` AS `ReasonName`, IFNULL(m.`Money`, 0) AS `TotalMoney`,
+      IFNULL((SELECT SUM(d.`Money`) FROM `ACC_Receipt_SubjectMark` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+              WHERE d.`SubjectMarkID` = m.`SubjectMarkID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
+      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+    FROM `SIM_SubjectMark` m
+    LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = m.`SubjectID`
+    LEFT JOIN `ACC_Receipt_SubjectMark` c ON c.`ReceiptID` = `ReceiptID` AND c.`SubjectMarkID` = m.`SubjectMarkID`
+    WHERE m.`StudentID` = `StudentID` AND (IFNULL(m.`Money`, 0) > 0 OR c.`ReceiptID` IS NOT NULL)
+  ) x
+  ORDER BY x.`ReasonName`;
+END$$
+DELIMITER ;
+
+-- A new student (status 0) who holds a tuition receipt, not cancelled nor deleted, becomes a
+-- student who studies (status 1).
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_Receipt_SetStatusOfStudent`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptSegmentGroupID_HP` INT
+)
+BEGIN
+  UPDATE `SIM_Student` s SET s.`Status` = 1
+  WHERE s.`StudentID` = `StudentID` AND IFNULL(s.`Status`, 0) = 0
+    AND EXISTS (SELECT 1 FROM `ACC_Receipt` r WHERE r.`StudentID` = s.`StudentID`
+                AND r.`ReceiptSegmentGroupID` = `ReceiptSegmentGroupID_HP`
+                AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0);
+END$$
+DELIMITER ;
+
+-- Gives a student the plan rows of the receipt plans (ACC_ReceiptPlan) of the student's class
+-- (course, level, training type, special branch) that the student does not hold yet. Returns ''
+-- when done, else the reason.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_AutoCreateForStudent`(
+  IN `StudentID` BIGINT,
+  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM `SIM_Student` s WHERE s.`StudentID` = `StudentID`) THEN
+    SELECT 'Không tìm thấy sinh viên!' AS `Result`;
+  ELSE
+    INSERT INTO `ACC_StudentReceiptPlan` (`StudentID`, `ReceiptSegmentID`, `Money`, `SubjectCount`, `DiscountPercent`,
+      `TotalMoney`, `IsCommit`, `CreatedDate`, `CreatedUser`)
+    SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, 1, 0, p.`Money`, 0, NOW(), `CreatedUser`
+    FROM `SIM_Student` s
+    JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    JOIN `ACC_ReceiptPlan` p ON p.`CourseID` = c.`CourseID` AND p.`TrainingLevelID` = c.`TrainingLevelID`
+      AND (p.`TrainingType` IS NULL OR p.`TrainingType` = c.`TrainingType`)
+      AND (p.`SpecialBranchID` IS NULL OR p.`SpecialBranchID` = c.`SpecialBranchID`)
+    WHERE s.`StudentID` = `StudentID`
+      AND NOT EXISTS (SELECT 1 FROM `ACC_StudentReceiptPlan` x WHERE x.`StudentID` = s.`StudentID` AND x.`ReceiptSegmentID` = p.`ReceiptSegmentID`);
+    SELECT '' AS `Result`;
+  END IF;
+END$$
+DELIMITER ;
+
+-- Plan rows of the students of the filtered classes in one receipt item, for the discount
+-- screen. DiscountPercent -1 lists all of them; another value, those with that discount.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_DiscountReceipt`(
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `DiscountPercent` DECIMAL(18,4),
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT p.*, s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`,
+    s.`ClassID`, ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
+    0 AS `IsEdit`
+  FROM `ACC_StudentReceiptPlan` p
+  JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  WHERE p.`ReceiptSegmentID` = `ReceiptSegmentID`
+    AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`DiscountPercent`, -1) = -1 OR IFNULL(p.`DiscountPercent`, 0) <> 0)
+  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+END$$
+DELIMITER ;
+
+-- Students of the filtered classes with their plan row (if any) in one receipt item, for the plan screen.
+-- Dự kiến thu: every student of the filtered classes.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit`(
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, p.`SubjectCount`, p.`DiscountPercent`, p.`TotalMoney`, p.`IsCommit`,
+    p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`, p.`UpdatedDate`, p.`UpdatedUser`,
+    s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`,
+    ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
+    0 AS `IsEdit`
+  FROM `SIM_Student` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
+  WHERE IFNULL(s.`IsDeleted`, 0) = 0
+    AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+END$$
+DELIMITER ;
+
+-- Dự kiến thu, credit-based classes (Thông tư 43) only.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit43`(
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, p.`SubjectCount`, p.`DiscountPercent`, p.`TotalMoney`, p.`IsCommit`,
+    p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`, p.`UpdatedDate`, p.`UpdatedUser`,
+    s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`,
+    ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
+    0 AS `IsEdit`
+  FROM `SIM_Student` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
+  WHERE IFNULL(s.`IsDeleted`, 0) = 0
+    AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND IFNULL(c.`IsRegulation43`, 0) = 1
+  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+END$$
+DELIMITER ;
+
+-- Dự kiến thu, only the students who hold a plan row in the item.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit_FromStudent`(
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, p.`SubjectCount`, p.`DiscountPercent`, p.`TotalMoney`, p.`IsCommit`,
+    p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`, p.`UpdatedDate`, p.`UpdatedUser`,
+    s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`,
+    ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
+    0 AS `IsEdit`
+  FROM `SIM_Student` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
+  WHERE IFNULL(s.`IsDeleted`, 0) = 0
+    AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+    AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+    AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+    AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+    AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+    AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND p.`StudentID` IS NOT NULL
+  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_Search_ReceiptPlanOfStudent`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT p.* FROM `ACC_StudentReceiptPlan` p
+  WHERE p.`StudentID` = `StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`;
+END$$
+DELIMITER ;
+
+-- Writes a receipt plan's money into the plan rows of one student (StudentID given) or of every
+-- student of the plan's classes; an existing row keeps its subject count and discount.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptPlan_UpdateStudentReceiptPlan`(
+  IN `StudentID` BIGINT,
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `Money` DECIMAL(18,4),
+  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  UPDATE `ACC_StudentReceiptPlan` p
+  JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  SET p.`Money` = `Money`,
+      p.`TotalMoney` = ROUND(`Money` * IFNULL(p.`SubjectCount`, 1) * (100 - IFNULL(p.`DiscountPercent`, 0)) / 100, 0),
+      p.`UpdatedUser` = `CreatedUser`, p.`UpdatedDate` = NOW()
+  WHERE p.`ReceiptSegmentID` = `ReceiptSegmentID`
+    AND (s.`StudentID` = `StudentID` OR (`StudentID` IS NULL AND c.`CourseID` = `CourseID` AND c.`TrainingLevelID` = `TrainingLevelID`
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)));
+  INSERT INTO `ACC_StudentReceiptPlan` (`StudentID`, `ReceiptSegmentID`, `Money`, `SubjectCount`, `DiscountPercent`,
+    `TotalMoney`, `IsCommit`, `CreatedDate`, `CreatedUser`)
+  SELECT s.`StudentID`, `ReceiptSegmentID`, `Money`, 1, 0, `Money`, 0, NOW(), `CreatedUser`
+  FROM `SIM_Student` s
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  WHERE IFNULL(s.`IsDeleted`, 0) = 0
+    AND (s.`StudentID` = `StudentID` OR (`StudentID` IS NULL AND c.`CourseID` = `CourseID` AND c.`TrainingLevelID` = `TrainingLevelID`
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)))
+    AND NOT EXISTS (SELECT 1 FROM `ACC_StudentReceiptPlan` x WHERE x.`StudentID` = s.`StudentID` AND x.`ReceiptSegmentID` = `ReceiptSegmentID`);
+END$$
+DELIMITER ;
+
+-- Removes the plan rows of a receipt plan's item from the students of its classes, except the
+-- rows that a receipt already pays.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptPlan_DeleteStudentReceiptPlan`(
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  DELETE p FROM `ACC_StudentReceiptPlan` p
+  JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  WHERE p.`ReceiptSegmentID` = `ReceiptSegmentID` AND c.`CourseID` = `CourseID` AND c.`TrainingLevelID` = `TrainingLevelID`
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND NOT EXISTS (SELECT 1 FROM `ACC_ReceiptDetail` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+                    WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID` AND IFNULL(r.`IsDeleted`, 0) = 0);
+END$$
+DELIMITER ;
+
+-- The classes of a receipt plan whose students already hold plan rows in its item.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ReceiptPlan_ExistStudentReceiptPlan`(
+  IN `ReceiptSegmentID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT DISTINCT c.`ClassID`, c.`ClassName`
+  FROM `ACC_StudentReceiptPlan` p
+  JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  WHERE p.`ReceiptSegmentID` = `ReceiptSegmentID` AND c.`CourseID` = `CourseID` AND c.`TrainingLevelID` = `TrainingLevelID`
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+  ORDER BY c.`ClassID`;
+END$$
+DELIMITER ;
+
+-- The receipt groups that the code names by number (AccountObject.ReceiptSegmentGroup): the
+-- receipt books and receipts of each screen are filed under them.
+INSERT IGNORE INTO `ACC_ReceiptSegmentGroup` (`ReceiptSegmentGroupID`, `ReceiptSegmentGroupCode`, `ReceiptSegmentGroupName`, `IsOtherReceipt`, `IsSystem`, `IsRequired`, `CreatedDate`, `CreatedUser`) VALUES
+  (1, 'TS', 'Tuyển sinh', 0, 1, 0, NOW(), 'administrator'),
+  (2, 'HP', 'Học phí', 0, 1, 1, NOW(), 'administrator'),
+  (3, 'HL', 'Học lại', 0, 1, 0, NOW(), 'administrator'),
+  (4, 'TL', 'Thi lại', 0, 1, 0, NOW(), 'administrator'),
+  (6, 'TTTN', 'Thực tập tốt nghiệp', 0, 1, 0, NOW(), 'administrator'),
+  (7, 'TTN', 'Thi tốt nghiệp', 0, 1, 0, NOW(), 'administrator');

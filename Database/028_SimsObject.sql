@@ -12043,3 +12043,21 @@ BEGIN
   ORDER BY sc.`Date`, sc.`Session`;
 END$$
 DELIMITER ;
+
+-- 001 Receipt screens
+-- A student with the names of the course, training level and special branch of the student's
+-- class, printed on the receipts.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `SIM_Student_Search1`(
+  IN `StudentID` BIGINT
+)
+BEGIN
+  SELECT s.*, co.`CourseName`, tl.`TrainingLevelName`, sb.`SpecialBranchName`, c.`ClassName`
+  FROM `SIM_Student` s
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  LEFT JOIN `SIM_TrainingLevel` tl ON tl.`TrainingLevelID` = c.`TrainingLevelID`
+  LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = c.`SpecialBranchID`
+  WHERE s.`StudentID` = `StudentID`;
+END$$
+DELIMITER ;
