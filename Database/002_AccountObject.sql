@@ -1535,6 +1535,11 @@ DELIMITER ;
 -- exam, graduation practice, subject mark) holds in Money.
 -- ---------------------------------------------------------------------------------------------
 
+-- The screens cast IsSelected to bool: MySqlConnector reads a TINYINT(1) column as bool but an
+-- expression as a number, so the lists take IsSelected from this table's column.
+CREATE TABLE IF NOT EXISTS `ACC_Flag` (`Value` TINYINT(1) NOT NULL PRIMARY KEY);
+INSERT IGNORE INTO `ACC_Flag` (`Value`) VALUES (0), (1);
+
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `ACC_ReceiptBook_GetForAddReceipt`(
   IN `ReceiptBookID` INT
@@ -1602,11 +1607,12 @@ BEGIN
               WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID`
                 AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`, 0 AS `IsEdit`,
+      c.`Money`, sel.`Value` AS `IsSelected`, 0 AS `IsEdit`,
       p.`CreatedUser`, p.`CreatedDate`
     FROM `ACC_StudentReceiptPlan` p
     JOIN `ACC_ReceiptSegment` s ON s.`ReceiptSegmentID` = p.`ReceiptSegmentID`
     LEFT JOIN `ACC_ReceiptDetail` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReceiptSegmentID` = p.`ReceiptSegmentID`
+    JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
     WHERE p.`StudentID` = `StudentID`
   ) x
   ORDER BY x.`Year`, x.`Semester`, x.`ReceiptSegmentID`;
@@ -1622,10 +1628,11 @@ CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail_GetListOther`(
 )
 BEGIN
   SELECT s.`ReceiptSegmentID`, s.`ReceiptSegmentName`, s.`ReceiptSegmentGroupID`, s.`Money` AS `PlanMoney`,
-    IFNULL(c.`Money`, s.`Money`) AS `Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`, c.`Description`
+    IFNULL(c.`Money`, s.`Money`) AS `Money`, sel.`Value` AS `IsSelected`, c.`Description`
   FROM `ACC_ReceiptSegment` s
   JOIN `ACC_ReceiptSegmentGroup` g ON g.`ReceiptSegmentGroupID` = s.`ReceiptSegmentGroupID`
   LEFT JOIN `ACC_ReceiptDetail` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReceiptSegmentID` = s.`ReceiptSegmentID`
+  JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
   WHERE (`ReceiptSegmentGroupID` IS NULL AND IFNULL(g.`IsOtherReceipt`, 0) = 1)
      OR s.`ReceiptSegmentGroupID` = `ReceiptSegmentGroupID`
      OR c.`ReceiptID` IS NOT NULL
@@ -1649,10 +1656,11 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail2` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`ReRegisterID` = g.`ReRegisterID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+      c.`Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_ReRegister` g
     LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = g.`SubjectID`
     LEFT JOIN `ACC_ReceiptDetail2` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReRegisterID` = g.`ReRegisterID`
+    JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
     WHERE g.`StudentID` = `StudentID`
       AND (`IsExamRegister` IS NULL OR IFNULL(g.`IsExamRegister`, 0) = `IsExamRegister`)
   ) x
@@ -1675,9 +1683,10 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail3` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`GraduationResultID` = g.`GraduationResultID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+      c.`Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_GraduationResult` g
     LEFT JOIN `ACC_ReceiptDetail3` c ON c.`ReceiptID` = `ReceiptID` AND c.`GraduationResultID` = g.`GraduationResultID`
+    JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
     WHERE g.`StudentID` = `StudentID`
   ) x
   ORDER BY x.`GraduationResultID`;
@@ -1699,9 +1708,10 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail4` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+      c.`Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_RegisterGraduationPractice` g
     LEFT JOIN `ACC_ReceiptDetail4` c ON c.`ReceiptID` = `ReceiptID` AND c.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID`
+    JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
     WHERE g.`StudentID` = `StudentID`
   ) x
   ORDER BY x.`YearID`, x.`Semester`;
@@ -1722,10 +1732,11 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_Receipt_SubjectMark` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`SubjectMarkID` = m.`SubjectMarkID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, (c.`ReceiptID` IS NOT NULL) AS `IsSelected`
+      c.`Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_SubjectMark` m
     LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = m.`SubjectID`
     LEFT JOIN `ACC_Receipt_SubjectMark` c ON c.`ReceiptID` = `ReceiptID` AND c.`SubjectMarkID` = m.`SubjectMarkID`
+    JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
     WHERE m.`StudentID` = `StudentID` AND (IFNULL(m.`Money`, 0) > 0 OR c.`ReceiptID` IS NOT NULL)
   ) x
   ORDER BY x.`ReasonName`;

@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace Account.Declaration.Tests
+{
+    /// <summary>
+    /// One test a ribbon job of 001 (the screen opened by Global.FormManager, a student looked up,
+    /// items ticked, the receipt saved and printed through the screen's own buttons, read back
+    /// from MariaDB), the refusal of an empty receipt book, and the rules of plans, discounts and
+    /// debts that the receipts rest on.
+    /// </summary>
+    public class ReceiptTests
+    {
+        /// <summary>A class with one student, a receipt item of the group and a receipt book of it.</summary>
+        private sealed class Fixture : IDisposable
+        {
+            public readonly string P = Screen.Unique("R");
+            public readonly long StudentID;
+            public readonly int BookID;
+            public string Segment { get { return P + "S"; } }
+
+            public Fixture(int group, int status = 1)
+            {
+                Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName) VALUES (@p0, @p1)", P + "K", "Khóa " + P);
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName) VALUES (@p0, 'Cao đẳng')", P + "B");
+                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Kế toán')", P + "N");
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, CourseID, TrainingLevelID, SpecialBranchID, TrainingType, IsActived) " +
+                    "VALUES (@p0, @p1, @p0, @p2, @p3, @p4, 'CQ', 1)", P + "L", "Lớp " + P, P + "K", P + "B", P + "N");
+                StudentID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, FullName, FullNameEn, ClassID, Status, Gender, BirthDateText, Tel) " +
+                    "VALUES (@p0, 'Trần Văn', 'An', 'Trần Văn An', 'tran van an', @p1, @p2, 1, '01/02/2005', '0909'); SELECT LAST_INSERT_ID()", P, P + "L", status));
+                Screen.Sql("INSERT INTO ACC_ReceiptSegment (ReceiptSegmentID, ReceiptSegmentName, Year, Semester, Money, ReceiptSegmentGroupID) " +
+                    "VALUES (@p0, @p1, 2026, 1, 1000000, @p2)", Segment, "Học phí HK1 " + P, group);
+                BookID = Convert.ToInt32(Screen.Sql("INSERT INTO ACC_ReceiptBook (ReceiptBookCode, ReceiptBookCode2, StartReceiptNo, TotalReceiptNo, ReceiptSegmentGroupID, YearID, IsActived) " +
+                    "VALUES (@p0, 'AA/26', '1', 50, @p1, 2026, 1); SELECT LAST_INSERT_ID()", P, group));
+                AccountService.ACC_ReceiptBookService.HaveNewData = true;
+                AccountService.ACC_ReceiptSegmentService.HaveNewData = true;
+            }
+
+            /// <summary>A plan row of the student in the item.</summary>
+            public void Plan(decimal money, int subjectCount, decimal discountPercent)
+            {
+                Screen.Sql("INSERT INTO ACC_StudentReceiptPlan (StudentID, ReceiptSegmentID, Money, SubjectCount, DiscountPercent, TotalMoney, CreatedUser, CreatedDate) " +
+                    "VALUES (@p0, @p1, @p2, @p3, @p4, @p2 * @p3 * (100 - @p4) / 100, 'administrator', NOW())", StudentID, Segment, money, subjectCount, discountPercent);
+            }
+
+            public long Receipt(decimal money, bool canceled = false)
+            {
+                long id = Convert.ToInt64(Screen.Sql("INSERT INTO ACC_Receipt (ReceiptBookID, ReceiptNo, StudentID, ReceiptDate, TotalMoney, IsCanceled, IsDeleted, ReceiptSegmentGroupID) " +
+                    "VALUES (@p0, '1', @p1, NOW(), @p2, @p3, 0, 2); SELECT LAST_INSERT_ID()", BookID, StudentID, money, canceled));
+                Screen.Sql("INSERT INTO ACC_ReceiptDetail (ReceiptID, ReceiptSegmentID, Money) VALUES (@p0, @p1, @p2)", id, Segment, money);
+                return id;
+            }
+
+            public object Value(string sql)
+            {
+                return Screen.Sql(sql, StudentID, Segment);
+            }
+
+            public void Dispose()
+            {
+                foreach (string detail in new[] { "ACC_ReceiptDetail", "ACC_ReceiptDetail2", "ACC_ReceiptDetail3", "ACC_ReceiptDetail4", "ACC_Receipt_SubjectMark" })
+                    Screen.Sql("DELETE d FROM " + detail + " d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID WHERE r.StudentID = @p0", StudentID);
+                Screen.Sql("DELETE FROM ACC_Receipt WHERE StudentID = @p0 OR ReceiptBookID = @p1", StudentID, BookID);
+                Screen.Sql("DELETE FROM ACC_StudentReceiptPlan WHERE StudentID = @p0", StudentID);
+                Screen.Sql("DELETE FROM ACC_ReceiptPlan WHERE CourseID = @p0", P + "K");
+                Screen.Sql("DELETE FROM SIM_ReRegister WHERE StudentID = @p0", StudentID);
+                Screen.Sql("DELETE FROM ACC_ReceiptBook WHERE ReceiptBookID = @p0 OR ReceiptBookCode LIKE @p1", BookID, P + "%");
+                Screen.Sql("DELETE FROM ACC_ReceiptSegment WHERE ReceiptSegmentID = @p0", Segment);
+                Screen.Sql("DELETE FROM SIM_Student WHERE StudentID = @p0", StudentID);
+                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", P + "L");
+                Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID = @p0", P + "N");
+                Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", P + "B");
+                Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", P + "K");
+            }
+        }
+
+        private static XtraReport Printed()
+        {
+            Form preview = null;
+            Screen.Pump(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is SystemManager.Report.frmReportView)) != null);
+            XtraReport report = Screen.Get<XtraReport>(preview, "report");
+            preview.Close();
+            return report;
+        }
+
+        /// <summary>Opens a receipt screen, picks the book and looks the student up by code.</summary>
+        private static Form OpenReceipt(string typeName, Fixture f)
+        {
+            Form form = Screen.Open(typeName);
+            Screen.Pump(1000);
+            Screen.Set(form, "lookupReceiptBookID", f.BookID);
+            Screen.Call(form, "LoadStudentInfo", null, "", f.P, null, false);
+            return form;
+        }
+
+        /// <summary>
+        /// Phiếu thu học phí: a new student (status 0) gets the plan of the class's receipt plan,
+        /// the item shows the full debt, part of it is paid and printed. The receipt is saved with
+        /// its detail row, the student becomes a studying one, and the printout holds the receipt.
+        /// </summary>
+        [Fact]
+        public void TuitionReceiptIsSavedWithItsDetailRowsAndPrinted()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi, status: 0))
+            {
+                Screen.Sql("INSERT INTO ACC_ReceiptPlan (ReceiptSegmentID, CourseID, TrainingLevelID, TrainingType, SpecialBranchID, Money) VALUES (@p0, @p1, @p2, 'CQ', @p3, 1000000)",
+                    f.Segment, f.P + "K", f.P + "B", f.P + "N");
+                Form form = OpenReceipt("Account.Declaration.frmReceipt", f);
+                DataTable items = Screen.Table(form);
+                Assert.Equal(1000000m, Convert.ToDecimal(items.Rows[0]["RemainMoney"]));
+                Assert.Equal("1", Screen.Get<Control.UTextEdit>(form, "txtReceiptNo").Text);
+
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "Money", 400000m);
+                Assert.Equal("400000", Screen.Get<Control.UTextEdit>(form, "txtTotalMoney").Text.Replace(",", ""));
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnPrint_Click"));
+
+                XtraReport report = Printed();
+                Assert.Equal(400000m, report.Parameters["pTotalMoney"].Value);
+                Assert.Equal(600000L, Convert.ToInt64(report.Parameters["pRemainMoney"].Value));
+                Assert.Equal(f.P, report.Parameters["pStudentCode"].Value);
+                Assert.Equal("Khóa " + f.P, report.Parameters["pCourse"].Value);
+
+                Assert.Equal(400000m, Convert.ToDecimal(f.Value("SELECT d.Money FROM ACC_Receipt r JOIN ACC_ReceiptDetail d ON d.ReceiptID = r.ReceiptID WHERE r.StudentID = @p0 AND d.ReceiptSegmentID = @p1 AND r.ReceiptNo = '1' AND r.TotalMoney = 400000")));
+                Assert.Equal(1, Convert.ToInt32(f.Value("SELECT Status FROM SIM_Student WHERE StudentID = @p0")));
+                if (!form.IsDisposed) form.Close();
+            }
+        }
+
+        /// <summary>Saving with no receipt book chosen is refused with a message, and nothing is stored.</summary>
+        [Fact]
+        public void ReceiptWithoutBookIsRefused()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(1000000, 1, 0);
+                Form form = Screen.Open("Account.Declaration.frmReceipt");
+                Screen.Call(form, "LoadStudentInfo", null, "", f.P, null, false);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "Money", 100000m);
+                Screen.Set(form, "lookupReceiptBookID", null);
+                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                form.Close();
+                Assert.Contains("Bạn phải chọn quyển sổ!", texts);
+                Assert.Equal(0L, Convert.ToInt64(f.Value("SELECT COUNT(*) FROM ACC_Receipt WHERE StudentID = @p0")));
+            }
+        }
+
+        /// <summary>
+        /// Debts: what a student owes on an item is its total less what other receipts, not
+        /// cancelled, paid; the receipt being edited lists its own amount as chosen, and
+        /// NoHocPhi tells that something is still owed.
+        /// </summary>
+        [Fact]
+        public void DebtIsTheTotalLessWhatOtherReceiptsPaid()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(500000, 3, 10); // 1,500,000 less 10 % = 1,350,000
+                long paid = f.Receipt(300000);
+                f.Receipt(200000, canceled: true);
+                AccountObject.ACC_ReceiptDetail detail = new AccountObject.ACC_ReceiptDetail();
+
+                DataRow forNew = detail.GetList(f.StudentID, -1).Rows[0];
+                Assert.Equal(150000m, Convert.ToDecimal(forNew["DiscountMoney"]));
+                Assert.Equal(1350000m, Convert.ToDecimal(forNew["TotalMoney"]));
+                Assert.Equal(300000m, Convert.ToDecimal(forNew["TotalMoneyReceptOther"]));
+                Assert.Equal(1050000m, Convert.ToDecimal(forNew["RemainMoney"]));
+                Assert.False((bool)forNew["IsSelected"]);
+
+                DataRow forPaid = detail.GetList(f.StudentID, paid).Rows[0];
+                Assert.Equal(1350000m, Convert.ToDecimal(forPaid["RemainMoney"]));
+                Assert.True((bool)forPaid["IsSelected"]);
+                Assert.Equal(300000m, Convert.ToDecimal(forPaid["Money"]));
+                Assert.True(detail.NoHocPhi(f.StudentID));
+
+                f.Receipt(1050000);
+                Assert.False(detail.NoHocPhi(f.StudentID));
+            }
+        }
+    }
+}
