@@ -31,8 +31,8 @@ namespace Account.Declaration.Tests
                 Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Kế toán')", P + "N");
                 Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, CourseID, TrainingLevelID, SpecialBranchID, TrainingType, IsActived) " +
                     "VALUES (@p0, @p1, @p0, @p2, @p3, @p4, 'CQ', 1)", P + "L", "Lớp " + P, P + "K", P + "B", P + "N");
-                StudentID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, FullName, FullNameEn, ClassID, Status, Gender, BirthDateText, Tel) " +
-                    "VALUES (@p0, 'Trần Văn', 'An', 'Trần Văn An', 'tran van an', @p1, @p2, 1, '01/02/2005', '0909'); SELECT LAST_INSERT_ID()", P, P + "L", status));
+                StudentID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, FullNameEn, ClassID, Status, Gender, BirthDateText, Tel) " +
+                    "VALUES (@p0, 'Trần Văn', 'An', 'tran van an', @p1, @p2, 1, '01/02/2005', '0909'); SELECT LAST_INSERT_ID()", P, P + "L", status));
                 Screen.Sql("INSERT INTO ACC_ReceiptSegment (ReceiptSegmentID, ReceiptSegmentName, Year, Semester, Money, ReceiptSegmentGroupID) " +
                     "VALUES (@p0, @p1, 2026, 1, 1000000, @p2)", Segment, "Học phí HK1 " + P, group);
                 BookID = Convert.ToInt32(Screen.Sql("INSERT INTO ACC_ReceiptBook (ReceiptBookCode, ReceiptBookCode2, StartReceiptNo, TotalReceiptNo, ReceiptSegmentGroupID, YearID, IsActived) " +
@@ -88,11 +88,22 @@ namespace Account.Declaration.Tests
             return report;
         }
 
+        /// <summary>Opens a screen through Global.FormManager and lets it load its lists (a receipt
+        /// screen fills its grid only once a student is looked up).</summary>
+        private static Form Open(string typeName)
+        {
+            Type type = Global.FormManager.FindType(typeName);
+            var instance = type.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            if (instance != null && instance.GetValue(null) is Form old && old.IsDisposed) instance.SetValue(null, null);
+            Global.FormManager.Load(typeName, false);
+            Screen.Pump(1500);
+            return (Form)type.GetProperty("Instance").GetValue(null, null);
+        }
+
         /// <summary>Opens a receipt screen, picks the book and looks the student up by code.</summary>
         private static Form OpenReceipt(string typeName, Fixture f)
         {
-            Form form = Screen.Open(typeName);
-            Screen.Pump(1000);
+            Form form = Open(typeName);
             Screen.Set(form, "lookupReceiptBookID", f.BookID);
             Screen.Call(form, "LoadStudentInfo", null, "", f.P, null, false);
             return form;
@@ -138,7 +149,7 @@ namespace Account.Declaration.Tests
             using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
             {
                 f.Plan(1000000, 1, 0);
-                Form form = Screen.Open("Account.Declaration.frmReceipt");
+                Form form = Open("Account.Declaration.frmReceipt");
                 Screen.Call(form, "LoadStudentInfo", null, "", f.P, null, false);
                 Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "Money", 100000m);
                 Screen.Set(form, "lookupReceiptBookID", null);
