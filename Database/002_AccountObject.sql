@@ -562,7 +562,7 @@ CREATE OR REPLACE PROCEDURE `ACC_ReceiptBook_SEARCH`(
   IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `ACC_ReceiptBook` t
+  SELECT 0 AS `Order`, t.* FROM `ACC_ReceiptBook` t
   WHERE (`ReceiptBookID` IS NULL OR t.`ReceiptBookID` = `ReceiptBookID`)
     AND (`ReceiptBookCode` IS NULL OR `ReceiptBookCode` = '' OR t.`ReceiptBookCode` = `ReceiptBookCode`)
     AND (`ReceiptBookCode2` IS NULL OR `ReceiptBookCode2` = '' OR t.`ReceiptBookCode2` = `ReceiptBookCode2`)
@@ -1532,7 +1532,8 @@ DELIMITER ;
 -- A student's plan row (ACC_StudentReceiptPlan) owes TotalMoney = Money * SubjectCount less
 -- DiscountPercent; what the receipts not cancelled nor deleted hold for it is paid; the rest is
 -- the debt (RemainMoney). The other receipts owe what their source row (re-register, graduation
--- exam, graduation practice, subject mark) holds in Money.
+-- exam, graduation practice, subject mark) holds in Money. Amounts are whole đồng: the screens
+-- read a receipt's Money back through Convert.ToInt64(string).
 -- ---------------------------------------------------------------------------------------------
 
 -- The screens cast IsSelected to bool: MySqlConnector reads a TINYINT(1) column as bool but an
@@ -1607,7 +1608,7 @@ BEGIN
               WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID`
                 AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, sel.`Value` AS `IsSelected`, 0 AS `IsEdit`,
+      CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`, 0 AS `IsEdit`,
       p.`CreatedUser`, p.`CreatedDate`
     FROM `ACC_StudentReceiptPlan` p
     JOIN `ACC_ReceiptSegment` s ON s.`ReceiptSegmentID` = p.`ReceiptSegmentID`
@@ -1628,7 +1629,7 @@ CREATE OR REPLACE PROCEDURE `ACC_ReceiptDetail_GetListOther`(
 )
 BEGIN
   SELECT s.`ReceiptSegmentID`, s.`ReceiptSegmentName`, s.`ReceiptSegmentGroupID`, s.`Money` AS `PlanMoney`,
-    IFNULL(c.`Money`, s.`Money`) AS `Money`, sel.`Value` AS `IsSelected`, c.`Description`
+    CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`, c.`Description`
   FROM `ACC_ReceiptSegment` s
   JOIN `ACC_ReceiptSegmentGroup` g ON g.`ReceiptSegmentGroupID` = s.`ReceiptSegmentGroupID`
   LEFT JOIN `ACC_ReceiptDetail` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReceiptSegmentID` = s.`ReceiptSegmentID`
@@ -1656,7 +1657,7 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail2` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`ReRegisterID` = g.`ReRegisterID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, sel.`Value` AS `IsSelected`
+      CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_ReRegister` g
     LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = g.`SubjectID`
     LEFT JOIN `ACC_ReceiptDetail2` c ON c.`ReceiptID` = `ReceiptID` AND c.`ReRegisterID` = g.`ReRegisterID`
@@ -1683,7 +1684,7 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail3` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`GraduationResultID` = g.`GraduationResultID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, sel.`Value` AS `IsSelected`
+      CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_GraduationResult` g
     LEFT JOIN `ACC_ReceiptDetail3` c ON c.`ReceiptID` = `ReceiptID` AND c.`GraduationResultID` = g.`GraduationResultID`
     JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
@@ -1708,7 +1709,7 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail4` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, sel.`Value` AS `IsSelected`
+      CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_RegisterGraduationPractice` g
     LEFT JOIN `ACC_ReceiptDetail4` c ON c.`ReceiptID` = `ReceiptID` AND c.`RegisterGraduationPracticeID` = g.`RegisterGraduationPracticeID`
     JOIN `ACC_Flag` sel ON sel.`Value` = (c.`ReceiptID` IS NOT NULL)
@@ -1732,7 +1733,7 @@ BEGIN
       IFNULL((SELECT SUM(d.`Money`) FROM `ACC_Receipt_SubjectMark` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
               WHERE d.`SubjectMarkID` = m.`SubjectMarkID` AND r.`ReceiptID` <> IFNULL(`ReceiptID`, -1)
                 AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0) AS `TotalMoneyReceptOther`,
-      c.`Money`, sel.`Value` AS `IsSelected`
+      CAST(c.`Money` AS SIGNED) AS `Money`, sel.`Value` AS `IsSelected`
     FROM `SIM_SubjectMark` m
     LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = m.`SubjectID`
     LEFT JOIN `ACC_Receipt_SubjectMark` c ON c.`ReceiptID` = `ReceiptID` AND c.`SubjectMarkID` = m.`SubjectMarkID`

@@ -1678,6 +1678,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('ACC_StudentReceiptPlan', 'DiscountMoney', 'Tiền miễn giảm', 90, 1, 1, 7, 0, '#,###'),
   ('ACC_StudentReceiptPlan', 'TotalMoney', 'Phải thu', 90, 0, 1, 8, 0, '#,###'),
   ('ACC_StudentReceiptPlan', 'Description', 'Ghi chú', 150, 1, 1, 9, 0, ''),
+  ('ACC_ReceiptBook', 'Order', 'STT', 40, 0, 1, 0, 0, ''),
   ('ACC_ReceiptBook', 'ReceiptBookCode', 'Mã quyển', 100, 0, 1, 1, 0, ''),
   ('ACC_ReceiptBook', 'ReceiptBookCode2', 'Ký hiệu', 100, 0, 1, 2, 0, ''),
   ('ACC_ReceiptBook', 'StartReceiptNo', 'Số bắt đầu', 90, 0, 1, 3, 0, ''),

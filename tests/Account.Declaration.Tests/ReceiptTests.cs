@@ -26,6 +26,9 @@ namespace Account.Declaration.Tests
 
             public Fixture(int group, int status = 1)
             {
+                if (group > 100)
+                    Screen.Sql("INSERT INTO ACC_ReceiptSegmentGroup (ReceiptSegmentGroupID, ReceiptSegmentGroupCode, ReceiptSegmentGroupName, IsOtherReceipt, IsSystem, IsRequired) " +
+                        "VALUES (@p0, @p1, 'Thu khác', 1, 0, 0)", group, P);
                 Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName) VALUES (@p0, @p1)", P + "K", "Khóa " + P);
                 Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName) VALUES (@p0, 'Cao đẳng')", P + "B");
                 Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Kế toán')", P + "N");
@@ -69,8 +72,11 @@ namespace Account.Declaration.Tests
                 Screen.Sql("DELETE FROM ACC_StudentReceiptPlan WHERE StudentID = @p0", StudentID);
                 Screen.Sql("DELETE FROM ACC_ReceiptPlan WHERE CourseID = @p0", P + "K");
                 Screen.Sql("DELETE FROM SIM_ReRegister WHERE StudentID = @p0", StudentID);
+                Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", P);
                 Screen.Sql("DELETE FROM ACC_ReceiptBook WHERE ReceiptBookID = @p0 OR ReceiptBookCode LIKE @p1", BookID, P + "%");
                 Screen.Sql("DELETE FROM ACC_ReceiptSegment WHERE ReceiptSegmentID = @p0", Segment);
+                Screen.Sql("DELETE FROM ACC_ReceiptSegmentGroup WHERE ReceiptSegmentGroupCode = @p0", P);
+                AccountService.ACC_ReceiptSegmentGroupService.HaveNewData = true;
                 Screen.Sql("DELETE FROM SIM_Student WHERE StudentID = @p0", StudentID);
                 Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", P + "L");
                 Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID = @p0", P + "N");
@@ -190,6 +196,129 @@ namespace Account.Declaration.Tests
 
                 f.Receipt(1050000);
                 Assert.False(detail.NoHocPhi(f.StudentID));
+            }
+        }
+
+        /// <summary>
+        /// Phiếu thu thi lại (frmRMain sets group 4): the student's re-exam registrations are
+        /// listed, not the re-learn ones; one is paid and saved as a detail row of the receipt.
+        /// </summary>
+        [Fact]
+        public void ReExamReceiptPaysTheReExamRegistrations()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.ThiLai))
+            {
+                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName) VALUES (@p0, 'Toán', @p0)", f.P);
+                long exam = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ReRegister (StudentID, SubjectID, YearID, Semester, Money, IsExamRegister) VALUES (@p0, @p1, 2026, 1, 200000, 1); SELECT LAST_INSERT_ID()", f.StudentID, f.P));
+                Screen.Sql("INSERT INTO SIM_ReRegister (StudentID, SubjectID, YearID, Semester, Money, IsExamRegister) VALUES (@p0, @p1, 2026, 1, 700000, 0)", f.StudentID, f.P);
+                frmReceipt2.Instance.ReceiptSegmentGroupID = 4;
+                Form form = OpenReceipt("Account.Declaration.frmReceipt2", f);
+                DataTable items = Screen.Table(form);
+                Assert.Equal(1, items.Rows.Count);
+                Assert.Equal("Toán", items.Rows[0]["ReasonName"]);
+
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "IsSelected", true);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+
+                Assert.Equal(200000m, Convert.ToDecimal(Screen.Sql("SELECT d.Money FROM ACC_ReceiptDetail2 d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID " +
+                    "WHERE d.ReRegisterID = @p0 AND r.ReceiptSegmentGroupID = 4 AND r.TotalMoney = 200000", exam)));
+            }
+        }
+
+        /// <summary>Phiếu thu khác: an item of a group marked as other receipts is ticked and saved.</summary>
+        [Fact]
+        public void OtherReceiptIsSavedWithTheTickedItem()
+        {
+            int group = 900000 + new Random().Next(90000);
+            using (Fixture f = new Fixture(group))
+            {
+                frmOtherReceipt.Instance.ReceiptSegmentGroupID = null;
+                Form form = OpenReceipt("Account.Declaration.frmOtherReceipt", f);
+                Screen.Set(form, "lookupReceiptSegmentGroupID", group);
+                DataRow item = Screen.Table(form).Rows.Cast<DataRow>().Single(r => (string)r["ReceiptSegmentID"] == f.Segment);
+                var grid = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
+                grid.SetRowCellValue(Screen.Table(form).Rows.IndexOf(item), "IsSelected", true);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+
+                Assert.Equal(1000000m, Convert.ToDecimal(f.Value("SELECT d.Money FROM ACC_Receipt r JOIN ACC_ReceiptDetail d ON d.ReceiptID = r.ReceiptID WHERE r.StudentID = @p0 AND d.ReceiptSegmentID = @p1")));
+            }
+        }
+
+        /// <summary>Sổ thu: a receipt book is added through the detail tab and listed, then deleted.</summary>
+        [Fact]
+        public void ReceiptBookIsAddedAndDeleted()
+        {
+            string code = Screen.Unique("Q");
+            try
+            {
+                Form form = Open("Account.Declaration.frmReceiptBook");
+                Screen.Click(form, "btnAdd_Click");
+                Screen.Set(form, "txtReceiptBookCode", code);
+                Screen.Set(form, "txtReceiptBookCode2", "AA/26");
+                Screen.Set(form, "txtStartReceiptNo", "1");
+                Screen.Set(form, "caclTotalReceiptNo", 50);
+                Screen.Set(form, "calcYear", 2026);
+                Screen.Set(form, "lookupReceiptSegmentGroupID", AccountObject.ReceiptSegmentGroup.HocPhi);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click"));
+                DataRow row = Screen.WaitForRow(form, "ReceiptBookCode", code);
+                Assert.Equal(50, Convert.ToInt32(row["TotalReceiptNo"]));
+
+                var grid = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
+                grid.FocusedRowHandle = Screen.Table(form).Rows.IndexOf(row);
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click"));
+                form.Close();
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM ACC_ReceiptBook WHERE ReceiptBookCode = @p0", code)));
+            }
+            finally { Screen.Sql("DELETE FROM ACC_ReceiptBook WHERE ReceiptBookCode = @p0", code); }
+        }
+
+        /// <summary>
+        /// Miễn giảm học phí: the class's plans in the item are listed, a discount is set on the
+        /// chosen rows and saved; the plan's total drops by the discount.
+        /// </summary>
+        [Fact]
+        public void DiscountIsSavedOnThePlan()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(500000, 2, 0);
+                Form form = Open("Account.Declaration.frmDiscountReceipt");
+                Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass").CourseIDEditValue = f.P + "K";
+                Screen.Set(form, "lookupReceiptSegmentID", f.Segment);
+                Screen.Click(form, "btnSearch_Click");
+                Screen.WaitForRow(form, "StudentID", f.StudentID);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SelectAll();
+                Screen.Set(form, "txtPercent", 25);
+                Screen.Click(form, "btnSetPercent_Click");
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                form.Close();
+
+                Assert.Equal(750000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
+                Assert.Equal("administrator", f.Value("SELECT DiscountUser FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1"));
+            }
+        }
+
+        /// <summary>Dự kiến thu: the class's students are listed in the item and a new unit price is saved on their plans.</summary>
+        [Fact]
+        public void StudentPlanMoneyIsSaved()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(500000, 2, 10);
+                Form form = Open("Account.Declaration.frmStudentReceiptPlan");
+                Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass").CourseIDEditValue = f.P + "K";
+                Screen.Set(form, "lookReceiptSegmentID", f.Segment);
+                Screen.Click(form, "btnSearch_Click");
+                Screen.WaitForRow(form, "StudentID", f.StudentID);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SelectAll();
+                Screen.Set(form, "txtMoney", 600000);
+                Screen.Click(form, "btnSetMoney_Click");
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                form.Close();
+
+                Assert.Equal(1080000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
             }
         }
     }
