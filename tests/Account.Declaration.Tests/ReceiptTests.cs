@@ -30,10 +30,10 @@ namespace Account.Declaration.Tests
                     Screen.Sql("INSERT INTO ACC_ReceiptSegmentGroup (ReceiptSegmentGroupID, ReceiptSegmentGroupCode, ReceiptSegmentGroupName, IsOtherReceipt, IsSystem, IsRequired) " +
                         "VALUES (@p0, @p1, 'Thu khác', 1, 0, 0)", group, P);
                 Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName) VALUES (@p0, @p1)", P + "K", "Khóa " + P);
-                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName) VALUES (@p0, 'Cao đẳng')", P + "B");
-                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, 'Kế toán')", P + "N");
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName, LearningLevel) VALUES (@p0, 'Cao đẳng', 1)", P + "B");
+                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName, LearningLevel) VALUES (@p0, 'Kế toán', 1)", P + "N");
                 Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, CourseID, TrainingLevelID, SpecialBranchID, TrainingType, IsActived) " +
-                    "VALUES (@p0, @p1, @p0, @p2, @p3, @p4, 'CQ', 1)", P + "L", "Lớp " + P, P + "K", P + "B", P + "N");
+                    "VALUES (@p0, @p1, @p0, @p2, @p3, @p4, 'Chính quy', 1)", P + "L", "Lớp " + P, P + "K", P + "B", P + "N");
                 StudentID = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, FullNameEn, ClassID, Status, Gender, BirthDateText, Tel) " +
                     "VALUES (@p0, 'Trần Văn', 'An', 'tran van an', @p1, @p2, 1, '01/02/2005', '0909'); SELECT LAST_INSERT_ID()", P, P + "L", status));
                 Screen.Sql("INSERT INTO ACC_ReceiptSegment (ReceiptSegmentID, ReceiptSegmentName, Year, Semester, Money, ReceiptSegmentGroupID) " +
@@ -71,7 +71,8 @@ namespace Account.Declaration.Tests
                 Screen.Sql("DELETE FROM ACC_Receipt WHERE StudentID = @p0 OR ReceiptBookID = @p1", StudentID, BookID);
                 Screen.Sql("DELETE FROM ACC_StudentReceiptPlan WHERE StudentID = @p0", StudentID);
                 Screen.Sql("DELETE FROM ACC_ReceiptPlan WHERE CourseID = @p0", P + "K");
-                Screen.Sql("DELETE FROM SIM_ReRegister WHERE StudentID = @p0", StudentID);
+                foreach (string source in new[] { "SIM_ReRegister", "SIM_GraduationResult", "SIM_RegisterGraduationPractice", "SIM_SubjectMark" })
+                    Screen.Sql("DELETE FROM " + source + " WHERE StudentID = @p0", StudentID);
                 Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", P);
                 Screen.Sql("DELETE FROM ACC_ReceiptBook WHERE ReceiptBookID = @p0 OR ReceiptBookCode LIKE @p1", BookID, P + "%");
                 Screen.Sql("DELETE FROM ACC_ReceiptSegment WHERE ReceiptSegmentID = @p0", Segment);
@@ -125,7 +126,7 @@ namespace Account.Declaration.Tests
         {
             using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi, status: 0))
             {
-                Screen.Sql("INSERT INTO ACC_ReceiptPlan (ReceiptSegmentID, CourseID, TrainingLevelID, TrainingType, SpecialBranchID, Money) VALUES (@p0, @p1, @p2, 'CQ', @p3, 1000000)",
+                Screen.Sql("INSERT INTO ACC_ReceiptPlan (ReceiptSegmentID, CourseID, TrainingLevelID, TrainingType, SpecialBranchID, Money) VALUES (@p0, @p1, @p2, 'Chính quy', @p3, 1000000)",
                     f.Segment, f.P + "K", f.P + "B", f.P + "N");
                 Form form = OpenReceipt("Account.Declaration.frmReceipt", f);
                 DataTable items = Screen.Table(form);
@@ -319,6 +320,102 @@ namespace Account.Declaration.Tests
                 form.Close();
 
                 Assert.Equal(1080000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
+            }
+        }
+
+        /// <summary>
+        /// Phiếu thu thi TN: the graduation exam fee is ticked, saved as a detail row of the
+        /// receipt, and printed on the other-receipt layout.
+        /// </summary>
+        [Fact]
+        public void GraduationExamReceiptIsSavedAndPrinted()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.ThiTotNghiep))
+            {
+                long result = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_GraduationResult (StudentID, OrderExam, Money) VALUES (@p0, 1, 300000); SELECT LAST_INSERT_ID()", f.StudentID));
+                Form form = OpenReceipt("Account.Declaration.frmReceipt3", f);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "IsSelected", true);
+                Screen.Click(form, "btnPrint_Click");
+                XtraReport report = Printed();
+                Assert.Equal(300000m, report.Parameters["pTotalMoney"].Value);
+                Assert.Equal("Thi tốt nghiệp lần 1", report.Parameters["pReason"].Value);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+
+                Assert.Equal(300000m, Convert.ToDecimal(Screen.Sql("SELECT d.Money FROM ACC_ReceiptDetail3 d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID " +
+                    "WHERE d.GraduationResultID = @p0 AND r.ReceiptSegmentGroupID = 7", result)));
+            }
+        }
+
+        /// <summary>Phiếu thu thực tập TN: the graduation practice fee is ticked and saved as a detail row.</summary>
+        [Fact]
+        public void GraduationPracticeReceiptIsSaved()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.ThucTapTotNghiep))
+            {
+                long practice = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_RegisterGraduationPractice (StudentID, YearID, Semester, Money) VALUES (@p0, 2026, 2, 400000); SELECT LAST_INSERT_ID()", f.StudentID));
+                Form form = OpenReceipt("Account.Declaration.frmReceipt4", f);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "IsSelected", true);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+
+                Assert.Equal(400000m, Convert.ToDecimal(Screen.Sql("SELECT d.Money FROM ACC_ReceiptDetail4 d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID " +
+                    "WHERE d.RegisterGraduationPracticeID = @p0 AND r.ReceiptSegmentGroupID = 6", practice)));
+            }
+        }
+
+        /// <summary>
+        /// Phiếu thu học phí tín chỉ: a credit (subject mark) fee and a tuition item are ticked;
+        /// the receipt is saved as a credit receipt with both kinds of detail rows (its total is
+        /// the tuition items'; the subjects name what they pay for).
+        /// </summary>
+        [Fact]
+        public void CreditReceiptIsSavedWithItemAndSubjectRows()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(1000000, 1, 0);
+                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName) VALUES (@p0, 'Kế toán 1', @p0)", f.P);
+                long mark = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_SubjectMark (StudentID, SubjectID, Money) VALUES (@p0, @p1, 250000); SELECT LAST_INSERT_ID()", f.StudentID, f.P));
+                Form form = OpenReceipt("Account.Declaration.frmReceiptFor43", f);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvSubjectMark").SetRowCellValue(0, "IsSelected", true);
+                Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").SetRowCellValue(0, "Money", 100000m);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+
+                Assert.Equal(250000m, Convert.ToDecimal(Screen.Sql("SELECT d.Money FROM ACC_Receipt_SubjectMark d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID " +
+                    "WHERE d.SubjectMarkID = @p0 AND r.IsReceiptFor43 = 1 AND r.TotalMoney = 100000", mark)));
+                Assert.Equal(100000m, Convert.ToDecimal(f.Value("SELECT d.Money FROM ACC_Receipt r JOIN ACC_ReceiptDetail d ON d.ReceiptID = r.ReceiptID WHERE r.StudentID = @p0 AND d.ReceiptSegmentID = @p1")));
+            }
+        }
+
+        /// <summary>
+        /// Receipt plan (frmReceiptPlanEdit): a plan of the course, level and training type is
+        /// saved; opened again, making the students' plans gives the class's student a plan row
+        /// of its money.
+        /// </summary>
+        [Fact]
+        public void ReceiptPlanIsSavedAndGivenToTheStudents()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                SimsService.SIM_CourseService.HaveNewData = true;
+                Form form = Open("Account.Declaration.frmReceiptPlanEdit");
+                var level = Screen.Get<DeclarationManager.Education.UCourseTypeLevel>(form, "uCourseTypeLevel");
+                level.CourseIDEditValue = f.P + "K";
+                level.TrainingLevelIDEditValue = f.P + "B";
+                level.TrainingTypeEditValue = "Chính quy";
+                Screen.Set(form, "lookupReceiptSegmentID", f.Segment);
+                Screen.Set(form, "txtMoney", 1500000);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                object plan = Screen.Sql("SELECT ReceiptPlanID FROM ACC_ReceiptPlan WHERE CourseID = @p0 AND TrainingLevelID = @p1 AND Money = 1500000", f.P + "K", f.P + "B");
+                Assert.NotNull(plan);
+
+                form = Open("Account.Declaration.frmReceiptPlanEdit");
+                Screen.Call(form, "LoadData", Convert.ToInt32(plan));
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnMakeStudentReceiptPlan_Click"));
+                if (!form.IsDisposed) form.Close();
+                Assert.Equal(1500000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
             }
         }
     }
