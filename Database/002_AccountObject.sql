@@ -962,7 +962,9 @@ CREATE OR REPLACE PROCEDURE `ACC_ReceiptPlan_SEARCH`(
   IN `Semester` INT
 )
 BEGIN
-  SELECT t.* FROM `ACC_ReceiptPlan` t
+  SELECT t.*, s.`ReceiptSegmentName`, s.`Year`, g.`IsRequired` FROM `ACC_ReceiptPlan` t
+  LEFT JOIN `ACC_ReceiptSegment` s ON s.`ReceiptSegmentID` = t.`ReceiptSegmentID`
+  LEFT JOIN `ACC_ReceiptSegmentGroup` g ON g.`ReceiptSegmentGroupID` = s.`ReceiptSegmentGroupID`
   WHERE (`ReceiptPlanID` IS NULL OR t.`ReceiptPlanID` = `ReceiptPlanID`)
     AND (`ReceiptSegmentID` IS NULL OR `ReceiptSegmentID` = '' OR t.`ReceiptSegmentID` = `ReceiptSegmentID`)
     AND (`CourseID` IS NULL OR `CourseID` = '' OR t.`CourseID` = `CourseID`)

@@ -49,7 +49,7 @@ namespace StudentManager.Student
         public DataTable Data
         {
             get { return dgvData.DataSource as DataTable; }
-            set { dgvData.DataSource = value; ShowColumns(); }
+            set { dgvData.DataSource = value; }
         }
 
         public frmSelectStudent()
@@ -77,8 +77,10 @@ namespace StudentManager.Student
             btnSearch.Click += (s, e) => Search();
             btnOk.Click += (s, e) => Choose();
             btnCancel.Click += (s, e) => { IsOk = false; Close(); };
+            dgvData.DataBindingComplete += (s, e) => ShowColumns();
             dgvData.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Choose(); };
-            Shown += (s, e) => { IsOk = false; dgvData.MultiSelect = ISMultiSelect; };
+            // The one instance is shown again for each pick.
+            VisibleChanged += (s, e) => { if (Visible) { IsOk = false; dgvData.MultiSelect = ISMultiSelect; } };
         }
 
         /// <summary>Searches by the typed text as a student code, else as a name.</summary>
@@ -99,8 +101,8 @@ namespace StudentManager.Student
 
         private void ShowColumns()
         {
-            string[] shown = { "StudentCode", "FullName", "BirthDateText", "ClassID", "CourseID", "Status" };
-            string[] captions = { "Mã SV", "Họ tên", "Ngày sinh", "Lớp", "Khóa", "Trạng thái" };
+            string[] shown = { "StudentCode", "StudentFirstName", "StudentLastName", "BirthDateText", "ClassID", "Status" };
+            string[] captions = { "Mã SV", "Họ", "Tên", "Ngày sinh", "Lớp", "Trạng thái" };
             foreach (DataGridViewColumn col in dgvData.Columns)
             {
                 int i = Array.FindIndex(shown, n => string.Equals(n, col.DataPropertyName, StringComparison.OrdinalIgnoreCase));
