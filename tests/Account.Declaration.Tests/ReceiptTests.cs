@@ -418,5 +418,36 @@ namespace Account.Declaration.Tests
                 Assert.Equal(1500000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
             }
         }
+
+        /// <summary>
+        /// The search button of a receipt opens the student picker on the students found; the
+        /// one picked is loaded with its items.
+        /// </summary>
+        [Fact]
+        public void SearchedStudentIsPickedInTheSelectForm()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(800000, 1, 0);
+                Form form = Open("Account.Declaration.frmReceipt");
+                Screen.Set(form, "txtStudentCode", f.P);
+                Timer pick = new Timer { Interval = 100 };
+                pick.Tick += (s, e) =>
+                {
+                    StudentManager.Student.frmSelectStudent select = StudentManager.Student.frmSelectStudent.Instance;
+                    if (!select.Visible) return;
+                    pick.Stop();
+                    DataGridView grid = Screen.Get<DataGridView>(select, "dgvData");
+                    grid.CurrentCell = grid.Rows[0].Cells["StudentCode"];
+                    Screen.Call(select, "Choose");
+                };
+                pick.Start();
+                Screen.Click(form, "btSearch_Click");
+                pick.Dispose();
+                Assert.Equal("Trần Văn An", Screen.Get<Control.UTextEdit>(form, "txtStudentName").Text);
+                Assert.Equal(800000m, Convert.ToDecimal(Screen.Table(form).Rows[0]["RemainMoney"]));
+                form.Close();
+            }
+        }
     }
 }
