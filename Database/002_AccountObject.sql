@@ -1855,7 +1855,8 @@ BEGIN
 END$$
 DELIMITER ;
 
--- Dự kiến thu, credit-based classes (Thông tư 43) only.
+-- Dự kiến thu, "Lấy từ tín chỉ": the count becomes the credits (UnitText) of the class subjects that the
+-- student's marks hold in the item's year and semester; the rows are marked changed, to be saved.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit43`(
   IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
@@ -1868,14 +1869,19 @@ CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit43`(
   IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, p.`SubjectCount`, p.`DiscountPercent`, p.`TotalMoney`, p.`IsCommit`,
-    p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`, p.`UpdatedDate`, p.`UpdatedUser`,
-    s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`,
-    ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
-    0 AS `IsEdit`
-  FROM `SIM_Student` s
-  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
-  LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
+  SELECT x.*, ROUND(IFNULL(x.`Money`, 0) * IFNULL(x.`SubjectCount`, 1) * (100 - IFNULL(x.`DiscountPercent`, 0)) / 100, 0) AS `TotalMoney`,
+    ROUND(IFNULL(x.`Money`, 0) * IFNULL(x.`SubjectCount`, 1) * IFNULL(x.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`
+  FROM (
+    SELECT s.`StudentID`, p.`ReceiptSegmentID`, IFNULL(p.`Money`, rs.`Money`) AS `Money`, IFNULL((SELECT SUM(cs.`UnitText`) FROM `SIM_SubjectMark` m
+        JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = m.`ClassSubjectID`
+        WHERE m.`StudentID` = s.`StudentID` AND cs.`YearID` = rs.`Year` AND cs.`Semester` = rs.`Semester`), p.`SubjectCount`) AS `SubjectCount`,
+      p.`DiscountPercent`, p.`IsCommit`, p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`,
+      p.`UpdatedDate`, p.`UpdatedUser`, s.`StudentCode`,
+      CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`, 1 AS `IsEdit`
+    FROM `SIM_Student` s
+    JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    LEFT JOIN `ACC_ReceiptSegment` rs ON rs.`ReceiptSegmentID` = `ReceiptSegmentID`
+    LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
   WHERE IFNULL(s.`IsDeleted`, 0) = 0
     AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
     AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
@@ -1884,12 +1890,13 @@ BEGIN
     AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
     AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
     AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
-    AND IFNULL(c.`IsRegulation43`, 0) = 1
-  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+  ) x
+  ORDER BY x.`ClassID`, x.`FullName`;
 END$$
 DELIMITER ;
 
--- Dự kiến thu, only the students who hold a plan row in the item.
+-- Dự kiến thu, "Lấy từ hồ sơ": the unit price becomes the one in the student's record
+-- (NextReceiptPlanMoney); the rows are marked changed, to be saved.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit_FromStudent`(
   IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
@@ -1902,14 +1909,17 @@ CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_SearchForEdit_FromStudent`(
   IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT s.`StudentID`, p.`ReceiptSegmentID`, p.`Money`, p.`SubjectCount`, p.`DiscountPercent`, p.`TotalMoney`, p.`IsCommit`,
-    p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`, p.`UpdatedDate`, p.`UpdatedUser`,
-    s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`,
-    ROUND(IFNULL(p.`Money`, 0) * IFNULL(p.`SubjectCount`, 1) * IFNULL(p.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`,
-    0 AS `IsEdit`
-  FROM `SIM_Student` s
-  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
-  LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
+  SELECT x.*, ROUND(IFNULL(x.`Money`, 0) * IFNULL(x.`SubjectCount`, 1) * (100 - IFNULL(x.`DiscountPercent`, 0)) / 100, 0) AS `TotalMoney`,
+    ROUND(IFNULL(x.`Money`, 0) * IFNULL(x.`SubjectCount`, 1) * IFNULL(x.`DiscountPercent`, 0) / 100, 0) AS `DiscountMoney`
+  FROM (
+    SELECT s.`StudentID`, p.`ReceiptSegmentID`, IFNULL(s.`NextReceiptPlanMoney`, IFNULL(p.`Money`, rs.`Money`)) AS `Money`, IFNULL(p.`SubjectCount`, 1) AS `SubjectCount`,
+      p.`DiscountPercent`, p.`IsCommit`, p.`DiscountDate`, p.`DiscountUser`, p.`Description`, p.`CreatedDate`, p.`CreatedUser`,
+      p.`UpdatedDate`, p.`UpdatedUser`, s.`StudentCode`,
+      CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`, s.`ClassID`, 1 AS `IsEdit`
+    FROM `SIM_Student` s
+    JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    LEFT JOIN `ACC_ReceiptSegment` rs ON rs.`ReceiptSegmentID` = `ReceiptSegmentID`
+    LEFT JOIN `ACC_StudentReceiptPlan` p ON p.`StudentID` = s.`StudentID` AND p.`ReceiptSegmentID` = `ReceiptSegmentID`
   WHERE IFNULL(s.`IsDeleted`, 0) = 0
     AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
     AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
@@ -1918,8 +1928,8 @@ BEGIN
     AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
     AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
     AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
-    AND p.`StudentID` IS NOT NULL
-  ORDER BY s.`ClassID`, s.`StudentLastName`, s.`StudentFirstName`;
+  ) x
+  ORDER BY x.`ClassID`, x.`FullName`;
 END$$
 DELIMITER ;
 

@@ -390,6 +390,34 @@ namespace Account.Declaration.Tests
         }
 
         /// <summary>
+        /// Dự kiến thu, "Lấy từ tín chỉ": the plan's count becomes the credits the student's
+        /// subjects hold in the item's year and semester, and saving gives the plan its new total.
+        /// </summary>
+        [Fact]
+        public void StudentPlanCountIsTakenFromCredits()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                f.Plan(300000, 1, 0);
+                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, UnitText) VALUES (@p0, 'Kế toán 1', @p0, 3)", f.P);
+                long classSubject = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (YearID, Semester, ClassID, SubjectID, UnitText) VALUES (2026, 1, @p0, @p1, 3); SELECT LAST_INSERT_ID()", f.P + "L", f.P));
+                try
+                {
+                    Screen.Sql("INSERT INTO SIM_SubjectMark (StudentID, SubjectID, ClassSubjectID) VALUES (@p0, @p1, @p2)", f.StudentID, f.P, classSubject);
+                    Form form = Open("Account.Declaration.frmStudentReceiptPlan");
+                    Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass").CourseIDEditValue = f.P + "K";
+                    Screen.Set(form, "lookReceiptSegmentID", f.Segment);
+                    Screen.Click(form, "btnGetFromSubjectMark_Click");
+                    Screen.WaitForRow(form, "StudentID", f.StudentID);
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    form.Close();
+                    Assert.Equal(900000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1 AND SubjectCount = 3")));
+                }
+                finally { Screen.Sql("DELETE FROM SIM_Class_Subject WHERE ClassSubjectID = @p0", classSubject); }
+            }
+        }
+
+        /// <summary>
         /// Receipt plan (frmReceiptPlanEdit): a plan of the course, level and training type is
         /// saved; opened again, making the students' plans gives the class's student a plan row
         /// of its money.
