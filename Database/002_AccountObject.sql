@@ -2024,6 +2024,91 @@ BEGIN
 END$$
 DELIMITER ;
 
+-- Debts of the students of the filtered classes (Status: the students' status, null for all):
+-- what their plans owe, what receipts paid, and the rest.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_TrackingDebt`(
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OfficeID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `Status` INT
+)
+BEGIN
+  SELECT x.*, x.`TotalMoney` - x.`PaidMoney` AS `RemainMoney`
+  FROM (
+    SELECT s.`StudentID`, s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`,
+      c.`ClassID`, c.`ClassName`,
+      SUM(IFNULL(p.`TotalMoney`, 0)) AS `TotalMoney`,
+      SUM(IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+                  WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID`
+                    AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0)) AS `PaidMoney`
+    FROM `ACC_StudentReceiptPlan` p
+    JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+    JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    WHERE IFNULL(s.`IsDeleted`, 0) = 0
+      AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+      AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+      AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+      AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+      AND (`OfficeID` IS NULL OR `OfficeID` = '' OR c.`OfficeID` = `OfficeID`)
+      AND (`Status` IS NULL OR s.`Status` = `Status`)
+    GROUP BY s.`StudentID`, s.`StudentCode`, s.`StudentFirstName`, s.`StudentLastName`, c.`ClassID`, c.`ClassName`
+  ) x
+  ORDER BY x.`ClassID`, x.`FullName`;
+END$$
+DELIMITER ;
+
+-- The same debts summed by class.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `ACC_ClassTrackingDebt`(
+  IN `ClassID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ScienceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `CourseID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingLevelID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `TrainingType` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `BranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `SpecialBranchID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OfficeID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `Status` INT
+)
+BEGIN
+  SELECT x.`ClassID`, x.`ClassName`, COUNT(*) AS `StudentCount`, SUM(x.`TotalMoney`) AS `TotalMoney`, SUM(x.`PaidMoney`) AS `PaidMoney`,
+    SUM(x.`TotalMoney` - x.`PaidMoney`) AS `RemainMoney`, SUM(x.`TotalMoney` > x.`PaidMoney`) AS `DebtStudentCount`
+  FROM (
+    SELECT s.`StudentID`, s.`StudentCode`, CONCAT(IFNULL(s.`StudentFirstName`, ''), ' ', IFNULL(s.`StudentLastName`, '')) AS `FullName`,
+      c.`ClassID`, c.`ClassName`,
+      SUM(IFNULL(p.`TotalMoney`, 0)) AS `TotalMoney`,
+      SUM(IFNULL((SELECT SUM(d.`Money`) FROM `ACC_ReceiptDetail` d JOIN `ACC_Receipt` r ON r.`ReceiptID` = d.`ReceiptID`
+                  WHERE d.`ReceiptSegmentID` = p.`ReceiptSegmentID` AND r.`StudentID` = p.`StudentID`
+                    AND IFNULL(r.`IsCanceled`, 0) = 0 AND IFNULL(r.`IsDeleted`, 0) = 0), 0)) AS `PaidMoney`
+    FROM `ACC_StudentReceiptPlan` p
+    JOIN `SIM_Student` s ON s.`StudentID` = p.`StudentID`
+    JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    WHERE IFNULL(s.`IsDeleted`, 0) = 0
+      AND (`ClassID` IS NULL OR `ClassID` = '' OR c.`ClassID` = `ClassID`)
+      AND (`ScienceID` IS NULL OR `ScienceID` = '' OR c.`ScienceID` = `ScienceID`)
+      AND (`CourseID` IS NULL OR `CourseID` = '' OR c.`CourseID` = `CourseID`)
+      AND (`TrainingLevelID` IS NULL OR `TrainingLevelID` = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+      AND (`TrainingType` IS NULL OR `TrainingType` = '' OR c.`TrainingType` = `TrainingType`)
+      AND (`BranchID` IS NULL OR `BranchID` = '' OR c.`BranchID` = `BranchID`)
+      AND (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+      AND (`OfficeID` IS NULL OR `OfficeID` = '' OR c.`OfficeID` = `OfficeID`)
+      AND (`Status` IS NULL OR s.`Status` = `Status`)
+    GROUP BY s.`StudentID`, s.`StudentCode`, s.`StudentFirstName`, s.`StudentLastName`, c.`ClassID`, c.`ClassName`
+  ) x
+  GROUP BY x.`ClassID`, x.`ClassName`
+  ORDER BY x.`ClassID`;
+END$$
+DELIMITER ;
+
 -- The receipt groups that the code names by number (AccountObject.ReceiptSegmentGroup): the
 -- receipt books and receipts of each screen are filed under them.
 INSERT IGNORE INTO `ACC_ReceiptSegmentGroup` (`ReceiptSegmentGroupID`, `ReceiptSegmentGroupCode`, `ReceiptSegmentGroupName`, `IsOtherReceipt`, `IsSystem`, `IsRequired`, `CreatedDate`, `CreatedUser`) VALUES

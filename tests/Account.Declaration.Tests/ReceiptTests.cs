@@ -169,8 +169,8 @@ namespace Account.Declaration.Tests
 
         /// <summary>
         /// Debts: what a student owes on an item is its total less what other receipts, not
-        /// cancelled, paid; the receipt being edited lists its own amount as chosen, and
-        /// NoHocPhi tells that something is still owed.
+        /// cancelled, paid; the receipt being edited lists its own amount as chosen, NoHocPhi
+        /// tells that something is still owed, and the class's debt sums it.
         /// </summary>
         [Fact]
         public void DebtIsTheTotalLessWhatOtherReceiptsPaid()
@@ -194,6 +194,8 @@ namespace Account.Declaration.Tests
                 Assert.True((bool)forPaid["IsSelected"]);
                 Assert.Equal(300000m, Convert.ToDecimal(forPaid["Money"]));
                 Assert.True(detail.NoHocPhi(f.StudentID));
+                DataRow classDebt = new AccountObject.ACC_StudentReceiptPlan().SearchClassTrackingDebt(f.P + "L", null, null, null, null, null, null, null, null).Rows[0];
+                Assert.Equal(1050000m, Convert.ToDecimal(classDebt["RemainMoney"]));
 
                 f.Receipt(1050000);
                 Assert.False(detail.NoHocPhi(f.StudentID));
