@@ -60,7 +60,8 @@ namespace Report.Tests
             {
                 DevExpress.XtraReports.UI.XtraReport report = new DevExpress.XtraReports.UI.XtraReport();
                 report.LoadLayout(file);
-                Assert.NotEmpty(report.Columns);
+                // A receipt prints its parameters only (its callers hand no rows).
+                Assert.True(report.Columns.Count > 0 || report.Parameters.Count > 0, file);
                 Assert.Single(report.CreatePageImages());
             }
         }
