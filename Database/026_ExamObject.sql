@@ -613,7 +613,9 @@ CREATE OR REPLACE PROCEDURE `EXM_Exam_SEARCH`(
   IN `DeletedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.* FROM `EXM_Exam` t
+  -- IsSelected: frmSameExam ticks the listed exams to make equivalents of (read as bool).
+  SELECT f.`b` AS `IsSelected`, t.* FROM `EXM_Exam` t
+  JOIN JSON_TABLE('[1]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
   WHERE (`ExamIDList` IS NULL OR `ExamIDList` = '' OR LOCATE(CONCAT(',', t.`ExamID`, ','), CONCAT(',', `ExamIDList`, ',')) > 0)
     AND (`ExamID` IS NULL OR t.`ExamID` = `ExamID`)
     AND (`ExamCode` IS NULL OR `ExamCode` = '' OR t.`ExamCode` = `ExamCode`)
@@ -3255,5 +3257,121 @@ BEGIN
     AND (`TestOrder` IS NULL OR `TestOrder` = '' OR ts.`TestOrder` = `TestOrder`)
     AND (`ExamDateID` IS NULL OR ts.`ExamDateID` = `ExamDateID`)
   ORDER BY t.`TestScheduleID`, se.`SameExamCode`;
+END$$
+DELIMITER ;
+
+-- 012 other exam screens: equivalent exams made from an original (frmSameExam), and the
+-- statistics of original and equivalent exams taken or not yet taken (Statistic/*).
+DELIMITER $$
+-- An exam counts as taken once a student has done one of its equivalent exams, or once it or one
+-- of its equivalent exams was given to a test schedule whose day has passed.
+CREATE OR REPLACE FUNCTION `EXM_SameExam_IsTaken`(`pSameExamID` BIGINT) RETURNS TINYINT(1) READS SQL DATA
+BEGIN
+  RETURN EXISTS (SELECT 1 FROM `EXM_DoneExam` de WHERE de.`SameExamID` = `pSameExamID` AND IFNULL(de.`IsDeleted`, 0) = 0)
+    OR EXISTS (SELECT 1 FROM `EXM_TestSchedule_SameExam` t JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = t.`TestScheduleID`
+               WHERE t.`SameExamID` = `pSameExamID` AND ts.`Date` < CURDATE());
+END$$
+CREATE OR REPLACE FUNCTION `EXM_Exam_IsTaken`(`pExamID` BIGINT) RETURNS TINYINT(1) READS SQL DATA
+BEGIN
+  RETURN EXISTS (SELECT 1 FROM `EXM_SameExam` se WHERE se.`ExamID` = `pExamID` AND `EXM_SameExam_IsTaken`(se.`SameExamID`))
+    OR EXISTS (SELECT 1 FROM `EXM_TestSchedule_Exam` t JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = t.`TestScheduleID`
+               WHERE t.`ExamID` = `pExamID` AND ts.`Date` < CURDATE());
+END$$
+
+-- One equivalent exam of an original: the next code of that exam; the original's questions with
+-- their marks, kept part by part in the schema's order and shuffled inside a part that allows it;
+-- each question's answers shuffled, a fixed answer keeping its place; the answer lists (IDs in
+-- the new order, true IDs, true labels A, B, ...) written on each question. Returns the new ID.
+CREATE OR REPLACE PROCEDURE `EXM_SameExam_AutoCreateOne`(IN `ExamID` BIGINT, IN `CreatedUser` VARCHAR(255))
+BEGIN
+  DECLARE vExamID BIGINT DEFAULT `ExamID`;
+  DECLARE vID BIGINT;
+  INSERT INTO `EXM_SameExam` (`SameExamCode`, `ExamID`, `IsActived`, `CreatedUser`, `CreatedDate`)
+  SELECT IFNULL(MAX(se.`SameExamCode`), 0) + 1, vExamID, 1, `CreatedUser`, NOW() FROM `EXM_SameExam` se WHERE se.`ExamID` = vExamID;
+  SET vID = LAST_INSERT_ID();
+  INSERT INTO `EXM_SameExamDetail` (`SameExamID`, `QuestionID`, `OrderIndex`, `Mark`)
+  SELECT vID, x.`QuestionID`, ROW_NUMBER() OVER (ORDER BY x.`PartOrder`, x.`PartID`, x.`QuestionOrder`), x.`Mark`
+  FROM (SELECT d.`QuestionID`, d.`Mark`, IFNULL(sd.`OrderIndex`, 0) AS `PartOrder`, IFNULL(d.`ExamSchemaDetailID`, 0) AS `PartID`,
+          IF(sd.`IsChangePositionQuestion` = 1, RAND(), IFNULL(d.`OrderIndex`, 0) + d.`ExamDetailID` / 1e12) AS `QuestionOrder`
+        FROM `EXM_ExamDetail` d LEFT JOIN `EXM_ExamSchemaDetail` sd ON sd.`ExamSchemaDetailID` = d.`ExamSchemaDetailID`
+        WHERE d.`ExamID` = vExamID) x;
+  DROP TEMPORARY TABLE IF EXISTS `tmpSameExamAnswer`;
+  CREATE TEMPORARY TABLE `tmpSameExamAnswer` AS
+  SELECT a.`QuestionID`, a.`AnswerID`, a.`IsFixed`, a.`IsCorrect`,
+    ROW_NUMBER() OVER (PARTITION BY a.`QuestionID` ORDER BY a.`OrderIndex`, a.`AnswerID`) AS `Pos`,
+    ROW_NUMBER() OVER (PARTITION BY a.`QuestionID`, a.`IsFixed` ORDER BY a.`OrderIndex`, a.`AnswerID`) AS `Slot`,
+    ROW_NUMBER() OVER (PARTITION BY a.`QuestionID`, a.`IsFixed` ORDER BY RAND()) AS `Draw`
+  FROM `EXM_Answer` a WHERE a.`QuestionID` IN (SELECT sd.`QuestionID` FROM `EXM_SameExamDetail` sd WHERE sd.`SameExamID` = vID);
+  INSERT INTO `EXM_SameExamDetail_Answer` (`SameExamID`, `QuestionID`, `AnswerID`, `OrderIndex`)
+  SELECT vID, a.`QuestionID`, a.`AnswerID`, IF(a.`IsFixed` = 1, a.`Pos`, s.`Pos`)
+  FROM `tmpSameExamAnswer` a
+  LEFT JOIN `tmpSameExamAnswer` s ON s.`QuestionID` = a.`QuestionID` AND s.`IsFixed` = 0 AND s.`Slot` = a.`Draw`;
+  UPDATE `EXM_SameExamDetail` sd
+  JOIN (SELECT x.`QuestionID`, GROUP_CONCAT(x.`AnswerID` ORDER BY x.`OrderIndex`) AS `Ids`,
+          GROUP_CONCAT(IF(a.`IsCorrect` = 1, x.`AnswerID`, NULL) ORDER BY x.`OrderIndex`) AS `TrueIds`,
+          GROUP_CONCAT(IF(a.`IsCorrect` = 1, CHAR(64 + x.`OrderIndex`), NULL) ORDER BY x.`OrderIndex` SEPARATOR '') AS `TrueLabels`
+        FROM `EXM_SameExamDetail_Answer` x JOIN `EXM_Answer` a ON a.`AnswerID` = x.`AnswerID`
+        WHERE x.`SameExamID` = vID GROUP BY x.`QuestionID`) l ON l.`QuestionID` = sd.`QuestionID`
+  SET sd.`AnswerIDList` = l.`Ids`, sd.`TrueAnswerIDList` = l.`TrueIds`, sd.`TrueAnswerLabelList` = l.`TrueLabels`
+  WHERE sd.`SameExamID` = vID;
+  DROP TEMPORARY TABLE IF EXISTS `tmpSameExamAnswer`;
+  SELECT vID AS `SameExamID`;
+END$$
+
+-- As many equivalent exams of an original as asked for (none for a null or non-positive quantity).
+CREATE OR REPLACE PROCEDURE `EXM_SameExam_AutoCreate`(IN `ExamID` BIGINT, IN `Quantity` INT, IN `CreatedUser` VARCHAR(255))
+BEGIN
+  DECLARE i INT DEFAULT 0;
+  WHILE i < IFNULL(`Quantity`, 0) DO
+    CALL `EXM_SameExam_AutoCreateOne`(`ExamID`, `CreatedUser`);
+    SET i = i + 1;
+  END WHILE;
+END$$
+
+-- The original exams of a subject (all subjects for none) not yet taken.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_DSDeGocChuaThi`(IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT e.`ExamID`, e.`ExamCode`, e.`ExamName`, s.`ExamSchemaName`, s.`SubjectID`, sb.`SubjectName`,
+    (SELECT COUNT(*) FROM `EXM_SameExam` se WHERE se.`ExamID` = e.`ExamID`) AS `SameExamCount`,
+    e.`IsReviewed`, e.`CreatedDate`, e.`CreatedUser`
+  FROM `EXM_Exam` e
+  LEFT JOIN `EXM_ExamSchema` s ON s.`ExamSchemaID` = e.`ExamSchemaID`
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0 AND NOT `EXM_Exam_IsTaken`(e.`ExamID`)
+    AND (`SubjectID` IS NULL OR `SubjectID` = '' OR s.`SubjectID` = `SubjectID`)
+  ORDER BY e.`ExamCode`;
+END$$
+
+-- The original exams of a subject already taken, with how many tests were done on them and the
+-- last day they were given.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_DSDeGocDaThi`(IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT e.`ExamID`, e.`ExamCode`, e.`ExamName`, s.`ExamSchemaName`, s.`SubjectID`, sb.`SubjectName`,
+    (SELECT COUNT(*) FROM `EXM_SameExam` se WHERE se.`ExamID` = e.`ExamID`) AS `SameExamCount`,
+    (SELECT COUNT(*) FROM `EXM_DoneExam` de JOIN `EXM_SameExam` se ON se.`SameExamID` = de.`SameExamID`
+      WHERE se.`ExamID` = e.`ExamID` AND IFNULL(de.`IsDeleted`, 0) = 0) AS `DoneExamCount`,
+    (SELECT MAX(ts.`Date`) FROM `SIM_TestSchedule` ts
+      WHERE ts.`Date` < CURDATE() AND (ts.`ScheduleID` IN (SELECT t.`TestScheduleID` FROM `EXM_TestSchedule_Exam` t WHERE t.`ExamID` = e.`ExamID`)
+        OR ts.`ScheduleID` IN (SELECT t.`TestScheduleID` FROM `EXM_TestSchedule_SameExam` t JOIN `EXM_SameExam` se ON se.`SameExamID` = t.`SameExamID`
+                                WHERE se.`ExamID` = e.`ExamID`))) AS `LastTestDate`,
+    e.`IsReviewed`, e.`CreatedDate`, e.`CreatedUser`
+  FROM `EXM_Exam` e
+  LEFT JOIN `EXM_ExamSchema` s ON s.`ExamSchemaID` = e.`ExamSchemaID`
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0 AND `EXM_Exam_IsTaken`(e.`ExamID`)
+    AND (`SubjectID` IS NULL OR `SubjectID` = '' OR s.`SubjectID` = `SubjectID`)
+  ORDER BY e.`ExamCode`;
+END$$
+
+-- The equivalent exams of an original not yet taken.
+CREATE OR REPLACE PROCEDURE `EXM_Exam_DSDeThiTTChuaThi`(IN `ExamID` BIGINT)
+BEGIN
+  SELECT se.`SameExamID`, se.`SameExamCode`, e.`ExamCode`, e.`ExamName`,
+    (SELECT COUNT(*) FROM `EXM_SameExamDetail` sd WHERE sd.`SameExamID` = se.`SameExamID`) AS `QuestionCount`,
+    se.`IsActived`, se.`CreatedDate`, se.`CreatedUser`
+  FROM `EXM_SameExam` se
+  JOIN `EXM_Exam` e ON e.`ExamID` = se.`ExamID`
+  WHERE se.`ExamID` = `ExamID` AND NOT `EXM_SameExam_IsTaken`(se.`SameExamID`)
+  ORDER BY se.`SameExamCode`;
 END$$
 DELIMITER ;

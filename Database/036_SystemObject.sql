@@ -1871,3 +1871,32 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('ACC_ReceiptBook', 'YearID', 'Năm', 60, 0, 1, 5, 0, ''),
   ('ACC_ReceiptBook', 'IsActived', 'Đang dùng', 70, 0, 1, 6, 0, ''),
   ('ACC_ReceiptBook', 'Description', 'Ghi chú', 200, 0, 1, 7, 0, '');
+
+-- ---------------------------------------------------------------- 012 other exam screens
+-- Grid columns of frmSameExam (the original exams ticked to make equivalents of: EXM_ExamList)
+-- and of the statistics of original and equivalent exams taken or not yet taken.
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('EXM_ExamList', 'EXM_Exam_DSDeGocChuaThi', 'EXM_Exam_DSDeGocDaThi', 'EXM_Exam_DSDeThiTTChuaThi');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('EXM_ExamList', 'IsSelected', 'Chọn', 50, 1, 1, 1, 0, ''),
+  ('EXM_ExamList', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 2, 0, ''),
+  ('EXM_ExamList', 'ExamName', 'Tên đề gốc', 250, 0, 1, 3, 0, ''),
+  ('EXM_ExamList', 'Description', 'Ghi chú', 200, 0, 1, 4, 0, ''),
+  ('EXM_ExamList', 'IsReviewed', 'Đã duyệt', 70, 0, 1, 5, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 1, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'ExamName', 'Tên đề gốc', 220, 0, 1, 2, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'ExamSchemaName', 'Cấu trúc đề', 150, 0, 1, 3, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'SubjectName', 'Môn học', 150, 0, 1, 4, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'SameExamCount', 'Số đề tương đương', 110, 0, 1, 5, 0, ''),
+  ('EXM_Exam_DSDeGocChuaThi', 'CreatedDate', 'Ngày tạo', 90, 0, 1, 6, 0, 'dd/MM/yyyy'),
+  ('EXM_Exam_DSDeGocDaThi', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 1, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'ExamName', 'Tên đề gốc', 220, 0, 1, 2, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'ExamSchemaName', 'Cấu trúc đề', 150, 0, 1, 3, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'SubjectName', 'Môn học', 150, 0, 1, 4, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'SameExamCount', 'Số đề tương đương', 110, 0, 1, 5, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'DoneExamCount', 'Số bài đã thi', 90, 0, 1, 6, 0, ''),
+  ('EXM_Exam_DSDeGocDaThi', 'LastTestDate', 'Ngày thi gần nhất', 110, 0, 1, 7, 0, 'dd/MM/yyyy'),
+  ('EXM_Exam_DSDeThiTTChuaThi', 'SameExamCode', 'Mã đề tương đương', 120, 0, 1, 1, 0, ''),
+  ('EXM_Exam_DSDeThiTTChuaThi', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 2, 0, ''),
+  ('EXM_Exam_DSDeThiTTChuaThi', 'ExamName', 'Tên đề gốc', 220, 0, 1, 3, 0, ''),
+  ('EXM_Exam_DSDeThiTTChuaThi', 'QuestionCount', 'Số câu', 70, 0, 1, 4, 0, ''),
+  ('EXM_Exam_DSDeThiTTChuaThi', 'CreatedDate', 'Ngày tạo', 90, 0, 1, 5, 0, 'dd/MM/yyyy');
