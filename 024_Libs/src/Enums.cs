@@ -61,5 +61,13 @@ namespace Libs
 			SaveError=Other,
 			SYSTEM=Other
 		}
+
+		/// <summary>
+		/// The level 034's frmGraduationMarkEdit writes to the action log's WarningLevel.
+		/// </summary>
+		public enum LogType
+		{
+			System
+		}
 	}
 }

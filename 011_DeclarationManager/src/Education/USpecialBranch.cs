@@ -267,5 +267,16 @@ namespace DeclarationManager.Education
             this.ResumeLayout(false);
         }
         public delegate void EditValueChangedDelegate(object sender, EventArgs arg);
+
+        /// <summary>
+        /// The chosen specialisation's name (034's frmGraduationMarkEdit logs and prints it).
+        /// </summary>
+        public string SpecialBranchName
+        {
+            get
+            {
+                return this.lookupSpecialBranchID.Text;
+            }
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace ExamManager.Declaration
         {
             this.lookupExamDateID = new global::Control.UGridLookUpEdit();
             this.uYearSemester = new global::DeclarationManager.Education.UYearSemester();
+            this.lookupCourseID = new global::Control.UGridLookUpEdit();
             this.SuspendLayout();
             // 
             // lookupExamDateID
@@ -57,12 +58,28 @@ namespace ExamManager.Declaration
             this.uYearSemester.YearIDEditValue = null;
             this.uYearSemester.EditValueChanged += new global::DeclarationManager.Education.UYearSemester.EditValueChangedDelegate(this.uYearSemester_EditValueChanged);
             // 
+            // lookupCourseID
+            // 
+            this.lookupCourseID.AllowNull = true;
+            this.lookupCourseID.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.lookupCourseID.Caption = "Khoá học:";
+            this.lookupCourseID.EditorLeft = 100;
+            this.lookupCourseID.Location = new System.Drawing.Point(0, 78);
+            this.lookupCourseID.Name = "lookupCourseID";
+            this.lookupCourseID.Size = new System.Drawing.Size(300, 21);
+            this.lookupCourseID.TabIndex = 3;
+            this.lookupCourseID.Visible = false;
+            this.lookupCourseID.EditValueChanged += new global::Control.UGridLookUpEdit.EditValueChangedDelegate(this.lookupCourseID_EditValueChanged);
+            this.lookupCourseID.Key_Down += new global::Control.UGridLookUpEdit.Key_DownDelegate(this.control_Key_Down);
+            // 
             // UExamDate
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.uYearSemester);
             this.Controls.Add(this.lookupExamDateID);
+            this.Controls.Add(this.lookupCourseID);
             this.Name = "UExamDate";
             this.Size = new System.Drawing.Size(300, 73);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.control_Key_Down);
@@ -71,5 +88,6 @@ namespace ExamManager.Declaration
 
         private global::Control.UGridLookUpEdit lookupExamDateID;
         private global::DeclarationManager.Education.UYearSemester uYearSemester;
+        private global::Control.UGridLookUpEdit lookupCourseID;
     }
 }

@@ -29,13 +29,13 @@ namespace ExamManager.Declaration
         public int EditorLeft
         {
             get { return lookupExamDateID.EditorLeft; }
-            set { lookupExamDateID.EditorLeft = uYearSemester.EditorLeft = value; }
+            set { lookupExamDateID.EditorLeft = uYearSemester.EditorLeft = lookupCourseID.EditorLeft = value; }
         }
 
         public bool ReadOnly
         {
             get { return lookupExamDateID.ReadOnly; }
-            set { lookupExamDateID.ReadOnly = uYearSemester.ReadOnly = value; }
+            set { lookupExamDateID.ReadOnly = uYearSemester.ReadOnly = lookupCourseID.ReadOnly = value; }
         }
 
         public UYearSemester YearSemesterEditor
@@ -64,6 +64,7 @@ namespace ExamManager.Declaration
         {
             uYearSemester.InitData(true);
             SIM_ExamDateService.InitLookUpEdit(lookupExamDateID);
+            if (bolCourseVisible) SIM_CourseService.InitLookUpEdit(lookupCourseID);
         }
 
         public void RefrehData()
@@ -71,6 +72,7 @@ namespace ExamManager.Declaration
             uYearSemester.RefrehData();
             SIM_ExamDateService.HaveNewData = true;
             SIM_ExamDateService.InitLookUpEdit(lookupExamDateID);
+            if (bolCourseVisible) { SIM_CourseService.HaveNewData = true; SIM_CourseService.InitLookUpEdit(lookupCourseID); }
             // Reapplies the year-semester filter to the reloaded list; subscribers then receive a
             // null sender and null args.
             uYearSemester_EditValueChanged(null, null);
@@ -78,7 +80,7 @@ namespace ExamManager.Declaration
 
         public void Reset()
         {
-            lookupExamDateID.EditValue = null;
+            lookupExamDateID.EditValue = lookupCourseID.EditValue = null;
             uYearSemester.Reset();
         }
 
@@ -90,6 +92,12 @@ namespace ExamManager.Declaration
             {
                 MessageManager.Warning("Bạn phải chọn môn học!");
                 lookupExamDateID.Focus();
+                return false;
+            }
+            if (bolCourseVisible && lookupCourseID.EditValue == null)
+            {
+                MessageManager.Warning("Bạn phải chọn khoá học!");
+                lookupCourseID.Focus();
                 return false;
             }
 
@@ -173,5 +181,76 @@ namespace ExamManager.Declaration
             }
             catch { }
         }
+    
+        #region Course (frmGraduationMarkEdit checks its report locks)
+        string strOfficeFilter = "";
+        string strSpecialBranchFilter = "";
+        bool bolCourseVisible = false;
+        SIM_Course objCourseEdit = null;
+
+        /// <summary>
+        /// Shows the course picker under the exam date; InitData fills it only when shown.
+        /// </summary>
+        public bool CourseVisible
+        {
+            get { return bolCourseVisible; }
+            set { lookupCourseID.Visible = bolCourseVisible = value; }
+        }
+
+        public int? CourseID
+        {
+            get { return lookupCourseID.EditValueInt32; }
+            set { lookupCourseID.EditValue = value; }
+        }
+
+        /// <summary>
+        /// The chosen course's record, read once a choice; null while no course is chosen.
+        /// </summary>
+        public SIM_Course CourseEdit
+        {
+            get
+            {
+                if (objCourseEdit == null && lookupCourseID.EditValue != null)
+                {
+                    objCourseEdit = new SIM_Course();
+                    objCourseEdit.CourseID = lookupCourseID.EditValueInt32;
+                    objCourseEdit.Get();
+                }
+                return objCourseEdit;
+            }
+        }
+
+        public bool IsCCCM { get { return CourseEdit != null && CourseEdit.IsCCCM; } }
+
+        /// <summary>
+        /// Row filters of the user's campuses and specialities: the course list keeps their courses.
+        /// </summary>
+        public string OfficeFilter
+        {
+            get { return strOfficeFilter; }
+            set { strOfficeFilter = value; FilterCourse(); }
+        }
+
+        public string SpecialBranchFilter
+        {
+            get { return strSpecialBranchFilter; }
+            set { strSpecialBranchFilter = value; FilterCourse(); }
+        }
+
+        private void FilterCourse()
+        {
+            string strFilter = "1=1";
+            if (strOfficeFilter != null && strOfficeFilter != "")
+                strFilter += " and (" + strOfficeFilter + ")";
+            if (strSpecialBranchFilter != null && strSpecialBranchFilter != "")
+                strFilter += " and (" + strSpecialBranchFilter + ")";
+            lookupCourseID.RowFilter = strFilter;
+        }
+
+        private void lookupCourseID_EditValueChanged(object sender, EventArgs arg)
+        {
+            objCourseEdit = null;
+        }
+        #endregion
     }
 }

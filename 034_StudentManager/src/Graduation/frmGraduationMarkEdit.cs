@@ -30,6 +30,7 @@ using SimsService;
 using SystemObject;
 using SystemService;
 using SystemManager.Report;
+using Enums = Libs.Enums;
 
 namespace StudentManager.Graduation
 {
@@ -127,7 +128,7 @@ namespace StudentManager.Graduation
             if (!uExamDate.IsValidData())
                 return false;
 
-            if (uSubject.SpecialBranchEditor.SpecialBranchID == null)
+            if (uSubject.SpecialBranchEditor.SpecialBranchEditValue == null)
             {
                 MessageManager.Warning("Bạn phải chọn nghề hạng!");
                 uSubject.Focus();
@@ -183,7 +184,7 @@ namespace StudentManager.Graduation
             // ModifyGrid looks up exist for the new data.
             RepairGrid();
             dtbData = new SIM_SubjectMark().GetDataTable("SIM_SubjectMark_SearchForEditGraduation_ExamDate", "@ExamDateID", uExamDate.ExamDateID
-                , "@SpecialBranchID", uSubject.SpecialBranchEditor.SpecialBranchID, "@SubjectID", uSubject.SubjectID);
+                , "@SpecialBranchID", uSubject.SpecialBranchEditor.SpecialBranchEditValue, "@SubjectID", uSubject.SubjectID);
 
             if (dtbData != null)
             {
