@@ -12810,3 +12810,42 @@ BEGIN
   WHERE s.`StudentID` = `StudentID`;
 END$$
 DELIMITER ;
+
+-- 034 Graduation mark edit
+-- The marks of a graduation subject taken on an exam date (frmGraduationMarkEdit): one row a mark
+-- row placed in a test schedule of that exam date and subject, for the students of the chosen
+-- specialisation, with the subject's mark settings, the done exam's answers (multiple choice),
+-- the schedule's lock and IsOld for a row that a newer learning of the subject replaced.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEditGraduation_ExamDate`(IN `ExamDateID` INT,
+  IN `SpecialBranchID` VARCHAR(50), IN `SubjectID` VARCHAR(50))
+BEGIN
+  SELECT f.`b` AS `IsSelected`, 0 AS `IsEdit`, 0 AS `IsOff`, sm.*,
+    st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
+    s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`, s.`RequestMinMark`,
+    c.`RegulationID`, 0 AS `IsOldData`, IFNULL(ts.`IsLocked`, 0) AS `IsLocked`,
+    EXISTS (SELECT 1 FROM `SIM_SubjectMark` n WHERE n.`StudentID` = sm.`StudentID` AND n.`SubjectID` = sm.`SubjectID`
+            AND n.`SubjectMarkID` > sm.`SubjectMarkID`) AS `IsOld`,
+    IF(IFNULL(ts.`TestOrder`, 1) > 1, 3, 1) AS `ExamType`, es.`ExamCode`,
+    de.`TrueAnswerCount`, de.`QuestionCount`, de.`QuestionCount` AS `QuestionCountInExam`, se.`SameExamCode`,
+    IF(de.`TrueAnswerCount` IS NULL, '', CONCAT(de.`TrueAnswerCount`, '/', IFNULL(de.`QuestionCount`, ''))) AS `TrueAnswerCountText`,
+    IF(sm.`Passed` = 1, 'x', '') AS `PassText`, IF(sm.`Passed` = 0, 'x', '') AS `NotPassText`
+  FROM (SELECT e.`SubjectMarkID`, MIN(e.`ExamScheduleID`) AS `ExamScheduleID`
+        FROM `SIM_ExamSchedule` e
+        JOIN `SIM_TestSchedule` t ON t.`ScheduleID` = e.`TestScheduleID`
+        WHERE t.`ExamDateID` = `ExamDateID` AND t.`SubjectID` = `SubjectID`
+        GROUP BY e.`SubjectMarkID`) p
+  JOIN `SIM_ExamSchedule` es ON es.`ExamScheduleID` = p.`ExamScheduleID`
+  JOIN `SIM_TestSchedule` ts ON ts.`ScheduleID` = es.`TestScheduleID`
+  JOIN `SIM_SubjectMark` sm ON sm.`SubjectMarkID` = p.`SubjectMarkID`
+  JOIN `SIM_Student` st ON st.`StudentID` = sm.`StudentID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = st.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = sm.`SubjectID`
+  LEFT JOIN `EXM_SameExam` se ON se.`SameExamID` = es.`SameExamID`
+  LEFT JOIN `EXM_DoneExam` de ON de.`DoneExamID` = (SELECT MAX(d.`DoneExamID`) FROM `EXM_DoneExam` d
+                                                    WHERE d.`ExamScheduleID` = es.`ExamScheduleID` AND IFNULL(d.`IsDeleted`, 0) = 0)
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
+  WHERE (IFNULL(`SpecialBranchID`, '') = '' OR IFNULL(c.`SpecialBranchID`, st.`SpecialBranchID`) = `SpecialBranchID`)
+  ORDER BY st.`StudentLastName`, st.`StudentFirstName`, st.`StudentCode`;
+END$$
+DELIMITER ;

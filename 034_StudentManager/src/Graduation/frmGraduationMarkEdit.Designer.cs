@@ -100,7 +100,7 @@ namespace StudentManager.Graduation
             // 
             // chkIsEmptyWhenPrint
             // 
-            this.chkIsEmptyWhenPrint.Location = new System.Drawing.Point(8, 343);
+            this.chkIsEmptyWhenPrint.Location = new System.Drawing.Point(8, 356);
             this.chkIsEmptyWhenPrint.Name = "chkIsEmptyWhenPrint";
             this.chkIsEmptyWhenPrint.Properties.Caption = "In mẫu không có điểm";
             this.chkIsEmptyWhenPrint.Size = new System.Drawing.Size(138, 19);
@@ -111,7 +111,7 @@ namespace StudentManager.Graduation
             this.lblStatus.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblStatus.Appearance.ForeColor = System.Drawing.Color.Blue;
             this.lblStatus.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblStatus.Location = new System.Drawing.Point(5, 232);
+            this.lblStatus.Location = new System.Drawing.Point(5, 245);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(228, 26);
             this.lblStatus.TabIndex = 25;
@@ -121,7 +121,7 @@ namespace StudentManager.Graduation
             // 
             this.uSubject.BranchFilter = "";
             this.uSubject.EditorLeft = 100;
-            this.uSubject.Location = new System.Drawing.Point(5, 133);
+            this.uSubject.Location = new System.Drawing.Point(5, 146);
             this.uSubject.Name = "uSubject";
             this.uSubject.ReadOnly = false;
             this.uSubject.Size = new System.Drawing.Size(231, 82);
@@ -140,7 +140,7 @@ namespace StudentManager.Graduation
             this.uExamDate.Name = "uExamDate";
             this.uExamDate.OfficeFilter = "";
             this.uExamDate.ReadOnly = false;
-            this.uExamDate.Size = new System.Drawing.Size(231, 99);
+            this.uExamDate.Size = new System.Drawing.Size(231, 112);
             this.uExamDate.SpecialBranchFilter = "";
             this.uExamDate.TabIndex = 35;
             this.uExamDate.Validated += new System.EventHandler(this.uExamDate_Validated);
@@ -149,7 +149,7 @@ namespace StudentManager.Graduation
             // 
             this.btnSave.Enabled = false;
             this.btnSave.Image = global::StudentManager.Properties.Resources.Save;
-            this.btnSave.Location = new System.Drawing.Point(120, 278);
+            this.btnSave.Location = new System.Drawing.Point(120, 291);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(114, 23);
             this.btnSave.TabIndex = 17;
@@ -160,7 +160,7 @@ namespace StudentManager.Graduation
             // 
             this.btnSearch.Image = global::StudentManager.Properties.Resources.Search;
             this.btnSearch.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            this.btnSearch.Location = new System.Drawing.Point(8, 278);
+            this.btnSearch.Location = new System.Drawing.Point(8, 291);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(106, 23);
             this.btnSearch.TabIndex = 23;
