@@ -507,7 +507,7 @@ namespace StudentManager.Graduation
 
             ((BandedGridView)gvData).Bands.Add(bandStatus);
             bandStatus.Columns.Add(col3);
-            bandStatus.Columns.Add(col3);
+            ((BandedGridView)gvData).Columns.Add(col3);
 
             GridBand bandIsOff = new GridBand();
             bandIsOff.Caption = "Vắng";
