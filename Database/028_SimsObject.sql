@@ -6507,6 +6507,9 @@ CREATE TABLE `SIM_SpecialBranch` (
   `LearningLevel` INT NULL,
   `SpecialBranchNameEn` VARCHAR(255) NULL,
   `OrderIndex` INT NULL,
+  `IsRequestGCNKNCM` TINYINT(1) NOT NULL DEFAULT 0,
+  `RequestMinYearsold` INT NULL,
+  `RequestMinLenWorking` INT NULL,
   PRIMARY KEY (`SpecialBranchID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -6781,6 +6784,19 @@ CREATE TABLE `SIM_Student` (
   `NextReceiptPlanMoney` INT NULL,
   `NextReceiptPlanUpdatedUser` VARCHAR(255) NULL,
   `NextReceiptPlanUpdatedDate` DATETIME NULL,
+  `Address` TEXT NULL,
+  `GCNKNCM` VARCHAR(255) NULL,
+  `GCNKNCMIssued` DATETIME NULL,
+  `Rank` VARCHAR(255) NULL,
+  `LenWorking` INT NULL,
+  `CompanyID` INT NULL,
+  `EduLevel` VARCHAR(255) NULL,
+  `IsChangeCer` TINYINT(1) NOT NULL DEFAULT 0,
+  `PublicServiceCode` VARCHAR(255) NULL,
+  `IsReceived_GCNKNCM` TINYINT(1) NOT NULL DEFAULT 0,
+  `ComputerLevel` TEXT NULL,
+  `ForeignLanguageLevel` TEXT NULL,
+  `ResultReviewLearning` TEXT NULL,
   PRIMARY KEY (`StudentID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -6914,11 +6930,23 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_ADD`(
   IN `NextReceiptPlanDate` DATETIME,
   IN `NextReceiptPlanMoney` INT,
   IN `NextReceiptPlanUpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `NextReceiptPlanUpdatedDate` DATETIME
+  IN `NextReceiptPlanUpdatedDate` DATETIME,
+  IN `Address` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `GCNKNCM` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `GCNKNCMIssued` DATETIME,
+  IN `Rank` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `LenWorking` INT,
+  IN `CompanyID` INT,
+  IN `EduLevel` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsChangeCer` TINYINT(1),
+  IN `PublicServiceCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsReceived_GCNKNCM` TINYINT(1),
+  IN `ComputerLevel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ForeignLanguageLevel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  INSERT INTO `SIM_Student` (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`, `BirthYear`, `BirthDateText`, `BirthDateTextEn`, `Gender`, `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`, `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`, `PreferentialObjectID`, `PreferentialObjectID2`, `PreferentialObjectID3`, `ComponentFamilyID`, `ClassEthicMark`, `ClassEthicLevel`, `EthicMark`, `EthicLevel`, `LearningSummary`, `LearningLevel`, `FailedSubjectCount`, `FailedUnitTextSum`, `UnitTextSum`, `AllowGraduateAt`, `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `ContactName`, `ContactAddress`, `ContactTel`, `ContactName2`, `ContactAddress2`, `ContactTel2`, `SubType`, `IsInDorm`, `LiveFromDate`, `LiveToDate`, `SemesterMoney`, `SpecialBranchID`, `CourseID`, `GraduationLevel`, `GraduationYear`, `System`, `GraduationSchool`, `ExamStudentNumber`, `Mark1`, `Mark2`, `Mark3`, `Mark4`, `IsReceiveLearningForm`, `IsReceiveCandidateForm`, `IsReceivePersonCer`, `IsReceiveNotifyCopy`, `IsReceiveTranscripts`, `IsReceiveTranscripts2`, `IsReceiveDiploma`, `IsReceiveTempDiploma`, `IsReceiveSubjectMark`, `IsReceiveHealthCer`, `IsReceiveWorkingCer`, `IsReceived`, `IsReceiveAssure`, `IsReceivePreferentialObjectCer`, `IsReceiveImage`, `IsReceiveMoney`, `IsUnionCard`, `IsUnionBook`, `IsOkCollection`, `Image`, `Status`, `SourceInfoID`, `Funds`, `Budget`, `Description`, `OrderIndex`, `ReceivedDate`, `RealLearningDate`, `StudentCollectionID`, `TempClass1`, `TempClass2`, `TempClass3`, `CreatedUser`, `IsReceiveHousehold`, `LevelStudentID`, `LevelClass`, `SchoolID`, `IsForeignLanguage`, `IsInformaticsCertificate`, `IsLifeSkills`, `IsCultural`, `IsPT`, `Note`, `IsExertion`, `IsSharp`, `IsReady`, `StudentPositionID`, `ShirtSize`, `ShoesSize`, `IsReturnMoney`, `GroupSmallClassRegister`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`, `DiscountFee`, `LiveAddressEn`, `Mobi`, `NextReceiptPlanDate`, `NextReceiptPlanMoney`, `NextReceiptPlanUpdatedUser`, `NextReceiptPlanUpdatedDate`, `CreatedDate`)
-  VALUES (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`, `BirthYear`, `BirthDateText`, `BirthDateTextEn`, IFNULL(`Gender`, 0), `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`, `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`, `PreferentialObjectID`, `PreferentialObjectID2`, `PreferentialObjectID3`, `ComponentFamilyID`, `ClassEthicMark`, `ClassEthicLevel`, `EthicMark`, `EthicLevel`, `LearningSummary`, `LearningLevel`, `FailedSubjectCount`, `FailedUnitTextSum`, `UnitTextSum`, `AllowGraduateAt`, `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `ContactName`, `ContactAddress`, `ContactTel`, `ContactName2`, `ContactAddress2`, `ContactTel2`, `SubType`, IFNULL(`IsInDorm`, 0), `LiveFromDate`, `LiveToDate`, `SemesterMoney`, `SpecialBranchID`, `CourseID`, `GraduationLevel`, `GraduationYear`, `System`, `GraduationSchool`, `ExamStudentNumber`, `Mark1`, `Mark2`, `Mark3`, `Mark4`, IFNULL(`IsReceiveLearningForm`, 0), IFNULL(`IsReceiveCandidateForm`, 0), IFNULL(`IsReceivePersonCer`, 0), IFNULL(`IsReceiveNotifyCopy`, 0), IFNULL(`IsReceiveTranscripts`, 0), IFNULL(`IsReceiveTranscripts2`, 0), IFNULL(`IsReceiveDiploma`, 0), IFNULL(`IsReceiveTempDiploma`, 0), IFNULL(`IsReceiveSubjectMark`, 0), IFNULL(`IsReceiveHealthCer`, 0), IFNULL(`IsReceiveWorkingCer`, 0), IFNULL(`IsReceived`, 0), IFNULL(`IsReceiveAssure`, 0), IFNULL(`IsReceivePreferentialObjectCer`, 0), IFNULL(`IsReceiveImage`, 0), IFNULL(`IsReceiveMoney`, 0), IFNULL(`IsUnionCard`, 0), IFNULL(`IsUnionBook`, 0), IFNULL(`IsOkCollection`, 0), `Image`, `Status`, `SourceInfoID`, `Funds`, `Budget`, `Description`, `OrderIndex`, `ReceivedDate`, `RealLearningDate`, `StudentCollectionID`, `TempClass1`, `TempClass2`, `TempClass3`, `CreatedUser`, IFNULL(`IsReceiveHousehold`, 0), `LevelStudentID`, `LevelClass`, `SchoolID`, IFNULL(`IsForeignLanguage`, 0), IFNULL(`IsInformaticsCertificate`, 0), IFNULL(`IsLifeSkills`, 0), IFNULL(`IsCultural`, 0), IFNULL(`IsPT`, 0), `Note`, IFNULL(`IsExertion`, 0), IFNULL(`IsSharp`, 0), IFNULL(`IsReady`, 0), `StudentPositionID`, `ShirtSize`, `ShoesSize`, IFNULL(`IsReturnMoney`, 0), `GroupSmallClassRegister`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`, `DiscountFee`, `LiveAddressEn`, `Mobi`, `NextReceiptPlanDate`, `NextReceiptPlanMoney`, `NextReceiptPlanUpdatedUser`, `NextReceiptPlanUpdatedDate`, NOW());
+  INSERT INTO `SIM_Student` (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`, `BirthYear`, `BirthDateText`, `BirthDateTextEn`, `Gender`, `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`, `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`, `PreferentialObjectID`, `PreferentialObjectID2`, `PreferentialObjectID3`, `ComponentFamilyID`, `ClassEthicMark`, `ClassEthicLevel`, `EthicMark`, `EthicLevel`, `LearningSummary`, `LearningLevel`, `FailedSubjectCount`, `FailedUnitTextSum`, `UnitTextSum`, `AllowGraduateAt`, `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `ContactName`, `ContactAddress`, `ContactTel`, `ContactName2`, `ContactAddress2`, `ContactTel2`, `SubType`, `IsInDorm`, `LiveFromDate`, `LiveToDate`, `SemesterMoney`, `SpecialBranchID`, `CourseID`, `GraduationLevel`, `GraduationYear`, `System`, `GraduationSchool`, `ExamStudentNumber`, `Mark1`, `Mark2`, `Mark3`, `Mark4`, `IsReceiveLearningForm`, `IsReceiveCandidateForm`, `IsReceivePersonCer`, `IsReceiveNotifyCopy`, `IsReceiveTranscripts`, `IsReceiveTranscripts2`, `IsReceiveDiploma`, `IsReceiveTempDiploma`, `IsReceiveSubjectMark`, `IsReceiveHealthCer`, `IsReceiveWorkingCer`, `IsReceived`, `IsReceiveAssure`, `IsReceivePreferentialObjectCer`, `IsReceiveImage`, `IsReceiveMoney`, `IsUnionCard`, `IsUnionBook`, `IsOkCollection`, `Image`, `Status`, `SourceInfoID`, `Funds`, `Budget`, `Description`, `OrderIndex`, `ReceivedDate`, `RealLearningDate`, `StudentCollectionID`, `TempClass1`, `TempClass2`, `TempClass3`, `CreatedUser`, `IsReceiveHousehold`, `LevelStudentID`, `LevelClass`, `SchoolID`, `IsForeignLanguage`, `IsInformaticsCertificate`, `IsLifeSkills`, `IsCultural`, `IsPT`, `Note`, `IsExertion`, `IsSharp`, `IsReady`, `StudentPositionID`, `ShirtSize`, `ShoesSize`, `IsReturnMoney`, `GroupSmallClassRegister`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`, `DiscountFee`, `LiveAddressEn`, `Mobi`, `NextReceiptPlanDate`, `NextReceiptPlanMoney`, `NextReceiptPlanUpdatedUser`, `NextReceiptPlanUpdatedDate`, `Address`, `GCNKNCM`, `GCNKNCMIssued`, `Rank`, `LenWorking`, `CompanyID`, `EduLevel`, `IsChangeCer`, `PublicServiceCode`, `IsReceived_GCNKNCM`, `ComputerLevel`, `ForeignLanguageLevel`, `CreatedDate`)
+  VALUES (`StudentCode`, `StudentFirstName`, `StudentLastName`, `FullnameEn`, `ClassID`, `BirthDay`, `BirthMonth`, `BirthYear`, `BirthDateText`, `BirthDateTextEn`, IFNULL(`Gender`, 0), `EthnicityID`, `ReligionID`, `BirthPlace`, `OriginPlace`, `LiveAddress`, `LiveProvinceID`, `LiveDistrictID`, `LiveWardID`, `LiveVillageID`, `Tel`, `Email`, `PersonID`, `PersionIDDate`, `PersionIDPlace`, `AreaID`, `PreferentialObjectID`, `PreferentialObjectID2`, `PreferentialObjectID3`, `ComponentFamilyID`, `ClassEthicMark`, `ClassEthicLevel`, `EthicMark`, `EthicLevel`, `LearningSummary`, `LearningLevel`, `FailedSubjectCount`, `FailedUnitTextSum`, `UnitTextSum`, `AllowGraduateAt`, `FatherName`, `FatherJob`, `FatherAddress`, `MortherName`, `MortherJob`, `MortherAddress`, `ContactName`, `ContactAddress`, `ContactTel`, `ContactName2`, `ContactAddress2`, `ContactTel2`, `SubType`, IFNULL(`IsInDorm`, 0), `LiveFromDate`, `LiveToDate`, `SemesterMoney`, `SpecialBranchID`, `CourseID`, `GraduationLevel`, `GraduationYear`, `System`, `GraduationSchool`, `ExamStudentNumber`, `Mark1`, `Mark2`, `Mark3`, `Mark4`, IFNULL(`IsReceiveLearningForm`, 0), IFNULL(`IsReceiveCandidateForm`, 0), IFNULL(`IsReceivePersonCer`, 0), IFNULL(`IsReceiveNotifyCopy`, 0), IFNULL(`IsReceiveTranscripts`, 0), IFNULL(`IsReceiveTranscripts2`, 0), IFNULL(`IsReceiveDiploma`, 0), IFNULL(`IsReceiveTempDiploma`, 0), IFNULL(`IsReceiveSubjectMark`, 0), IFNULL(`IsReceiveHealthCer`, 0), IFNULL(`IsReceiveWorkingCer`, 0), IFNULL(`IsReceived`, 0), IFNULL(`IsReceiveAssure`, 0), IFNULL(`IsReceivePreferentialObjectCer`, 0), IFNULL(`IsReceiveImage`, 0), IFNULL(`IsReceiveMoney`, 0), IFNULL(`IsUnionCard`, 0), IFNULL(`IsUnionBook`, 0), IFNULL(`IsOkCollection`, 0), `Image`, `Status`, `SourceInfoID`, `Funds`, `Budget`, `Description`, `OrderIndex`, `ReceivedDate`, `RealLearningDate`, `StudentCollectionID`, `TempClass1`, `TempClass2`, `TempClass3`, `CreatedUser`, IFNULL(`IsReceiveHousehold`, 0), `LevelStudentID`, `LevelClass`, `SchoolID`, IFNULL(`IsForeignLanguage`, 0), IFNULL(`IsInformaticsCertificate`, 0), IFNULL(`IsLifeSkills`, 0), IFNULL(`IsCultural`, 0), IFNULL(`IsPT`, 0), `Note`, IFNULL(`IsExertion`, 0), IFNULL(`IsSharp`, 0), IFNULL(`IsReady`, 0), `StudentPositionID`, `ShirtSize`, `ShoesSize`, IFNULL(`IsReturnMoney`, 0), `GroupSmallClassRegister`, `PromotionID`, `PromotionOtherName`, `DiscountPercentFee`, `DiscountFee`, `LiveAddressEn`, `Mobi`, `NextReceiptPlanDate`, `NextReceiptPlanMoney`, `NextReceiptPlanUpdatedUser`, `NextReceiptPlanUpdatedDate`, `Address`, `GCNKNCM`, `GCNKNCMIssued`, `Rank`, `LenWorking`, `CompanyID`, `EduLevel`, IFNULL(`IsChangeCer`, 0), `PublicServiceCode`, IFNULL(`IsReceived_GCNKNCM`, 0), `ComputerLevel`, `ForeignLanguageLevel`, NOW());
   SELECT LAST_INSERT_ID() AS `StudentID`;
 END$$
 DELIMITER ;
@@ -7054,7 +7082,19 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_EDIT`(
   IN `NextReceiptPlanDate` DATETIME,
   IN `NextReceiptPlanMoney` INT,
   IN `NextReceiptPlanUpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `NextReceiptPlanUpdatedDate` DATETIME
+  IN `NextReceiptPlanUpdatedDate` DATETIME,
+  IN `Address` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `GCNKNCM` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `GCNKNCMIssued` DATETIME,
+  IN `Rank` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `LenWorking` INT,
+  IN `CompanyID` INT,
+  IN `EduLevel` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsChangeCer` TINYINT(1),
+  IN `PublicServiceCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `IsReceived_GCNKNCM` TINYINT(1),
+  IN `ComputerLevel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `ForeignLanguageLevel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
   UPDATE `SIM_Student` t SET
@@ -7187,6 +7227,18 @@ BEGIN
     t.`NextReceiptPlanMoney` = `NextReceiptPlanMoney`,
     t.`NextReceiptPlanUpdatedUser` = `NextReceiptPlanUpdatedUser`,
     t.`NextReceiptPlanUpdatedDate` = `NextReceiptPlanUpdatedDate`,
+    t.`Address` = `Address`,
+    t.`GCNKNCM` = `GCNKNCM`,
+    t.`GCNKNCMIssued` = `GCNKNCMIssued`,
+    t.`Rank` = `Rank`,
+    t.`LenWorking` = `LenWorking`,
+    t.`CompanyID` = `CompanyID`,
+    t.`EduLevel` = `EduLevel`,
+    t.`IsChangeCer` = IFNULL(`IsChangeCer`, t.`IsChangeCer`),
+    t.`PublicServiceCode` = `PublicServiceCode`,
+    t.`IsReceived_GCNKNCM` = IFNULL(`IsReceived_GCNKNCM`, t.`IsReceived_GCNKNCM`),
+    t.`ComputerLevel` = `ComputerLevel`,
+    t.`ForeignLanguageLevel` = `ForeignLanguageLevel`,
     t.`UpdatedDate` = NOW()
   WHERE t.`StudentID` = `StudentID`;
 END$$
@@ -12057,7 +12109,7 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
   IN `CourseID` VARCHAR(50), IN `CourseIDList` VARCHAR(4000), IN `BranchID` VARCHAR(50),
   IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50),
   IN `ScienceID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `PersonID` VARCHAR(50), IN `Status` INT,
-  IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT)
+  IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT, IN `PublicServiceCode` VARCHAR(255))
 BEGIN
   SELECT t.*, fs.`b` AS `IsSelected`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
     c.`ClassName`, c.`ScienceID`, c.`BranchID`, c.`TrainingLevelID`, c.`TrainingType`, c.`OfficeID`
@@ -12086,6 +12138,7 @@ BEGIN
     AND (`StartAt` IS NULL OR (t.`RealLearningDate` >= `StartAt` AND t.`RealLearningDate` < `StartAt` + INTERVAL 1 MONTH))
     AND (`SubType` IS NULL OR t.`SubType` = `SubType`)
     AND (`PromotionID` IS NULL OR t.`PromotionID` = `PromotionID`)
+    AND (IFNULL(`PublicServiceCode`, '') = '' OR t.`PublicServiceCode` = `PublicServiceCode`)
   ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentFirstName`, t.`StudentLastName`;
 END$$
 
@@ -12233,9 +12286,9 @@ DELIMITER ;
 
 DELIMITER $$
 -- Status, order and small-class group of one student (frmStudent's list menus, frmSanction).
-CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateStatus`(IN `StudentID` BIGINT, IN `Status` INT, IN `UpdatedUser` VARCHAR(255))
+CREATE OR REPLACE PROCEDURE `SIM_Student_UpdateStatus`(IN `StudentID` BIGINT, IN `Status` INT, IN `UpdatedUser` VARCHAR(255), IN `ResultReviewLearning` TEXT)
 BEGIN
-  UPDATE `SIM_Student` t SET t.`Status` = `Status`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  UPDATE `SIM_Student` t SET t.`Status` = `Status`, t.`ResultReviewLearning` = IFNULL(`ResultReviewLearning`, t.`ResultReviewLearning`), t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
   WHERE t.`StudentID` = `StudentID`;
 END$$
 
@@ -12376,5 +12429,57 @@ BEGIN
   LEFT JOIN `SIM_Year` y ON y.`YearID` = e.`YearID`
   WHERE e.`StudentID` = `StudentID`
   ORDER BY e.`YearID`;
+END$$
+DELIMITER ;
+
+-- 034 Student screens: frmStudentEdit and frmReviewStudentList
+DELIMITER $$
+-- The next number of a student in a class; frmStudentEdit makes the code "<ClassID>.<number>".
+CREATE OR REPLACE PROCEDURE `SIM_Student_GetForAdd`(IN `ClassID` VARCHAR(50))
+BEGIN
+  SELECT LPAD(IFNULL(MAX(CAST(SUBSTRING_INDEX(t.`StudentCode`, '.', -1) AS UNSIGNED)), 0) + 1, 3, '0') AS `Number`
+  FROM `SIM_Student` t
+  WHERE t.`ClassID` = `ClassID` AND t.`StudentCode` LIKE CONCAT(`ClassID`, '.%');
+END$$
+
+-- A student's certificates and working history (frmStudentEdit's detail tabs).
+CREATE OR REPLACE PROCEDURE `SIM_StudentCer_GetList`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT t.*, c.`CerTypeName` FROM `SIM_StudentCer` t
+  LEFT JOIN `GEN_CerType` c ON c.`CerTypeID` = t.`CerTypeID`
+  WHERE t.`StudentID` = `StudentID`
+  ORDER BY t.`IssuedDate`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_StudentHistoryWorking_GetList`(IN `StudentID` BIGINT)
+BEGIN
+  SELECT t.* FROM `SIM_StudentHistoryWorking` t
+  WHERE t.`StudentID` = `StudentID`
+  ORDER BY t.`WorkingFrom`;
+END$$
+
+-- frmReviewStudentList: the students of a course (office, branch, class optional) with what the
+-- review weighs: the old certificate, age at the course's start and months of work, beside the
+-- branch's demands. Passed reads status 1.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForReview`(
+  IN `CourseID` VARCHAR(50), IN `BranchID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50),
+  IN `OfficeID` VARCHAR(50), IN `ClassID` VARCHAR(50))
+BEGIN
+  SELECT t.`StudentID`, t.`StudentCode`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+    t.`BirthDateText`, t.`ClassID`, c.`ClassName`, t.`GCNKNCM`, t.`GCNKNCMIssued`, IFNULL(t.`Status`, 0) AS `Status`,
+    IFNULL(YEAR(co.`StartAt`) - t.`BirthYear`, 0) AS `Yearsold`, IFNULL(t.`LenWorking`, 0) AS `LenWorking`,
+    IFNULL(sb.`IsRequestGCNKNCM`, 0) AS `IsRequestGCNKNCM`, IFNULL(sb.`RequestMinYearsold`, 0) AS `RequestMinYearsold`,
+    IFNULL(sb.`RequestMinLenWorking`, 0) AS `RequestMinLenWorking`,
+    (IFNULL(t.`Status`, 0) = 1) AS `Passed`, t.`ResultReviewLearning`
+  FROM `SIM_Student` t
+  JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
+  LEFT JOIN `SIM_Course` co ON co.`CourseID` = c.`CourseID`
+  LEFT JOIN `SIM_SpecialBranch` sb ON sb.`SpecialBranchID` = c.`SpecialBranchID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND c.`CourseID` = `CourseID`
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`OfficeID`, '') = '' OR c.`OfficeID` = `OfficeID`)
+    AND (IFNULL(`ClassID`, '') = '' OR t.`ClassID` = `ClassID`)
+  ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentLastName`, t.`StudentFirstName`;
 END$$
 DELIMITER ;

@@ -32,6 +32,9 @@ namespace SimsObject
 		public const string C_LearningLevel = "LearningLevel";
 		public const string C_SpecialBranchNameEn = "SpecialBranchNameEn";
 		public const string C_OrderIndex = "OrderIndex";
+		public const string C_IsRequestGCNKNCM = "IsRequestGCNKNCM";
+		public const string C_RequestMinYearsold = "RequestMinYearsold";
+		public const string C_RequestMinLenWorking = "RequestMinLenWorking";
 
 		private string strSpecialBranchID = null;
 		private string strSpecialBranchName = null;
@@ -44,6 +47,9 @@ namespace SimsObject
 		private System.Nullable<int> intLearningLevel = null;
 		private string strSpecialBranchNameEn = null;
 		private System.Nullable<int> intOrderIndex = null;
+		private bool bolIsRequestGCNKNCM = false;
+		private System.Nullable<int> intRequestMinYearsold = null;
+		private System.Nullable<int> intRequestMinLenWorking = null;
 		/// <summary>
 		/// When bolIsExistIData is true, objIData is a shared connection owned by the caller or by
 		/// BeginTransaction, and methods must not disconnect it; when false, each method creates
@@ -132,6 +138,21 @@ namespace SimsObject
 			get { return intOrderIndex; }
 			set { intOrderIndex = value; }
 		}
+		public bool IsRequestGCNKNCM
+		{
+			get { return bolIsRequestGCNKNCM; }
+			set { bolIsRequestGCNKNCM = value; }
+		}
+		public System.Nullable<int> RequestMinYearsold
+		{
+			get { return intRequestMinYearsold; }
+			set { intRequestMinYearsold = value; }
+		}
+		public System.Nullable<int> RequestMinLenWorking
+		{
+			get { return intRequestMinLenWorking; }
+			set { intRequestMinLenWorking = value; }
+		}
 
 		public JalvoZo.IData IDB
 		{
@@ -168,6 +189,9 @@ namespace SimsObject
 					if (reader.GetName(i).ToUpper().Equals(C_LearningLevel.ToUpper()) && reader[C_LearningLevel] != DBNull.Value) intLearningLevel = Convert.ToInt32(reader[C_LearningLevel]);
 					if (reader.GetName(i).ToUpper().Equals(C_SpecialBranchNameEn.ToUpper()) && reader[C_SpecialBranchNameEn] != DBNull.Value) strSpecialBranchNameEn = Convert.ToString(reader[C_SpecialBranchNameEn]);
 					if (reader.GetName(i).ToUpper().Equals(C_OrderIndex.ToUpper()) && reader[C_OrderIndex] != DBNull.Value) intOrderIndex = Convert.ToInt32(reader[C_OrderIndex]);
+					if (reader.GetName(i).ToUpper().Equals(C_IsRequestGCNKNCM.ToUpper()) && reader[C_IsRequestGCNKNCM] != DBNull.Value) bolIsRequestGCNKNCM = Convert.ToBoolean(reader[C_IsRequestGCNKNCM]);
+					if (reader.GetName(i).ToUpper().Equals(C_RequestMinYearsold.ToUpper()) && reader[C_RequestMinYearsold] != DBNull.Value) intRequestMinYearsold = Convert.ToInt32(reader[C_RequestMinYearsold]);
+					if (reader.GetName(i).ToUpper().Equals(C_RequestMinLenWorking.ToUpper()) && reader[C_RequestMinLenWorking] != DBNull.Value) intRequestMinLenWorking = Convert.ToInt32(reader[C_RequestMinLenWorking]);
 				}
 				return true;
 			}

@@ -92,6 +92,19 @@ namespace SimsObject
         public const string P_IsReceiveSubjectMark = "@IsReceiveSubjectMark";
         public const string P_IsReceiveHealthCer = "@IsReceiveHealthCer";
         public const string P_IsReceiveWorkingCer = "@IsReceiveWorkingCer";
+        public const string P_Address = "@Address";
+        public const string P_GCNKNCM = "@GCNKNCM";
+        public const string P_GCNKNCMIssued = "@GCNKNCMIssued";
+        public const string P_Rank = "@Rank";
+        public const string P_LenWorking = "@LenWorking";
+        public const string P_CompanyID = "@CompanyID";
+        public const string P_EduLevel = "@EduLevel";
+        public const string P_IsChangeCer = "@IsChangeCer";
+        public const string P_PublicServiceCode = "@PublicServiceCode";
+        public const string P_IsReceived_GCNKNCM = "@IsReceived_GCNKNCM";
+        public const string P_ComputerLevel = "@ComputerLevel";
+        public const string P_ForeignLanguageLevel = "@ForeignLanguageLevel";
+        public const string P_ResultReviewLearning = "@ResultReviewLearning";
         public const string P_IsReceived = "@IsReceived";
         public const string P_IsReceiveAssure = "@IsReceiveAssure";
         public const string P_IsReceivePreferentialObjectCer = "@IsReceivePreferentialObjectCer";
@@ -233,6 +246,19 @@ namespace SimsObject
         public const string C_IsReceiveSubjectMark = "IsReceiveSubjectMark";
         public const string C_IsReceiveHealthCer = "IsReceiveHealthCer";
         public const string C_IsReceiveWorkingCer = "IsReceiveWorkingCer";
+        public const string C_Address = "Address";
+        public const string C_GCNKNCM = "GCNKNCM";
+        public const string C_GCNKNCMIssued = "GCNKNCMIssued";
+        public const string C_Rank = "Rank";
+        public const string C_LenWorking = "LenWorking";
+        public const string C_CompanyID = "CompanyID";
+        public const string C_EduLevel = "EduLevel";
+        public const string C_IsChangeCer = "IsChangeCer";
+        public const string C_PublicServiceCode = "PublicServiceCode";
+        public const string C_IsReceived_GCNKNCM = "IsReceived_GCNKNCM";
+        public const string C_ComputerLevel = "ComputerLevel";
+        public const string C_ForeignLanguageLevel = "ForeignLanguageLevel";
+        public const string C_ResultReviewLearning = "ResultReviewLearning";
         public const string C_IsReceived = "IsReceived";
         public const string C_IsReceiveAssure = "IsReceiveAssure";
         public const string C_IsReceivePreferentialObjectCer = "IsReceivePreferentialObjectCer";
@@ -556,6 +582,7 @@ namespace SimsObject
                 objIData.CreateNewStoredProcedure("SIM_Student_UpdateStatus");
                 objIData.AddParameter(P_StudentID, lngStudentID);
                 objIData.AddParameter(P_Status, intStatus);
+                objIData.AddParameter(P_ResultReviewLearning, strResultReviewLearning);
                 objIData.AddParameter(P_UpdatedUser, strUpdatedUser);
                 objIData.ExecNonQuery();
                 return true;
@@ -1266,6 +1293,71 @@ namespace SimsObject
             set { bolIsReceiveWorkingCer = value; }
             get { return bolIsReceiveWorkingCer; }
         }
+        public string Address
+        {
+            set { strAddress = value; }
+            get { return strAddress; }
+        }
+        public string GCNKNCM
+        {
+            set { strGCNKNCM = value; }
+            get { return strGCNKNCM; }
+        }
+        public DateTime? GCNKNCMIssued
+        {
+            set { dtmGCNKNCMIssued = value; }
+            get { return dtmGCNKNCMIssued; }
+        }
+        public string Rank
+        {
+            set { strRank = value; }
+            get { return strRank; }
+        }
+        public int? LenWorking
+        {
+            set { intLenWorking = value; }
+            get { return intLenWorking; }
+        }
+        public int? CompanyID
+        {
+            set { intCompanyID = value; }
+            get { return intCompanyID; }
+        }
+        public string EduLevel
+        {
+            set { strEduLevel = value; }
+            get { return strEduLevel; }
+        }
+        public bool IsChangeCer
+        {
+            set { bolIsChangeCer = value; }
+            get { return bolIsChangeCer; }
+        }
+        public string PublicServiceCode
+        {
+            set { strPublicServiceCode = value; }
+            get { return strPublicServiceCode; }
+        }
+        public bool IsReceived_GCNKNCM
+        {
+            set { bolIsReceived_GCNKNCM = value; }
+            get { return bolIsReceived_GCNKNCM; }
+        }
+        public string ComputerLevel
+        {
+            set { strComputerLevel = value; }
+            get { return strComputerLevel; }
+        }
+        public string ForeignLanguageLevel
+        {
+            set { strForeignLanguageLevel = value; }
+            get { return strForeignLanguageLevel; }
+        }
+        public string ResultReviewLearning
+        {
+            set { strResultReviewLearning = value; }
+            get { return strResultReviewLearning; }
+        }
         public bool IsReceived
         {
             set { bolIsReceived = value; }
@@ -1666,6 +1758,19 @@ namespace SimsObject
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceiveSubjectMark.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceiveSubjectMark])) bolIsReceiveSubjectMark = Convert.ToBoolean(reader[C_IsReceiveSubjectMark]);
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceiveHealthCer.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceiveHealthCer])) bolIsReceiveHealthCer = Convert.ToBoolean(reader[C_IsReceiveHealthCer]);
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceiveWorkingCer.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceiveWorkingCer])) bolIsReceiveWorkingCer = Convert.ToBoolean(reader[C_IsReceiveWorkingCer]);
+                    if (reader.GetName(i).ToUpper().Equals(C_Address.ToUpper()) && !Convert.IsDBNull(reader[C_Address])) strAddress = Convert.ToString(reader[C_Address]);
+                    if (reader.GetName(i).ToUpper().Equals(C_GCNKNCM.ToUpper()) && !Convert.IsDBNull(reader[C_GCNKNCM])) strGCNKNCM = Convert.ToString(reader[C_GCNKNCM]);
+                    if (reader.GetName(i).ToUpper().Equals(C_GCNKNCMIssued.ToUpper()) && !Convert.IsDBNull(reader[C_GCNKNCMIssued])) dtmGCNKNCMIssued = Convert.ToDateTime(reader[C_GCNKNCMIssued]);
+                    if (reader.GetName(i).ToUpper().Equals(C_Rank.ToUpper()) && !Convert.IsDBNull(reader[C_Rank])) strRank = Convert.ToString(reader[C_Rank]);
+                    if (reader.GetName(i).ToUpper().Equals(C_LenWorking.ToUpper()) && !Convert.IsDBNull(reader[C_LenWorking])) intLenWorking = Convert.ToInt32(reader[C_LenWorking]);
+                    if (reader.GetName(i).ToUpper().Equals(C_CompanyID.ToUpper()) && !Convert.IsDBNull(reader[C_CompanyID])) intCompanyID = Convert.ToInt32(reader[C_CompanyID]);
+                    if (reader.GetName(i).ToUpper().Equals(C_EduLevel.ToUpper()) && !Convert.IsDBNull(reader[C_EduLevel])) strEduLevel = Convert.ToString(reader[C_EduLevel]);
+                    if (reader.GetName(i).ToUpper().Equals(C_IsChangeCer.ToUpper()) && !Convert.IsDBNull(reader[C_IsChangeCer])) bolIsChangeCer = Convert.ToBoolean(reader[C_IsChangeCer]);
+                    if (reader.GetName(i).ToUpper().Equals(C_PublicServiceCode.ToUpper()) && !Convert.IsDBNull(reader[C_PublicServiceCode])) strPublicServiceCode = Convert.ToString(reader[C_PublicServiceCode]);
+                    if (reader.GetName(i).ToUpper().Equals(C_IsReceived_GCNKNCM.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceived_GCNKNCM])) bolIsReceived_GCNKNCM = Convert.ToBoolean(reader[C_IsReceived_GCNKNCM]);
+                    if (reader.GetName(i).ToUpper().Equals(C_ComputerLevel.ToUpper()) && !Convert.IsDBNull(reader[C_ComputerLevel])) strComputerLevel = Convert.ToString(reader[C_ComputerLevel]);
+                    if (reader.GetName(i).ToUpper().Equals(C_ForeignLanguageLevel.ToUpper()) && !Convert.IsDBNull(reader[C_ForeignLanguageLevel])) strForeignLanguageLevel = Convert.ToString(reader[C_ForeignLanguageLevel]);
+                    if (reader.GetName(i).ToUpper().Equals(C_ResultReviewLearning.ToUpper()) && !Convert.IsDBNull(reader[C_ResultReviewLearning])) strResultReviewLearning = Convert.ToString(reader[C_ResultReviewLearning]);
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceived.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceived])) bolIsReceived = Convert.ToBoolean(reader[C_IsReceived]);
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceiveAssure.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceiveAssure])) bolIsReceiveAssure = Convert.ToBoolean(reader[C_IsReceiveAssure]);
                     if (reader.GetName(i).ToUpper().Equals(C_IsReceivePreferentialObjectCer.ToUpper()) && !Convert.IsDBNull(reader[C_IsReceivePreferentialObjectCer])) bolIsReceivePreferentialObjectCer = Convert.ToBoolean(reader[C_IsReceivePreferentialObjectCer]);
@@ -1827,6 +1932,19 @@ namespace SimsObject
                 if (!Convert.IsDBNull(drw[C_IsReceiveSubjectMark])) bolIsReceiveSubjectMark = Convert.ToBoolean(drw[C_IsReceiveSubjectMark]);
                 if (!Convert.IsDBNull(drw[C_IsReceiveHealthCer])) bolIsReceiveHealthCer = Convert.ToBoolean(drw[C_IsReceiveHealthCer]);
                 if (!Convert.IsDBNull(drw[C_IsReceiveWorkingCer])) bolIsReceiveWorkingCer = Convert.ToBoolean(drw[C_IsReceiveWorkingCer]);
+                if (drw.Table.Columns.Contains(C_Address) && !Convert.IsDBNull(drw[C_Address])) strAddress = Convert.ToString(drw[C_Address]);
+                if (drw.Table.Columns.Contains(C_GCNKNCM) && !Convert.IsDBNull(drw[C_GCNKNCM])) strGCNKNCM = Convert.ToString(drw[C_GCNKNCM]);
+                if (drw.Table.Columns.Contains(C_GCNKNCMIssued) && !Convert.IsDBNull(drw[C_GCNKNCMIssued])) dtmGCNKNCMIssued = Convert.ToDateTime(drw[C_GCNKNCMIssued]);
+                if (drw.Table.Columns.Contains(C_Rank) && !Convert.IsDBNull(drw[C_Rank])) strRank = Convert.ToString(drw[C_Rank]);
+                if (drw.Table.Columns.Contains(C_LenWorking) && !Convert.IsDBNull(drw[C_LenWorking])) intLenWorking = Convert.ToInt32(drw[C_LenWorking]);
+                if (drw.Table.Columns.Contains(C_CompanyID) && !Convert.IsDBNull(drw[C_CompanyID])) intCompanyID = Convert.ToInt32(drw[C_CompanyID]);
+                if (drw.Table.Columns.Contains(C_EduLevel) && !Convert.IsDBNull(drw[C_EduLevel])) strEduLevel = Convert.ToString(drw[C_EduLevel]);
+                if (drw.Table.Columns.Contains(C_IsChangeCer) && !Convert.IsDBNull(drw[C_IsChangeCer])) bolIsChangeCer = Convert.ToBoolean(drw[C_IsChangeCer]);
+                if (drw.Table.Columns.Contains(C_PublicServiceCode) && !Convert.IsDBNull(drw[C_PublicServiceCode])) strPublicServiceCode = Convert.ToString(drw[C_PublicServiceCode]);
+                if (drw.Table.Columns.Contains(C_IsReceived_GCNKNCM) && !Convert.IsDBNull(drw[C_IsReceived_GCNKNCM])) bolIsReceived_GCNKNCM = Convert.ToBoolean(drw[C_IsReceived_GCNKNCM]);
+                if (drw.Table.Columns.Contains(C_ComputerLevel) && !Convert.IsDBNull(drw[C_ComputerLevel])) strComputerLevel = Convert.ToString(drw[C_ComputerLevel]);
+                if (drw.Table.Columns.Contains(C_ForeignLanguageLevel) && !Convert.IsDBNull(drw[C_ForeignLanguageLevel])) strForeignLanguageLevel = Convert.ToString(drw[C_ForeignLanguageLevel]);
+                if (drw.Table.Columns.Contains(C_ResultReviewLearning) && !Convert.IsDBNull(drw[C_ResultReviewLearning])) strResultReviewLearning = Convert.ToString(drw[C_ResultReviewLearning]);
                 if (!Convert.IsDBNull(drw[C_IsReceived])) bolIsReceived = Convert.ToBoolean(drw[C_IsReceived]);
                 if (!Convert.IsDBNull(drw[C_IsReceiveAssure])) bolIsReceiveAssure = Convert.ToBoolean(drw[C_IsReceiveAssure]);
                 if (!Convert.IsDBNull(drw[C_IsReceivePreferentialObjectCer])) bolIsReceivePreferentialObjectCer = Convert.ToBoolean(drw[C_IsReceivePreferentialObjectCer]);
@@ -2146,6 +2264,18 @@ namespace SimsObject
                 objIData.AddParameter(P_IsReceiveSubjectMark, bolIsReceiveSubjectMark);
                 objIData.AddParameter(P_IsReceiveHealthCer, bolIsReceiveHealthCer);
                 objIData.AddParameter(P_IsReceiveWorkingCer, bolIsReceiveWorkingCer);
+                objIData.AddParameter(P_Address, strAddress);
+                objIData.AddParameter(P_GCNKNCM, strGCNKNCM);
+                objIData.AddParameter(P_GCNKNCMIssued, dtmGCNKNCMIssued);
+                objIData.AddParameter(P_Rank, strRank);
+                objIData.AddParameter(P_LenWorking, intLenWorking);
+                objIData.AddParameter(P_CompanyID, intCompanyID);
+                objIData.AddParameter(P_EduLevel, strEduLevel);
+                objIData.AddParameter(P_IsChangeCer, bolIsChangeCer);
+                objIData.AddParameter(P_PublicServiceCode, strPublicServiceCode);
+                objIData.AddParameter(P_IsReceived_GCNKNCM, bolIsReceived_GCNKNCM);
+                objIData.AddParameter(P_ComputerLevel, strComputerLevel);
+                objIData.AddParameter(P_ForeignLanguageLevel, strForeignLanguageLevel);
                 objIData.AddParameter(P_IsReceived, bolIsReceived);
                 objIData.AddParameter(P_IsReceiveAssure, bolIsReceiveAssure);
                 objIData.AddParameter(P_IsReceivePreferentialObjectCer, bolIsReceivePreferentialObjectCer);
@@ -2313,6 +2443,18 @@ namespace SimsObject
                 objIData.AddParameter(P_IsReceiveSubjectMark, bolIsReceiveSubjectMark);
                 objIData.AddParameter(P_IsReceiveHealthCer, bolIsReceiveHealthCer);
                 objIData.AddParameter(P_IsReceiveWorkingCer, bolIsReceiveWorkingCer);
+                objIData.AddParameter(P_Address, strAddress);
+                objIData.AddParameter(P_GCNKNCM, strGCNKNCM);
+                objIData.AddParameter(P_GCNKNCMIssued, dtmGCNKNCMIssued);
+                objIData.AddParameter(P_Rank, strRank);
+                objIData.AddParameter(P_LenWorking, intLenWorking);
+                objIData.AddParameter(P_CompanyID, intCompanyID);
+                objIData.AddParameter(P_EduLevel, strEduLevel);
+                objIData.AddParameter(P_IsChangeCer, bolIsChangeCer);
+                objIData.AddParameter(P_PublicServiceCode, strPublicServiceCode);
+                objIData.AddParameter(P_IsReceived_GCNKNCM, bolIsReceived_GCNKNCM);
+                objIData.AddParameter(P_ComputerLevel, strComputerLevel);
+                objIData.AddParameter(P_ForeignLanguageLevel, strForeignLanguageLevel);
                 objIData.AddParameter(P_IsReceived, bolIsReceived);
                 objIData.AddParameter(P_IsReceiveAssure, bolIsReceiveAssure);
                 objIData.AddParameter(P_IsReceivePreferentialObjectCer, bolIsReceivePreferentialObjectCer);
@@ -2564,6 +2706,19 @@ namespace SimsObject
 		private bool bolIsReceiveSubjectMark = false;
 		private bool bolIsReceiveHealthCer = false;
 		private bool bolIsReceiveWorkingCer = false;
+		private string strAddress = null;
+		private string strGCNKNCM = null;
+		private DateTime? dtmGCNKNCMIssued = null;
+		private string strRank = null;
+		private int? intLenWorking = null;
+		private int? intCompanyID = null;
+		private string strEduLevel = null;
+		private bool bolIsChangeCer = false;
+		private string strPublicServiceCode = null;
+		private bool bolIsReceived_GCNKNCM = false;
+		private string strComputerLevel = null;
+		private string strForeignLanguageLevel = null;
+		private string strResultReviewLearning = null;
 		private bool bolIsReceived = false;
 		private bool bolIsReceiveAssure = false;
 		private bool bolIsReceivePreferentialObjectCer = false;

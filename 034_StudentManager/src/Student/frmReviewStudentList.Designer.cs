@@ -145,10 +145,10 @@ namespace StudentManager.Student
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uClass.ClassEdit = null;
             this.uClass.ClassFilter = "";
-            this.uClass.ClassID = null;
+            this.uClass.ClassIDEditValue = null;
             this.uClass.ClassSubject = null;
             this.uClass.ClassSubjectFilter = "";
-            this.uClass.ClassSubjectID = null;
+            this.uClass.ClassSubjectIDEditValue = null;
             this.uClass.CourseID = null;
             this.uClass.EditorLeft = 90;
             this.uClass.Location = new System.Drawing.Point(3, 11);

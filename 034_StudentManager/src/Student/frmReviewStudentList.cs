@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using Control;
+using Global;
 using Libs;
 
 namespace StudentManager.Student
@@ -60,7 +61,7 @@ namespace StudentManager.Student
                 }
                 else
                 {
-                    uClass.InitData(true);
+                    uClass.InitData();
                 }
             }
         }
@@ -93,7 +94,7 @@ namespace StudentManager.Student
                 this.Invoke(new MethodInvoker(LoadData));
             else
             {
-                dtbData = new SimsObject.SIM_GraduationExamReview().GetDataTable("SIM_Student_SearchForReview", "@CourseID", uClass.CourseID, "@BranchID", uClass.SpecialBranchEditor.BranchID, "@SpecialBranchID", uClass.SpecialBranchEditor.SpecialBranchID, "@OfficeID", uClass.OfficeID, "@ClassID", uClass.ClassID);
+                dtbData = new SimsObject.SIM_GraduationExamReview().GetDataTable("SIM_Student_SearchForReview", "@CourseID", uClass.CourseID, "@BranchID", uClass.BranchEditValue, "@SpecialBranchID", uClass.SpecialBranchIDEditValue, "@OfficeID", uClass.OfficeID, "@ClassID", uClass.ClassIDEditValue);
                 if (dtbData != null)
                 {
                     gcData.DataSource = dtbData;
@@ -260,7 +261,7 @@ namespace StudentManager.Student
             string sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-BC1.repx";
             // Later checks override earlier ones, so IsCCCM beats the T1/M1 branch choice, which
             // beats the default report file.
-            if (uClass.SpecialBranchEditor.SpecialBranchID == "T1" || uClass.SpecialBranchEditor.SpecialBranchID == "M1")
+            if (Convert.ToString(uClass.SpecialBranchIDEditValue) == "T1" || Convert.ToString(uClass.SpecialBranchIDEditValue) == "M1")
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-BC1-TDVH.repx";
             if (uClass.IsCCCM)
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-BC1-ChungChi.repx";
@@ -290,7 +291,7 @@ namespace StudentManager.Student
         private void btnPrint2_Click(object sender, EventArgs e)
         {
             string sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc.repx";
-            if (uClass.SpecialBranchEditor.SpecialBranchID == "T1" || uClass.SpecialBranchEditor.SpecialBranchID == "M1")
+            if (Convert.ToString(uClass.SpecialBranchIDEditValue) == "T1" || Convert.ToString(uClass.SpecialBranchIDEditValue) == "M1")
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-TDVH.repx";
             if (uClass.IsCCCM)
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-ChungChi.repx";
@@ -372,7 +373,7 @@ namespace StudentManager.Student
         private void mnuItemPrintAll_Click(object sender, EventArgs e)
         {
             string sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc.repx";
-            if (uClass.SpecialBranchEditor.SpecialBranchID == "T1" || uClass.SpecialBranchEditor.SpecialBranchID == "M1")
+            if (Convert.ToString(uClass.SpecialBranchIDEditValue) == "T1" || Convert.ToString(uClass.SpecialBranchIDEditValue) == "M1")
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-TDVH.repx";
             if (uClass.IsCCCM)
                 sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-ChungChi.repx";

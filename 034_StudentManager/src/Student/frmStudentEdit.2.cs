@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Control;
+using Global;
 using JalvoZo;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -127,7 +128,7 @@ namespace StudentManager.Student
             itemStudentEditing.EthnicityID = lookupEthnicityID.EditValueString;
             itemStudentEditing.ReligionID = lookupReligionID.EditValueString;
             itemStudentEditing.Status = uStudentStatus1.EditValueInt32;
-            itemStudentEditing.ClassID = uClass21.ClassID;
+            itemStudentEditing.ClassID = uClass21.ClassIDEditValue;
             itemStudentEditing.Description = txtDescription.Text;
             itemStudentEditing.SourceInfoID = lookupSourceInfoID.EditValueInt32;
             itemStudentEditing.GCNKNCM = txtGCNKNCM.TextTrim;
@@ -484,9 +485,9 @@ namespace StudentManager.Student
         {
             //Cấu hình chèn thêm header
             Hashtable hstHeader = new Hashtable();
-            hstHeader.Add("{Nghề}", uClassID_Search.SpecialBranchEditor.BranchName);
-            hstHeader.Add("{Hạng}", uClassID_Search.SpecialBranchEditor.SpecialBranchName);
-            hstHeader.Add("{Mã lớp}", uClassID_Search.ClassCode);
+            hstHeader.Add("{Nghề}", uClassID_Search.BranchName);
+            hstHeader.Add("{Hạng}", uClassID_Search.SpecialBranchName);
+            hstHeader.Add("{Mã lớp}", uClassID_Search.ClassIDEditValue);
             hstHeader.Add("{Lớp}", uClassID_Search.ClassName);
             hstHeader.Add("{Khoá}", uClassID_Search.CourseName);
             // The template must contain a column headed "Mã HV". The header placeholders are
@@ -520,14 +521,14 @@ namespace StudentManager.Student
         /// </summary>
         private void uClass21_EditValueChanged(object sender, EventArgs arg)
         {
-            if (uClass21.ClassID != null)
+            if (uClass21.ClassIDEditValue != null)
             {
 
                 SIM_Student Student = new SIM_Student();
-                var dtb = Student.GetDataTable("SIM_Student_GetForAdd", "@ClassID", uClass21.ClassID);
+                var dtb = Student.GetDataTable("SIM_Student_GetForAdd", "@ClassID", uClass21.ClassIDEditValue);
                 if (dtb != null && dtb.Rows.Count > 0)
                 {
-                    txtStudentCode.Text = uClass21.ClassCode + "." + dtb.Rows[0][0];
+                    txtStudentCode.Text = uClass21.ClassIDEditValue + "." + dtb.Rows[0][0];
                 }
             }
             else txtStudentCode.Text = "";

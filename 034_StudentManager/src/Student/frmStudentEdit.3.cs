@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Control;
+using Global;
 using SimsObject.StudentManager;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
@@ -14,10 +15,5 @@ namespace StudentManager.Student
 {
     public partial class frmStudentEdit : FormBase, IForm
     {
-        /// <summary>
-        /// Holds the one shared window; stays null until first created, and every later request
-        /// reuses this copy.
-        /// </summary>
-        private static frmStudentEdit _instance = null;
     }
 }

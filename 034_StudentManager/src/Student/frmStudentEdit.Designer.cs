@@ -567,8 +567,7 @@ namespace StudentManager.Student
             // 
             this.uClass21.ClassEdit = null;
             this.uClass21.ClassFilter = "";
-            this.uClass21.ClassID = null;
-            this.uClass21.ClassSubject = null;
+            this.uClass21.ClassIDEditValue = null;
             this.uClass21.CourseID = null;
             this.uClass21.EditorLeft = 90;
             this.uClass21.EditorLeft2 = 90;
@@ -577,7 +576,6 @@ namespace StudentManager.Student
             this.uClass21.Location = new System.Drawing.Point(16, 242);
             this.uClass21.Name = "uClass21";
             this.uClass21.OfficeFilter = "";
-            this.uClass21.OfficeID = null;
             this.uClass21.ReadOnly = true;
             this.uClass21.Size = new System.Drawing.Size(848, 73);
             this.uClass21.TabIndex = 22;
@@ -2145,10 +2143,10 @@ namespace StudentManager.Student
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uClassID_Search.ClassEdit = null;
             this.uClassID_Search.ClassFilter = "";
-            this.uClassID_Search.ClassID = null;
+            this.uClassID_Search.ClassIDEditValue = null;
             this.uClassID_Search.ClassSubject = null;
             this.uClassID_Search.ClassSubjectFilter = "";
-            this.uClassID_Search.ClassSubjectID = null;
+            this.uClassID_Search.ClassSubjectIDEditValue = null;
             this.uClassID_Search.CourseID = null;
             this.uClassID_Search.EditorLeft = 90;
             this.uClassID_Search.Location = new System.Drawing.Point(3, 10);

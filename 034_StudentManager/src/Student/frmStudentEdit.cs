@@ -9,7 +9,7 @@ using Word = Microsoft.Office.Interop.Word;
 
 namespace StudentManager.Student
 {
-    public partial class frmStudentEdit : Control.FormBase, Control.IForm
+    public partial class frmStudentEdit : Global.FormBase, Global.IForm
     {
         public const string PERMISSION_ADD = "SIM_StudentEdit_Add";
         public const string PERMISSION_DELETE = "SIM_StudentEdit_Delete";
@@ -217,7 +217,7 @@ namespace StudentManager.Student
         public void Run(bool isShowDialog)
         {
             // Always runs the shared instance, not the object this method is called on.
-            Control.FormManager.Run((Form)frmStudentEdit.Instance, isShowDialog);
+            Global.FormManager.Run((Form)frmStudentEdit.Instance, isShowDialog);
         }
         
         private void CheckPermission()
@@ -247,8 +247,8 @@ namespace StudentManager.Student
             GeneralService.GEN_SourceInfoService.InitGridLookUpEdit(lookupSourceInfoID);
             GeneralService.GEN_CompanyService.InitLookUpEdit(lookupCompanyID);
             uWardH1.InitData();
-            uClassID_Search.InitData(true);
-            uClass21.InitData(true);
+            uClassID_Search.InitData();
+            uClass21.InitData();
             // Sets the type of owner whose images uImageData handles; it is fixed before any
             // student is loaded.
             uImageData.TypeObject = 1;
@@ -296,9 +296,9 @@ namespace StudentManager.Student
             dtbData = itemSearch.Search(
                 "@OfficeID", uClassID_Search.OfficeID,
                 "@CourseID", uClassID_Search.CourseID,
-                "@BranchID", uClassID_Search.SpecialBranchEditor.BranchID,
-                "@SpecialBranchID", uClassID_Search.SpecialBranchEditor.SpecialBranchID,
-                "@ClassID", uClassID_Search.ClassID,
+                "@BranchID", uClassID_Search.BranchEditValue,
+                "@SpecialBranchID", uClassID_Search.SpecialBranchIDEditValue,
+                "@ClassID", uClassID_Search.ClassIDEditValue,
                 "@PersonID", txtPersonIDSearch.Text,
                 "@StudentCode", txtStudentCode_Search.Text,
                 "@FullName", txtFullName_Search.Text,
@@ -382,7 +382,7 @@ namespace StudentManager.Student
                 itemStudentEditing.StudentID = studentID;
                 if (itemStudentEditing.Get())
                 {
-                    uClass21.ClassID = itemStudentEditing.ClassID;
+                    uClass21.ClassIDEditValue = itemStudentEditing.ClassID;
                     // Saving an existing record needs edit permission for the class's office and a
                     // status of 0 or null; the user named "administrator" may save whatever the
                     // status is.
@@ -518,7 +518,7 @@ namespace StudentManager.Student
                 txtStudentLastName.Focus();
                 return false;
             }
-            if (uClass21.ClassID == null)
+            if (uClass21.ClassIDEditValue == null)
             {
                 MessageManager.Warning("Bạn phải chọn lớp học!");
                 uClass21.Focus();
@@ -564,7 +564,7 @@ namespace StudentManager.Student
                 return false;
             }
             SimsObject.SIM_SpecialBranch itemSepcialBranch = new SimsObject.SIM_SpecialBranch();
-            itemSepcialBranch.SpecialBranchID = uClass21.SpecialBranchEditor.SpecialBranchID;
+            itemSepcialBranch.SpecialBranchID = uClass21.SpecialBranchIDEditValue;
             // If the branch record cannot be loaded, validation fails outright instead of skipping
             // the branch rules.
             if (itemSepcialBranch.Get())
@@ -620,7 +620,7 @@ namespace StudentManager.Student
                 return false;
             }
             // Education level is required only for branch IDs "T" and "M".
-            if (txtEduLevel.Text.Trim() == "" && (uClass21.SpecialBranchEditor.BranchID == "T" || uClass21.SpecialBranchEditor.BranchID == "M"))
+            if (txtEduLevel.Text.Trim() == "" && (uClass21.BranchEditValue == "T" || uClass21.BranchEditValue == "M"))
             {
                 MessageManager.Warning("Bạn phải nhập trình độ văn hóa học viên!");
                 txtEduLevel.Focus();

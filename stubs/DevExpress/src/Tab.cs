@@ -43,6 +43,8 @@ namespace DevExpress.XtraTab
         private bool pageVisible = true;
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
         internal XtraTabControl TabControl { get; set; }
+        /// <summary>The icon beside the tooltip; the Windows Forms tooltip of a tab shows none.</summary>
+        public DevExpress.Utils.ToolTipIconType TooltipIconType { get; set; }
     }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);

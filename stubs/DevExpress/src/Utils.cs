@@ -16,6 +16,7 @@ namespace DevExpress.Utils
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum ToolTipIconType { None }
 
     public class TextOptions
     {

@@ -1301,5 +1301,44 @@ namespace TrainingPlan.FramePlan
             if (this.ClassSubjectValidated != null)
                 this.ClassSubjectValidated(sender, e);
         }
+    
+        #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
+        SimsObject.SIM_Course objCourseEdit = null;
+        public int? CourseID
+        {
+            get { return lookupCourseID.EditValueInt32; }
+            set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
+        }
+        /// <summary>
+        /// The chosen course, loaded again whenever the choice has changed since the last read.
+        /// </summary>
+        public SimsObject.SIM_Course CourseEdit
+        {
+            get
+            {
+                if (objCourseEdit == null || objCourseEdit.CourseID != CourseID)
+                {
+                    objCourseEdit = new SimsObject.SIM_Course();
+                    objCourseEdit.CourseID = CourseID;
+                    objCourseEdit.Get();
+                }
+                return objCourseEdit;
+            }
+        }
+        public int? OfficeID
+        {
+            get { return lookupOfficeID.EditValueInt32; }
+            set { lookupOfficeID.EditValue = value == null ? null : value.ToString(); }
+        }
+        public string OfficeFilter
+        {
+            get { return lookupOfficeID.RowFilter; }
+            set { lookupOfficeID.RowFilter = value; }
+        }
+        public bool IsCCCM
+        {
+            get { return CourseEdit.IsCCCM; }
+        }
+        #endregion
     }
 }

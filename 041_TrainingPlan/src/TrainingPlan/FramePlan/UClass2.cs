@@ -528,5 +528,47 @@ namespace TrainingPlan.FramePlan
             if (EditValueChanged != null)
                 EditValueChanged(sender, e);
         }
+    
+        #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
+        SimsObject.SIM_Course objCourseEdit = null;
+        public int? CourseID
+        {
+            get { return lookupCourseID.EditValueInt32; }
+            set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
+        }
+        /// <summary>
+        /// The chosen course, loaded again whenever the choice has changed since the last read.
+        /// </summary>
+        public SimsObject.SIM_Course CourseEdit
+        {
+            get
+            {
+                if (objCourseEdit == null || objCourseEdit.CourseID != CourseID)
+                {
+                    objCourseEdit = new SimsObject.SIM_Course();
+                    objCourseEdit.CourseID = CourseID;
+                    objCourseEdit.Get();
+                }
+                return objCourseEdit;
+            }
+        }
+        /// <summary>
+        /// The chosen class's office; with no office picker here, the office filter narrows the
+        /// classes.
+        /// </summary>
+        public int? OfficeID
+        {
+            get { return objClassEdit != null && objClassEdit.OfficeID != null ? (int?)Convert.ToInt32(objClassEdit.OfficeID) : null; }
+        }
+        public string OfficeName
+        {
+            get { return OfficeID == null ? "" : SIM_OfficeService.Table.Select("OfficeID = '" + OfficeID + "'")[0]["OfficeName"].ToString(); }
+        }
+        public string OfficeFilter
+        {
+            get { return ClassFilter; }
+            set { ClassFilter = value; }
+        }
+        #endregion
     }
 }
