@@ -1304,9 +1304,12 @@ namespace TrainingPlan.FramePlan
     
         #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
         SimsObject.SIM_Course objCourseEdit = null;
+        /// <summary>
+        /// The chosen course as the course object numbers it; null for none or a code that is no number.
+        /// </summary>
         public int? CourseID
         {
-            get { return lookupCourseID.EditValueInt32; }
+            get { int id; return int.TryParse(lookupCourseID.EditValueString, out id) ? id : (int?)null; }
             set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
         }
         /// <summary>
@@ -1327,7 +1330,7 @@ namespace TrainingPlan.FramePlan
         }
         public int? OfficeID
         {
-            get { return lookupOfficeID.EditValueInt32; }
+            get { int id; return int.TryParse(lookupOfficeID.EditValueString, out id) ? id : (int?)null; }
             set { lookupOfficeID.EditValue = value == null ? null : value.ToString(); }
         }
         public string OfficeFilter

@@ -531,9 +531,12 @@ namespace TrainingPlan.FramePlan
     
         #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
         SimsObject.SIM_Course objCourseEdit = null;
+        /// <summary>
+        /// The chosen course as the course object numbers it; null for none or a code that is no number.
+        /// </summary>
         public int? CourseID
         {
-            get { return lookupCourseID.EditValueInt32; }
+            get { int id; return int.TryParse(lookupCourseID.EditValueString, out id) ? id : (int?)null; }
             set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
         }
         /// <summary>
@@ -558,7 +561,7 @@ namespace TrainingPlan.FramePlan
         /// </summary>
         public int? OfficeID
         {
-            get { return objClassEdit != null && objClassEdit.OfficeID != null ? (int?)Convert.ToInt32(objClassEdit.OfficeID) : null; }
+            get { int id; return objClassEdit != null && int.TryParse(objClassEdit.OfficeID, out id) ? id : (int?)null; }
         }
         public string OfficeName
         {

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace StudentManager.Tests
+{
+    public class StudentEditTests
+    {
+        /// <summary>
+        /// Hồ sơ học viên (frmStudentEdit): a student added on the detail tab takes the class's next
+        /// code, is saved with the record's own fields, and is found again by office, course and code.
+        /// </summary>
+        [Fact]
+        public void StudentEdit_SavedAndFoundAgain()
+        {
+            string p = Screen.Unique("HV"), office = new Random().Next(100000, 999999).ToString(), course = new Random().Next(1000000, 9999999).ToString();
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Office (OfficeID, OfficeName, IsActived) VALUES (@p0, @p1, 1)", office, "Cơ sở " + p);
+                Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName, StartAt, IsActived) VALUES (@p0, @p1, '2024-03-01', 1)", course, "Khoá " + p);
+                Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName) VALUES (@p0, @p0)", p + "H");
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, CourseID, SpecialBranchID, OfficeID, ClassType, IsCollecting, IsTempClass, IsActived) " +
+                    "VALUES (@p0, @p0, @p1, @p2, @p3, 0, 0, 0, 1)", p + "L", course, p + "H", office);
+                Service.SIM_CourseService.HaveNewData = Service.SIM_OfficeService.HaveNewData = Service.SIM_SpecialBranchService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Student.frmStudentEdit");
+
+                Screen.Click(form, "btnAdd_Click");
+                Screen.Get<TrainingPlan.FramePlan.UClass2>(form, "uClass21").ClassIDEditValue = p + "L";
+                Assert.Equal(p + "L.001", Screen.Get<Control.UTextEdit>(form, "txtStudentCode").Text);
+                Screen.Set(form, "txtStudentFirstName", "Lê Văn");
+                Screen.Set(form, "txtStudentLastName", "Hải");
+                Screen.Set(form, "txtBirthYear", "1990");
+                Screen.Set(form, "txtLiveAddress", "Hải Phòng");
+                Screen.Set(form, "txtPersonID", "031090001234");
+                Screen.Get<Control.UDateEdit>(form, "dtmPersionIDDate").EditValue = new DateTime(2015, 5, 4);
+                Screen.Set(form, "txtPersionIDPlace", "Hải Phòng");
+                Screen.Set(form, "txtPublicServiceCode", p + "DVC");
+                Screen.Set(form, "txtRank", "Thuyền trưởng");
+                Assert.Empty(Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSaveEdit_Click")));
+
+                UClassSearch(form, office, course);
+                Screen.Set(form, "txtStudentCode_Search", p + "L.001");
+                Screen.Click(form, "btnSearch_Click");
+                DataRow row = Screen.WaitForRow(form, "StudentCode", p + "L.001");
+                Assert.Equal("Lê Văn", row["StudentFirstName"]);
+                Assert.Equal("Thuyền trưởng", row["Rank"]);
+                Assert.Equal(p + "DVC", row["PublicServiceCode"]);
+                form.Close();
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM SIM_Student WHERE ClassID = @p0", p + "L");
+                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", p + "L");
+                Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID = @p0", p + "H");
+                Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course);
+                Screen.Sql("DELETE FROM SIM_Office WHERE OfficeID = @p0", office);
+            }
+        }
+
+        private static void UClassSearch(Form form, string office, string course)
+        {
+            TrainingPlan.FramePlan.UClass1 search = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClassID_Search");
+            search.OfficeIDEditValue = office;
+            search.CourseIDEditValue = course;
+        }
+    }
+}
