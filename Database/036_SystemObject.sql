@@ -1681,3 +1681,29 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_SearchSummaryEthicMark', 'EthicLevel2', 'Xếp loại HK2', 80, 0, 1, 5, 0, ''),
   ('SIM_SearchSummaryEthicMark', 'EthicMark', 'Điểm cả năm', 80, 0, 1, 6, 0, ''),
   ('SIM_SearchSummaryEthicMark', 'EthicLevel', 'Xếp loại cả năm', 90, 0, 1, 7, 0, '');
+
+-- ---------------------------------------------------------------- 034_StudentManager (frmStudentEdit, frmReviewStudentList)
+-- Grid columns of Hồ sơ học viên's list (SIM_Student_All) and of the review list (SIM_Student_SearchForReview).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student_All', 'SIM_Student_SearchForReview');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Student_All', 'IsSelected', 'Chọn', 45, 1, 1, 1, 0, ''),
+  ('SIM_Student_All', 'Order', 'STT', 40, 0, 1, 2, 0, ''),
+  ('SIM_Student_All', 'StudentCode', 'Mã học viên', 100, 0, 1, 3, 0, ''),
+  ('SIM_Student_All', 'StudentFirstName', 'Họ đệm', 130, 0, 1, 4, 0, ''),
+  ('SIM_Student_All', 'StudentLastName', 'Tên', 60, 0, 1, 5, 0, ''),
+  ('SIM_Student_All', 'BirthDateText', 'Ngày sinh', 80, 0, 1, 6, 0, ''),
+  ('SIM_Student_All', 'PersonID', 'Số CMND', 100, 0, 1, 7, 0, ''),
+  ('SIM_Student_All', 'ClassName', 'Lớp', 140, 0, 1, 8, 0, ''),
+  ('SIM_Student_All', 'GCNKNCM', 'GCNKNCM/CCCM', 100, 0, 1, 9, 0, ''),
+  ('SIM_Student_All', 'Rank', 'Chức danh', 100, 0, 1, 10, 0, ''),
+  ('SIM_Student_All', 'LenWorking', 'Thời gian đảm nhiệm', 80, 0, 1, 11, 0, ''),
+  ('SIM_Student_All', 'PublicServiceCode', 'Mã dịch vụ công', 100, 0, 1, 12, 0, ''),
+  ('SIM_Student_All', 'Status', 'Trạng thái', 70, 0, 1, 13, 0, ''),
+  ('SIM_Student_SearchForReview', 'StudentCode', 'Mã học viên', 100, 0, 1, 1, 0, ''),
+  ('SIM_Student_SearchForReview', 'FullName', 'Họ tên', 170, 0, 1, 2, 0, ''),
+  ('SIM_Student_SearchForReview', 'ClassName', 'Lớp', 130, 0, 1, 3, 0, ''),
+  ('SIM_Student_SearchForReview', 'GCNKNCM', 'GCNKNCM/CCCM', 100, 0, 1, 4, 0, ''),
+  ('SIM_Student_SearchForReview', 'Yearsold', 'Tuổi', 50, 0, 1, 5, 0, ''),
+  ('SIM_Student_SearchForReview', 'LenWorking', 'Thâm niên (tháng)', 90, 0, 1, 6, 0, ''),
+  ('SIM_Student_SearchForReview', 'Passed', 'Đạt', 45, 1, 1, 7, 0, ''),
+  ('SIM_Student_SearchForReview', 'ResultReviewLearning', 'Kết quả xét', 200, 0, 1, 8, 0, '');

@@ -38,11 +38,15 @@ namespace StudentManager.Tests
                 Screen.Set(form, "txtPersionIDPlace", "Hải Phòng");
                 Screen.Set(form, "txtPublicServiceCode", p + "DVC");
                 Screen.Set(form, "txtRank", "Thuyền trưởng");
+                DataTable before = Screen.Table(form);
                 Assert.Empty(Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSaveEdit_Click")));
+                Screen.Pump(() => Screen.Table(form) != before);
 
                 UClassSearch(form, office, course);
                 Screen.Set(form, "txtStudentCode_Search", p + "L.001");
+                before = Screen.Table(form);
                 Screen.Click(form, "btnSearch_Click");
+                Screen.Pump(() => Screen.Table(form) != before);
                 DataRow row = Screen.WaitForRow(form, "StudentCode", p + "L.001");
                 Assert.Equal("Lê Văn", row["StudentFirstName"]);
                 Assert.Equal("Thuyền trưởng", row["Rank"]);

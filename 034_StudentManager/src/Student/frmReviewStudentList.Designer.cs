@@ -109,7 +109,7 @@ namespace StudentManager.Student
             this.lblStatus.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F);
             this.lblStatus.Appearance.ForeColor = System.Drawing.Color.Blue;
             this.lblStatus.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblStatus.Location = new System.Drawing.Point(3, 144);
+            this.lblStatus.Location = new System.Drawing.Point(3, 243);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(228, 26);
             this.lblStatus.TabIndex = 21;
@@ -119,7 +119,7 @@ namespace StudentManager.Student
             // 
             this.btnSave.Enabled = false;
             this.btnSave.Image = global::StudentManager.Properties.Resources.Save;
-            this.btnSave.Location = new System.Drawing.Point(118, 190);
+            this.btnSave.Location = new System.Drawing.Point(118, 289);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(104, 23);
             this.btnSave.TabIndex = 64;
@@ -131,7 +131,7 @@ namespace StudentManager.Student
             this.btnReview.Enabled = false;
             this.btnReview.Image = global::StudentManager.Properties.Resources.process;
             this.btnReview.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
-            this.btnReview.Location = new System.Drawing.Point(8, 283);
+            this.btnReview.Location = new System.Drawing.Point(8, 382);
             this.btnReview.Name = "btnReview";
             this.btnReview.Size = new System.Drawing.Size(104, 23);
             this.btnReview.TabIndex = 61;
@@ -156,13 +156,13 @@ namespace StudentManager.Student
             this.uClass.OfficeFilter = "";
             this.uClass.OfficeID = null;
             this.uClass.ReadOnly = false;
-            this.uClass.Size = new System.Drawing.Size(228, 127);
+            this.uClass.Size = new System.Drawing.Size(228, 218);
             this.uClass.TabIndex = 56;
             // 
             // btnClose
             // 
             this.btnClose.Image = global::StudentManager.Properties.Resources.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(8, 219);
+            this.btnClose.Location = new System.Drawing.Point(8, 318);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(214, 23);
             this.btnClose.TabIndex = 27;
@@ -173,7 +173,7 @@ namespace StudentManager.Student
             // 
             this.btnSearch.Image = global::StudentManager.Properties.Resources.Search;
             this.btnSearch.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
-            this.btnSearch.Location = new System.Drawing.Point(8, 190);
+            this.btnSearch.Location = new System.Drawing.Point(8, 289);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(104, 23);
             this.btnSearch.TabIndex = 23;

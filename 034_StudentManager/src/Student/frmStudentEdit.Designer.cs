@@ -2131,7 +2131,7 @@ namespace StudentManager.Student
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uStudentStatus2.EditorLeft = 90;
             this.uStudentStatus2.EditValue = null;
-            this.uStudentStatus2.Location = new System.Drawing.Point(3, 344);
+            this.uStudentStatus2.Location = new System.Drawing.Point(3, 337);
             this.uStudentStatus2.Name = "uStudentStatus2";
             this.uStudentStatus2.ReadOnly = false;
             this.uStudentStatus2.Size = new System.Drawing.Size(225, 28);
@@ -2154,7 +2154,7 @@ namespace StudentManager.Student
             this.uClassID_Search.OfficeFilter = "";
             this.uClassID_Search.OfficeID = null;
             this.uClassID_Search.ReadOnly = false;
-            this.uClassID_Search.Size = new System.Drawing.Size(225, 200);
+            this.uClassID_Search.Size = new System.Drawing.Size(225, 218);
             this.uClassID_Search.TabIndex = 0;
             // 
             // btnAdd
@@ -2181,7 +2181,7 @@ namespace StudentManager.Student
             this.txtStudentCode_Search.EditValue = null;
             this.txtStudentCode_Search.EditValueDouble = null;
             this.txtStudentCode_Search.EditValueInt32 = null;
-            this.txtStudentCode_Search.Location = new System.Drawing.Point(3, 248);
+            this.txtStudentCode_Search.Location = new System.Drawing.Point(3, 262);
             this.txtStudentCode_Search.MaxLength = 0;
             this.txtStudentCode_Search.Name = "txtStudentCode_Search";
             this.txtStudentCode_Search.PasswordChar = '\0';
@@ -2214,7 +2214,7 @@ namespace StudentManager.Student
             this.txtFullName_Search.EditValue = null;
             this.txtFullName_Search.EditValueDouble = null;
             this.txtFullName_Search.EditValueInt32 = null;
-            this.txtFullName_Search.Location = new System.Drawing.Point(3, 273);
+            this.txtFullName_Search.Location = new System.Drawing.Point(3, 287);
             this.txtFullName_Search.MaxLength = 0;
             this.txtFullName_Search.Name = "txtFullName_Search";
             this.txtFullName_Search.PasswordChar = '\0';
@@ -2323,7 +2323,7 @@ namespace StudentManager.Student
             this.txtPersonIDSearch.EditValue = null;
             this.txtPersonIDSearch.EditValueDouble = null;
             this.txtPersonIDSearch.EditValueInt32 = null;
-            this.txtPersonIDSearch.Location = new System.Drawing.Point(3, 223);
+            this.txtPersonIDSearch.Location = new System.Drawing.Point(3, 237);
             this.txtPersonIDSearch.MaxLength = 0;
             this.txtPersonIDSearch.Name = "txtPersonIDSearch";
             this.txtPersonIDSearch.PasswordChar = '\0';
@@ -2365,7 +2365,7 @@ namespace StudentManager.Student
             this.txtPublicServiceCode_Search.EditValue = null;
             this.txtPublicServiceCode_Search.EditValueDouble = null;
             this.txtPublicServiceCode_Search.EditValueInt32 = null;
-            this.txtPublicServiceCode_Search.Location = new System.Drawing.Point(3, 320);
+            this.txtPublicServiceCode_Search.Location = new System.Drawing.Point(3, 312);
             this.txtPublicServiceCode_Search.MaxLength = 0;
             this.txtPublicServiceCode_Search.Name = "txtPublicServiceCode_Search";
             this.txtPublicServiceCode_Search.PasswordChar = '\0';
