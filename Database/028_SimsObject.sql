@@ -12100,7 +12100,7 @@ DELIMITER ;
 DELIMITER $$
 -- Replaces the generated SIM_Student_SEARCH above: the student list of frmStudent, frmStandardOutput,
 -- frmStudentSkills, frmSelectStudent and 001's receipts, with the class's keys and names and an
--- IsSelected column for the grids' check marks and an Order column that frmStudentEdit numbers. Deleted students are left out; IsGetStatus0 = 0
+-- IsSelected column for the grids' check marks, an Order column that frmStudentEdit numbers and its Status1. Deleted students are left out; IsGetStatus0 = 0
 -- leaves out students of status 0. The name matches a part of the full name or of its
 -- unaccented form; StartAt picks the students who started learning in that month.
 CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
@@ -12111,7 +12111,7 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
   IN `ScienceID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `PersonID` VARCHAR(50), IN `Status` INT,
   IN `IsInDorm` TINYINT(1), IN `StartAt` DATETIME, IN `SubType` INT, IN `PromotionID` INT, IN `PublicServiceCode` VARCHAR(255))
 BEGIN
-  SELECT t.*, fs.`b` AS `IsSelected`, 0 AS `Order`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
+  SELECT t.*, fs.`b` AS `IsSelected`, 0 AS `Order`, t.`Status` AS `Status1`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
     c.`ClassName`, c.`ScienceID`, c.`BranchID`, c.`TrainingLevelID`, c.`TrainingType`, c.`OfficeID`
   FROM `SIM_Student` t
   -- A TINYINT(1) false, which the data layer reads as bool (the grid's check box).
@@ -12466,7 +12466,7 @@ CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForReview`(
   IN `OfficeID` VARCHAR(50), IN `ClassID` VARCHAR(50))
 BEGIN
   SELECT t.`StudentID`, t.`StudentCode`, CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`,
-    t.`BirthDateText`, t.`ClassID`, c.`ClassName`, t.`GCNKNCM`, t.`GCNKNCMIssued`, IFNULL(t.`Status`, 0) AS `Status`,
+    t.`BirthDateText`, t.`ClassID`, c.`ClassName`, t.`EduLevel`, t.`GCNKNCM`, t.`GCNKNCMIssued`, IFNULL(t.`Status`, 0) AS `Status`,
     IFNULL(YEAR(co.`StartAt`) - t.`BirthYear`, 0) AS `Yearsold`, IFNULL(t.`LenWorking`, 0) AS `LenWorking`,
     IFNULL(sb.`IsRequestGCNKNCM`, 0) AS `IsRequestGCNKNCM`, IFNULL(sb.`RequestMinYearsold`, 0) AS `RequestMinYearsold`,
     IFNULL(sb.`RequestMinLenWorking`, 0) AS `RequestMinLenWorking`,
