@@ -567,8 +567,7 @@ namespace StudentManager.Student
             // 
             this.uClass21.ClassEdit = null;
             this.uClass21.ClassFilter = "";
-            this.uClass21.ClassID = null;
-            this.uClass21.ClassSubject = null;
+            this.uClass21.ClassIDEditValue = null;
             this.uClass21.CourseID = null;
             this.uClass21.EditorLeft = 90;
             this.uClass21.EditorLeft2 = 90;
@@ -577,7 +576,6 @@ namespace StudentManager.Student
             this.uClass21.Location = new System.Drawing.Point(16, 242);
             this.uClass21.Name = "uClass21";
             this.uClass21.OfficeFilter = "";
-            this.uClass21.OfficeID = null;
             this.uClass21.ReadOnly = true;
             this.uClass21.Size = new System.Drawing.Size(848, 73);
             this.uClass21.TabIndex = 22;
@@ -2133,7 +2131,7 @@ namespace StudentManager.Student
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uStudentStatus2.EditorLeft = 90;
             this.uStudentStatus2.EditValue = null;
-            this.uStudentStatus2.Location = new System.Drawing.Point(3, 272);
+            this.uStudentStatus2.Location = new System.Drawing.Point(3, 337);
             this.uStudentStatus2.Name = "uStudentStatus2";
             this.uStudentStatus2.ReadOnly = false;
             this.uStudentStatus2.Size = new System.Drawing.Size(225, 28);
@@ -2145,10 +2143,10 @@ namespace StudentManager.Student
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uClassID_Search.ClassEdit = null;
             this.uClassID_Search.ClassFilter = "";
-            this.uClassID_Search.ClassID = null;
+            this.uClassID_Search.ClassIDEditValue = null;
             this.uClassID_Search.ClassSubject = null;
             this.uClassID_Search.ClassSubjectFilter = "";
-            this.uClassID_Search.ClassSubjectID = null;
+            this.uClassID_Search.ClassSubjectIDEditValue = null;
             this.uClassID_Search.CourseID = null;
             this.uClassID_Search.EditorLeft = 90;
             this.uClassID_Search.Location = new System.Drawing.Point(3, 10);
@@ -2156,7 +2154,7 @@ namespace StudentManager.Student
             this.uClassID_Search.OfficeFilter = "";
             this.uClassID_Search.OfficeID = null;
             this.uClassID_Search.ReadOnly = false;
-            this.uClassID_Search.Size = new System.Drawing.Size(225, 128);
+            this.uClassID_Search.Size = new System.Drawing.Size(225, 218);
             this.uClassID_Search.TabIndex = 0;
             // 
             // btnAdd
@@ -2183,7 +2181,7 @@ namespace StudentManager.Student
             this.txtStudentCode_Search.EditValue = null;
             this.txtStudentCode_Search.EditValueDouble = null;
             this.txtStudentCode_Search.EditValueInt32 = null;
-            this.txtStudentCode_Search.Location = new System.Drawing.Point(3, 176);
+            this.txtStudentCode_Search.Location = new System.Drawing.Point(3, 262);
             this.txtStudentCode_Search.MaxLength = 0;
             this.txtStudentCode_Search.Name = "txtStudentCode_Search";
             this.txtStudentCode_Search.PasswordChar = '\0';
@@ -2216,7 +2214,7 @@ namespace StudentManager.Student
             this.txtFullName_Search.EditValue = null;
             this.txtFullName_Search.EditValueDouble = null;
             this.txtFullName_Search.EditValueInt32 = null;
-            this.txtFullName_Search.Location = new System.Drawing.Point(3, 201);
+            this.txtFullName_Search.Location = new System.Drawing.Point(3, 287);
             this.txtFullName_Search.MaxLength = 0;
             this.txtFullName_Search.Name = "txtFullName_Search";
             this.txtFullName_Search.PasswordChar = '\0';
@@ -2325,7 +2323,7 @@ namespace StudentManager.Student
             this.txtPersonIDSearch.EditValue = null;
             this.txtPersonIDSearch.EditValueDouble = null;
             this.txtPersonIDSearch.EditValueInt32 = null;
-            this.txtPersonIDSearch.Location = new System.Drawing.Point(3, 151);
+            this.txtPersonIDSearch.Location = new System.Drawing.Point(3, 237);
             this.txtPersonIDSearch.MaxLength = 0;
             this.txtPersonIDSearch.Name = "txtPersonIDSearch";
             this.txtPersonIDSearch.PasswordChar = '\0';
@@ -2367,7 +2365,7 @@ namespace StudentManager.Student
             this.txtPublicServiceCode_Search.EditValue = null;
             this.txtPublicServiceCode_Search.EditValueDouble = null;
             this.txtPublicServiceCode_Search.EditValueInt32 = null;
-            this.txtPublicServiceCode_Search.Location = new System.Drawing.Point(3, 248);
+            this.txtPublicServiceCode_Search.Location = new System.Drawing.Point(3, 312);
             this.txtPublicServiceCode_Search.MaxLength = 0;
             this.txtPublicServiceCode_Search.Name = "txtPublicServiceCode_Search";
             this.txtPublicServiceCode_Search.PasswordChar = '\0';

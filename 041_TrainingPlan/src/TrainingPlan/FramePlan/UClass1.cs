@@ -1301,5 +1301,47 @@ namespace TrainingPlan.FramePlan
             if (this.ClassSubjectValidated != null)
                 this.ClassSubjectValidated(sender, e);
         }
+    
+        #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
+        SimsObject.SIM_Course objCourseEdit = null;
+        /// <summary>
+        /// The chosen course as the course object numbers it; null for none or a code that is no number.
+        /// </summary>
+        public int? CourseID
+        {
+            get { int id; return int.TryParse(lookupCourseID.EditValueString, out id) ? id : (int?)null; }
+            set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
+        }
+        /// <summary>
+        /// The chosen course, loaded again whenever the choice has changed since the last read.
+        /// </summary>
+        public SimsObject.SIM_Course CourseEdit
+        {
+            get
+            {
+                if (objCourseEdit == null || objCourseEdit.CourseID != CourseID)
+                {
+                    objCourseEdit = new SimsObject.SIM_Course();
+                    objCourseEdit.CourseID = CourseID;
+                    objCourseEdit.Get();
+                }
+                return objCourseEdit;
+            }
+        }
+        public int? OfficeID
+        {
+            get { int id; return int.TryParse(lookupOfficeID.EditValueString, out id) ? id : (int?)null; }
+            set { lookupOfficeID.EditValue = value == null ? null : value.ToString(); }
+        }
+        public string OfficeFilter
+        {
+            get { return lookupOfficeID.RowFilter; }
+            set { lookupOfficeID.RowFilter = value; }
+        }
+        public bool IsCCCM
+        {
+            get { return CourseEdit.IsCCCM; }
+        }
+        #endregion
     }
 }

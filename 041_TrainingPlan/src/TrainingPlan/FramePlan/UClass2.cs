@@ -528,5 +528,50 @@ namespace TrainingPlan.FramePlan
             if (EditValueChanged != null)
                 EditValueChanged(sender, e);
         }
+    
+        #region Hồ sơ học viên (034 frmStudentEdit, frmReviewStudentList)
+        SimsObject.SIM_Course objCourseEdit = null;
+        /// <summary>
+        /// The chosen course as the course object numbers it; null for none or a code that is no number.
+        /// </summary>
+        public int? CourseID
+        {
+            get { int id; return int.TryParse(lookupCourseID.EditValueString, out id) ? id : (int?)null; }
+            set { lookupCourseID.EditValue = value == null ? null : value.ToString(); }
+        }
+        /// <summary>
+        /// The chosen course, loaded again whenever the choice has changed since the last read.
+        /// </summary>
+        public SimsObject.SIM_Course CourseEdit
+        {
+            get
+            {
+                if (objCourseEdit == null || objCourseEdit.CourseID != CourseID)
+                {
+                    objCourseEdit = new SimsObject.SIM_Course();
+                    objCourseEdit.CourseID = CourseID;
+                    objCourseEdit.Get();
+                }
+                return objCourseEdit;
+            }
+        }
+        /// <summary>
+        /// The chosen class's office; with no office picker here, the office filter narrows the
+        /// classes.
+        /// </summary>
+        public int? OfficeID
+        {
+            get { int id; return objClassEdit != null && int.TryParse(objClassEdit.OfficeID, out id) ? id : (int?)null; }
+        }
+        public string OfficeName
+        {
+            get { return OfficeID == null ? "" : SIM_OfficeService.Table.Select("OfficeID = '" + OfficeID + "'")[0]["OfficeName"].ToString(); }
+        }
+        public string OfficeFilter
+        {
+            get { return ClassFilter; }
+            set { ClassFilter = value; }
+        }
+        #endregion
     }
 }
