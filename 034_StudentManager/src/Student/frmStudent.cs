@@ -991,9 +991,16 @@ namespace StudentManager.Student
             grcYear.Visible = false;
         }
 
-        // Left: the copy dialog (frmCopyStudent), the certificate history and the data correction
-        // that these items opened are not in the repository.
-        private void mnuItemCopyStudent_Click(object sender, EventArgs e) { }
+        private void mnuItemCopyStudent_Click(object sender, EventArgs e)
+        {
+            string idList = gvData.GetIDListSelected("StudentID");
+            if (idList == "") { MessageManager.Warning("Bạn chưa check chọn học viên!"); return; }
+            frmCopyStudent.Instance.LoadData(idList);
+            frmCopyStudent.Instance.ShowDialog();
+        }
+
+        // Left: the certificate history and the data correction that these items opened are not in
+        // the repository.
         private void mnuItemAddHistoryPrintCer_Click(object sender, EventArgs e) { }
         private void mnuItemViewHistoryPrintCer_Click(object sender, EventArgs e) { }
         private void mnuItemEditData_Click(object sender, EventArgs e) { }
