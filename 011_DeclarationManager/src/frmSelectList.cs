@@ -15,8 +15,8 @@ namespace DeclarationManager
     /// </summary>
     public abstract class frmSelectList<T> : FormBase where T : class
     {
-        private readonly GridControl gcData = new GridControl();
-        private readonly GridView gvData = new GridView();
+        protected readonly GridControl gcData = new GridControl();
+        protected readonly GridView gvData = new GridView();
         private readonly string strKeyField;
 
         public T ItemSelected { get; set; }
@@ -57,7 +57,7 @@ namespace DeclarationManager
             gvData.PopulateColumns();
         }
 
-        private void Choose()
+        protected void Choose()
         {
             List<T> list = new List<T>();
             foreach (int row in gvData.GetSelectedRows())
