@@ -6,9 +6,19 @@ export MONO_IOMAP=all
 rm -f /tmp/test-summary.txt
 if [ -f Database/create.sh ]; then bash Database/create.sh || exit 1; fi
 dotnet build SchoolManager.sln -nologo -v q || exit 1
-# -m:1: the test projects share one database, so they run one after another.
-xvfb-run -a dotnet test SchoolManager.sln --no-build -nologo -m:1 2>&1 | tee /tmp/test-output.txt
-rc=${PIPESTATUS[0]}
+# The test projects share one database, so they run one after another. Mono can crash a test
+# host while it loads assemblies ("Test host process crashed"): such a project runs once more.
+rc=0
+: > /tmp/test-output.txt
+for proj in tests/*/*.Tests.csproj; do
+  for try in 1 2; do
+    xvfb-run -a dotnet test "$proj" --no-build -nologo > /tmp/test-one.txt 2>&1
+    r=$?
+    grep -q "Test host process crashed" /tmp/test-one.txt || break
+  done
+  tee -a /tmp/test-output.txt < /tmp/test-one.txt
+  [ $r -eq 0 ] || rc=$r
+done
 grep -oE 'Failed: +[0-9]+, Passed: +[0-9]+' /tmp/test-output.txt |
   awk -F'[:,]' '{f+=$2; p+=$4} END {printf "%d passed, %d failed\n", p, f}' | tee /tmp/test-summary.txt
 exit $rc
