@@ -645,7 +645,8 @@ namespace StudentManager.Student
 
 
         #endregion
-            #region Save
+
+        #region Save
         /// <summary>
         /// Shows in lblCheckResult whether the entered name, birth date and code clash with an
         /// existing record (the same check as frmStudentEdit's); IsValidEditForm reads the label.
