@@ -159,6 +159,12 @@ namespace General
         /// </summary>
         private bool IsValidEditForm()
         {
+            return IsValidWard(txtWardID, txtWardName, uDistrict);
+        }
+
+        /// <summary>The ward's rules, which frmWardEdit checks too: a code, a name and a district.</summary>
+        internal static bool IsValidWard(Control.UTextEdit txtWardID, Control.UTextEdit txtWardName, UDistrict uDistrict)
+        {
             if (txtWardID.Text.Trim() == "")
             {
                 MessageManager.Warning("Bạn phải nhập mã phường xã!");

@@ -46,19 +46,7 @@ namespace General
 
         private bool IsValidData()
         {
-            if (txtWardID.Text.Trim() == "")
-            {
-                MessageManager.Warning("Bạn phải nhập mã phường xã!");
-                txtWardID.Focus();
-                return false;
-            }
-            if (txtWardName.Text.Trim() == "")
-            {
-                MessageManager.Warning("Bạn phải nhập tên phường xã!");
-                txtWardName.Focus();
-                return false;
-            }
-            return uDistrict.IsValidData();
+            return frmWard.IsValidWard(txtWardID, txtWardName, uDistrict);
         }
 
         private void frmWardEdit_Shown(object sender, EventArgs e)
