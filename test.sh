@@ -7,14 +7,17 @@ rm -f /tmp/test-summary.txt
 if [ -f Database/create.sh ]; then bash Database/create.sh || exit 1; fi
 dotnet build SchoolManager.sln -nologo -v q || exit 1
 # The test projects share one database, so they run one after another. Mono can crash a test
-# host while it loads assemblies ("Test host process crashed"): such a project runs once more.
+# host while it loads assemblies ("Test host process crashed"), and now and then a test host
+# hangs (stopped after 5 minutes without progress, the hanging test named): such a project runs
+# once more.
 rc=0
 : > /tmp/test-output.txt
 for proj in tests/*/*.Tests.csproj; do
   for try in 1 2; do
-    xvfb-run -a dotnet test "$proj" --no-build -nologo > /tmp/test-one.txt 2>&1
+    xvfb-run -a dotnet test "$proj" --no-build -nologo --blame-hang-timeout 5min --blame-hang-dump-type none > /tmp/test-one.txt 2>&1
     r=$?
     grep -q "Test host process crashed" /tmp/test-one.txt || break
+    grep -A1 "The test running when" /tmp/test-one.txt
   done
   tee -a /tmp/test-output.txt < /tmp/test-one.txt
   [ $r -eq 0 ] || rc=$r
