@@ -9,3 +9,8 @@
 DELETE FROM SYS_User WHERE Username = 'administrator';
 INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, IsDeleted, IsActived, CreatedUser, CreatedDate)
 VALUES ('administrator', 'administrator', 'jGl25bVBBBW96Qi9Te4V37Fnqchz/Eu4qB9vKrRIqRg=', 'Quản trị', 'hệ thống', 0, 1, 'administrator', NOW());
+
+-- 025_MainManager: the system variables that the main window reads at login. With
+-- ALLOW_EDIT_SCHEDULE_AFTER_POST off, frmRMain hides the class-subject items.
+INSERT INTO SYS_Variable (VAR_CODE, VAR_VALUE) VALUES ('ALLOW_EDIT_SCHEDULE_AFTER_POST', '1'), ('SHOW_ALL_MENU', '1')
+ON DUPLICATE KEY UPDATE VAR_VALUE = VALUES(VAR_VALUE);

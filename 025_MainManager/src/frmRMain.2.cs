@@ -19,6 +19,7 @@ namespace MainManager
         /// user and permission table must be set before this is first touched. Later reads return
         /// the same form.
         /// </summary>
+        private static frmRMain _instance;
         public static frmRMain Instance
         {
             get
@@ -34,23 +35,7 @@ namespace MainManager
         /// executable's folder.
         /// </summary>
         private String strFileIni = "Setting/Setting_Skin.txt";
-        private System.ComponentModel.IContainer components = null;
         #endregion
-
-        /// <summary>
-        /// InitializeComponent must run first because the skin gallery and the permission filter
-        /// both touch designer controls. The user named exactly "administrator" skips filtering,
-        /// compared ordinally and case-sensitively. That user gets every page, group and item as
-        /// the designer left them.
-        /// </summary>
-        public frmRMain()
-        {
-            InitializeComponent();
-            SkinHelper.InitSkinGallery(ribbonGallery, true);
-
-            if (Libs.UserSession.Username != "administrator")
-                LoadPermissionForMenu();
-        }
 
         /// <summary>
         /// Disposes every open MDI child and leaves the main form and its ribbon as they are.
@@ -130,31 +115,6 @@ namespace MainManager
 
         #region Form Event
 
-        /// <summary>
-        /// Setting vi-VN here sets date and number formatting for this UI thread. That covers every
-        /// module opened from the ribbon afterwards. The title gains the user name, e.g. "... -
-        /// nguyenvana".
-        /// </summary>
-        private void frmRMain_Load(object sender, EventArgs e)
-        {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            this.Text = this.Text + " - " + UserSession.Username;
-            sttConnectionInfo.Caption = "Data Connected: " + ConnectionManager.DatabaseName;
-        }
-
-        /// <summary>
-        /// Unless a relogin is in progress, closing the main window ends the whole application. It
-        /// stops this thread's message loop and then all forms. With Program.IsRelogin set, the
-        /// close is left to finish without forcing an exit.
-        /// </summary>
-        private void frmRMain_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (!Program.IsRelogin)
-            {
-                Application.ExitThread();
-                Application.Exit();
-            }
-        }
         #endregion
 
         #region Menu Event

@@ -249,22 +249,5 @@ namespace MainManager
             // this class.
             Global.FormManager.Load("FamManager.Device.frmImportDevice", false);
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // disposing is false when this runs from the finalizer, and other managed objects must
-            // not be touched then. components may be null when the designer added nothing that
-            // needs it.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            // The base call runs on both paths so the form's own handle and controls are released
-            // whether or not components existed.
-            base.Dispose(disposing);
-        }
     }
 }

@@ -450,6 +450,30 @@ namespace MainManager
         private DevExpress.XtraBars.BarButtonItem bbiOutputType;
         private DevExpress.XtraBars.BarButtonItem bbiTransferType;
         private DevExpress.XtraBars.BarButtonItem bbiStudentMember;
+        // Items that frmRMain_Load sets but that no designer part creates; they stand off the
+        // ribbon, except bbiTimeCurrent, which Load adds to the status bar.
+        private DevExpress.XtraBars.BarButtonItem bbiCheckingTeachingStatus = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiReceipt = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiSchoolTime = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiScheduleTemplateDetail = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiRepairMarkDetailByClass = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiDecision58Summary = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiSanctionReceipt = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiSanctionReceiptList = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiDevice = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiCheckingVoucher = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiSeniorityScale = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiMonthSalaryDetail = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiSeniorityBonus = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem bbiMyOffice = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarStaticItem bbiTimeCurrent = new DevExpress.XtraBars.BarStaticItem();
+        private DevExpress.XtraBars.BarStaticItem sttUserInfo = new DevExpress.XtraBars.BarStaticItem();
+        private DevExpress.XtraBars.BarStaticItem dtpCertificate;
+        private DevExpress.XtraEditors.CheckEdit chkRemember = new DevExpress.XtraEditors.CheckEdit();
+        // The login station of the remembered-account sign-in, and its update file and version.
+        private frmLogin radLoginStation;
+        private System.Xml.XmlNode lblUpdateFile;
+        private Label lblVersion;
         private DevExpress.XtraBars.BarButtonItem bbiScheduleCheckingSummary;
         private DevExpress.XtraBars.BarButtonItem bbiTongHopLich;
         private DevExpress.XtraBars.BarButtonItem bbiTongHopLichLop;
@@ -486,6 +510,11 @@ namespace MainManager
         public frmRMain()
         {
             InitializeComponent();
+            // The skin gallery and the permission filter both touch designer controls. The user
+            // named exactly "administrator" skips filtering and keeps every page, group and item.
+            DevExpress.XtraBars.Helpers.SkinHelper.InitSkinGallery(ribbonGallery, true);
+            if (Libs.UserSession.Username != "administrator")
+                LoadPermissionForMenu();
             // ParentMenu.ParentName is read here before any tab page exists. The first status text
             // is whatever prefix it holds at construction, followed by this window's trimmed
             // caption.
@@ -1265,6 +1294,13 @@ namespace MainManager
                     notifyIcon1.ContextMenuStrip = trayMenu; //Hiện context menu khi click phải
                     break;
             }
+            // Unless the close was cancelled above or a relogin is in progress, closing the main
+            // window ends the whole application: this thread's message loop, then all forms.
+            if (!e.Cancel && !Program.IsRelogin)
+            {
+                Application.ExitThread();
+                Application.Exit();
+            }
             // Runs pending window messages before the handler returns, so the hide or restore and
             // the tray icon change are drawn at once.
             Application.DoEvents();
@@ -1310,6 +1346,11 @@ namespace MainManager
         /// </summary>
         private void frmRMain_Load(object sender, EventArgs e)
         {
+            // vi-VN sets date and number formatting for this UI thread and every module opened
+            // from the ribbon afterwards. The title gains the user name.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            this.Text = this.Text + " - " + Libs.UserSession.Username;
+            sttConnectionInfo.Caption = "Data Connected: " + JalvoZo.ConnectionManager.DatabaseName;
             #region Gernaral
             bbiProvince.Visibility = LibMenus.Gneral_Province(null, null);
             bbiDistrict.Visibility = LibMenus.Gneral_District(null, null);

@@ -214,7 +214,11 @@ namespace DevExpress.XtraBars.Ribbon
     public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
     public class GalleryItemClickEventArgs : EventArgs
     {
-        public object Item { get; set; }
+        public GalleryItem Item { get; set; }
+    }
+    public class GalleryItem
+    {
+        public string Caption { get; set; }
     }
 
     public class RibbonPageGroup : Component
@@ -406,4 +410,11 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraBars.Ribbon.Frames { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraBars.Ribbon.ViewInfo { internal class NamespaceAnchor { } }
-namespace DevExpress.XtraBars.Helpers { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraBars.Helpers
+{
+    /// <summary>Skins are not rebuilt: the gallery stays empty.</summary>
+    public static class SkinHelper
+    {
+        public static void InitSkinGallery(RibbonGalleryBarItem item, bool useDefaultCustomSkins) { }
+    }
+}

@@ -116,7 +116,7 @@ namespace DevExpress.XtraTabbedMdi
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
         public Form MdiChild { get; }
-        public string Text { get { return MdiChild.Text; } }
+        public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
         public Image Image { get; set; }
     }
 

@@ -1,0 +1,14 @@
+-- 025_MainManager: the system variables that the main window checks (SystemTables.Check), read
+-- at login through SPT_SYSTEM_VAR as VAR_CODE / VAR_VALUE rows.
+DROP TABLE IF EXISTS SYS_Variable;
+CREATE TABLE SYS_Variable (
+  VAR_CODE VARCHAR(100) NOT NULL PRIMARY KEY,
+  VAR_VALUE VARCHAR(500) NULL
+) DEFAULT CHARSET=utf8mb4;
+
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE SPT_SYSTEM_VAR(IN CommandText VARCHAR(100))
+BEGIN
+  SELECT v.VAR_CODE, v.VAR_VALUE FROM SYS_Variable v;
+END$$
+DELIMITER ;
