@@ -50,6 +50,14 @@ namespace Global
             object form = null;
             PropertyInfo instance = type.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static);
             if (instance != null) form = instance.GetValue(null, null);
+            // A screen closed earlier is disposed while its static field still holds it: clear
+            // that field so that Instance makes the screen anew.
+            if (form is Form && ((Form)form).IsDisposed)
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static))
+                    if (field.GetValue(null) == form) field.SetValue(null, null);
+                form = instance.GetValue(null, null);
+            }
             if (form == null) form = Activator.CreateInstance(type);
             if (form is IForm)
                 ((IForm)form).Run(isShowDialog);

@@ -47,9 +47,6 @@ namespace TestHelpers
         public static Form Open(string typeName)
         {
             Type type = Global.FormManager.FindType(typeName);
-            // A screen closed by an earlier test is disposed, but its Instance stays set.
-            FieldInfo instance = type.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
-            if (instance != null && instance.GetValue(null) is Form old && old.IsDisposed) instance.SetValue(null, null);
             Global.FormManager.Load(typeName, false);
             Form form = (Form)type.GetProperty("Instance").GetValue(null, null);
             bool listOnOpen = type.GetField("gcData", BindingFlags.NonPublic | BindingFlags.Instance) != null
