@@ -571,7 +571,7 @@ namespace MainManager
         /// </summary>
         private void bbiLogout_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\Relogin.exe");
+            Process.Start(System.IO.Path.Combine(Application.StartupPath, "Relogin.exe"));
             Application.Exit();
         }
 
@@ -677,7 +677,7 @@ namespace MainManager
         {
             if (MessageManager.Confirm("Chương trình sẽ phải đóng lại để bắt đầu cập nhật! Bạn có muốn đóng chương trình?") == DialogResult.Yes)
             {
-                Process.Start(Application.StartupPath + "\\UpdateVersion.exe");
+                Process.Start(System.IO.Path.Combine(Application.StartupPath, "UpdateVersion.exe"));
                 Application.Exit();
             }
         }

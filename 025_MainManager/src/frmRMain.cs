@@ -1302,8 +1302,9 @@ namespace MainManager
                 Application.Exit();
             }
             // Runs pending window messages before the handler returns, so the hide or restore and
-            // the tray icon change are drawn at once.
-            Application.DoEvents();
+            // the tray icon change are drawn at once; not on exit, where Mono's DoEvents would take
+            // the quit message that Exit has just posted and the process would keep running.
+            else Application.DoEvents();
         }
         /// <summary>
         /// Reopens the window from the tray. It comes back minimized, unlike miShowForm_Click,
