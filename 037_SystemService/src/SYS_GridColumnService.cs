@@ -49,10 +49,10 @@ namespace SystemService
         }
 
         /// <summary>
-        /// Query names already configured in this process; a repeat call for the same name returns
-        /// early unless isReinit is set.
+        /// Query names already configured, per grid or tree list; a repeat call for the same view
+        /// and name returns early unless isReinit is set. A screen made anew sets its view again.
         /// </summary>
-        static Hashtable hstLoadQuery = new Hashtable();
+        static System.Runtime.CompilerServices.ConditionalWeakTable<object, Hashtable> hstLoadQuery = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Hashtable>();
 
         public static List<SYS_GridColumn> ListObject
         {
@@ -111,13 +111,13 @@ namespace SystemService
             // marked as loaded.
             if (gvData.DataSource == null) return;
             bool isNewQueryName = true;
-            if (hstLoadQuery.ContainsKey(queryName))
+            if (hstLoadQuery.GetOrCreateValue(gvData).ContainsKey(queryName))
             {
                 if (!isReinit) return;
             }
             else
             {
-                hstLoadQuery.Add(queryName, queryName);
+                hstLoadQuery.GetOrCreateValue(gvData).Add(queryName, queryName);
             }
 
             // A reinit forces the cache to reload, so rows just added by AutoCreateColumns are
@@ -249,12 +249,12 @@ namespace SystemService
             // "Qty,Amt", a field "Amt" matches ",Amt," but "Am" does not.
             string strSummaryCollection = "," + gvData.SummaryCollection + ",";
             bool bolNewBandedGrid = true;
-            if (hstLoadQuery.ContainsKey(queryName))
+            if (hstLoadQuery.GetOrCreateValue(gvData).ContainsKey(queryName))
             {
                 if (!isReinit) return;
             }
             else
-                hstLoadQuery.Add(queryName, queryName);
+                hstLoadQuery.GetOrCreateValue(gvData).Add(queryName, queryName);
 
             if (isReinit) bolHaveNewData = true;
 
@@ -389,13 +389,13 @@ namespace SystemService
         {
             if (tvData.DataSource == null) return;
             bool isNewQueryName = true;
-            if (hstLoadQuery.ContainsKey(queryName))
+            if (hstLoadQuery.GetOrCreateValue(tvData).ContainsKey(queryName))
             {
                 if (!isReinit) return;
             }
             else
             {
-                hstLoadQuery.Add(queryName, queryName);
+                hstLoadQuery.GetOrCreateValue(tvData).Add(queryName, queryName);
             }
 
             if (isReinit) bolHaveNewData = true;
