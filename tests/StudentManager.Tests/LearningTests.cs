@@ -358,6 +358,22 @@ namespace StudentManager.Tests
         }
 
         [Fact]
+        public void PartMarkTransferPicksAClassBeforeAnOldConnection()
+        {
+            using (Book book = new Book())
+            {
+                Form form = Screen.Open("StudentManager.Learning.frmSyncSubjectMark1");
+                try
+                {
+                    TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+                    Screen.Set(uClass, "lookupClassID", book.ClassID);
+                    Screen.Call(uClass, "lookupClassID_Validated", null, EventArgs.Empty);
+                }
+                finally { form.Close(); }
+            }
+        }
+
+        [Fact]
         public void GraduationMarkTransferListsTheOldSubjects()
         {
             using (Book book = new Book())

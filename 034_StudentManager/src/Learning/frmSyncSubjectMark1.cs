@@ -1990,8 +1990,10 @@ namespace StudentManager.Learning
         {
             this.LoadSubjectSearch();
             // A class change also refills the old class list, because old classes are matched by
-            // code.
-            MaLopHoc();
+            // code. Without an old connection there is no old list to read: an empty strOldConn
+            // would query this program's own database. Mono validates every control when the
+            // screen closes, so this runs then too.
+            if (strOldConn != "") MaLopHoc();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
