@@ -1621,7 +1621,7 @@ namespace MainManager
             bbiLoreMatrix.Visibility = LibMenus.Exam_LoreMatrix(null, null);
             bbiQuestionDetail.Visibility = LibMenus.Exam_QuestionDetail(null, null);
             bbiQuestionReview.Visibility = LibMenus.Exam_QuestionReview(null, null);
-            bbiQuestionList.Visibility = LibMenus.Exam_QuestionList(this, null);
+            bbiQuestionList.Visibility = LibMenus.Exam_QuestionList(null, null);
             bbiImportQuestion.Visibility = LibMenus.Exam_ImportQuestion(null, null);
             bbiQuestionPlan.Visibility = LibMenus.Exam_QuestionPlan(null, null);
 
