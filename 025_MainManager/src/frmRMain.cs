@@ -515,6 +515,11 @@ namespace MainManager
             DevExpress.XtraBars.Helpers.SkinHelper.InitSkinGallery(ribbonGallery, true);
             if (Libs.UserSession.Username != "administrator")
                 LoadPermissionForMenu();
+            // The ribbon items that no designer piece gives a click handler of their own go
+            // through the single handler, bbi_ItemClick.
+            bbiCompareRealTeachingAndPlan.ItemClick += bbi_ItemClick;
+            bbiReceiptList4.ItemClick += bbi_ItemClick;
+            bbiPaymentBillList.ItemClick += bbi_ItemClick;
             // ParentMenu.ParentName is read here before any tab page exists. The first status text
             // is whatever prefix it holds at construction, followed by this window's trimmed
             // caption.
