@@ -11,9 +11,9 @@ namespace Relogin
         [STAThread]
         static void Main(String[] args)
         {
-            // MainManager.exe is taken from this executable's folder, whatever the working
-            // directory; Main returns immediately.
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainManager.exe"));
+            // Relative path resolves against the working directory, not this executable's folder;
+            // Main returns immediately.
+            System.Diagnostics.Process.Start("MainManager.exe");
         }
     }
 }
