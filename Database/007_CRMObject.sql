@@ -450,3 +450,36 @@ BEGIN
   WHERE t.`PartnerCode` REGEXP '^[0-9]+$';
 END$$
 DELIMITER ;
+
+-- 006 Partner screens
+-- The partner type that UPartner3.SaveData gives every customer it saves (PartnerTypeID = 1), so
+-- that the partner screens find it; no screen in the build edits partner types.
+INSERT INTO `CRM_PartnerType` (`PartnerTypeID`, `PartnerTypeCode`, `PartnerTypeName`, `IsForCustomer`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
+VALUES (1, 'KH', 'Khách hàng', 1, 1, 1, 'administrator', NOW())
+ON DUPLICATE KEY UPDATE `PartnerTypeID` = `PartnerTypeID`;
+
+-- UPartner2/UPartner3 (LoadPartnerInfo): the partners, not deleted, whose code, name (as typed or
+-- without its accents, PartnerNameEn) and card code hold what was typed; an empty value matches
+-- all. One row is taken at once, several go to frmPartnerSelect.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `CRM_Partner_SearchForSelect`(
+  IN `PartnerID` BIGINT,
+  IN `PartnerCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `PartnerName` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `PartnerNameNotVietkey` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `MemberCardCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT p.`PartnerID`, p.`PartnerCode`, p.`PartnerName`, pt.`PartnerTypeName`, p.`MemberCardCode`,
+         p.`Address`, p.`Tel`, p.`Mobi`, p.`PartnerTypeID`
+  FROM `CRM_Partner` p
+  LEFT JOIN `CRM_PartnerType` pt ON pt.`PartnerTypeID` = p.`PartnerTypeID`
+  WHERE IFNULL(p.`IsDeleted`, 0) = 0
+    AND (`PartnerID` IS NULL OR p.`PartnerID` = `PartnerID`)
+    AND (IFNULL(`PartnerCode`, '') = '' OR p.`PartnerCode` LIKE CONCAT('%', `PartnerCode`, '%'))
+    AND (IFNULL(`PartnerName`, '') = '' OR p.`PartnerName` LIKE CONCAT('%', `PartnerName`, '%')
+         OR p.`PartnerNameEn` LIKE CONCAT('%', `PartnerNameNotVietkey`, '%'))
+    AND (IFNULL(`MemberCardCode`, '') = '' OR p.`MemberCardCode` LIKE CONCAT('%', `MemberCardCode`, '%'))
+  ORDER BY p.`PartnerName`, p.`PartnerCode`;
+END$$
+DELIMITER ;
