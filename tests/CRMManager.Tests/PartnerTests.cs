@@ -17,19 +17,26 @@ namespace CRMManager.Tests
     {
         public PartnerTests() { Screen.LoginAsAdministrator(); }
 
-        /// <summary>Runs the action while a timer answers the dialog of type T once it is shown.</summary>
+        /// <summary>
+        /// Runs the action while a timer answers the dialog of type T once it is shown; a fault of
+        /// the answer closes the dialog and fails the test.
+        /// </summary>
         private static void Answer<T>(Action<T> answer, Action open) where T : Form
         {
+            Exception fault = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
-                answer(form);
+                try { answer(form); }
+                catch (Exception ex) { fault = ex; }
+                finally { if (form.Visible) form.Close(); }
             };
             timer.Start();
             try { open(); } finally { timer.Stop(); timer.Dispose(); }
+            if (fault != null) throw new Exception("The dialog could not be answered.", fault);
         }
 
         [Fact]
