@@ -63,11 +63,13 @@ namespace Libs
 		}
 
 		/// <summary>
-		/// The level 034's frmGraduationMarkEdit writes to the action log's WarningLevel.
+		/// The level 034's frmGraduationMarkEdit writes to the action log's WarningLevel; FAM is the
+		/// type 014's frmDeviceDetail logs a deleted device with.
 		/// </summary>
 		public enum LogType
 		{
-			System
+			System,
+			FAM
 		}
 	}
 }

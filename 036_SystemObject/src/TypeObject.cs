@@ -9,6 +9,8 @@ namespace SystemObject
         public const int StudentCollection = 5;
         public const int Device = 6;
         public const int Item = 7;
+        /// <summary>The kind 014's frmDeviceDetail gives the pictures it stores.</summary>
+        public const int EmployeeFile = 8;
         /// <summary>
         /// Kept far from the record kinds above so that range stays free for new kinds.
         /// </summary>

@@ -182,7 +182,7 @@ namespace FamManager.Device
                 else
                 {
                     TabInformation.SelectedTabPage = tpCV;
-                    uImage.TypeObject = (int)Libs.ObjectType.EmployeeFile;
+                    uImage.TypeObject = SystemObject.TypeObject.EmployeeFile;
                     uUsingRoom.InitData();
                 }
                 FamService.FAM_DeviceStatusService.InitLookUpEdit(lookupDeviceStatusID);
@@ -499,7 +499,7 @@ namespace FamManager.Device
                 var sLogContent = "Mã tài sản: " + lngDeviceID_Focus.ToString() + "\r\n";
 
                 var actionLog = new SystemObject.SYS_ActionLog();
-                actionLog.WriteActionLog("Xoá tài sản", sLogContent, (int)Libs.LogType.FAM, (int)Libs.Action.Delete, Libs.UserSession.Username);
+                actionLog.WriteActionLog("Xoá tài sản", sLogContent, (int)Libs.Enums.LogType.FAM, (int)Libs.Enums.ActionType.Delete, Libs.UserSession.Username);
             }
             return true;
         }

@@ -46,6 +46,34 @@ namespace DevExpress.XtraTreeList
         internal TreeList Owner;
         private bool autoWidth = true;
         public bool AutoWidth { get { return autoWidth; } set { autoWidth = value; Owner?.ApplyOptions(); } }
+        private bool enableEvenRow;
+        /// <summary>Every other row is shaded.</summary>
+        public bool EnableAppearanceEvenRow { get { return enableEvenRow; } set { enableEvenRow = value; Owner?.ApplyOptions(); } }
+    }
+
+    public class TreeListOptionsBehavior
+    {
+        internal TreeList Owner;
+        private bool editable = true;
+        /// <summary>False makes every cell read-only.</summary>
+        public bool Editable { get { return editable; } set { editable = value; Owner?.ApplyOptions(); } }
+    }
+
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
+        public TreeListNode OldNode { get; }
+        public TreeListNode Node { get; }
+    }
+
+    public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
+    /// <summary>Asks for the index, in StateImageList, of the image shown beside a node (-1: none).</summary>
+    public class GetStateImageEventArgs : EventArgs
+    {
+        public GetStateImageEventArgs(TreeListNode node) { Node = node; }
+        public TreeListNode Node { get; }
+        public int NodeImageIndex { get; set; } = -1;
     }
 
     public class TreeList : System.Windows.Forms.Control, ISupportInitialize
@@ -76,7 +104,8 @@ namespace DevExpress.XtraTreeList
                 e.Handled = true;
             };
             Grid.CellBeginEdit += (s, e) => { if (IsCustomTextCell(e.RowIndex, e.ColumnIndex)) e.Cancel = true; };
-            Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) focusedNode = NodeOfRow(Grid.CurrentCell.RowIndex); };
+            Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) ChangeFocusedNode(NodeOfRow(Grid.CurrentCell.RowIndex)); };
+            Grid.RowPostPaint += (s, e) => PaintStateImage(e);
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 // A check box is posted at once, as the DevExpress check editor does; CellValueChanging
@@ -89,6 +118,7 @@ namespace DevExpress.XtraTreeList
             Controls.Add(Grid);
             Columns = new TreeListColumnCollection(this);
             OptionsView.Owner = this;
+            OptionsBehavior.Owner = this;
             Nodes = new TreeListNodes(this, null);
             Size = new Size(400, 200);
             ApplyOptions();
@@ -106,6 +136,8 @@ namespace DevExpress.XtraTreeList
         internal void ApplyOptions()
         {
             Grid.AutoSizeColumnsMode = OptionsView.AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            Grid.ReadOnly = !OptionsBehavior.Editable;
+            Grid.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow ? Color.FromArgb(240, 240, 248) : Color.Empty;
         }
 
         private TreeListNode focusedNode;
@@ -115,7 +147,7 @@ namespace DevExpress.XtraTreeList
             get { return focusedNode ?? (allNodes.Count > 0 ? allNodes[0] : null); }
             set
             {
-                focusedNode = value;
+                ChangeFocusedNode(value);
                 int index = value == null ? -1 : RowOfNode(value);
                 DataGridViewColumn first = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (index >= 0 && index < Grid.Rows.Count && first != null) Grid.CurrentCell = Grid.Rows[index].Cells[first.Index];
@@ -325,6 +357,32 @@ namespace DevExpress.XtraTreeList
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
+
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        /// <summary>The images (an ImageCollection) that GetStateImage picks from; drawn in the row header.</summary>
+        public object StateImageList { get; set; }
+        public event GetStateImageEventHandler GetStateImage;
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+        /// <summary>Sets the focused node and, when it is another one, raises FocusedNodeChanged.</summary>
+        private void ChangeFocusedNode(TreeListNode node)
+        {
+            TreeListNode old = focusedNode;
+            focusedNode = node;
+            if (node != old) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+        }
+
+        private void PaintStateImage(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (GetStateImage == null || !(StateImageList is ImageCollection images)) return;
+            TreeListNode node = NodeOfRow(e.RowIndex);
+            if (node == null) return;
+            GetStateImageEventArgs args = new GetStateImageEventArgs(node);
+            GetStateImage(this, args);
+            if (args.NodeImageIndex < 0 || args.NodeImageIndex >= images.Images.Count) return;
+            Image image = images.Images[args.NodeImageIndex];
+            e.Graphics.DrawImage(image, e.RowBounds.Left + 4, e.RowBounds.Top + (e.RowBounds.Height - image.Height) / 2, image.Width, image.Height);
+        }
     }
 }
 
@@ -350,6 +408,16 @@ namespace DevExpress.XtraTreeList.Nodes
         }
         public object this[object columnID] { get { return GetValue(columnID); } set { SetValue(columnID, value); } }
         private static string FieldOf(object columnID) { return columnID is TreeListColumn col ? col.FieldName : Convert.ToString(columnID); }
+        /// <summary>The top-level node above this one (itself when it has no parent).</summary>
+        public TreeListNode RootNode { get { return ParentNode == null ? this : ParentNode.RootNode; } }
+        /// <summary>Every node is shown, so there is nothing to expand.</summary>
+        public void ExpandAll() { }
+        /// <summary>A selected node is the focused one; selecting a node moves the focus to its row.</summary>
+        public bool Selected
+        {
+            get { return owner.FocusedNode == this; }
+            set { if (value) owner.FocusedNode = this; }
+        }
     }
 
     public class TreeListNodes : IEnumerable

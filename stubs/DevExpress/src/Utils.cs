@@ -94,6 +94,12 @@ namespace DevExpress.Utils
         }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
+
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        /// <summary>The images, by index, with the names the designer gives them.</summary>
+        public ImageCollectionImages Images { get { return new ImageCollectionImages(images, keys); } }
+        private readonly System.Collections.Generic.Dictionary<int, string> keys = new System.Collections.Generic.Dictionary<int, string>();
     }
 
     public class SuperToolTip { }
