@@ -1417,3 +1417,104 @@ BEGIN
   WHERE t.`DeviceID` = `DeviceID`;
 END$$
 DELIMITER ;
+
+-- 014 Fixed-asset screens
+-- frmDeviceDetail saves a device, then places it in the device tree (FAM_Device_UpdateNodeTree),
+-- lists the device with its parts (FAM_Device_SearchChildrenTree: the tree list's ID/ParentID,
+-- ParentID 0 for a device with no parent, ParentDeviceCode for its state image) and copies a
+-- part N times (FAM_Device_Copy, which returns the last copy's DeviceID). FAM_Device.EditDep
+-- writes a device's remaining value.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `FAM_Device_UpdateNodeTree`(
+  IN `DeviceID` BIGINT
+)
+BEGIN
+  -- The device takes its place under its parent; then each level of its parts, down the tree.
+  DECLARE v_rows INT DEFAULT 1;
+  DECLARE v_depth INT DEFAULT 0;
+  UPDATE `FAM_Device` d
+    LEFT JOIN `FAM_Device` p ON p.`DeviceID` = d.`ParentDeviceID`
+     SET d.`Level` = IFNULL(p.`Level`, 0) + 1,
+         d.`NodeTree` = CONCAT(IFNULL(p.`NodeTree`, ','), d.`DeviceID`, ',')
+   WHERE d.`DeviceID` = `DeviceID`;
+  DROP TEMPORARY TABLE IF EXISTS tmp_FAM_DeviceLevel;
+  CREATE TEMPORARY TABLE tmp_FAM_DeviceLevel (DeviceID BIGINT NOT NULL PRIMARY KEY);
+  INSERT INTO tmp_FAM_DeviceLevel VALUES (`DeviceID`);
+  WHILE v_rows > 0 AND v_depth < 100 DO
+    DROP TEMPORARY TABLE IF EXISTS tmp_FAM_DeviceNext;
+    CREATE TEMPORARY TABLE tmp_FAM_DeviceNext (DeviceID BIGINT NOT NULL PRIMARY KEY);
+    INSERT IGNORE INTO tmp_FAM_DeviceNext
+      SELECT c.`DeviceID` FROM `FAM_Device` c JOIN tmp_FAM_DeviceLevel t ON t.DeviceID = c.`ParentDeviceID`;
+    SET v_rows = ROW_COUNT();
+    UPDATE `FAM_Device` c
+      JOIN tmp_FAM_DeviceNext n ON n.DeviceID = c.`DeviceID`
+      JOIN `FAM_Device` p ON p.`DeviceID` = c.`ParentDeviceID`
+       SET c.`Level` = p.`Level` + 1, c.`NodeTree` = CONCAT(p.`NodeTree`, c.`DeviceID`, ',');
+    DELETE FROM tmp_FAM_DeviceLevel;
+    INSERT INTO tmp_FAM_DeviceLevel SELECT n.DeviceID FROM tmp_FAM_DeviceNext n;
+    SET v_depth = v_depth + 1;
+  END WHILE;
+  DROP TEMPORARY TABLE IF EXISTS tmp_FAM_DeviceLevel;
+  DROP TEMPORARY TABLE IF EXISTS tmp_FAM_DeviceNext;
+END$$
+
+CREATE OR REPLACE PROCEDURE `FAM_Device_SearchChildrenTree`(
+  IN `DeviceID` BIGINT
+)
+BEGIN
+  WITH RECURSIVE tree (`TreeDeviceID`, `Path`) AS (
+    SELECT r.`DeviceID`, CAST(LPAD(r.`DeviceID`, 12, '0') AS CHAR(1200))
+      FROM `FAM_Device` r WHERE r.`DeviceID` = `DeviceID` AND IFNULL(r.`IsDeleted`, 0) = 0
+    UNION ALL
+    SELECT c.`DeviceID`, CONCAT(tree.`Path`, '/', LPAD(c.`DeviceID`, 12, '0'))
+      FROM `FAM_Device` c JOIN tree ON c.`ParentDeviceID` = tree.`TreeDeviceID`
+     WHERE IFNULL(c.`IsDeleted`, 0) = 0 AND LENGTH(tree.`Path`) < 1150
+  )
+  SELECT d.`DeviceID` AS `ID`, IFNULL(d.`ParentDeviceID`, 0) AS `ParentID`,
+         d.`DeviceID`, d.`DeviceCode`, d.`DeviceCode2`, d.`DeviceName`, d.`ParentDeviceID`,
+         IFNULL(p.`DeviceCode`, '') AS `ParentDeviceCode`, d.`Level`, d.`TechInfo`, d.`MadeIn`,
+         k.`DeviceKindName`, s.`DeviceStatusName`, u.`UnitName`, d.`Quantity`, d.`Price`,
+         d.`UsingRoomID`, d.`UsingDate`, d.`WarrantyExpired`
+    FROM tree
+    JOIN `FAM_Device` d ON d.`DeviceID` = tree.`TreeDeviceID`
+    LEFT JOIN `FAM_Device` p ON p.`DeviceID` = d.`ParentDeviceID`
+    LEFT JOIN `FAM_DeviceKind` k ON k.`DeviceKindID` = d.`DeviceKindID`
+    LEFT JOIN `FAM_DeviceStatus` s ON s.`DeviceStatusID` = d.`DeviceStatusID`
+    LEFT JOIN `GEN_Unit` u ON u.`UnitID` = d.`UnitID`
+   ORDER BY tree.`Path`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `FAM_Device_Copy`(
+  IN `DeviceID` BIGINT,
+  IN `ParentID` BIGINT,
+  IN `N` INT
+)
+BEGIN
+  -- Each copy is the device's row under ParentID (the device's own parent when none is given).
+  DECLARE i INT DEFAULT 0;
+  DECLARE v_NewID BIGINT DEFAULT NULL;
+  WHILE i < IFNULL(`N`, 1) DO
+    INSERT INTO `FAM_Device` (`DeviceCode`, `DeviceCode2`, `DeviceName`, `DeviceNameEn`, `ParentDeviceID`, `DeviceKindID`, `DeviceStatusID`, `UnitID`, `TechInfo`, `LabelNo`, `MadeIn`, `Supplier`, `WarrantyExpired`, `Quantity`, `Price`, `RemainPrice`, `DepPercent`, `DepValue`, `IsLineDep`, `UsingDate`, `UsingLength`, `UsingFor`, `UsingRoomID`, `UsingDepartmentID`, `UsingEmployeeID`, `InputVoucherID`, `InputVoucherCode`, `InputVoucherDate`, `Description`, `OrderIndex`, `CreatedUser`, `UnitText`, `DepartmentText`, `DeviceKindText`, `RoomText`, `UsingYear`, `CostSourceID`, `CreatedDate`)
+    SELECT s.`DeviceCode`, s.`DeviceCode2`, s.`DeviceName`, s.`DeviceNameEn`, IFNULL(`ParentID`, s.`ParentDeviceID`), s.`DeviceKindID`, s.`DeviceStatusID`, s.`UnitID`, s.`TechInfo`, s.`LabelNo`, s.`MadeIn`, s.`Supplier`, s.`WarrantyExpired`, s.`Quantity`, s.`Price`, s.`RemainPrice`, s.`DepPercent`, s.`DepValue`, s.`IsLineDep`, s.`UsingDate`, s.`UsingLength`, s.`UsingFor`, s.`UsingRoomID`, s.`UsingDepartmentID`, s.`UsingEmployeeID`, s.`InputVoucherID`, s.`InputVoucherCode`, s.`InputVoucherDate`, s.`Description`, s.`OrderIndex`, s.`CreatedUser`, s.`UnitText`, s.`DepartmentText`, s.`DeviceKindText`, s.`RoomText`, s.`UsingYear`, s.`CostSourceID`, NOW()
+      FROM `FAM_Device` s WHERE s.`DeviceID` = `DeviceID`;
+    IF ROW_COUNT() = 0 THEN
+      SET i = IFNULL(`N`, 1);
+    ELSE
+      SET v_NewID = LAST_INSERT_ID();
+      CALL `FAM_Device_UpdateNodeTree`(v_NewID);
+      SET i = i + 1;
+    END IF;
+  END WHILE;
+  SELECT v_NewID AS `DeviceID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `FAM_Device_EditDep`(
+  IN `DeviceID` BIGINT,
+  IN `RemainPrice` BIGINT,
+  IN `UpdatedUser` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  UPDATE `FAM_Device` t SET t.`RemainPrice` = `RemainPrice`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`DeviceID` = `DeviceID`;
+END$$
+DELIMITER ;

@@ -1925,3 +1925,15 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Student_SearchForReview', 'LenWorking', 'Thâm niên (tháng)', 90, 0, 1, 6, 0, ''),
   ('SIM_Student_SearchForReview', 'Passed', 'Đạt', 45, 1, 1, 7, 0, ''),
   ('SIM_Student_SearchForReview', 'ResultReviewLearning', 'Kết quả xét', 200, 0, 1, 8, 0, '');
+-- ---------------------------------------------------------------- 014_FamManager
+-- Grid columns of frmDeviceDetail's tree of a device and its parts (FAM_DeviceChildrenTree).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('FAM_DeviceChildrenTree');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('FAM_DeviceChildrenTree', 'DeviceCode', 'Mã tài sản', 120, 0, 1, 1, 0, ''),
+  ('FAM_DeviceChildrenTree', 'DeviceName', 'Tên tài sản', 220, 0, 1, 2, 0, ''),
+  ('FAM_DeviceChildrenTree', 'TechInfo', 'Đặc tính kỹ thuật', 200, 0, 1, 3, 0, ''),
+  ('FAM_DeviceChildrenTree', 'UnitName', 'Đơn vị tính', 80, 0, 1, 4, 0, ''),
+  ('FAM_DeviceChildrenTree', 'Quantity', 'Số lượng', 70, 0, 1, 5, 3, '#,##0'),
+  ('FAM_DeviceChildrenTree', 'Price', 'Giá mua', 100, 0, 1, 6, 3, '#,##0'),
+  ('FAM_DeviceChildrenTree', 'DeviceStatusName', 'Trạng thái', 100, 0, 1, 7, 0, ''),
+  ('FAM_DeviceChildrenTree', 'UsingRoomID', 'Địa điểm', 90, 0, 1, 8, 0, '');

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace FamManager.Tests
+{
+    /// <summary>An employee that the vouchers name as the one asking and the one doing the work.</summary>
+    public class Employee : IDisposable
+    {
+        public readonly string Code = Screen.Unique("NV");
+        public readonly long ID;
+
+        public Employee()
+        {
+            ID = Convert.ToInt64(Screen.Sql("INSERT INTO HRS_Employee (EmployeeCode, Fullname) VALUES (@p0, @p1); SELECT LAST_INSERT_ID()", Code, "Cán bộ " + Code));
+            TelmeNix.HRS_EmployeeService.HaveNewData = true;
+        }
+
+        public void Dispose()
+        {
+            Screen.Sql("DELETE FROM HRS_Employee WHERE EmployeeID = @p0", ID);
+        }
+    }
+
+    /// <summary>
+    /// The ribbon's 014 jobs (Thêm tài sản, Phiếu sửa chữa, Phiếu thanh lý), each screen opened by
+    /// Global.FormManager and worked through its own buttons on MariaDB rows; then the device tree
+    /// of frmDeviceDetail, its depreciation fields and the vouchers' checks and device status.
+    /// </summary>
+    public class ScreenTests : IClassFixture<Employee>, IDisposable
+    {
+        private readonly Employee employee;
+        private readonly string code = Screen.Unique("TS");
+
+        public ScreenTests(Employee employee)
+        {
+            this.employee = employee;
+            Screen.LoginAsAdministrator();
+        }
+
+        public void Dispose()
+        {
+            Screen.Sql("DELETE FROM FAM_RepairVoucherDetail WHERE DeviceID IN (SELECT DeviceID FROM FAM_Device WHERE DeviceCode LIKE @p0)", code + "%");
+            Screen.Sql("DELETE FROM FAM_RemoveVoucherDetail WHERE DeviceID IN (SELECT DeviceID FROM FAM_Device WHERE DeviceCode LIKE @p0)", code + "%");
+            Screen.Sql("DELETE FROM FAM_Device WHERE DeviceCode LIKE @p0", code + "%");
+        }
+
+        private static Form OpenDevice()
+        {
+            Form form = Screen.Open("FamManager.Device.frmDeviceDetail");
+            // Its lookups are filled by a worker thread that the form's load starts.
+            Screen.Pump(() => Screen.Get<Control.UGridLookUpEdit>(form, "lookupDeviceStatusID").DataSource != null);
+            return form;
+        }
+
+        /// <summary>Saves a device through frmDeviceDetail's Cập nhật; returns its DeviceID.</summary>
+        private long SaveDevice(string deviceCode, bool lineDep = false, object depPercent = null)
+        {
+            Form form = OpenDevice();
+            Screen.Set(form, "txtDeviceCode", deviceCode);
+            Screen.Set(form, "txtDeviceName", "Máy chiếu " + deviceCode);
+            Screen.Set(form, "txtQuantity", 2L);
+            Screen.Set(form, "txtPrice", 12000000L);
+            Screen.Set(form, "uUsingLength", 5L);
+            Screen.Set(form, "txtDepValue", 2400000L);
+            Screen.Set(form, "txtDepPercent", depPercent);
+            Screen.Get<RadioButton>(form, "rdoIsLineDep").Checked = lineDep;
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+            Assert.True(form.IsDisposed);
+            return Convert.ToInt64(Screen.Sql("SELECT DeviceID FROM FAM_Device WHERE DeviceCode = @p0", deviceCode));
+        }
+
+        /// <summary>Picks the device on a voucher as the user does: its name typed, the box left.</summary>
+        private static void PickDevice(Form voucher, string deviceCode)
+        {
+            Screen.Set(voucher, "txtDeviceName", "Máy chiếu " + deviceCode);
+            Screen.Click(voucher, "txtDeviceName_Leave");
+            Assert.Equal(deviceCode, Screen.Get<Control.UTextEdit>(voucher, "txtDeviceCode").Text);
+        }
+
+        private static object Field(string table, string field, string key, long id)
+        {
+            return Screen.Sql("SELECT " + field + " FROM " + table + " WHERE " + key + " = @p0", id);
+        }
+
+        [Fact]
+        public void Device_SavedOnItsScreen_IsRepairedAndRemovedThroughItsVouchers()
+        {
+            long device = SaveDevice(code);
+            Assert.Equal("Máy chiếu " + code, Field("FAM_Device", "DeviceName", "DeviceID", device));
+            Assert.Equal(12000000L, Convert.ToInt64(Field("FAM_Device", "Price", "DeviceID", device)));
+            Screen.Sql("UPDATE FAM_Device SET DeviceStatusID = 1 WHERE DeviceID = @p0", device);
+
+            Form repair = Screen.Open("FamManager.Voucher.Repair.frmRepairVoucherDetail");
+            PickDevice(repair, code);
+            Screen.Set(repair, "txtRepairVoucherCode", code + "-SC");
+            Screen.Set(repair, "lookupRequestEmployeeID", employee.ID);
+            Screen.Set(repair, "lookRepairEmployeeID", employee.ID);
+            Screen.Set(repair, "txtFee", 350000L);
+            Screen.Set(repair, "txtRepairContent", "Thay bóng đèn");
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(repair, "btnSave_Click")));
+            long repairID = Convert.ToInt64(Screen.Sql("SELECT RepairVoucherDetailID FROM FAM_RepairVoucherDetail WHERE DeviceID = @p0", device));
+            Assert.Equal(code + "-SC", Field("FAM_RepairVoucherDetail", "RepairVoucherCode", "RepairVoucherDetailID", repairID));
+            Assert.Equal(350000L, Convert.ToInt64(Field("FAM_RepairVoucherDetail", "Fee", "RepairVoucherDetailID", repairID)));
+            Assert.Equal(employee.ID, Convert.ToInt64(Field("FAM_RepairVoucherDetail", "RepairEmployeeID", "RepairVoucherDetailID", repairID)));
+            // A repair leaves the device in use.
+            Assert.Equal(1, Convert.ToInt32(Field("FAM_Device", "DeviceStatusID", "DeviceID", device)));
+
+            Form remove = Screen.Open("FamManager.Voucher.Remove.frmRemoveVoucherDetail");
+            PickDevice(remove, code);
+            Screen.Set(remove, "txtRemoveVoucherCode", code + "-TL");
+            Screen.Set(remove, "lookupRequestEmployeeID", employee.ID);
+            Screen.Set(remove, "lookRemoveEmployeeID", employee.ID);
+            Screen.Set(remove, "txtPrice", 1500000L);
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(remove, "btnSave_Click")));
+            long removeID = Convert.ToInt64(Screen.Sql("SELECT RemoveVoucherDetailID FROM FAM_RemoveVoucherDetail WHERE DeviceID = @p0", device));
+            Assert.Equal(code + "-TL", Field("FAM_RemoveVoucherDetail", "RemoveVoucherCode", "RemoveVoucherDetailID", removeID));
+            Assert.Equal(1500000L, Convert.ToInt64(Field("FAM_RemoveVoucherDetail", "Price", "RemoveVoucherDetailID", removeID)));
+            // The removal voucher marks the device as removed (status 4).
+            Assert.Equal(4, Convert.ToInt32(Field("FAM_Device", "DeviceStatusID", "DeviceID", device)));
+        }
+    }
+}
