@@ -86,6 +86,26 @@ namespace FamManager.Tests
             return Screen.Sql("SELECT " + field + " FROM " + table + " WHERE " + key + " = @p0", id);
         }
 
+        /// <summary>Runs the action while a timer drives the dialog of type T once it shows.</summary>
+        private static void Driving<T>(Action<T> drive, Action action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                drive(dialog);
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        private static DevExpress.XtraTreeList.TreeList Tree(Form form)
+        {
+            return Screen.Get<DevExpress.XtraTreeList.TreeList>(form, "tvData");
+        }
+
         [Fact]
         public void Device_SavedOnItsScreen_IsRepairedAndRemovedThroughItsVouchers()
         {
@@ -121,6 +141,91 @@ namespace FamManager.Tests
             Assert.Equal(1500000L, Convert.ToInt64(Field("FAM_RemoveVoucherDetail", "Price", "RemoveVoucherDetailID", removeID)));
             // The removal voucher marks the device as removed (status 4).
             Assert.Equal(4, Convert.ToInt32(Field("FAM_Device", "DeviceStatusID", "DeviceID", device)));
+        }
+
+        [Fact]
+        public void DeviceTree_AddsAPartUnderTheDevice_CopiesIt_AndDeletesACopy()
+        {
+            long device = SaveDevice(code);
+            Form form = OpenDevice();
+            Screen.Call(form, "LoadData", (long?)device);
+            Assert.Single(Tree(form).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>());
+
+            // Thêm: a part of this device, entered in a dialog of the same screen.
+            Driving<FamManager.Device.frmDeviceDetail>(part =>
+            {
+                Screen.Pump(() => Screen.Get<Control.UGridLookUpEdit>(part, "lookupDeviceStatusID").DataSource != null);
+                Screen.Set(part, "txtDeviceCode", code + "-1");
+                Screen.Set(part, "txtDeviceName", "Bóng đèn " + code);
+                Screen.Click(part, "btnSave_Click");
+            }, () => Screen.Click(form, "mnuItemAdd_Click"));
+            long partID = Convert.ToInt64(Screen.Sql("SELECT DeviceID FROM FAM_Device WHERE DeviceCode = @p0", code + "-1"));
+            Assert.Equal(device, Convert.ToInt64(Field("FAM_Device", "ParentDeviceID", "DeviceID", partID)));
+            Assert.Equal("," + device + "," + partID + ",", Field("FAM_Device", "NodeTree", "DeviceID", partID));
+            var root = Tree(form).Nodes[0];
+            Assert.Equal(device, Convert.ToInt64(root["DeviceID"]));
+            Assert.Equal(partID, Convert.ToInt64(root.Nodes[0]["DeviceID"]));
+            Assert.Equal(code, root.Nodes[0]["ParentDeviceCode"]);
+
+            // Nhân bản: two copies of the focused part, beside it under the same device.
+            Tree(form).FocusedNode = root.Nodes[0];
+            List<string> texts = null;
+            Driving<FamManager.Device.frmDeviceCopy>(copy =>
+            {
+                Screen.Set(copy, "txtCopyCount", 2L);
+                Screen.Click(copy, "btnOk_Click");
+            }, () => texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "mnuItemCopyMulti_Click")));
+            Assert.Equal(new[] { "Đã nhân bản thành công!" }, texts);
+            root = Tree(form).Nodes[0];
+            Assert.Equal(3, root.Nodes.Count);
+            Assert.All(root.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => Assert.Equal("Bóng đèn " + code, n["DeviceName"]));
+
+            // Xóa: the last copy leaves the tree.
+            Tree(form).FocusedNode = root.Nodes[2];
+            long copyID = Convert.ToInt64(root.Nodes[2]["DeviceID"]);
+            Assert.Equal(new[] { "Bạn muốn xoá tài sản này?" }, Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "mnuItemDelete_Click")));
+            Assert.Equal(2, Tree(form).Nodes[0].Nodes.Count);
+            Assert.Equal(1, Convert.ToInt32(Field("FAM_Device", "IsDeleted", "DeviceID", copyID)));
+            form.Close();
+        }
+
+        [Fact]
+        public void Depreciation_LineKindAndValue_AreSavedAndShownAgain_AnEmptyPercentAsZero()
+        {
+            long device = SaveDevice(code, lineDep: true, depPercent: null);
+            Assert.Equal(1, Convert.ToInt32(Field("FAM_Device", "IsLineDep", "DeviceID", device)));
+            Assert.Equal(2400000L, Convert.ToInt64(Field("FAM_Device", "DepValue", "DeviceID", device)));
+            Assert.Equal(0m, Convert.ToDecimal(Field("FAM_Device", "DepPercent", "DeviceID", device)));
+            Assert.Equal(5, Convert.ToInt32(Field("FAM_Device", "UsingLength", "DeviceID", device)));
+
+            Form form = OpenDevice();
+            Screen.Call(form, "LoadData", (long?)device);
+            Assert.True(Screen.Get<RadioButton>(form, "rdoIsLineDep").Checked);
+            Assert.Equal(2400000L, Screen.Get<Control.UCalcEdit>(form, "txtDepValue").EditValueInt64);
+            Assert.Equal(5, Screen.Get<Control.UCalcEdit>(form, "uUsingLength").EditValueInt32);
+            form.Close();
+        }
+
+        [Fact]
+        public void Vouchers_RefuseToSaveWithoutTheirRequiredFields()
+        {
+            long device = SaveDevice(code);
+
+            Form repair = Screen.Open("FamManager.Voucher.Repair.frmRepairVoucherDetail");
+            PickDevice(repair, code);
+            Assert.Equal(new[] { "Bạn phải chọn loại vi phạm!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(repair, "btnSave_Click")));
+            repair.Close();
+
+            Form remove = Screen.Open("FamManager.Voucher.Remove.frmRemoveVoucherDetail");
+            PickDevice(remove, code);
+            Screen.Set(remove, "lookupRequestEmployeeID", employee.ID);
+            Screen.Set(remove, "lookRemoveEmployeeID", employee.ID);
+            Assert.Equal(new[] { "Bạn phải nhập số phiếu!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(remove, "btnSave_Click")));
+            remove.Close();
+
+            Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM FAM_RepairVoucherDetail WHERE DeviceID = @p0", device)));
+            Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM FAM_RemoveVoucherDetail WHERE DeviceID = @p0", device)));
+            Assert.True(Field("FAM_Device", "DeviceStatusID", "DeviceID", device) is DBNull);
         }
     }
 }
