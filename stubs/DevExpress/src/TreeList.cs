@@ -4,7 +4,8 @@
 // rows: a row's "ParentID" names the "ID" of its parent row (the DevExpress default field names);
 // rows whose parent is not found are top-level nodes. Rows are listed in data source order, every
 // node expanded, the first shown column indented by the node's level; tree lines and painting are
-// not rebuilt.
+// not rebuilt. FocusedNodeChanged is raised as the current row moves to another node; GetStateImage
+// is asked for each row's image, which is drawn from StateImageList in the row header.
 using System;
 using System.Collections;
 using System.Collections.Generic;
