@@ -57,7 +57,7 @@ namespace FamManager.Tests
         }
 
         /// <summary>Saves a device through frmDeviceDetail's Cập nhật; returns its DeviceID.</summary>
-        private long SaveDevice(string deviceCode, bool lineDep = false, object depPercent = null)
+        private long SaveDevice(string deviceCode, bool lineDep = false)
         {
             Form form = OpenDevice();
             Screen.Set(form, "txtDeviceCode", deviceCode);
@@ -66,7 +66,7 @@ namespace FamManager.Tests
             Screen.Set(form, "txtPrice", 12000000L);
             Screen.Set(form, "uUsingLength", 5L);
             Screen.Set(form, "txtDepValue", 2400000L);
-            Screen.Set(form, "txtDepPercent", depPercent);
+            Screen.Set(form, "txtDepPercent", null);
             Screen.Get<RadioButton>(form, "rdoIsLineDep").Checked = lineDep;
             Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
             Assert.True(form.IsDisposed);
@@ -192,7 +192,7 @@ namespace FamManager.Tests
         [Fact]
         public void Depreciation_LineKindAndValue_AreSavedAndShownAgain_AnEmptyPercentAsZero()
         {
-            long device = SaveDevice(code, lineDep: true, depPercent: null);
+            long device = SaveDevice(code, lineDep: true);
             Assert.Equal(1, Convert.ToInt32(Field("FAM_Device", "IsLineDep", "DeviceID", device)));
             Assert.Equal(2400000L, Convert.ToInt64(Field("FAM_Device", "DepValue", "DeviceID", device)));
             Assert.Equal(0m, Convert.ToDecimal(Field("FAM_Device", "DepPercent", "DeviceID", device)));
