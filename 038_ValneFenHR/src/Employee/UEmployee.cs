@@ -72,7 +72,12 @@ namespace ValneFen.HR.Employee
         public string DepartmentID
         {
             get { return strDepartmentID; }
+            set { strDepartmentID = value; }
         }
+        /// <summary>
+        /// The date the form designer sets; nothing reads it.
+        /// </summary>
+        public DateTime ToDate { get; set; }
         /// <summary>
         /// Tên phòng ban
         /// </summary>

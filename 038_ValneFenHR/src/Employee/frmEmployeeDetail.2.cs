@@ -495,7 +495,7 @@ namespace ValneFen.HR.Employee
                 string strMessage = "Số đào tạo: " + drToDelete["DecidedNo"].ToString() + "\r\n";
 
                 new SYS_ActionLog().WriteActionLog("Xoá đào tạo", strMessage,
-                    (int)ActionLogType.DELETE, (int)ActionLogState.SUCCESS, UserSession.Username);
+                    (int)ActionLogType.DEL, (int)ActionLogStatus.Successful, UserSession.Username);
 
                 // The row is removed from the grid directly instead of reloading from the
                 // database, so the other rows and the focus are kept.
@@ -549,7 +549,7 @@ namespace ValneFen.HR.Employee
                 string strMessage = "Số công tác: " + drToDelete["DecidedNo"].ToString() + "\r\n";
 
                 new SYS_ActionLog().WriteActionLog("Xoá công tác", strMessage,
-                    (int)ActionLogType.DELETE, (int)ActionLogState.SUCCESS, UserSession.Username);
+                    (int)ActionLogType.DEL, (int)ActionLogStatus.Successful, UserSession.Username);
 
                 gvTask.DeleteRow(gvTask.FocusedRowHandle);
             }
@@ -602,7 +602,7 @@ namespace ValneFen.HR.Employee
                 string strMessage = "Số kỷ luật: " + drToDelete["DecidedNo"].ToString() + "\r\n";
 
                 new SYS_ActionLog().WriteActionLog("Xoá kỷ luật", strMessage,
-                    (int)ActionLogType.DELETE, (int)ActionLogState.SUCCESS, UserSession.Username);
+                    (int)ActionLogType.DEL, (int)ActionLogStatus.Successful, UserSession.Username);
 
 
                 gvSanction.DeleteRow(gvSanction.FocusedRowHandle);
@@ -657,7 +657,7 @@ namespace ValneFen.HR.Employee
                 string strMessage = "Số khen thưởng: " + drToDelete["DecidedNo"].ToString() + "\r\n";
 
                 new SYS_ActionLog().WriteActionLog("Xoá khen thưởng", strMessage,
-                    (int)ActionLogType.DELETE, (int)ActionLogState.SUCCESS, UserSession.Username);
+                    (int)ActionLogType.DEL, (int)ActionLogStatus.Successful, UserSession.Username);
 
                 gvReward.DeleteRow(gvReward.FocusedRowHandle);
             }
@@ -712,7 +712,7 @@ namespace ValneFen.HR.Employee
                 string strMessage = "Số CMND: " + drToDelete["PersonID"].ToString() + "\r\n";
 
                 new SYS_ActionLog().WriteActionLog("Xoá nhân thân", strMessage,
-                    (int)ActionLogType.DELETE, (int)ActionLogState.SUCCESS, UserSession.Username);
+                    (int)ActionLogType.DEL, (int)ActionLogStatus.Successful, UserSession.Username);
 
 
                 gvPersonalRelation.DeleteRow(gvPersonalRelation.FocusedRowHandle);

@@ -11,9 +11,5 @@ namespace ValneFen.HR.Employee
 {
     public partial class frmEmployeeDetail : Global.FormBase, IForm
     {
-        /// <summary>
-        /// Shared single form instance; null until first created or after being cleared.
-        /// </summary>
-        private static frmEmployeeDetail _instance = null;
     }
 }

@@ -127,7 +127,7 @@ namespace ValneFen.HR.Sanction
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chkIsSigned.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(((Control.MyMemoEdit)this.txtDescription).Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // lblCmdResult
@@ -483,7 +483,7 @@ namespace ValneFen.HR.Sanction
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chkIsSigned.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(((Control.MyMemoEdit)this.txtDescription).Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
