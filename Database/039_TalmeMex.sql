@@ -3941,3 +3941,68 @@ BEGIN
   WHERE t.`EmployeeID` = `EmployeeID` AND t.`ContractID` <> `ContractID`;
 END$$
 DELIMITER ;
+
+-- 038 HR screens
+-- Written from what 038_ValneFenHR's screens send and read back.
+DELIMITER $$
+-- frmEmployeeDetail / frmEmployeeSimple: the code offered to a new employee (NewID), one more
+-- than the greatest numeric code.
+CREATE OR REPLACE PROCEDURE `HRS_Employee_GetForAdd`()
+BEGIN
+  SELECT CAST(IFNULL(MAX(CAST(e.`EmployeeCode` AS UNSIGNED)), 0) + 1 AS CHAR) AS `NewID`
+  FROM `HRS_Employee` e
+  WHERE e.`EmployeeCode` REGEXP '^[0-9]+$';
+END$$
+
+-- UEmployee: the employees matching a typed name (with or without accents), code or key.
+CREATE OR REPLACE PROCEDURE `HRS_Employee_SearchForSelect`(
+  IN `FullName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `FullnameNotVietkey` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `EmployeeCode` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `EmployeeID` BIGINT
+)
+BEGIN
+  SELECT e.`EmployeeID`, e.`EmployeeCode`, e.`Fullname`, e.`BirthDateText`, e.`Gender`, e.`DepartmentID`
+  FROM `HRS_Employee` e
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0
+    AND (`EmployeeID` IS NULL OR e.`EmployeeID` = `EmployeeID`)
+    AND (`EmployeeCode` IS NULL OR `EmployeeCode` = '' OR e.`EmployeeCode` = `EmployeeCode`)
+    AND (`FullName` IS NULL OR `FullName` = '' OR e.`Fullname` LIKE CONCAT('%', `FullName`, '%')
+         OR e.`FullnameNotVietkey` LIKE CONCAT('%', `FullnameNotVietkey`, '%'))
+  ORDER BY e.`EmployeeCode`;
+END$$
+
+-- frmContractDetail: the employee's contract in force before this one (the active one first,
+-- then the latest), with its quota's name.
+CREATE OR REPLACE PROCEDURE `HRS_Contract_GET_OLD`(
+  IN `EmployeeID` BIGINT
+)
+BEGIN
+  SELECT c.*, q.`SalaryQuotaCode`, q.`SalaryQuotaName`
+  FROM `HRS_Contract` c
+  LEFT JOIN `HRS_SalaryQuota` q ON q.`SalaryQuotaID` = c.`SalaryQuotaID`
+  WHERE c.`EmployeeID` = `EmployeeID` AND IFNULL(c.`IsDeleted`, 0) = 0
+  ORDER BY c.`IsActived` DESC, c.`ContractDate` DESC, c.`ContractID` DESC
+  LIMIT 1;
+END$$
+
+-- frmTheSalary: the years in which contracts were signed, in order (one column set each).
+CREATE OR REPLACE PROCEDURE `HRS_Contract_SEARCH2`()
+BEGIN
+  SELECT DISTINCT YEAR(c.`ContractDate`) AS `YearID`
+  FROM `HRS_Contract` c
+  WHERE IFNULL(c.`IsDeleted`, 0) = 0 AND c.`ContractDate` IS NOT NULL
+  ORDER BY `YearID`;
+END$$
+
+-- frmTheSalary: every contract with its year and month, in date order, so that the last one
+-- of a year is the one the year's columns show.
+CREATE OR REPLACE PROCEDURE `HRS_Contract_SEARCH3`()
+BEGIN
+  SELECT c.`ContractID`, c.`EmployeeID`, YEAR(c.`ContractDate`) AS `YearID`, MONTH(c.`ContractDate`) AS `MonthID`,
+         c.`SalaryRatio`, c.`SalaryLevel`, c.`SalaryQuotaID`
+  FROM `HRS_Contract` c
+  WHERE IFNULL(c.`IsDeleted`, 0) = 0 AND c.`ContractDate` IS NOT NULL
+  ORDER BY c.`EmployeeID`, c.`ContractDate`, c.`ContractID`;
+END$$
+DELIMITER ;

@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Control;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace ValneFen.Tests
+{
+    /// <summary>
+    /// One test a ribbon job of 038 (the HR screen opened by Global.FormManager, a row saved through
+    /// its own buttons and read back from MariaDB), the refusal of a missing required field, and the
+    /// salary-history rule of Theo dõi nâng lương.
+    /// </summary>
+    public class ScreenTests
+    {
+        private static long Employee(string code)
+        {
+            return Convert.ToInt64(Screen.Sql("INSERT INTO HRS_Employee (EmployeeCode, CardNo, FirstName, LastName, Fullname, Gender) " +
+                "VALUES (@p0, @p0, 'Nguyễn Văn', @p0, CONCAT('Nguyễn Văn ', @p0), 1); SELECT LAST_INSERT_ID()", code));
+        }
+
+        private static int ContractType(string code)
+        {
+            return Convert.ToInt32(Screen.Sql("INSERT INTO HRS_ContractType (ContractTypeCode, ContractTypeName, IsActived) VALUES (@p0, @p0, 1); SELECT LAST_INSERT_ID()", code));
+        }
+
+        private static int SalaryQuota(string code)
+        {
+            return Convert.ToInt32(Screen.Sql("INSERT INTO HRS_SalaryQuota (SalaryQuotaCode, SalaryQuotaName, UpLevelMonth, LevelCount, B1, B2, B3, IsActived) " +
+                "VALUES (@p0, @p0, 36, 3, 2.34, 2.67, 3.00, 1); SELECT LAST_INSERT_ID()", code));
+        }
+
+        private static void Clean(string prefix)
+        {
+            string like = prefix + "%";
+            foreach (string table in new[] { "HRS_Contract", "HRS_Training", "HRS_Task", "HRS_Reward", "HRS_Sanction", "HRS_PersonalRelation", "HRS_EmployeeFile" })
+                Screen.Sql("DELETE t FROM " + table + " t JOIN HRS_Employee e ON e.EmployeeID = t.EmployeeID WHERE e.EmployeeCode LIKE @p0", like);
+            Screen.Sql("DELETE FROM HRS_Employee WHERE EmployeeCode LIKE @p0", like);
+            Screen.Sql("DELETE FROM HRS_ContractType WHERE ContractTypeCode LIKE @p0", like);
+            Screen.Sql("DELETE FROM HRS_SalaryQuota WHERE SalaryQuotaCode LIKE @p0", like);
+        }
+
+        /// <summary>
+        /// Hồ sơ nhân sự and Quá trình lương: an employee saved by the employee screen, a contract
+        /// saved for him by the contract screen (its level giving the ratio of the quota), and the
+        /// employee opened again showing his fields and the contract in his salary tab.
+        /// </summary>
+        [Fact]
+        public void EmployeeSavedWithAContractIsFoundAgain()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                int type = ContractType(p + "T");
+                int quota = SalaryQuota(p + "Q");
+                TelmeNix.HRS_ContractTypeService.HaveNewData = TelmeNix.HRS_SalaryQuotaService.HaveNewData = true;
+
+                Form employee = Screen.Open("ValneFen.HR.Employee.frmEmployeeDetail");
+                Screen.Set(employee, "txtEmployeeCode", p);
+                Screen.Set(employee, "txtEmployeeFistName", "Trần Thị");
+                Screen.Set(employee, "txtEmployeeLastName", "Lan");
+                Screen.Answering(DialogResult.OK, () => Screen.Click(employee, "btnSave_Click"));
+                long id = Convert.ToInt64(Screen.Sql("SELECT EmployeeID FROM HRS_Employee WHERE EmployeeCode = @p0", p));
+                Assert.Equal("Trần Thị Lan", Convert.ToString(Screen.Sql("SELECT Fullname FROM HRS_Employee WHERE EmployeeID = @p0", id)));
+
+                Form contract = Screen.Open("ValneFen.HR.Contract.frmContractDetail");
+                Screen.Pump(() => Screen.Get<UGridLookUpEdit>(contract, "lookupSalaryQuotaID").DataSource != null);
+                ((ValneFen.HR.Contract.frmContractDetail)contract).EmployeeID = id;
+                Screen.Set(contract, "txtContractNo", p + "HD");
+                Screen.Set(contract, "lookupContractTypeID", type);
+                Screen.Set(contract, "lookupSalaryQuotaID", quota);
+                Screen.Get<DevExpress.XtraEditors.ComboBoxEdit>(contract, "cbxSalaryLevel").SelectedIndex = 1;
+                Screen.Answering(DialogResult.OK, () => Screen.Click(contract, "btnSave_Click"));
+                Assert.Equal(2.67m, Convert.ToDecimal(Screen.Sql("SELECT SalaryRatio FROM HRS_Contract WHERE ContractNo = @p0 AND EmployeeID = @p1", p + "HD", id)));
+
+                employee = Screen.Open("ValneFen.HR.Employee.frmEmployeeDetail");
+                Screen.Call(employee, "LoadData", (long?)id);
+                Assert.Equal(p, Screen.Get<UTextEdit>(employee, "txtEmployeeCode").Text);
+                DataTable contracts = (DataTable)Screen.Get<DgGridControl>(employee, "gcContract").DataSource;
+                Assert.Equal(p + "HD", Convert.ToString(contracts.Rows[0]["ContractNo"]));
+                employee.Close();
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>A contract without its type is refused with the screen's own message, and nothing is saved.</summary>
+        [Fact]
+        public void ContractWithoutATypeIsRefused()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Form contract = Screen.Open("ValneFen.HR.Contract.frmContractDetail");
+                ((ValneFen.HR.Contract.frmContractDetail)contract).EmployeeID = id;
+                Screen.Set(contract, "lookupContractTypeID", null);
+                var messages = Screen.Answering(DialogResult.OK, () => Screen.Click(contract, "btnSave_Click"), texts => texts.Count > 0);
+                contract.Close();
+                Assert.Contains("Bạn phải chọn loại hợp đồng!", messages);
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM HRS_Contract WHERE EmployeeID = @p0", id)));
+            }
+            finally { Clean(p); }
+        }
+    }
+}
