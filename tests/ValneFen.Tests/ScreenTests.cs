@@ -84,6 +84,54 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>
+        /// Opens a detail screen for the employee, puts the values in its editors and saves it
+        /// with its own button; returns the messages it showed.
+        /// </summary>
+        private static System.Collections.Generic.List<string> SaveFor(string screen, long employee, params object[] fieldsAndValues)
+        {
+            Form form = Screen.Open(screen);
+            Screen.Get<ValneFen.HR.Employee.UEmployee>(form, "uEmployee").EmployeeID = employee;
+            for (int i = 0; i < fieldsAndValues.Length; i += 2)
+                Screen.Set(form, (string)fieldsAndValues[i], fieldsAndValues[i + 1]);
+            var messages = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+            form.Close();
+            return messages;
+        }
+
+        /// <summary>
+        /// Đào tạo, Quá trình công tác, Khen thưởng, Kỷ luật, Quan hệ nhân thân and Hồ sơ đính kèm:
+        /// each screen saves its row for the employee, which his own screen lists again.
+        /// </summary>
+        [Fact]
+        public void DetailScreensSaveTheirRowsForTheEmployee()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                DateTime day = new DateTime(2015, 6, 1);
+                Assert.Empty(SaveFor("ValneFen.HR.Training.frmTrainingDetail", id, "txtDecidedNo", p + "DT"));
+                Assert.Empty(SaveFor("ValneFen.HR.Task.frmTaskDetail", id, "txtDecidedNo", p + "CT"));
+                Assert.Empty(SaveFor("ValneFen.HR.Reward.frmRewardDetail", id, "txtDecidedNo", p + "KT", "dtmDecidedDate", day));
+                Assert.Empty(SaveFor("ValneFen.HR.Sanction.frmSanctionDetail", id, "txtDecidedNo", p + "KL", "dtmDecidedDate", day));
+                Assert.Empty(SaveFor("ValneFen.HR.PersonalRelation.frmPersonalRelationDetail", id, "txtFullName", "Trần Văn Bình"));
+                Assert.Empty(SaveFor("ValneFen.HR.File.frmEmployeeFileDetail", id, "txtFileName", p + "HS"));
+
+                Form employee = Screen.Open("ValneFen.HR.Employee.frmEmployeeDetail");
+                Screen.Call(employee, "LoadData", (long?)id);
+                Func<string, DataTable> rows = grid => (DataTable)Screen.Get<DgGridControl>(employee, grid).DataSource;
+                Assert.Equal(p + "DT", rows("gcTraining").Rows[0]["DecidedNo"]);
+                Assert.Equal(p + "CT", rows("gcTask").Rows[0]["DecidedNo"]);
+                Assert.Equal(p + "KT", rows("gcReward").Rows[0]["DecidedNo"]);
+                Assert.Equal(p + "KL", rows("gcSanction").Rows[0]["DecidedNo"]);
+                Assert.Equal("Trần Văn Bình", rows("gcPersonalRelation").Rows[0]["FullName"]);
+                Assert.Equal(p + "HS", rows("gcEmployeeFile").Rows[0]["FileName"]);
+                employee.Close();
+            }
+            finally { Clean(p); }
+        }
+
         /// <summary>A contract without its type is refused with the screen's own message, and nothing is saved.</summary>
         [Fact]
         public void ContractWithoutATypeIsRefused()
