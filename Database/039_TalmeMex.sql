@@ -4006,3 +4006,35 @@ BEGIN
   ORDER BY c.`EmployeeID`, c.`ContractDate`, c.`ContractID`;
 END$$
 DELIMITER ;
+
+-- frmTheSalary and UEmployeeList send only these four filters; the salary history reads back the
+-- row number (Order), the birth date under Nam or Nữ (GenderText1/GenderText2), and the quota of
+-- the employee's contract in force (SalaryQuotaCode, LevelCount) beside the employee's columns.
+-- This replaces the generated search above.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `HRS_Employee_SEARCH`(
+  IN `Keyword` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `DepartmentID` INT,
+  IN `EmployeeTypeID` INT,
+  IN `EmployeeStatusID` INT
+)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`EmployeeCode`, t.`EmployeeID`) AS `Order`, t.*,
+         CASE WHEN t.`Gender` = 1 THEN t.`BirthDateText` END AS `GenderText1`,
+         CASE WHEN t.`Gender` = 0 THEN t.`BirthDateText` END AS `GenderText2`,
+         q.`SalaryQuotaCode`, q.`LevelCount`
+  FROM `HRS_Employee` t
+  LEFT JOIN `HRS_Contract` c ON c.`ContractID` = (
+      SELECT c2.`ContractID` FROM `HRS_Contract` c2
+      WHERE c2.`EmployeeID` = t.`EmployeeID` AND IFNULL(c2.`IsDeleted`, 0) = 0
+      ORDER BY c2.`IsActived` DESC, c2.`ContractDate` DESC, c2.`ContractID` DESC LIMIT 1)
+  LEFT JOIN `HRS_SalaryQuota` q ON q.`SalaryQuotaID` = c.`SalaryQuotaID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`Keyword` IS NULL OR `Keyword` = '' OR t.`EmployeeCode` LIKE CONCAT('%', `Keyword`, '%')
+         OR t.`Fullname` LIKE CONCAT('%', `Keyword`, '%') OR t.`FullnameNotVietkey` LIKE CONCAT('%', `Keyword`, '%'))
+    AND (`DepartmentID` IS NULL OR t.`DepartmentID` = `DepartmentID`)
+    AND (`EmployeeTypeID` IS NULL OR t.`EmployeeTypeID` = `EmployeeTypeID`)
+    AND (`EmployeeStatusID` IS NULL OR t.`EmployeeStatusID` = `EmployeeStatusID`)
+  ORDER BY t.`EmployeeCode`, t.`EmployeeID`;
+END$$
+DELIMITER ;

@@ -132,6 +132,52 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        private static void Contract(long employee, string no, DateTime date, int quota, int level, decimal ratio, bool active)
+        {
+            Screen.Sql("INSERT INTO HRS_Contract (EmployeeID, ContractNo, ContractDate, SalaryQuotaID, SalaryLevel, SalaryRatio, IsActived, IsSigned) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1)", employee, no, date, quota, level, ratio, active);
+        }
+
+        /// <summary>
+        /// Theo dõi nâng lương: each employee found shows, under each year's columns, the ratio,
+        /// level and month of his last contract of that year (a year without one stays empty), and
+        /// the quota of his contract in force with his birth date under his gender.
+        /// </summary>
+        [Fact]
+        public void SalaryHistoryShowsTheLastContractOfEachYear()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Screen.Sql("UPDATE HRS_Employee SET BirthDateText = '01/02/1980' WHERE EmployeeID = @p0", id);
+                int quota = SalaryQuota(p + "Q");
+                Contract(id, p + "1", new DateTime(2013, 3, 1), quota, 1, 2.34m, false);
+                Contract(id, p + "2", new DateTime(2016, 2, 1), quota, 2, 2.67m, false);
+                Contract(id, p + "3", new DateTime(2016, 9, 1), quota, 3, 3.00m, true);
+                long other = Employee(p + "B");
+                Contract(other, p + "4", new DateTime(2014, 5, 1), quota, 1, 2.34m, true);
+
+                Form form = Screen.Open("ValneFen.Salary.frmTheSalary");
+                Screen.Set(form, "txtKeyWork", p);
+                Screen.Click(form, "btnSearch_Click");
+                DataTable years = Screen.Get<DataTable>(form, "dtbYear");
+                Func<int, string> index = year => Convert.ToString(years.Select("YearID = " + year)[0]["YearIndex"]);
+                DataRow row = Screen.Table(form).Select("EmployeeCode = '" + p + "'")[0];
+                form.Close();
+
+                Assert.Equal(2.34, Convert.ToDouble(row["SalaryRatio" + index(2013)]));
+                Assert.Equal(3.00, Convert.ToDouble(row["SalaryRatio" + index(2016)]));
+                Assert.Equal("3", row["SalaryLevel" + index(2016)]);
+                Assert.Equal(9, row["ContractDate" + index(2016)]);
+                Assert.Equal(DBNull.Value, row["SalaryRatio" + index(2014)]);
+                Assert.Equal(p + "Q", row["SalaryQuotaCode"]);
+                Assert.Equal("01/02/1980", row["GenderText1"]);
+                Assert.Equal(DBNull.Value, row["GenderText2"]);
+            }
+            finally { Clean(p); }
+        }
+
         /// <summary>A contract without its type is refused with the screen's own message, and nothing is saved.</summary>
         [Fact]
         public void ContractWithoutATypeIsRefused()
