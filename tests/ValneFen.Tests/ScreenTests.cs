@@ -79,7 +79,10 @@ namespace ValneFen.Tests
                 Assert.Equal(p, Screen.Get<UTextEdit>(employee, "txtEmployeeCode").Text);
                 DataTable contracts = (DataTable)Screen.Get<DgGridControl>(employee, "gcContract").DataSource;
                 Assert.Equal(p + "HD", Convert.ToString(contracts.Rows[0]["ContractNo"]));
+                // Xoá on the salary tab deletes the focused contract, once confirmed.
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(employee, "mnuItemContractDelete_Click"));
                 employee.Close();
+                Assert.Equal(1, Convert.ToInt32(Screen.Sql("SELECT IsDeleted FROM HRS_Contract WHERE ContractNo = @p0", p + "HD")));
             }
             finally { Clean(p); }
         }
