@@ -60,6 +60,7 @@ namespace ValneFen.HR.Employee
                 ItemSelected = null;
                 gvData.OptionsSelection.MultiSelect = ISMultiSelect;
                 gcData.DataSource = Data;
+                SystemService.SYS_GridColumnService.InitGridColumn(gvData, "HRS_Employee_SearchForSelect");
             };
         }
 
