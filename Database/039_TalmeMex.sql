@@ -3944,6 +3944,8 @@ DELIMITER ;
 
 -- 038 HR screens
 -- Written from what 038_ValneFenHR's screens send and read back.
+-- frmEmployeeDetail tells a second employee of the same code by the key uq_EmployeeCode.
+ALTER TABLE `HRS_Employee` ADD UNIQUE KEY IF NOT EXISTS `uq_EmployeeCode` (`EmployeeCode`);
 DELIMITER $$
 -- frmEmployeeDetail / frmEmployeeSimple: the code offered to a new employee (NewID), one more
 -- than the greatest numeric code.
