@@ -834,217 +834,6 @@ BEGIN
 END$$
 DELIMITER ;
 
-DELIMITER $$
-CREATE OR REPLACE PROCEDURE `HRS_Employee_SEARCH`(
-  IN `Keyword` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `DepartmentID` INT,
-  IN `EmployeeTypeID` INT,
-  IN `EmployeeStatusID` INT,
-  IN `EmployeeID` BIGINT,
-  IN `EmployeeCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `CardNo` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `FirstName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `LastName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Fullname` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `FullnameNotVietkey` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OtherName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Gender` TINYINT(1),
-  IN `BirthDay` INT,
-  IN `BirthMonth` INT,
-  IN `BirthYear` INT,
-  IN `BirthDateText` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BirthAddress` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BirthWardID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BirthDistrictID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BirthProvinceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OriginAddress` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OriginWardID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OriginDistrictID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OriginProvinceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `LiveAddress` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `LiveWardID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `LiveDistrictID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `LiveProvinceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ContactAddress` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ContactWardID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ContactDistrictID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ContactProvinceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PersonID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PersionIDDate` DATETIME,
-  IN `PersionIDPlace` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Tel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Mobi` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Email` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OfficeID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PositionID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PositionID2` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PositionID3` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `EthnicityID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ReligionID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BeforeJob` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BeforePosition` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `WorkingDate` DATETIME,
-  IN `WorkDesc` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `EduLevel` INT,
-  IN `EduLevelMax` INT,
-  IN `EduTrainingFormID` INT,
-  IN `SpecialJobID` INT,
-  IN `SpecialJobLevelID` INT,
-  IN `ForeignLanguageID` INT,
-  IN `ForeignLanguageLevelID` INT,
-  IN `ComputerLevelID` INT,
-  IN `PoliticLevelID` INT,
-  IN `StateManagementLevelID` INT,
-  IN `TeachingLevelID` INT,
-  IN `JobLevelID` INT,
-  IN `IsParty` TINYINT(1),
-  IN `JoinPartyDate` DATETIME,
-  IN `PartyDate` DATETIME,
-  IN `PartyPlace` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `JoinGroupContent` LONGTEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `ArmyDateFrom` DATETIME,
-  IN `ArmyDateTo` DATETIME,
-  IN `ArmyLevel` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `PersonTitleID` INT,
-  IN `GeniusAbout` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `HealthNote` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Blood` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `Height` INT,
-  IN `Weight` INT,
-  IN `EmployeeObjectID` INT,
-  IN `ComponentFamilyID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `VeteranLevel` INT,
-  IN `BankName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BankAccount` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BHXHNumber` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BHXHDate` DATETIME,
-  IN `BHXHProvinceID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BHYTNumber` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `BHYTDateFrom` DATETIME,
-  IN `BHYTDateTo` DATETIME,
-  IN `BHYTHospitalID` INT,
-  IN `LenWorking` INT,
-  IN `CreatedDate` DATETIME,
-  IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `UpdatedDate` DATETIME,
-  IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `IsDeleted` TINYINT(1),
-  IN `DeletedDate` DATETIME,
-  IN `DeletedUser` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `TryWorkingDate` DATETIME,
-  IN `SpecialTeachingID` INT,
-  IN `SpecialTeachingType` INT,
-  IN `RetirementDate` DATETIME,
-  IN `CountryID` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
-  IN `OfficialDate` DATETIME
-)
-BEGIN
-  SELECT t.* FROM `HRS_Employee` t
-  WHERE (`Keyword` IS NULL OR `Keyword` = '' OR t.`EmployeeCode` LIKE CONCAT('%', `Keyword`, '%') OR t.`CardNo` LIKE CONCAT('%', `Keyword`, '%') OR t.`FirstName` LIKE CONCAT('%', `Keyword`, '%') OR t.`LastName` LIKE CONCAT('%', `Keyword`, '%') OR t.`Fullname` LIKE CONCAT('%', `Keyword`, '%') OR t.`FullnameNotVietkey` LIKE CONCAT('%', `Keyword`, '%') OR t.`OtherName` LIKE CONCAT('%', `Keyword`, '%') OR t.`BirthDateText` LIKE CONCAT('%', `Keyword`, '%') OR t.`BirthAddress` LIKE CONCAT('%', `Keyword`, '%') OR t.`BirthWardID` LIKE CONCAT('%', `Keyword`, '%') OR t.`BirthDistrictID` LIKE CONCAT('%', `Keyword`, '%') OR t.`BirthProvinceID` LIKE CONCAT('%', `Keyword`, '%'))
-    AND (`DepartmentID` IS NULL OR t.`DepartmentID` = `DepartmentID`)
-    AND (`EmployeeTypeID` IS NULL OR t.`EmployeeTypeID` = `EmployeeTypeID`)
-    AND (`EmployeeStatusID` IS NULL OR t.`EmployeeStatusID` = `EmployeeStatusID`)
-    AND (`EmployeeID` IS NULL OR t.`EmployeeID` = `EmployeeID`)
-    AND (`EmployeeCode` IS NULL OR `EmployeeCode` = '' OR t.`EmployeeCode` = `EmployeeCode`)
-    AND (`CardNo` IS NULL OR `CardNo` = '' OR t.`CardNo` = `CardNo`)
-    AND (`FirstName` IS NULL OR `FirstName` = '' OR t.`FirstName` = `FirstName`)
-    AND (`LastName` IS NULL OR `LastName` = '' OR t.`LastName` = `LastName`)
-    AND (`Fullname` IS NULL OR `Fullname` = '' OR t.`Fullname` = `Fullname`)
-    AND (`FullnameNotVietkey` IS NULL OR `FullnameNotVietkey` = '' OR t.`FullnameNotVietkey` = `FullnameNotVietkey`)
-    AND (`OtherName` IS NULL OR `OtherName` = '' OR t.`OtherName` = `OtherName`)
-    AND (`Gender` IS NULL OR t.`Gender` = `Gender`)
-    AND (`BirthDay` IS NULL OR t.`BirthDay` = `BirthDay`)
-    AND (`BirthMonth` IS NULL OR t.`BirthMonth` = `BirthMonth`)
-    AND (`BirthYear` IS NULL OR t.`BirthYear` = `BirthYear`)
-    AND (`BirthDateText` IS NULL OR `BirthDateText` = '' OR t.`BirthDateText` = `BirthDateText`)
-    AND (`BirthAddress` IS NULL OR `BirthAddress` = '' OR t.`BirthAddress` = `BirthAddress`)
-    AND (`BirthWardID` IS NULL OR `BirthWardID` = '' OR t.`BirthWardID` = `BirthWardID`)
-    AND (`BirthDistrictID` IS NULL OR `BirthDistrictID` = '' OR t.`BirthDistrictID` = `BirthDistrictID`)
-    AND (`BirthProvinceID` IS NULL OR `BirthProvinceID` = '' OR t.`BirthProvinceID` = `BirthProvinceID`)
-    AND (`OriginAddress` IS NULL OR `OriginAddress` = '' OR t.`OriginAddress` = `OriginAddress`)
-    AND (`OriginWardID` IS NULL OR `OriginWardID` = '' OR t.`OriginWardID` = `OriginWardID`)
-    AND (`OriginDistrictID` IS NULL OR `OriginDistrictID` = '' OR t.`OriginDistrictID` = `OriginDistrictID`)
-    AND (`OriginProvinceID` IS NULL OR `OriginProvinceID` = '' OR t.`OriginProvinceID` = `OriginProvinceID`)
-    AND (`LiveAddress` IS NULL OR `LiveAddress` = '' OR t.`LiveAddress` = `LiveAddress`)
-    AND (`LiveWardID` IS NULL OR `LiveWardID` = '' OR t.`LiveWardID` = `LiveWardID`)
-    AND (`LiveDistrictID` IS NULL OR `LiveDistrictID` = '' OR t.`LiveDistrictID` = `LiveDistrictID`)
-    AND (`LiveProvinceID` IS NULL OR `LiveProvinceID` = '' OR t.`LiveProvinceID` = `LiveProvinceID`)
-    AND (`ContactAddress` IS NULL OR `ContactAddress` = '' OR t.`ContactAddress` = `ContactAddress`)
-    AND (`ContactWardID` IS NULL OR `ContactWardID` = '' OR t.`ContactWardID` = `ContactWardID`)
-    AND (`ContactDistrictID` IS NULL OR `ContactDistrictID` = '' OR t.`ContactDistrictID` = `ContactDistrictID`)
-    AND (`ContactProvinceID` IS NULL OR `ContactProvinceID` = '' OR t.`ContactProvinceID` = `ContactProvinceID`)
-    AND (`PersonID` IS NULL OR `PersonID` = '' OR t.`PersonID` = `PersonID`)
-    AND (`PersionIDDate` IS NULL OR t.`PersionIDDate` = `PersionIDDate`)
-    AND (`PersionIDPlace` IS NULL OR `PersionIDPlace` = '' OR t.`PersionIDPlace` = `PersionIDPlace`)
-    AND (`Tel` IS NULL OR `Tel` = '' OR t.`Tel` = `Tel`)
-    AND (`Mobi` IS NULL OR `Mobi` = '' OR t.`Mobi` = `Mobi`)
-    AND (`Email` IS NULL OR `Email` = '' OR t.`Email` = `Email`)
-    AND (`OfficeID` IS NULL OR `OfficeID` = '' OR t.`OfficeID` = `OfficeID`)
-    AND (`PositionID` IS NULL OR `PositionID` = '' OR t.`PositionID` = `PositionID`)
-    AND (`PositionID2` IS NULL OR `PositionID2` = '' OR t.`PositionID2` = `PositionID2`)
-    AND (`PositionID3` IS NULL OR `PositionID3` = '' OR t.`PositionID3` = `PositionID3`)
-    AND (`EthnicityID` IS NULL OR `EthnicityID` = '' OR t.`EthnicityID` = `EthnicityID`)
-    AND (`ReligionID` IS NULL OR `ReligionID` = '' OR t.`ReligionID` = `ReligionID`)
-    AND (`BeforeJob` IS NULL OR `BeforeJob` = '' OR t.`BeforeJob` = `BeforeJob`)
-    AND (`BeforePosition` IS NULL OR `BeforePosition` = '' OR t.`BeforePosition` = `BeforePosition`)
-    AND (`WorkingDate` IS NULL OR t.`WorkingDate` = `WorkingDate`)
-    AND (`WorkDesc` IS NULL OR `WorkDesc` = '' OR t.`WorkDesc` = `WorkDesc`)
-    AND (`EduLevel` IS NULL OR t.`EduLevel` = `EduLevel`)
-    AND (`EduLevelMax` IS NULL OR t.`EduLevelMax` = `EduLevelMax`)
-    AND (`EduTrainingFormID` IS NULL OR t.`EduTrainingFormID` = `EduTrainingFormID`)
-    AND (`SpecialJobID` IS NULL OR t.`SpecialJobID` = `SpecialJobID`)
-    AND (`SpecialJobLevelID` IS NULL OR t.`SpecialJobLevelID` = `SpecialJobLevelID`)
-    AND (`ForeignLanguageID` IS NULL OR t.`ForeignLanguageID` = `ForeignLanguageID`)
-    AND (`ForeignLanguageLevelID` IS NULL OR t.`ForeignLanguageLevelID` = `ForeignLanguageLevelID`)
-    AND (`ComputerLevelID` IS NULL OR t.`ComputerLevelID` = `ComputerLevelID`)
-    AND (`PoliticLevelID` IS NULL OR t.`PoliticLevelID` = `PoliticLevelID`)
-    AND (`StateManagementLevelID` IS NULL OR t.`StateManagementLevelID` = `StateManagementLevelID`)
-    AND (`TeachingLevelID` IS NULL OR t.`TeachingLevelID` = `TeachingLevelID`)
-    AND (`JobLevelID` IS NULL OR t.`JobLevelID` = `JobLevelID`)
-    AND (`IsParty` IS NULL OR t.`IsParty` = `IsParty`)
-    AND (`JoinPartyDate` IS NULL OR t.`JoinPartyDate` = `JoinPartyDate`)
-    AND (`PartyDate` IS NULL OR t.`PartyDate` = `PartyDate`)
-    AND (`PartyPlace` IS NULL OR `PartyPlace` = '' OR t.`PartyPlace` = `PartyPlace`)
-    AND (`JoinGroupContent` IS NULL OR `JoinGroupContent` = '' OR t.`JoinGroupContent` = `JoinGroupContent`)
-    AND (`ArmyDateFrom` IS NULL OR t.`ArmyDateFrom` = `ArmyDateFrom`)
-    AND (`ArmyDateTo` IS NULL OR t.`ArmyDateTo` = `ArmyDateTo`)
-    AND (`ArmyLevel` IS NULL OR `ArmyLevel` = '' OR t.`ArmyLevel` = `ArmyLevel`)
-    AND (`PersonTitleID` IS NULL OR t.`PersonTitleID` = `PersonTitleID`)
-    AND (`GeniusAbout` IS NULL OR `GeniusAbout` = '' OR t.`GeniusAbout` = `GeniusAbout`)
-    AND (`HealthNote` IS NULL OR `HealthNote` = '' OR t.`HealthNote` = `HealthNote`)
-    AND (`Blood` IS NULL OR `Blood` = '' OR t.`Blood` = `Blood`)
-    AND (`Height` IS NULL OR t.`Height` = `Height`)
-    AND (`Weight` IS NULL OR t.`Weight` = `Weight`)
-    AND (`EmployeeObjectID` IS NULL OR t.`EmployeeObjectID` = `EmployeeObjectID`)
-    AND (`ComponentFamilyID` IS NULL OR `ComponentFamilyID` = '' OR t.`ComponentFamilyID` = `ComponentFamilyID`)
-    AND (`VeteranLevel` IS NULL OR t.`VeteranLevel` = `VeteranLevel`)
-    AND (`BankName` IS NULL OR `BankName` = '' OR t.`BankName` = `BankName`)
-    AND (`BankAccount` IS NULL OR `BankAccount` = '' OR t.`BankAccount` = `BankAccount`)
-    AND (`BHXHNumber` IS NULL OR `BHXHNumber` = '' OR t.`BHXHNumber` = `BHXHNumber`)
-    AND (`BHXHDate` IS NULL OR t.`BHXHDate` = `BHXHDate`)
-    AND (`BHXHProvinceID` IS NULL OR `BHXHProvinceID` = '' OR t.`BHXHProvinceID` = `BHXHProvinceID`)
-    AND (`BHYTNumber` IS NULL OR `BHYTNumber` = '' OR t.`BHYTNumber` = `BHYTNumber`)
-    AND (`BHYTDateFrom` IS NULL OR t.`BHYTDateFrom` = `BHYTDateFrom`)
-    AND (`BHYTDateTo` IS NULL OR t.`BHYTDateTo` = `BHYTDateTo`)
-    AND (`BHYTHospitalID` IS NULL OR t.`BHYTHospitalID` = `BHYTHospitalID`)
-    AND (`LenWorking` IS NULL OR t.`LenWorking` = `LenWorking`)
-    AND (`CreatedDate` IS NULL OR t.`CreatedDate` = `CreatedDate`)
-    AND (`CreatedUser` IS NULL OR `CreatedUser` = '' OR t.`CreatedUser` = `CreatedUser`)
-    AND (`UpdatedDate` IS NULL OR t.`UpdatedDate` = `UpdatedDate`)
-    AND (`UpdatedUser` IS NULL OR `UpdatedUser` = '' OR t.`UpdatedUser` = `UpdatedUser`)
-    AND IFNULL(t.`IsDeleted`, 0) = IFNULL(`IsDeleted`, 0)
-    AND (`DeletedDate` IS NULL OR t.`DeletedDate` = `DeletedDate`)
-    AND (`DeletedUser` IS NULL OR `DeletedUser` = '' OR t.`DeletedUser` = `DeletedUser`)
-    AND (`TryWorkingDate` IS NULL OR t.`TryWorkingDate` = `TryWorkingDate`)
-    AND (`SpecialTeachingID` IS NULL OR t.`SpecialTeachingID` = `SpecialTeachingID`)
-    AND (`SpecialTeachingType` IS NULL OR t.`SpecialTeachingType` = `SpecialTeachingType`)
-    AND (`RetirementDate` IS NULL OR t.`RetirementDate` = `RetirementDate`)
-    AND (`CountryID` IS NULL OR `CountryID` = '' OR t.`CountryID` = `CountryID`)
-    AND (`OfficialDate` IS NULL OR t.`OfficialDate` = `OfficialDate`)
-  ORDER BY t.`EmployeeID`;
-END$$
-DELIMITER ;
-
 -- HRS_EmployeeFile (039_TalmeMex/src/HRS_EmployeeFile.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeFile`;
 CREATE TABLE `HRS_EmployeeFile` (
@@ -3939,5 +3728,103 @@ CREATE OR REPLACE PROCEDURE `HRS_Contract_SetInactiveForOther`(
 BEGIN
   UPDATE `HRS_Contract` t SET t.`IsActived` = 0
   WHERE t.`EmployeeID` = `EmployeeID` AND t.`ContractID` <> `ContractID`;
+END$$
+DELIMITER ;
+
+-- 038 HR screens
+-- Written from what 038_ValneFenHR's screens send and read back.
+-- frmEmployeeDetail tells a second employee of the same code by the key uq_EmployeeCode.
+ALTER TABLE `HRS_Employee` ADD UNIQUE KEY IF NOT EXISTS `uq_EmployeeCode` (`EmployeeCode`);
+DELIMITER $$
+-- frmEmployeeDetail / frmEmployeeSimple: the code offered to a new employee (NewID), one more
+-- than the greatest numeric code.
+CREATE OR REPLACE PROCEDURE `HRS_Employee_GetForAdd`()
+BEGIN
+  SELECT CAST(IFNULL(MAX(CAST(e.`EmployeeCode` AS UNSIGNED)), 0) + 1 AS CHAR) AS `NewID`
+  FROM `HRS_Employee` e
+  WHERE e.`EmployeeCode` REGEXP '^[0-9]+$';
+END$$
+
+-- UEmployee: the employees matching a typed name (with or without accents), code or key.
+CREATE OR REPLACE PROCEDURE `HRS_Employee_SearchForSelect`(
+  IN `FullName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `FullnameNotVietkey` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `EmployeeCode` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `EmployeeID` BIGINT
+)
+BEGIN
+  SELECT e.`EmployeeID`, e.`EmployeeCode`, e.`Fullname`, e.`BirthDateText`, e.`Gender`, e.`DepartmentID`
+  FROM `HRS_Employee` e
+  WHERE IFNULL(e.`IsDeleted`, 0) = 0
+    AND (`EmployeeID` IS NULL OR e.`EmployeeID` = `EmployeeID`)
+    AND (`EmployeeCode` IS NULL OR `EmployeeCode` = '' OR e.`EmployeeCode` = `EmployeeCode`)
+    AND (`FullName` IS NULL OR `FullName` = '' OR e.`Fullname` LIKE CONCAT('%', `FullName`, '%')
+         OR e.`FullnameNotVietkey` LIKE CONCAT('%', `FullnameNotVietkey`, '%'))
+  ORDER BY e.`EmployeeCode`;
+END$$
+
+-- frmContractDetail: the employee's contract in force before this one (the active one first,
+-- then the latest), with its quota's name.
+CREATE OR REPLACE PROCEDURE `HRS_Contract_GET_OLD`(
+  IN `EmployeeID` BIGINT
+)
+BEGIN
+  SELECT c.*, q.`SalaryQuotaCode`, q.`SalaryQuotaName`
+  FROM `HRS_Contract` c
+  LEFT JOIN `HRS_SalaryQuota` q ON q.`SalaryQuotaID` = c.`SalaryQuotaID`
+  WHERE c.`EmployeeID` = `EmployeeID` AND IFNULL(c.`IsDeleted`, 0) = 0
+  ORDER BY c.`IsActived` DESC, c.`ContractDate` DESC, c.`ContractID` DESC
+  LIMIT 1;
+END$$
+
+-- frmTheSalary: the years in which contracts were signed, in order (one column set each).
+CREATE OR REPLACE PROCEDURE `HRS_Contract_SEARCH2`()
+BEGIN
+  SELECT DISTINCT YEAR(c.`ContractDate`) AS `YearID`
+  FROM `HRS_Contract` c
+  WHERE IFNULL(c.`IsDeleted`, 0) = 0 AND c.`ContractDate` IS NOT NULL
+  ORDER BY `YearID`;
+END$$
+
+-- frmTheSalary: every contract with its year and month, in date order, so that the last one
+-- of a year is the one the year's columns show.
+CREATE OR REPLACE PROCEDURE `HRS_Contract_SEARCH3`()
+BEGIN
+  SELECT c.`ContractID`, c.`EmployeeID`, YEAR(c.`ContractDate`) AS `YearID`, MONTH(c.`ContractDate`) AS `MonthID`,
+         c.`SalaryRatio`, c.`SalaryLevel`, c.`SalaryQuotaID`
+  FROM `HRS_Contract` c
+  WHERE IFNULL(c.`IsDeleted`, 0) = 0 AND c.`ContractDate` IS NOT NULL
+  ORDER BY c.`EmployeeID`, c.`ContractDate`, c.`ContractID`;
+END$$
+DELIMITER ;
+
+-- frmTheSalary and UEmployeeList send only these four filters; the salary history reads back the
+-- row number (Order), the birth date under Nam or Nữ (GenderText1/GenderText2), and the quota of
+-- the employee's contract in force (SalaryQuotaCode, LevelCount) beside the employee's columns.
+DELIMITER $$
+CREATE OR REPLACE PROCEDURE `HRS_Employee_SEARCH`(
+  IN `Keyword` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `DepartmentID` INT,
+  IN `EmployeeTypeID` INT,
+  IN `EmployeeStatusID` INT
+)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY t.`EmployeeCode`, t.`EmployeeID`) AS `Order`, t.*,
+         CASE WHEN t.`Gender` = 1 THEN t.`BirthDateText` END AS `GenderText1`,
+         CASE WHEN t.`Gender` = 0 THEN t.`BirthDateText` END AS `GenderText2`,
+         q.`SalaryQuotaCode`, q.`LevelCount`
+  FROM `HRS_Employee` t
+  LEFT JOIN `HRS_Contract` c ON c.`ContractID` = (
+      SELECT c2.`ContractID` FROM `HRS_Contract` c2
+      WHERE c2.`EmployeeID` = t.`EmployeeID` AND IFNULL(c2.`IsDeleted`, 0) = 0
+      ORDER BY c2.`IsActived` DESC, c2.`ContractDate` DESC, c2.`ContractID` DESC LIMIT 1)
+  LEFT JOIN `HRS_SalaryQuota` q ON q.`SalaryQuotaID` = c.`SalaryQuotaID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`Keyword` IS NULL OR `Keyword` = '' OR t.`EmployeeCode` LIKE CONCAT('%', `Keyword`, '%')
+         OR t.`Fullname` LIKE CONCAT('%', `Keyword`, '%') OR t.`FullnameNotVietkey` LIKE CONCAT('%', `Keyword`, '%'))
+    AND (`DepartmentID` IS NULL OR t.`DepartmentID` = `DepartmentID`)
+    AND (`EmployeeTypeID` IS NULL OR t.`EmployeeTypeID` = `EmployeeTypeID`)
+    AND (`EmployeeStatusID` IS NULL OR t.`EmployeeStatusID` = `EmployeeStatusID`)
+  ORDER BY t.`EmployeeCode`, t.`EmployeeID`;
 END$$
 DELIMITER ;
