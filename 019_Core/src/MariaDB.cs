@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace Core
@@ -170,7 +171,42 @@ namespace Core
                 _command.Transaction = null;
             if (_command.CommandType == CommandType.StoredProcedure)
                 BindLeftOutParameters(_command);
+            else
+                _command.CommandText = FromSqlServerText(_command.CommandText);
             return _command;
+        }
+
+        /// <summary>
+        /// The code's own SQL text in the SQL Server forms that MariaDB reads otherwise: [Name]
+        /// quoting (frmImportData quotes its table and columns so) becomes `Name`, brackets inside
+        /// quoted strings staying as they are; "DELETE Table" without FROM
+        /// (SIM_SchoolTimeStatusDAO.DeleteAll) becomes "DELETE FROM Table".
+        /// </summary>
+        public static string FromSqlServerText(string sql)
+        {
+            sql = sql ?? "";
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(sql.Length);
+            char quote = '\0';
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char ch = sql[i];
+                if (quote == '[')
+                {
+                    if (ch == ']' && i + 1 < sql.Length && sql[i + 1] == ']') { sb.Append(']'); i++; }
+                    else if (ch == ']') { sb.Append('`'); quote = '\0'; }
+                    else sb.Append(ch == '`' ? "``" : ch.ToString());
+                    continue;
+                }
+                if (quote != '\0')
+                {
+                    if (ch == '\\' && i + 1 < sql.Length) sb.Append(ch).Append(sql[++i]);
+                    else { sb.Append(ch); if (ch == quote) quote = '\0'; }
+                    continue;
+                }
+                if (ch == '\'' || ch == '"' || ch == '`' || ch == '[') quote = ch;
+                sb.Append(ch == '[' ? '`' : ch);
+            }
+            return Regex.Replace(sb.ToString(), @"^(\s*DELETE)\s+(?!FROM\b)(?=[\w.`]+\s*(WHERE\b|;|$))", "$1 FROM ", RegexOptions.IgnoreCase);
         }
 
         /// <summary>

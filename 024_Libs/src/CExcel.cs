@@ -59,43 +59,13 @@ namespace Libs
         }
 
         /// <summary>
-        /// With no names given, every table in the schema is loaded, and a table that fails to load
-        /// is skipped without notice. Named sheets are loaded in the order given, and any failure
-        /// there is thrown.
+        /// Read through NPOI, as Excel.OpenBook: the ACE OLE DB driver can't be had here.
         /// </summary>
         public DataSet OpenBook(params string[] sheetNames)
         {
-            OleDbConnection oleDbcConnection = new OleDbConnection();
-            oleDbcConnection.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFileName + ";Extended Properties=Excel 8.0";
-            oleDbcConnection.Open();
-            dtbSchemaTable = oleDbcConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-            DataSet ds = new DataSet();
-            if (sheetNames == null || sheetNames.Length == 0)
-            {
-                foreach (DataRow drow in dtbSchemaTable.Rows)
-                {
-                    try
-                    {
-                        DataTable dtb = new DataTable();
-                        OleDbDataAdapter oleAdapter = new OleDbDataAdapter(" SELECT * FROM [" + drow["TABLE_NAME"].ToString() + "]", oleDbcConnection);
-                        oleAdapter.Fill(dtb);
-                        ds.Tables.Add(dtb);
-                    }
-                    catch { }
-                }
-            }
-            else
-            {
-                foreach (string sheetName in sheetNames)
-                {
-                    DataTable dtb = new DataTable();
-                    OleDbDataAdapter oleAdapter = new OleDbDataAdapter(" SELECT * FROM " + QuoteSheetName(sheetName), oleDbcConnection);
-                    oleAdapter.Fill(dtb);
-                    ds.Tables.Add(dtb);
-                }
-
-            }
-            oleDbcConnection.Close();
+            Excel excel = new Excel(strFileName);
+            DataSet ds = excel.OpenBook(sheetNames);
+            dtbSchemaTable = excel.SchemaTable;
             return ds;
         }
 
@@ -192,8 +162,7 @@ namespace Libs
 
         public static DataTable GetSheetTable(string fileName)
         {
-            Excel excel = new Excel(fileName);
-            return excel.OpenSheetTable();
+            return Excel.GetSheetTable(fileName);
         }
 
         /// <summary>

@@ -53,53 +53,79 @@ namespace Libs
 
         public DataSet OpenBook(params string[] sheetNames)
         {
-            string strConnection = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFileName + ";" + @"Extended Properties=Excel 8.0";
-            OleDbConnection cnn = new OleDbConnection(strConnection);
-            cnn.Open();
-
-            // Create a DataTable to hold the schema table of the Excel workbook (including sheet names).
-            dtbSchemaTable = cnn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-
-            DataSet dts = new DataSet();
-            DataTable dtb;
-            OleDbDataAdapter oda;
-            // With no names given, every entry in the schema table is loaded in schema order. A
-            // sheet that fails to load is skipped without notice, so the DataSet can have fewer
-            // tables than the schema has rows.
+            // Read through NPOI: the ACE OLE DB driver can't be had here. With no names given,
+            // every sheet is loaded, in the workbook's order; named sheets are loaded in the order
+            // given, and a name the workbook lacks throws.
+            DataSet dtsBook = ReadBook(strFileName);
+            dtbSchemaTable = SheetTable(dtsBook);
             if (sheetNames == null || sheetNames.Length == 0)
-            {
-                foreach (DataRow dr in dtbSchemaTable.Rows)
-                {
-                    try
-                    {
-                        dtb = new DataTable();
-                        oda = new OleDbDataAdapter(" SELECT * FROM [" + dr["TABLE_NAME"].ToString() + "]", cnn);
-                        oda.Fill(dtb);
-
-                        dts.Tables.Add(dtb);
-                    }
-                    catch
-                    {
-                    }
-                }
-            }
-            else
-            {
-                foreach (string sheetName in sheetNames)
-                {
-                    dtb = new DataTable();
-                    // A null name becomes "" and any ']' is removed, so the name cannot end the
-                    // bracketed identifier early.
-                    oda = new OleDbDataAdapter(" SELECT * FROM [" + (sheetName ?? "").Replace("]", "") + "]", cnn);
-                    oda.Fill(dtb);
-
-                    dts.Tables.Add(dtb);
-                }
-            }
-
-            cnn.Close();
-
+                return dtsBook;
+            DataSet dts = new DataSet();
+            foreach (string sheetName in sheetNames)
+                dts.Tables.Add(dtsBook.Tables[sheetName].Copy());
             return dts;
+        }
+
+        /// <summary>
+        /// Each sheet of the workbook (.xls or .xlsx) as a table named after it, its first row the
+        /// column names (a blank or repeated name becomes F and the column's number, as the OLE DB
+        /// driver named them); numbers, dates and booleans keep their types, empty cells are DBNull.
+        /// </summary>
+        private static DataSet ReadBook(string fileName)
+        {
+            DataSet dts = new DataSet();
+            using (FileStream stream = File.OpenRead(fileName))
+            {
+                NPOI.SS.UserModel.IWorkbook book = NPOI.SS.UserModel.WorkbookFactory.Create(stream);
+                for (int s = 0; s < book.NumberOfSheets; s++)
+                {
+                    NPOI.SS.UserModel.ISheet sheet = book.GetSheetAt(s);
+                    DataTable dtb = dts.Tables.Add(sheet.SheetName);
+                    NPOI.SS.UserModel.IRow head = sheet.GetRow(sheet.FirstRowNum);
+                    for (int c = 0; head != null && c < head.LastCellNum; c++)
+                    {
+                        string name = Convert.ToString(CellValue(head.GetCell(c))).Trim();
+                        dtb.Columns.Add(name == "" || dtb.Columns.Contains(name) ? "F" + (c + 1) : name, typeof(object));
+                    }
+                    for (int r = sheet.FirstRowNum + 1; head != null && r <= sheet.LastRowNum; r++)
+                    {
+                        NPOI.SS.UserModel.IRow row = sheet.GetRow(r);
+                        if (row == null) continue;
+                        DataRow dtr = dtb.NewRow();
+                        for (int c = 0; c < dtb.Columns.Count; c++)
+                            dtr[c] = CellValue(row.GetCell(c)) ?? DBNull.Value;
+                        dtb.Rows.Add(dtr);
+                    }
+                }
+            }
+            return dts;
+        }
+
+        private static object CellValue(NPOI.SS.UserModel.ICell cell)
+        {
+            if (cell == null) return null;
+            NPOI.SS.UserModel.CellType type = cell.CellType == NPOI.SS.UserModel.CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            switch (type)
+            {
+                case NPOI.SS.UserModel.CellType.Numeric:
+                    if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell)) return cell.DateCellValue;
+                    return cell.NumericCellValue;
+                case NPOI.SS.UserModel.CellType.String:
+                    return cell.StringCellValue == "" ? null : cell.StringCellValue;
+                case NPOI.SS.UserModel.CellType.Boolean:
+                    return cell.BooleanCellValue;
+            }
+            return null;
+        }
+
+        /// <summary>The sheets' names, one row each in the column TABLE_NAME, in the workbook's order.</summary>
+        private static DataTable SheetTable(DataSet dtsBook)
+        {
+            DataTable dtb = new DataTable();
+            dtb.Columns.Add("TABLE_NAME", typeof(string));
+            foreach (DataTable sheet in dtsBook.Tables)
+                dtb.Rows.Add(sheet.TableName);
+            return dtb;
         }
         public DataSet OpenBook(params int[] indexSheets)
         {
@@ -185,7 +211,9 @@ namespace Libs
         }
         public static DataTable GetSheetTable(string fileName)
         {
-            return new Excel(fileName).OpenSheetTable();
+            // Through NPOI, as OpenBook: the sheets in the workbook's order, so that a sheet's row
+            // here and its table in OpenBook() share an index.
+            return SheetTable(ReadBook(fileName));
         }
 
         public static bool ExportTemplateExcel(DataTable dtbData, string fileName, string columnCaptionForSearch, Hashtable hstColumns, Hashtable hstReplaceValues, string fileNameSaveAs)

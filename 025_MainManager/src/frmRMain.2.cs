@@ -756,7 +756,7 @@ namespace MainManager
 
         private void bbiImportData_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormManager.Load("SimsSystem.frmImportData", false);
+            FormManager.Load("SystemManager.frmImportData", false);
         }
 
         private void bbiReceiptBook_ItemClick(object sender, ItemClickEventArgs e)

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SimsObject;
 using Libs;
 using Control;
+using Global;
 
 namespace SimsSystem
 {

@@ -77,6 +77,11 @@ namespace JalvoZo.Provider
                 AddParameter(Convert.ToString(objParams[i]), objParams[i + 1]);
         }
 
+        /// <summary>Called before a command of SQL text runs.</summary>
+        protected virtual void PrepareSqlText(DbCommand objCommand)
+        {
+        }
+
         /// <summary>Opens the connection, joins the transaction and completes a procedure's parameters.</summary>
         private DbCommand Prepare()
         {
@@ -84,6 +89,8 @@ namespace JalvoZo.Provider
             objCommand.Transaction = objTransaction;
             if (objCommand.CommandType == CommandType.StoredProcedure)
                 PrepareStoredProcedure(objCommand);
+            else
+                PrepareSqlText(objCommand);
             return objCommand;
         }
 

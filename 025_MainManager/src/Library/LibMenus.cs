@@ -151,7 +151,7 @@ namespace Library
         public static BarItemVisibility HumanManager_TrainingList(Form frmMain, object args) { return Open(frmMain, "biiTrainingList", "ValneFen.HR.Training.frmTrainingList", false); }
         public static BarItemVisibility HumanManager_UpSalaryReview(Form frmMain, object args) { return Open(frmMain, "bbiUpSalaryReview", "ValneFen.HR.frmUpSalaryReview", false); }
         public static BarItemVisibility HumanManager_YearSalary(Form frmMain, object args) { return Open(frmMain, "bbiYearSalary", "ValneFen.Salary.frmYearSalary", false); }
-        public static BarItemVisibility ImportData(Form frmMain, object args) { return Open(frmMain, "bbiImportData", "SimsSystem.frmImportData", false); }
+        public static BarItemVisibility ImportData(Form frmMain, object args) { return Open(frmMain, "bbiImportData", "SystemManager.frmImportData", false); }
         public static BarItemVisibility ImportData_Device(Form frmMain, object args) { return Open(frmMain, "bbiImportDevice", "FamManager.Device.frmImportDevice", false); }
         public static BarItemVisibility ImportData_MenuPermission(Form frmMain, object args) { return Open(frmMain, "bbiMenuPermistion", "SystemManager.frmMenuPermission", false); }
         public static BarItemVisibility ImportData_Student(Form frmMain, object args) { return Open(frmMain, "bbiImportStudent", "StudentManager.Student.frmImportStudent", false); }

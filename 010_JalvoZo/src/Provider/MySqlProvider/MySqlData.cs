@@ -25,5 +25,11 @@ namespace JalvoZo.Provider.MySqlProvider
         {
             Core.MariaDB.BindLeftOutParameters((MySqlCommand)objCommand);
         }
+
+        /// <summary>The SQL Server forms of the code's own SQL text, as MariaDB reads them.</summary>
+        protected override void PrepareSqlText(DbCommand objCommand)
+        {
+            objCommand.CommandText = Core.MariaDB.FromSqlServerText(objCommand.CommandText);
+        }
     }
 }
