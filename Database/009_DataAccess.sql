@@ -1643,13 +1643,14 @@ BEGIN
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
--- The reason the school is off that day, or '' on a normal school day.
+-- The reason the school is off that day, or '' on a normal school day. A free date holds for every
+-- year (frmSchoolFreeDate stores it in the year 2000): day and month are compared.
 CREATE OR REPLACE PROCEDURE `SIM_SchoolFreeDate_CheckFreeTime`(IN `Date` DATETIME)
 BEGIN
   DECLARE v_msg TEXT DEFAULT NULL;
-  SELECT CONCAT('Ngày ', DATE_FORMAT(a.`Date`, '%d/%m/%Y'), ' trường nghỉ', IF(IFNULL(a.`Description`, '') = '', '', CONCAT(': ', a.`Description`)), '!')
+  SELECT CONCAT('Ngày ', DATE_FORMAT(`Date`, '%d/%m/%Y'), ' trường nghỉ', IF(IFNULL(a.`Description`, '') = '', '', CONCAT(': ', a.`Description`)), '!')
     INTO v_msg
-    FROM `SIM_SchoolFreeDate` a WHERE DATE(a.`Date`) = DATE(`Date`) LIMIT 1;
+    FROM `SIM_SchoolFreeDate` a WHERE MONTH(a.`Date`) = MONTH(`Date`) AND DAY(a.`Date`) = DAY(`Date`) LIMIT 1;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 

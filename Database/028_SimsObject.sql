@@ -12954,3 +12954,23 @@ BEGIN
   ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentLastName`, t.`StudentFirstName`;
 END$$
 DELIMITER ;
+
+-- ---------------------------------------------------------------- 030 System screens
+DELIMITER $$
+-- SIM_Schedule.CheckFreeTime_SchoolTimeStatus: the school's blocked periods of the week, as
+-- Tiết nghỉ trong tuần (frmSchoolTimeStatus, through UTimeStatus) stores them: Day 0 = Thứ 2 ..
+-- 6 = Chủ nhật, LessionTime 0..17 (tiết 1..18), Status 1 Họp, 2 Bận, 3 Nghỉ. Any of the periods
+-- FromLessionTime..ToLessionTime of the day with a status makes the time not free: the first is
+-- named; '' when all are free.
+CREATE OR REPLACE PROCEDURE `SchoolTimeStatus_CheckFreeTime`(IN `Day` INT, IN `FromLessionTime` INT, IN `ToLessionTime` INT)
+BEGIN
+  DECLARE v_msg TEXT DEFAULT NULL;
+  SELECT CONCAT(IF(a.`Day` = 6, 'Chủ nhật', CONCAT('Thứ ', a.`Day` + 2)), ' tiết ', a.`LessionTime` + 1, ': trường ',
+      ELT(a.`Status`, 'họp', 'bận', 'nghỉ'), '!')
+    INTO v_msg
+    FROM `SIM_SchoolTimeStatus` a
+    WHERE a.`Day` = `Day` AND a.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime` AND a.`Status` BETWEEN 1 AND 3
+    ORDER BY a.`LessionTime` LIMIT 1;
+  SELECT IFNULL(v_msg, '') AS `Message`;
+END$$
+DELIMITER ;

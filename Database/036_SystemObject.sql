@@ -1925,3 +1925,37 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Student_SearchForReview', 'LenWorking', 'Thâm niên (tháng)', 90, 0, 1, 6, 0, ''),
   ('SIM_Student_SearchForReview', 'Passed', 'Đạt', 45, 1, 1, 7, 0, ''),
   ('SIM_Student_SearchForReview', 'ResultReviewLearning', 'Kết quả xét', 200, 0, 1, 8, 0, '');
+-- ---------------------------------------------------------------- 030 System screens
+-- Grid columns of Ngày nghỉ trong năm (frmSchoolFreeDate: SIM_SchoolFreeDate; the screen shows the
+-- date as dd/MM itself).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_SchoolFreeDate');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_SchoolFreeDate', 'Date', 'Ngày', 80, 0, 1, 1, 0, ''),
+  ('SIM_SchoolFreeDate', 'Description', 'Mô tả', 300, 0, 1, 2, 0, '');
+
+-- Nhập dữ liệu từ excel (frmImportData) lists the tables with "Select name From sys.tables" as
+-- written: SQL Server's catalogue view, here a view of this name in MariaDB's sys schema listing the
+-- tables of the session's database.
+CREATE OR REPLACE SQL SECURITY INVOKER VIEW sys.tables AS
+  SELECT t.TABLE_NAME AS name FROM information_schema.TABLES t
+  WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_TYPE = 'BASE TABLE';
+GRANT SELECT ON sys.tables TO 'school'@'localhost';
+GRANT SELECT ON sys.tables TO 'school'@'127.0.0.1';
+
+DELIMITER $$
+-- frmImportData: the columns of a table, to map the sheet's columns onto (ExcelColumnName, blank,
+-- is the screen's to fill). COLUMN_DEFAULT is the default as a value: '' for none, a text default
+-- without its quotes, and the current time as GETDATE(), which the screen writes into its INSERT.
+CREATE OR REPLACE PROCEDURE SYS_GetColumnsOfTable(IN TableName VARCHAR(255))
+BEGIN
+  SELECT c.COLUMN_NAME,
+    CASE WHEN c.COLUMN_DEFAULT IS NULL OR c.COLUMN_DEFAULT = 'NULL' THEN ''
+         WHEN c.COLUMN_DEFAULT LIKE 'current_timestamp%' THEN 'GETDATE()'
+         WHEN c.COLUMN_DEFAULT LIKE '''%''' THEN REPLACE(SUBSTRING(c.COLUMN_DEFAULT, 2, CHAR_LENGTH(c.COLUMN_DEFAULT) - 2), '''''', '''')
+         ELSE c.COLUMN_DEFAULT END AS COLUMN_DEFAULT,
+    c.IS_NULLABLE, c.COLUMN_COMMENT AS Description, CAST('' AS CHAR(255)) AS ExcelColumnName
+  FROM information_schema.COLUMNS c
+  WHERE c.TABLE_SCHEMA = DATABASE() AND c.TABLE_NAME = TableName
+  ORDER BY c.ORDINAL_POSITION;
+END$$
+DELIMITER ;

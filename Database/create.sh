@@ -44,4 +44,17 @@ FLUSH PRIVILEGES;
 SQL
 mysql -uroot --default-character-set=utf8mb4 "$OLD" < old/B_OldSchoolData.sql \
   || { echo "create.sh: loading old/B_OldSchoolData.sql failed" >&2; exit 1; }
+# The website's database that Chuyển dữ liệu lên web (030's frmPublishData) copies the catalogues
+# into, on this machine: the same tables and procedures, then its own delete procedures.
+WEB=school_web
+mysql -uroot <<SQL
+CREATE DATABASE IF NOT EXISTS $WEB CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci;
+GRANT ALL PRIVILEGES ON $WEB.* TO 'school'@'localhost';
+GRANT ALL PRIVILEGES ON $WEB.* TO 'school'@'127.0.0.1';
+FLUSH PRIVILEGES;
+SQL
+for f in $(LC_ALL=C ls *.sql | LC_ALL=C sort) web/school_web.sql; do
+  mysql -uroot --default-character-set=utf8mb4 --init-command="SET FOREIGN_KEY_CHECKS=0" "$WEB" < "$f" \
+    || { echo "create.sh: loading $f into $WEB failed" >&2; exit 1; }
+done
 echo "create.sh: database $DB loaded"
