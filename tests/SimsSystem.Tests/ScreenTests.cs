@@ -196,7 +196,11 @@ namespace SimsSystem.Tests
                 Screen.Pump(() => (grid = Screen.Get<DevExpress.XtraGrid.GridControl>(week, "gcData").DataSource as DataTable) != null
                     && Convert.ToString(grid.Rows[17]["Day6"]) == "Họp");
                 grid.Rows[17]["Day6"] = "";
-                grid.Rows[2]["Day0"] = "Nghỉ";
+                // Thứ 2, tiết 3 set to Nghỉ through the grid's menu.
+                DgGridView gvWeek = Screen.Get<DgGridView>(week, "gvData");
+                gvWeek.FocusedRowHandle = 2;
+                gvWeek.FocusedColumn = gvWeek.Columns["Day0"];
+                Screen.Call(week, "mnuItemSet_Click", Screen.Get(week, "mnuItemSet3"), EventArgs.Empty);
                 Assert.Contains("Cập nhật tiết nghỉ thành công!", Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
                 form.Close();
 
