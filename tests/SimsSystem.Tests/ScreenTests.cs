@@ -263,5 +263,36 @@ namespace SimsSystem.Tests
                 Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
             }
         }
+        /// <summary>
+        /// Khoá báo cáo (frmLockCourse, not on the ribbon): a course's report 1 is locked only once the
+        /// box is ticked and the question answered, which opens report 2; Mở khoá (frmUnLockCourse)
+        /// unlocks it again.
+        /// </summary>
+        [Fact]
+        public void LockCourseLocksAReportOnlyWhenConfirmedAndUnlockCourseOpensIt()
+        {
+            int course = 980000 + new Random().Next(9999);
+            Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName, IsActived) VALUES (@p0, @p1, 1)", course.ToString(), "Khoá " + course);
+            try
+            {
+                Form form = Load("SimsSystem.frmLockCourse");
+                Screen.Get<DeclarationManager.Education.UCourse>(form, "uCourse").CourseID = course;
+                Assert.Contains("Bạn phải tick chọn xác nhận khoá báo cáo!", Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnLock1_Click")));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM SIM_Course WHERE CourseID = @p0 AND IsLocked1 = 1", course.ToString()));
+
+                Screen.Get<DgCheckEdit>(form, "chkConfirm").Checked = true;
+                Assert.Contains("Đã khoá báo cáo số 1 thành công!", Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnLock1_Click")));
+                Assert.True(Screen.Get<DgButton>(form, "btnLock2").Enabled);
+                form.Close();
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SIM_Course WHERE CourseID = @p0 AND IsLocked1 = 1", course.ToString()));
+
+                form = Load("SimsSystem.frmUnLockCourse");
+                Screen.Get<DeclarationManager.Education.UCourse>(form, "uCourse").CourseID = course;
+                Assert.Contains("Đã mở khoá báo cáo số 1 thành công!", Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnLock1_Click")));
+                form.Close();
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM SIM_Course WHERE CourseID = @p0 AND IsLocked1 = 1", course.ToString()));
+            }
+            finally { Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course.ToString()); }
+        }
     }
 }
