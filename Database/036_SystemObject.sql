@@ -1936,6 +1936,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
 -- Nhập dữ liệu từ excel (frmImportData) lists the tables with "Select name From sys.tables" as
 -- written: SQL Server's catalogue view, here a view of this name in MariaDB's sys schema listing the
 -- tables of the session's database.
+CREATE DATABASE IF NOT EXISTS sys;
 CREATE OR REPLACE SQL SECURITY INVOKER VIEW sys.tables AS
   SELECT t.TABLE_NAME AS name FROM information_schema.TABLES t
   WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_TYPE = 'BASE TABLE';
