@@ -10,8 +10,9 @@ using System.Windows.Forms;
 namespace Libs
 {
     /// <summary>
-    /// Reads workbooks through the ACE OLE DB provider and fills report templates. Its static
-    /// export helpers write to the current HTTP response.
+    /// Reads workbooks (OpenBook by sheet names and GetSheetTable through NPOI, the other readers
+    /// through the ACE OLE DB provider) and fills report templates. Its static export helpers write
+    /// to the current HTTP response.
     /// </summary>
     public class CExcel
     {
