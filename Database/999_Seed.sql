@@ -14,3 +14,13 @@ VALUES ('administrator', 'administrator', 'jGl25bVBBBW96Qi9Te4V37Fnqchz/Eu4qB9vK
 -- ALLOW_EDIT_SCHEDULE_AFTER_POST off, frmRMain hides the class-subject items.
 INSERT INTO SYS_Variable (VAR_CODE, VAR_VALUE) VALUES ('ALLOW_EDIT_SCHEDULE_AFTER_POST', '1'), ('SHOW_ALL_MENU', '1')
 ON DUPLICATE KEY UPDATE VAR_VALUE = VALUES(VAR_VALUE);
+
+-- 038_ValneFenHR: Quá trình lương (frmContractDetail) saves a contract only with a contract type,
+-- and takes the salary ratio from a salary quota's levels. The screens that keep those lists
+-- (ValneFen.Declaration.*) are in no file, so one of each is seeded.
+INSERT INTO HRS_ContractType (ContractTypeID, ContractTypeCode, ContractTypeName, OrderIndex, IsActived, CreatedUser, CreatedDate)
+VALUES (1, 'HDLD', 'Hợp đồng lao động', 1, 1, 'administrator', NOW())
+ON DUPLICATE KEY UPDATE ContractTypeName = VALUES(ContractTypeName);
+INSERT INTO HRS_SalaryQuota (SalaryQuotaID, SalaryQuotaCode, SalaryQuotaName, UpLevelMonth, LevelCount, B1, B2, B3, IsActived, OrderIndex, CreatedUser, CreatedDate)
+VALUES (1, '15.111', 'Giảng viên', 36, 3, 2.34, 2.67, 3.00, 1, 1, 'administrator', NOW())
+ON DUPLICATE KEY UPDATE SalaryQuotaName = VALUES(SalaryQuotaName);
