@@ -1939,8 +1939,8 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('FAM_DeviceChildrenTree', 'UsingRoomID', 'Địa điểm', 90, 0, 1, 8, 0, '');
 -- ---------------------------------------------------------------- 038_ValneFenHR
 -- Grid columns of Hồ sơ nhân sự's tabs (frmEmployeeDetail): training, tasks, sanctions, rewards,
--- relatives, contracts (Quá trình lương) and attached files; the employee pick list of UEmployee.
-DELETE FROM SYS_GridColumn WHERE QueryName IN ('HRS_EmployeeDetail_Training', 'HRS_EmployeeDetail_Task', 'HRS_EmployeeDetail_Sanction', 'HRS_EmployeeDetail_Reward', 'HRS_EmployeeDetail_PersonalRelation', 'HRS_EmployeeDetail_Contract', 'HRS_EmployeeDetail_EmployeeFile', 'HRS_Employee_SearchForSelect');
+-- relatives, contracts (Quá trình lương) and attached files.
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('HRS_EmployeeDetail_Training', 'HRS_EmployeeDetail_Task', 'HRS_EmployeeDetail_Sanction', 'HRS_EmployeeDetail_Reward', 'HRS_EmployeeDetail_PersonalRelation', 'HRS_EmployeeDetail_Contract', 'HRS_EmployeeDetail_EmployeeFile');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('HRS_EmployeeDetail_Training', 'DecidedNo', 'Số quyết định', 100, 0, 1, 1, 0, ''),
   ('HRS_EmployeeDetail_Training', 'DecidedDate', 'Ngày quyết định', 90, 0, 1, 2, 0, 'dd/MM/yyyy'),
@@ -1996,11 +1996,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('HRS_EmployeeDetail_Contract', 'IsSigned', 'Đã ký', 50, 0, 1, 9, 0, ''),
   ('HRS_EmployeeDetail_EmployeeFile', 'FileName', 'Tên hồ sơ', 200, 0, 1, 1, 0, ''),
   ('HRS_EmployeeDetail_EmployeeFile', 'FilePath', 'Đường dẫn', 300, 0, 1, 2, 0, ''),
-  ('HRS_EmployeeDetail_EmployeeFile', 'Description', 'Ghi chú', 200, 0, 1, 3, 0, ''),
-  ('HRS_Employee_SearchForSelect', 'EmployeeCode', 'Mã số', 90, 0, 1, 1, 0, ''),
-  ('HRS_Employee_SearchForSelect', 'Fullname', 'Họ và tên', 200, 0, 1, 2, 0, ''),
-  ('HRS_Employee_SearchForSelect', 'BirthDateText', 'Ngày sinh', 90, 0, 1, 3, 0, ''),
-  ('HRS_Employee_SearchForSelect', 'Gender', 'Nam', 50, 0, 1, 4, 0, '');
+  ('HRS_EmployeeDetail_EmployeeFile', 'Description', 'Ghi chú', 200, 0, 1, 3, 0, '');
 -- ---------------------------------------------------------------- 030 System screens
 -- Grid columns of Ngày nghỉ trong năm (frmSchoolFreeDate: SIM_SchoolFreeDate; the screen shows the
 -- date as dd/MM itself).

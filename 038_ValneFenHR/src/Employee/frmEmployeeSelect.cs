@@ -1,77 +1,49 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Global;
 using TalmeMex;
 
 namespace ValneFen.HR.Employee
 {
     /// <summary>
-    /// The plainest pick list behind UEmployee's search: the rows the caller found, Chọn and Đóng.
-    /// Callers set Data and ISMultiSelect, show it, then read IsOk and ItemSelected (the chosen
-    /// employee, by its EmployeeID).
+    /// Chọn nhân viên: the employees that UEmployee's search found (HRS_Employee_SearchForSelect),
+    /// on 011's pick list. Written in its plainest form from what UEmployee sets (Data,
+    /// ISMultiSelect) and reads (IsOk, ItemSelected: the chosen employee by its EmployeeID, which
+    /// UEmployee then reads from the database).
     /// </summary>
-    public class frmEmployeeSelect : FormBase
+    public class frmEmployeeSelect : DeclarationManager.frmSelectList<HRS_Employee>
     {
-        private readonly Control.DgGridControl gcData = new Control.DgGridControl();
-        private readonly Control.DgGridView gvData = new Control.DgGridView();
-
-        public bool IsOk { get; set; }
-        public bool ISMultiSelect { get; set; }
-        public DataTable Data { get; set; }
-        public HRS_Employee ItemSelected { get; private set; }
-
-        static frmEmployeeSelect _instance;
+        private static frmEmployeeSelect _instance = null;
         public static frmEmployeeSelect Instance
         {
             get
             {
-                if (_instance == null || _instance.IsDisposed)
-                    _instance = new frmEmployeeSelect();
+                if (_instance == null || _instance.IsDisposed) _instance = new frmEmployeeSelect();
                 return _instance;
             }
         }
 
-        public frmEmployeeSelect()
-        {
-            Text = "Chọn nhân viên";
-            ClientSize = new System.Drawing.Size(640, 400);
-            KeyPreview = true;
-            ((System.ComponentModel.ISupportInitialize)gvData).BeginInit();
-            gcData.MainView = gvData;
-            gvData.GridControl = gcData;
-            gvData.OptionsBehavior.Editable = false;
-            gvData.OptionsView.ShowGroupPanel = false;
-            gcData.SetBounds(5, 5, 630, 355);
-            gcData.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            Button btnSelect = new Button { Text = "Chọn", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            Button btnClose = new Button { Text = "Đóng", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            btnSelect.SetBounds(455, 368, 85, 25);
-            btnClose.SetBounds(545, 368, 85, 25);
-            btnSelect.Click += (s, e) => SelectAndClose();
-            btnClose.Click += (s, e) => Close();
-            gvData.DoubleClick += (s, e) => SelectAndClose();
-            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
-            Controls.AddRange(new System.Windows.Forms.Control[] { gcData, btnSelect, btnClose });
-            ((System.ComponentModel.ISupportInitialize)gvData).EndInit();
-            Load += (s, e) =>
-            {
-                IsOk = false;
-                ItemSelected = null;
-                gvData.OptionsSelection.MultiSelect = ISMultiSelect;
-                gcData.DataSource = Data;
-                SystemService.SYS_GridColumnService.InitGridColumn(gvData, "HRS_Employee_SearchForSelect");
-            };
-        }
+        public DataTable Data { get; set; }
 
-        private void SelectAndClose()
+        public bool IsOk { get { return DialogResult == DialogResult.OK; } }
+
+        public frmEmployeeSelect() : base("Chọn nhân viên", "EmployeeID") { }
+
+        protected override DataTable Rows { get { return Data; } }
+
+        protected override HRS_Employee Get(string id) { return new HRS_Employee { EmployeeID = Convert.ToInt64(id) }; }
+
+        protected override void OnLoad(EventArgs e)
         {
-            DataRow drw = gvData.GetFocusedDataRow();
-            if (drw == null) return;
-            ItemSelected = new HRS_Employee();
-            ItemSelected.EmployeeID = Convert.ToInt64(drw["EmployeeID"]);
-            IsOk = true;
-            Close();
+            DialogResult = DialogResult.None;
+            base.OnLoad(e);
+            string[] captions = { "EmployeeCode", "Mã số", "Fullname", "Họ và tên", "BirthDateText", "Ngày sinh", "Gender", "Nam" };
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvData.Columns)
+            {
+                int i = Array.IndexOf(captions, col.FieldName);
+                if (i >= 0 && i % 2 == 0) col.Caption = captions[i + 1];
+                else col.Visible = false;
+            }
         }
     }
 }
