@@ -4,8 +4,8 @@
 // rows: a row's "ParentID" names the "ID" of its parent row (the DevExpress default field names);
 // rows whose parent is not found are top-level nodes. Rows are listed in data source order, every
 // node expanded, the first shown column indented by the node's level; tree lines and painting are
-// not rebuilt. FocusedNodeChanged is raised as the current row moves to another node; GetStateImage
-// is asked for each row's image, which is drawn from StateImageList in the row header.
+// not rebuilt. FocusedNodeChanged is raised as the current row moves to another node. The state
+// images (StateImageList, GetStateImage) are look and feel: declared, not drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -106,7 +106,6 @@ namespace DevExpress.XtraTreeList
             };
             Grid.CellBeginEdit += (s, e) => { if (IsCustomTextCell(e.RowIndex, e.ColumnIndex)) e.Cancel = true; };
             Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) ChangeFocusedNode(NodeOfRow(Grid.CurrentCell.RowIndex)); };
-            Grid.RowPostPaint += (s, e) => PaintStateImage(e);
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 // A check box is posted at once, as the DevExpress check editor does; CellValueChanging
@@ -360,7 +359,7 @@ namespace DevExpress.XtraTreeList
         void ISupportInitialize.EndInit() { }
 
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
-        /// <summary>The images (an ImageCollection) that GetStateImage picks from; drawn in the row header.</summary>
+        /// <summary>The images (an ImageCollection) that GetStateImage picks from; not drawn.</summary>
         public object StateImageList { get; set; }
         public event GetStateImageEventHandler GetStateImage;
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
@@ -371,18 +370,6 @@ namespace DevExpress.XtraTreeList
             TreeListNode old = focusedNode;
             focusedNode = node;
             if (node != old) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
-        }
-
-        private void PaintStateImage(DataGridViewRowPostPaintEventArgs e)
-        {
-            if (GetStateImage == null || !(StateImageList is ImageCollection images)) return;
-            TreeListNode node = NodeOfRow(e.RowIndex);
-            if (node == null) return;
-            GetStateImageEventArgs args = new GetStateImageEventArgs(node);
-            GetStateImage(this, args);
-            if (args.NodeImageIndex < 0 || args.NodeImageIndex >= images.Images.Count) return;
-            Image image = images.Images[args.NodeImageIndex];
-            e.Graphics.DrawImage(image, e.RowBounds.Left + 4, e.RowBounds.Top + (e.RowBounds.Height - image.Height) / 2, image.Width, image.Height);
         }
     }
 }

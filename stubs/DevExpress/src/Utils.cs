@@ -97,9 +97,8 @@ namespace DevExpress.Utils
 
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        /// <summary>The images, by index, with the names the designer gives them.</summary>
-        public ImageCollectionImages Images { get { return new ImageCollectionImages(images, keys); } }
-        private readonly System.Collections.Generic.Dictionary<int, string> keys = new System.Collections.Generic.Dictionary<int, string>();
+        /// <summary>The images' names, which the designer sets.</summary>
+        public ImageCollectionImages Images { get { return new ImageCollectionImages(); } }
     }
 
     public class SuperToolTip { }
