@@ -10,6 +10,10 @@ dotnet build SchoolManager.sln -nologo -v q || exit 1
 # host while it loads assemblies ("Test host process crashed"), and now and then a test host
 # hangs (stopped after 5 minutes without progress, the hanging test named): such a project runs
 # once more.
+# Mono's file dialogs open in the folder they last used, kept in ~/.mono/mwf_config; a folder since
+# deleted (an earlier checkout's) makes Mono stop on a message box. The tests get a home of their own.
+export DOTNET_CLI_HOME="${DOTNET_CLI_HOME:-$HOME}" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+export HOME="$(mktemp -d)"
 rc=0
 : > /tmp/test-output.txt
 for proj in tests/*/*.Tests.csproj; do
