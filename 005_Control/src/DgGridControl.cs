@@ -42,5 +42,7 @@ namespace Control
             get { return bolEnterMoveNextControl; }
             set { bolEnterMoveNextControl = value; }
         }
+        /// <summary>Set by the designers of 027's schedule screens; nothing reads it.</summary>
+        public bool QueryNewData { get; set; }
     }
 }

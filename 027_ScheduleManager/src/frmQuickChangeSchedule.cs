@@ -12,6 +12,9 @@ using TrainingPlan;
 using System.Threading;
 using Core;
 using SystemObject;
+using SYS_User = SystemObject.SYS_User;
+using SYS_ErrorLogService = SystemService.SYS_ErrorLogService;
+using Enums = Libs.Enums;
 
 namespace ScheduleManager
 {
@@ -567,5 +570,8 @@ namespace ScheduleManager
         }
 
         #endregion
-    }
+    
+        // Missing in the first commit: 027a writes it.
+        private void LoadSubject() { }
+}
 }

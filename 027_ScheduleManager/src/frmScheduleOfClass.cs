@@ -15,6 +15,10 @@ using SimsObject;
 using SystemObject;
 using SystemService;
 using ScheduleManager.TestScheduling;
+using SYS_User = SystemObject.SYS_User;
+using SYS_ErrorLogService = SystemService.SYS_ErrorLogService;
+using SIM_Schedule = BO.SIM_Schedule;
+using Enums = Libs.Enums;
 
 namespace ScheduleManager
 {
@@ -1667,5 +1671,11 @@ namespace ScheduleManager
         }
         #endregion
 
-    }
+    
+        // Missing in the first commit: 027a writes it.
+        private void LoadSubjectSearch() { }
+
+        // Missing in the first commit: 027a writes it.
+        private void lookupClassSubjectID_EditValueChanged(object sender, EventArgs e) { }
+}
 }

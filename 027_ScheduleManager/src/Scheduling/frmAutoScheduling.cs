@@ -2505,5 +2505,14 @@ namespace ScheduleManager.Scheduling
         private Control.DgCheckEdit chkIsIgnoreBasicScience;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
         #endregion
-    }
+    
+        // Missing in the first commit: 027a writes it.
+        private void ReadData() { }
+
+        // Missing in the first commit: 027a writes it.
+        private void FillTeacherTimeStatus() { }
+
+        // Missing in the first commit: 027a writes it.
+        private void ReadDataForWeek(int week) { }
+}
 }

@@ -19,6 +19,9 @@ using DevExpress.XtraEditors.Controls;
 using Libs;
 using Libs.Enums;
 using DevExpress.XtraEditors;
+using SYS_GridColumnService = Service.SYS_GridColumnService;
+using SYS_ErrorLogService = Service.SYS_ErrorLogService;
+using SIM_TeacherService = Service.SIM_TeacherService;
 
 namespace ScheduleManager.Teaching
 {

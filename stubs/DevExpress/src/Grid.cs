@@ -343,6 +343,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
             grid.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
+            grid.MouseMove += (s, e) => RaiseMouseMove(e);
             grid.GotFocus += (s, e) => GotFocus?.Invoke(this, e);
             grid.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
         }
@@ -360,6 +361,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool initializing;
         public void BeginInit() { if (!initializing) { initializing = true; BeginUpdate(); } }
         public void EndInit() { if (initializing) { initializing = false; EndUpdate(); } }
+        public event MouseEventHandler MouseMove;
+        private void RaiseMouseMove(MouseEventArgs e) { MouseMove?.Invoke(this, e); }
     }
 
     public class ColumnViewOptionsBehavior
@@ -920,6 +923,23 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
         }
+        /// <summary>The value of the focused cell (focused row, focused column).</summary>
+        public object GetFocusedValue() { return FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn); }
+        /// <summary>Writes the visible columns (captions, then display texts of all rows) as an HTML table.</summary>
+        public void ExportToHtml(string filePath)
+        {
+            List<GridColumn> cols = OrderedVisibleColumns().ToList();
+            System.Text.StringBuilder html = new System.Text.StringBuilder("<html><head><meta charset=\"utf-8\"></head><body><table border=\"1\"><tr>");
+            foreach (GridColumn col in cols) html.Append("<th>").Append(System.Net.WebUtility.HtmlEncode(col.Caption)).Append("</th>");
+            html.Append("</tr>");
+            for (int r = 0; r < RowCount; r++)
+            {
+                html.Append("<tr>");
+                foreach (GridColumn col in cols) html.Append("<td>").Append(System.Net.WebUtility.HtmlEncode(GetRowCellDisplayText(r, col))).Append("</td>");
+                html.Append("</tr>");
+            }
+            File.WriteAllText(filePath, html.Append("</table></body></html>").ToString(), System.Text.Encoding.UTF8);
+        }
     }
 }
 
@@ -950,6 +970,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
     }
 
     public enum NewItemRowPosition { None, Top, Bottom }
@@ -988,6 +1010,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowBandMoving { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsMenu

@@ -237,6 +237,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName { get { return "CalcEdit"; } }
         public int Precision { get; set; } = 6;
+        public string EditMask { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit

@@ -1,0 +1,29 @@
+namespace ScheduleManager.Properties
+{
+    /// <summary>
+    /// The screens' images. The original art is not in the repository, so each is a blank
+    /// placeholder of the usual button-icon size.
+    /// </summary>
+    internal class Resources
+    {
+        internal static System.Drawing.Bitmap _16x16_copy { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap _16x16_cut { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap _16x16_past { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap _20 { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Add { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap AddEvent { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap App_date1 { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Cancel { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Close_220 { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Delete { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Edit { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap excel { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap PhanPhongTuDong { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap print { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap print1 { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Process { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Refresh { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Save { get { return new System.Drawing.Bitmap(16, 16); } }
+        internal static System.Drawing.Bitmap Search { get { return new System.Drawing.Bitmap(16, 16); } }
+    }
+}
