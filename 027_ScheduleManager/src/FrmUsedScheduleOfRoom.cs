@@ -497,8 +497,8 @@ namespace ScheduleManager
             Global.FormManager.Run(Instance, isShowDialog);
         }
         #endregion
-    
+
         // Missing in the first commit: 027a writes it.
         private void ReadData() { }
-}
+    }
 }

@@ -1671,11 +1671,11 @@ namespace ScheduleManager
         }
         #endregion
 
-    
+
         // Missing in the first commit: 027a writes it.
         private void LoadSubjectSearch() { }
 
         // Missing in the first commit: 027a writes it.
         private void lookupClassSubjectID_EditValueChanged(object sender, EventArgs e) { }
-}
+    }
 }

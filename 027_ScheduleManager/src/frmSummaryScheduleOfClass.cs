@@ -2762,11 +2762,11 @@ namespace ScheduleManager
             mnuItemEdit.Enabled = false;
         }        
         #endregion
-    
+
         // Missing in the first commit: 027a writes it.
         private void ReadData() { }
 
         // Missing in the first commit: 027a writes it.
         private void ExportToHTML() { }
-}
+    }
 }

@@ -740,9 +740,9 @@ namespace ScheduleManager
                 this.ExportToHTML();
         }
 
-    
+
         // Missing in the first commit: 027a writes it.
         private void ReadData() { }
-}
+    }
 
 }

@@ -693,8 +693,8 @@ namespace ScheduleManager
         }
         #endregion
 
-    
+
         // Missing in the first commit: 027a writes it.
         private void Process() { }
-}
+    }
 }

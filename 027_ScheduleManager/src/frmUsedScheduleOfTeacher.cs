@@ -380,8 +380,8 @@ namespace ScheduleManager
 
         }
 
-    
+
         // Missing in the first commit: 027a writes it.
         private void ReadData() { }
-}
+    }
 }

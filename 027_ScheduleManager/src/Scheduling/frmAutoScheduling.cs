@@ -2505,7 +2505,7 @@ namespace ScheduleManager.Scheduling
         private Control.DgCheckEdit chkIsIgnoreBasicScience;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
         #endregion
-    
+
         // Missing in the first commit: 027a writes it.
         private void ReadData() { }
 
@@ -2514,5 +2514,5 @@ namespace ScheduleManager.Scheduling
 
         // Missing in the first commit: 027a writes it.
         private void ReadDataForWeek(int week) { }
-}
+    }
 }

@@ -2410,8 +2410,8 @@ namespace ScheduleManager.TestScheduling
 
         }
         #endregion
-    
+
         // Missing in the first commit: 027b writes it.
         private void ReadData() { }
-}
+    }
 }
