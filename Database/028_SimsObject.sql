@@ -12974,3 +12974,182 @@ BEGIN
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 DELIMITER ;
+
+-- ---------------------------------------------------------------- 027 schedules
+-- Timetable lessons (SIM_Schedule): one row a period; Week and Day count from 0 (Day 0 = Thứ 2)
+-- from the year's StartAt, LessionTime 0..17 (0-5 morning, 6-11 afternoon, 12-17 evening).
+-- A week's plan is SIM_WeekDetailPlan: the lessons (Quantity) of a class subject, theory or
+-- practice, in that week. Lists of codes come as ",A,B,".
+DELIMITER $$
+-- Xếp TKB tự động (frmAutoScheduling): the classes to schedule, those of ListClassID or, without
+-- one, every active class that allows scheduling; Day0..Day6 are the screen's grid columns.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchForAutoScheduling`(IN `YearID` INT, IN `ListClassID` TEXT)
+BEGIN
+  SELECT '' AS `Day0`, '' AS `Day1`, '' AS `Day2`, '' AS `Day3`, '' AS `Day4`, '' AS `Day5`, '' AS `Day6`,
+    c.`ClassID`, c.`ClassName`, IFNULL(c.`MainSession`, 0) AS `MainSession`, IFNULL(c.`MainRoom`, '') AS `MainRoom`,
+    IFNULL(c.`ClassSize`, 0) AS `ClassSize`, IFNULL(c.`ClassType`, 1) AS `ClassType`, 0 AS `BoQuaChieu67`
+  FROM `SIM_Class` c
+  WHERE IF(IFNULL(`ListClassID`, '') = '', IFNULL(c.`AllowScheduling`, 1) = 1 AND IFNULL(c.`IsActived`, 1) = 1,
+           FIND_IN_SET(c.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The teachers that allow scheduling, with their limits and the theory and practice lessons they
+-- already have in the semester.
+CREATE OR REPLACE PROCEDURE `SIM_Teacher_SearchForAutoScheduling`(IN `YearID` INT, IN `Semester` INT)
+BEGIN
+  SELECT '' AS `Day0`, '' AS `Day1`, '' AS `Day2`, '' AS `Day3`, '' AS `Day4`, '' AS `Day5`, '' AS `Day6`,
+    t.`TeacherID`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`, CAST(NULL AS SIGNED) AS `Session`,
+    IFNULL(t.`MaxQuantityOfDay`, 10) AS `MaxQuantityOfDay`, IFNULL(t.`MaxQuantityOfSession`, 5) AS `MaxQuantityOfSession`,
+    IFNULL(t.`MaxSessionOfDay`, 2) AS `MaxSessionOfDay`, IFNULL(t.`IsMorning`, 1) AS `IsMorning`,
+    IFNULL(t.`IsEvening`, 1) AS `IsEvening`, IFNULL(t.`IsNight`, 0) AS `IsNight`,
+    IFNULL(t.`MaxTheoryQuantityOfSemester`, 1000) AS `MaxTheoryQuantityOfSemester`,
+    IFNULL(t.`MaxPracticeQuantityOfSemester`, 1000) AS `MaxPracticeQuantityOfSemester`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` s WHERE s.`TeacherID` = t.`TeacherID` AND s.`YearID` = `YearID`
+        AND (`Semester` IS NULL OR s.`Semester` = `Semester`) AND IFNULL(s.`IsPractice`, 0) = 0) AS `TheoryQuantityOfSemester`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` s WHERE s.`TeacherID` = t.`TeacherID` AND s.`YearID` = `YearID`
+        AND (`Semester` IS NULL OR s.`Semester` = `Semester`) AND IFNULL(s.`IsPractice`, 0) = 1) AS `PracticeQuantityOfSemester`
+  FROM `SIM_Teacher` t
+  WHERE IFNULL(t.`AllowScheduling`, 1) = 1
+  ORDER BY t.`TeacherID`;
+END$$
+
+-- The rooms that allow scheduling; RoomIndex is the screen's to fill.
+CREATE OR REPLACE PROCEDURE `SIM_Room_SearchForAutoScheduling`()
+BEGIN
+  SELECT '' AS `Day0`, '' AS `Day1`, '' AS `Day2`, '' AS `Day3`, '' AS `Day4`, '' AS `Day5`, '' AS `Day6`,
+    r.`RoomID`, r.`RoomName`, IFNULL(r.`SizeForLearning`, IFNULL(r.`RoomSize`, 0)) AS `SizeForLearning`,
+    IFNULL(r.`IsPracticeRoom`, 0) AS `IsPracticeRoom`, -1 AS `RoomIndex`,
+    IFNULL(r.`AllowDuplicateScheduling`, 0) AS `AllowDuplicateScheduling`
+  FROM `SIM_Room` r
+  WHERE IFNULL(r.`AllowScheduling`, 1) = 1 AND IFNULL(r.`IsActived`, 1) = 1
+  ORDER BY r.`RoomID`;
+END$$
+
+-- Who may teach which subject.
+CREATE OR REPLACE PROCEDURE `SIM_Teacher_Subject_SearchForAutoScheduling`()
+BEGIN
+  SELECT ts.`TeacherID`, ts.`SubjectID`
+  FROM `SIM_Teacher_Subject` ts
+  JOIN `SIM_Teacher` t ON t.`TeacherID` = ts.`TeacherID`
+  WHERE IFNULL(ts.`IsActived`, 1) = 1 AND IFNULL(t.`AllowScheduling`, 1) = 1;
+END$$
+
+-- The week's plan to place: one row per class subject and kind (IsPractice) with lessons planned
+-- in the week, with what the placement reads: its teacher and room (TeachingAt: the practice room
+-- for practice), the subject's room type, sessions, days, minutes and groups of lessons, the
+-- class's main session and room, and the lessons of the week already in the timetable
+-- (RealQuantity). The index columns are the screen's to fill (-1: not in its grids).
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForAutoScheduling`(IN `YearID` INT, IN `Semester` INT,
+  IN `Week` INT, IN `ListClassID` TEXT)
+BEGIN
+  SELECT p.`ClassSubjectID`, cs.`ClassID`, cs.`SubjectID`, s.`SubjectName`, IFNULL(s.`AllowScheduling`, 1) AS `AllowScheduling`,
+    p.`Week`, CAST(IFNULL(p.`IsPractice`, 0) AS SIGNED) AS `IsPractice`, IFNULL(p.`Quantity`, 0) AS `Quantity`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` x WHERE x.`ClassSubjectID` = p.`ClassSubjectID` AND x.`Week` = p.`Week`
+        AND IFNULL(x.`IsPractice`, 0) = IFNULL(p.`IsPractice`, 0)) AS `RealQuantity`,
+    CAST(NULL AS SIGNED) AS `SubQuantity`, 0 AS `DataCopyQuantity`, -9 AS `DayScheduled`,
+    IFNULL(cs.`TeachingBy`, '') AS `TeachingBy`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`,
+    IFNULL(IF(IFNULL(p.`IsPractice`, 0) = 1, cs.`TeachingAtRoomPractice`, cs.`TeachingAtRoom`), '') AS `TeachingAt`,
+    r.`SizeForLearning` AS `RoomSize`, (SELECT MAX(IFNULL(m.`SizeForLearning`, 0)) FROM `SIM_Room` m) AS `MaxRoomSize`,
+    IFNULL(r.`AllowDuplicateScheduling`, 0) AS `AllowDuplicateScheduling`, IFNULL(r.`AllowScheduling`, 1) AS `RoomAllowScheduling`,
+    IFNULL(c.`ClassSize`, 0) AS `ClassSize`, IFNULL(c.`ClassType`, 1) AS `ClassType`, cs.`Semester`,
+    IFNULL(c.`MainSession`, 0) AS `MainSession`, IFNULL(c.`MainRoom`, '') AS `MainRoom`,
+    IFNULL(IF(IFNULL(p.`IsPractice`, 0) = 1, s.`PracticeRoomType`, s.`TheoryRoomType`), 1) AS `RoomType`,
+    IFNULL(s.`QuantityGroupForSession`, '') AS `QuantityGroupForSession`, IFNULL(NULLIF(s.`MinuteOfLession`, 0), 45) AS `MinuteOfLession`,
+    IFNULL(s.`IsMorning`, 1) AS `IsMorning`, IFNULL(s.`IsEvening`, 1) AS `IsEvening`, IFNULL(s.`IsNight`, 0) AS `IsNight`,
+    IFNULL(s.`IsPacingDay`, 0) AS `IsPacingDay`,
+    IFNULL(IF(IFNULL(p.`IsPractice`, 0) = 1, cs.`DaysOfPractice`, cs.`Days`), '') AS `Days`,
+    IFNULL(IF(IFNULL(p.`IsPractice`, 0) = 1, cs.`ClassSubjectSessionOfPractice`, cs.`ClassSubjectSession`), 0) AS `ClassSubjectSession`,
+    (SELECT COUNT(*) FROM `SIM_Teacher_Subject` ts WHERE ts.`SubjectID` = cs.`SubjectID` AND IFNULL(ts.`IsActived`, 1) = 1) AS `CountTeacher`,
+    IFNULL(t.`MaxQuantityOfSession`, 5) AS `MaxQuantityOfSession`, '' AS `TeacherStatus`,
+    0 AS `ClassIndex`, -1 AS `RoomIndex`, -1 AS `MainRoomIndex`
+  FROM `SIM_WeekDetailPlan` p
+  JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = cs.`TeachingBy`
+  LEFT JOIN `SIM_Room` r ON r.`RoomID` = IF(IFNULL(p.`IsPractice`, 0) = 1, cs.`TeachingAtRoomPractice`, cs.`TeachingAtRoom`)
+  WHERE p.`YearID` = `YearID` AND p.`Week` = `Week` AND IFNULL(p.`Quantity`, 0) > 0
+    AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND IF(IFNULL(`ListClassID`, '') = '', IFNULL(c.`AllowScheduling`, 1) = 1 AND IFNULL(c.`IsActived`, 1) = 1,
+           FIND_IN_SET(cs.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0)
+    AND IFNULL(s.`AllowScheduling`, 1) = 1
+  ORDER BY cs.`ClassID`, IFNULL(p.`IsPractice`, 0) DESC, cs.`SubjectID`;
+END$$
+
+-- The lessons already in the week, of every class (teachers and rooms are shared), in blocks:
+-- ordered by class, subject, day and period. The index columns are the screen's to fill.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForAutoScheduling`(IN `YearID` INT, IN `Week` INT)
+BEGIN
+  SELECT s.`ScheduleID`, s.`ClassSubjectID`, s.`ClassID`, s.`SubjectID`, s.`Day`, s.`LessionTime`, IFNULL(s.`AddLession`, 0) AS `AddLession`,
+    IFNULL(s.`TeacherID`, '') AS `TeacherID`, IFNULL(s.`RoomID`, '') AS `RoomID`, CAST(IFNULL(s.`IsPractice`, 0) AS SIGNED) AS `IsPractice`,
+    CAST(NULL AS SIGNED) AS `TeacherIndex`, CAST(NULL AS SIGNED) AS `ClassIndex`, CAST(NULL AS SIGNED) AS `RoomIndex`
+  FROM `SIM_Schedule` s
+  WHERE s.`YearID` = `YearID` AND s.`Week` = `Week`
+  ORDER BY s.`ClassID`, s.`SubjectID`, s.`Day`, s.`LessionTime`;
+END$$
+
+-- Each teacher's use of each day of the week (ListTeacherID: those teachers, or all): lessons of
+-- the day and of each session, and which sessions are used.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchLimitTeacherForAutoScheduling`(IN `YearID` INT, IN `Week` INT, IN `ListTeacherID` TEXT)
+BEGIN
+  SELECT s.`TeacherID`, s.`Day`, COUNT(*) AS `QuantityOfDay`,
+    SUM(s.`LessionTime` < 6) AS `QuantityOfMorning`, SUM(s.`LessionTime` BETWEEN 6 AND 11) AS `QuantityOfEvening`,
+    SUM(s.`LessionTime` >= 12) AS `QuantityOfNight`,
+    MAX(s.`LessionTime` < 6) AS `HaveMorning`, MAX(s.`LessionTime` BETWEEN 6 AND 11) AS `HaveEvening`,
+    MAX(s.`LessionTime` >= 12) AS `HaveNight`
+  FROM `SIM_Schedule` s
+  WHERE s.`YearID` = `YearID` AND s.`Week` = `Week` AND IFNULL(s.`TeacherID`, '') <> ''
+    AND (IFNULL(`ListTeacherID`, '') = '' OR FIND_IN_SET(s.`TeacherID`, TRIM(BOTH ',' FROM `ListTeacherID`)) > 0)
+  GROUP BY s.`TeacherID`, s.`Day`;
+END$$
+
+-- The lessons of another week of the classes (ListClassID, or all), which automatic scheduling
+-- copies first when it keeps the timetable of an earlier week; in blocks as above.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_GetSameData`(IN `YearID` INT, IN `Week` INT, IN `ListClassID` TEXT)
+BEGIN
+  SELECT s.`ClassSubjectID`, CAST(IFNULL(s.`IsPractice`, 0) AS SIGNED) AS `IsPractice`, s.`ClassID`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    s.`SubjectID`, IFNULL(s.`RoomID`, '') AS `RoomID`, IFNULL(s.`TeacherID`, '') AS `TeacherID`, s.`Day`, s.`LessionTime`,
+    IFNULL(NULLIF(sj.`MinuteOfLession`, 0), 45) AS `MinuteOfLession`, CAST(NULL AS SIGNED) AS `ClassSubjectIndex`,
+    CAST(NULL AS SIGNED) AS `TeacherIndex`, CAST(NULL AS SIGNED) AS `ClassIndex`, CAST(NULL AS SIGNED) AS `RoomIndex`
+  FROM `SIM_Schedule` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `SIM_Subject` sj ON sj.`SubjectID` = s.`SubjectID`
+  WHERE s.`YearID` = `YearID` AND s.`Week` = `Week`
+    AND (IFNULL(`ListClassID`, '') = '' OR FIND_IN_SET(s.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0)
+  ORDER BY s.`ClassSubjectID`, s.`IsPractice`, s.`Day`, s.`LessionTime`;
+END$$
+-- TKB tuần của lớp (frmScheduleOfClass): the week's lessons of the classes (ListClassID, or those of
+-- the filters), ordered so that a block's lessons follow each other; Quantity is the lessons of the
+-- class subject (theory or practice) up to this one, IsFinish the last of them.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForClass`(IN `YearID` INT, IN `Week` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `OfficeID` VARCHAR(50), IN `ListClassID` TEXT)
+BEGIN
+  SELECT x.*, (x.`PlanQuantity` > 0 AND x.`Quantity` >= x.`PlanQuantity`) AS `IsFinish` FROM (
+    SELECT s.`ScheduleID`, s.`ClassID`, IFNULL(c.`ClassType`, 1) AS `ClassType`, IFNULL(s.`SubjectID`, '') AS `SubjectID`,
+      sj.`SubjectName`, IFNULL(sj.`SubjectShortName`, s.`SubjectID`) AS `SubjectShortName`, s.`Week`, s.`Day`, s.`Date`, s.`LessionTime`,
+      IFNULL(s.`AddLession`, 0) AS `AddLession`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`, IFNULL(s.`IsOff`, 0) AS `IsOff`,
+      IFNULL(s.`IsReplace`, 0) AS `IsReplace`, IFNULL(NULLIF(sj.`MinuteOfLession`, 0), 45) AS `MinuteOfLession`,
+      IFNULL(s.`ScheduleContent`, '') AS `ScheduleContent`, s.`TeacherID`, IFNULL(t.`TeacherShortName`, IFNULL(s.`TeacherID`, '')) AS `TeacherShortName`,
+      s.`RoomID`, IFNULL(r.`RoomName`, IFNULL(s.`RoomID`, '')) AS `RoomName`, IF(IFNULL(s.`Done`, 0) = 1, ' (Đã dạy)', '') AS `DoneText`,
+      CAST(NULL AS DATETIME) AS `StartTime`, CAST(NULL AS DATETIME) AS `FinishTime`,
+      (SELECT COUNT(*) FROM `SIM_Schedule` q WHERE q.`ClassSubjectID` = s.`ClassSubjectID` AND IFNULL(q.`IsPractice`, 0) = IFNULL(s.`IsPractice`, 0)
+          AND (q.`Date` < s.`Date` OR (q.`Date` = s.`Date` AND q.`LessionTime` <= s.`LessionTime`))) AS `Quantity`,
+      IF(IFNULL(s.`IsPractice`, 0) = 1, cs.`PracticeQuantity`, cs.`TheoryQuantity`) AS `PlanQuantity`
+    FROM `SIM_Schedule` s
+    LEFT JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+    LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = s.`ClassSubjectID`
+    LEFT JOIN `SIM_Subject` sj ON sj.`SubjectID` = s.`SubjectID`
+    LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = s.`TeacherID`
+    LEFT JOIN `SIM_Room` r ON r.`RoomID` = s.`RoomID`
+    WHERE s.`YearID` = `YearID` AND s.`Week` = `Week`
+      AND (IFNULL(s.`ClassID`, '') = '' OR IF(IFNULL(`ListClassID`, '') <> '', FIND_IN_SET(s.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0,
+          (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`) AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+          AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+          AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`) AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+          AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`) AND (IFNULL(`OfficeID`, '') = '' OR c.`OfficeID` = `OfficeID`)))
+  ) x
+  ORDER BY x.`ClassID`, x.`Day`, x.`LessionTime`;
+END$$
+DELIMITER ;

@@ -80,6 +80,7 @@ namespace ScheduleManager
         private string strYear = "";
         private string strSelectedClassID = "";
         private string strSubjectIDEditing = "";
+        private DataTable dtbClassSubjectSearch;
         public const string PERMISSION_ADD = "SIM_ScheduleOfClass_Add";
         public const string PERMISSION_DELETE = "SIM_ScheduleOfClass_Delete";
         public const string PERMISSION_EDIT = "SIM_ScheduleOfClass_Edit";
@@ -1672,10 +1673,32 @@ namespace ScheduleManager
         #endregion
 
 
-        // Missing in the first commit: 027a writes it.
-        private void LoadSubjectSearch() { }
+        /// <summary>
+        /// Fills Môn học (the lessons made cell by cell with Bắt đầu tạo / Kết thúc tạo) with the
+        /// class subjects of the chosen class in the year and semester.
+        /// </summary>
+        private void LoadSubjectSearch()
+        {
+            if (uYearSemester1.YearIDEditValue != null && strSelectedClassID != "")
+                dtbClassSubjectSearch = new SIM_Class_SubjectDAO().Search("@YearID", intYearID, "@Semester", intSemester, "@ClassID", strSelectedClassID);
+            else
+                dtbClassSubjectSearch = new SIM_Class_SubjectDAO().Search("@ClassSubjectID", -1);
+            lookupClassSubjectID.InitData(dtbClassSubjectSearch, "--Chọn--", "ClassSubjectID", "SubjectID", "SubjectID");
+        }
 
-        // Missing in the first commit: 027a writes it.
-        private void lookupClassSubjectID_EditValueChanged(object sender, EventArgs e) { }
+        /// <summary>
+        /// The chosen class subject gives the subject of the lessons made, and its teacher and
+        /// room (practice room for practice) as the defaults.
+        /// </summary>
+        private void lookupClassSubjectID_EditValueChanged(object sender, EventArgs e)
+        {
+            strSubjectIDEditing = "";
+            if (lookupClassSubjectID.EditValue == null || dtbClassSubjectSearch == null) return;
+            DataRow[] arr = dtbClassSubjectSearch.Select("ClassSubjectID = " + lookupClassSubjectID.EditValueInt64);
+            if (arr.Length == 0) return;
+            strSubjectIDEditing = arr[0]["SubjectID"].ToString();
+            if (arr[0]["TeachingBy"].ToString() != "") lookupTeacherID.EditValue = arr[0]["TeachingBy"].ToString();
+            if (arr[0]["TeachingAtRoom"].ToString() != "") lookupRoomID.EditValue = arr[0]["TeachingAtRoom"].ToString();
+        }
     }
 }

@@ -2506,13 +2506,81 @@ namespace ScheduleManager.Scheduling
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
         #endregion
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
+        /// <summary>
+        /// Reads what stays the same for every week of the run: the classes to schedule (the
+        /// selected class with its small classes, or every class that allows scheduling), the
+        /// teachers and rooms that allow scheduling, who may teach what and which room serves which
+        /// subject. The grids are built per week by ReadDataForWeek.
+        /// </summary>
+        private void ReadData()
+        {
+            intCost = 0;
+            objClassSubject_Before = null;
+            hstGroupClassOfClass = new Hashtable();
+            intYearID = (int)uYearSemester1.YearIDEditValueInt32;
+            intSemester = uYearSemester1.SemesterEditValueInt32;
+            dtmFromDate = (DateTime)new SIM_YearDAO().Get(intYearID).StartAt;
+            GetClassListID();
+            dtbBigAndSmallClass = new SIM_ClassDAO().SearchBigAndSmallForAutoScheduling("@YearID", intYearID);
+            dtbClassList = new SIM_ClassDAO().SearchForAutoScheduling("@YearID", intYearID, "@ListClassID", strListClassID);
+            dtbTeacherList = new SIM_TeacherDAO().SearchForAutoScheduling("@YearID", intYearID, "@Semester", intSemester);
+            dtbRoomList = new SIM_RoomDAO().SearchForAutoScheduling();
+            dtbTeacherSubject = new SIM_Teacher_SubjectDAO().SearchForAutoScheduling();
+            dtbSubjectRoom = new SIM_Subject_RoomDAO().GetAll();
+            strListTeacherID = null;
+        }
 
-        // Missing in the first commit: 027a writes it.
-        private void FillTeacherTimeStatus() { }
+        /// <summary>
+        /// Reads the week's plan (the class-subjects with their lessons of the week), the lessons
+        /// and tests already in the week, the teachers' use of each day and, when asked, the
+        /// lessons of the week to copy; then builds the teacher, class and room grids.
+        /// </summary>
+        private void ReadDataForWeek(int week)
+        {
+            dtbClassSubject = new SIM_Class_SubjectDAO().SearchForAutoScheduling("@YearID", intYearID, "@Semester", intSemester,
+                "@Week", week, "@ListClassID", strListClassID);
+            dtbOldSchedule = new SIM_ScheduleDAO().SearchForAutoScheduling(intYearID, week);
+            dtbOldTestSchedule = new SimsObject.SIM_TestSchedule().SearchForAutoScheduling("@YearID", intYearID, "@Week", week);
+            dtbLimitTeacher = new SIM_ScheduleDAO().SearchLimitTeacherForAutoScheduling(intYearID, week, strListTeacherID);
+            dtbSameSchedule = null;
+            int? intSameWeek = null;
+            if (chkIsKeepOldSchedule.Checked && week > 0) intSameWeek = week - 1;
+            else if (chkIsKeepOldScheduleWithWeek.Checked && lookupWeek.EditValue != null) intSameWeek = Convert.ToInt32(lookupWeek.EditValue);
+            if (intSameWeek != null && intSameWeek != week)
+            {
+                dtbSameSchedule = new SIM_ScheduleDAO().GetSameSchedule("@YearID", intYearID, "@Week", intSameWeek, "@ListClassID", strListClassID);
+                // A copied lesson counts against the row of its class-subject in this week's plan;
+                // lessons of class-subjects not planned this week are not copied.
+                for (int i = dtbSameSchedule.Rows.Count - 1; i >= 0; i--)
+                {
+                    DataRow dtr = dtbSameSchedule.Rows[i];
+                    int index = -1;
+                    for (int k = 0; k < dtbClassSubject.Rows.Count && index < 0; k++)
+                        if (dtbClassSubject.Rows[k]["ClassSubjectID"].ToString() == dtr["ClassSubjectID"].ToString()
+                            && Convert.ToInt32(dtbClassSubject.Rows[k]["IsPractice"]) == Convert.ToInt32(dtr["IsPractice"]))
+                            index = k;
+                    if (index < 0) dtbSameSchedule.Rows.RemoveAt(i);
+                    else dtr["ClassSubjectIndex"] = index;
+                }
+            }
+            ModifyTeacher();
+            ModifyClass();
+            ModifyRoom();
+        }
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadDataForWeek(int week) { }
+        /// <summary>
+        /// Blocks as "N" the lessons in which a teacher is not free (Họp, Bận, Nghỉ in the teacher's
+        /// week, SIM_TeacherTimeStatus; Rảnh, status 0, leaves the lesson open).
+        /// </summary>
+        private void FillTeacherTimeStatus()
+        {
+            DataTable dtb = new SIM_TeacherTimeStatusDAO().GetAll();
+            for (int i = 0; i < dtbTeacher.Rows.Count; i += 18)
+            {
+                string strTeacherID = dtbTeacher.Rows[i]["TeacherID"].ToString();
+                foreach (DataRow dtr in dtb.Select("TeacherID = '" + strTeacherID.Replace("'", "''") + "' and Status > 0"))
+                    dtbTeacher.Rows[i + Convert.ToInt32(dtr["LessionTime"])][Convert.ToInt32(dtr["Day"])] = "N";
+            }
+        }
     }
 }
