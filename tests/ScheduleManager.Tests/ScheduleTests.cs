@@ -1,0 +1,161 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Control;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace ScheduleManager.Tests
+{
+    /// <summary>
+    /// Xếp TKB tự động makes a class's week from the week's plan, on data made here, and TKB tuần
+    /// của lớp reads it back; then the clash rule that moving and pasting lessons rests on.
+    /// </summary>
+    public class ScheduleTests
+    {
+        private static readonly Random Numbers = new Random();
+
+        /// <summary>A year of its own (starting on a Monday), so that the scheduling sees only this test's plan.</summary>
+        private static int NewYear()
+        {
+            int year = 800000 + Numbers.Next(90000);
+            Screen.Sql("INSERT INTO SIM_Year (YearID, YearName, StartAt) VALUES (@p0, @p1, '2030-09-02')", year, "Năm " + year);
+            return year;
+        }
+
+        /// <summary>A subject of 45-minute lessons taught in the morning in room <paramref name="room"/>, by <paramref name="teacher"/>.</summary>
+        private static void Data(string p, string teacher, string room)
+        {
+            Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, TheoryQuantity, PracticeQuantity, TheoryRoomType, IsMorning, IsEvening, IsNight, MinuteOfLession, AllowScheduling) " +
+                "VALUES (@p0, @p1, @p0, 30, 0, 1, 1, 0, 0, 45, 1)", p + "S", "Môn " + p);
+            Screen.Sql("INSERT INTO SIM_Teacher (TeacherID, TeacherFirstName, TeacherLastName, TeacherShortName, AllowScheduling, IsMorning, IsEvening, IsNight) " +
+                "VALUES (@p0, 'Giáo viên', @p0, @p0, 1, 1, 0, 0)", teacher);
+            Screen.Sql("INSERT INTO SIM_Teacher_Subject (TeacherID, SubjectID, IsActived) VALUES (@p0, @p1, 1)", teacher, p + "S");
+            Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForLearning, IsActived, AllowScheduling, AllowDuplicateScheduling, IsPracticeRoom) VALUES (@p0, @p0, 40, 1, 1, 0, 0)", room);
+            Screen.Sql("INSERT INTO SIM_Subject_Room (SubjectID, RoomID, IsPractice) VALUES (@p0, @p1, 0)", p + "S", room);
+            Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsActived, AllowScheduling, ClassSize) VALUES (@p0, @p1, @p0, 0, 1, 1, 30)", p + "L", "Lớp " + p);
+        }
+
+        private static void Clean(int year, string p)
+        {
+            string like = p + "%";
+            Screen.Sql("DELETE FROM SIM_Schedule WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_WeekDetailPlan WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_Class_Subject WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_Subject_Room WHERE SubjectID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Teacher_Subject WHERE TeacherID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Teacher WHERE TeacherID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Room WHERE RoomID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", like);
+            Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
+        }
+
+        /// <summary>The screen as the ribbon opens it (Global.FormManager), shown.</summary>
+        private static Form Open(string typeName)
+        {
+            Global.FormManager.Load(typeName, false);
+            Form form = (Form)Global.FormManager.FindType(typeName).GetProperty("Instance").GetValue(null, null);
+            Screen.Pump(500);
+            return form;
+        }
+
+        private static void ChooseClass(Form form, int year, string classID)
+        {
+            DeclarationManager.Education.UYearSemester uYearSemester = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester1");
+            uYearSemester.YearIDEditValue = year;
+            uYearSemester.SemesterEditValue = 1;
+            TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
+            Screen.Pump(() => Screen.Get<UGridLookUpEdit>(uClass, "lookupClassID").DataSource is DataTable classes && classes.Select("ClassID = '" + classID + "'").Length == 1);
+            uClass.ClassIDEditValue = classID;
+        }
+
+        /// <summary>
+        /// Xếp TKB tự động: the class's five lessons of week 1 (its plan in SIM_WeekDetailPlan) are
+        /// placed in one morning block, with the one teacher who may teach the subject and the
+        /// one room that serves it, and saved; TKB tuần của lớp then shows them in the class's grid.
+        /// </summary>
+        [Fact]
+        public void AutoSchedulingMakesTheClassWeekThatTheWeekScheduleShows()
+        {
+            string p = Screen.Unique("K");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, ''); SELECT LAST_INSERT_ID()", year, p + "L", p + "S"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 5)", cs, year);
+
+                Form form = Open("ScheduleManager.Scheduling.frmAutoScheduling");
+                ChooseClass(form, year, p + "L");
+                DevExpress.XtraEditors.CheckedListBoxControl clbWeek = Screen.Get<DevExpress.XtraEditors.CheckedListBoxControl>(form, "clbWeek");
+                Assert.Equal(1, clbWeek.ItemCount);
+                clbWeek.SetItemChecked(0, true);
+                Screen.Click(form, "btnProcess_Click");
+                Screen.Pump(() => Screen.Table(form) != null);
+                DataRow planned = Screen.Table(form).Rows[0];
+                Assert.Equal(5, Convert.ToInt32(planned["RealQuantity"]));
+                Assert.Equal(0, Convert.ToInt32(planned["SubQuantity"]));
+                Screen.Click(form, "btnSave_Click");
+                form.Close();
+
+                DataTable lessons = new DataAccess.SIM_ScheduleDAO().Search("@ClassSubjectID", cs);
+                Assert.Equal(5, lessons.Rows.Count);
+                foreach (DataRow lesson in lessons.Rows)
+                {
+                    Assert.Equal(p + "T", lesson["TeacherID"]);
+                    Assert.Equal(p + "R", lesson["RoomID"]);
+                    Assert.Equal(lessons.Rows[0]["Day"], lesson["Day"]);
+                    Assert.True(Convert.ToInt32(lesson["LessionTime"]) < 6);
+                }
+
+                form = Open("ScheduleManager.frmScheduleOfClass");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<ULookUpEdit>(form, "lookupWeek").EditValue = 0;
+                Screen.Click(form, "btnProcess_Click");
+                string day = "Day" + lessons.Rows[0]["Day"];
+                int first = Convert.ToInt32(lessons.Compute("MIN(LessionTime)", ""));
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 18 && Screen.Table(form).Rows[first][day].ToString().Contains(p + "S"));
+                string cell = Screen.Table(form).Rows[first][day].ToString();
+                Assert.Contains(p + "R", cell);
+                Assert.Contains(p + "T", cell);
+                form.Close();
+            }
+            finally { Clean(year, p); }
+        }
+
+        /// <summary>
+        /// The clash check of a lesson moved or pasted (SIM_ScheduleDAO.CheckFreeTime, run by the
+        /// week and semester schedules): a teacher or a room already taken at that period of the
+        /// day is refused with its name; the lessons being moved themselves, another period or a
+        /// free teacher and room pass.
+        /// </summary>
+        [Fact]
+        public void ClashesOfTeacherOrRoomAreRefused()
+        {
+            string p = Screen.Unique("C");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                Screen.Sql("INSERT INTO SIM_Teacher (TeacherID, TeacherFirstName, TeacherLastName, TeacherShortName) VALUES (@p0, 'Giáo viên', @p0, @p0)", p + "U");
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, AllowDuplicateScheduling) VALUES (@p0, @p0, 0)", p + "Q");
+                DateTime date = new DateTime(2030, 9, 3);
+                long id = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Schedule (YearID, Semester, Week, Day, Date, LessionTime, ClassID, SubjectID, TeacherID, RoomID) " +
+                    "VALUES (@p0, 1, 0, 1, @p1, 2, @p2, @p3, @p4, @p5); SELECT LAST_INSERT_ID()", year, date, p + "L", p + "S", p + "T", p + "R"));
+                bool confirm;
+
+                string teacher = DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 1, 3, null, null, p + "T", "GV " + p, p + "Q", p + "Q", "", "", out confirm, false, false);
+                Assert.Contains("GV " + p, teacher);
+                string room = DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 2, 2, null, null, p + "U", p + "U", p + "R", "Phòng " + p, "", "", out confirm, false, false);
+                Assert.Contains("Phòng " + p, room);
+
+                Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 2, 2, "," + id + ",", null, p + "T", p + "T", p + "R", p + "R", "", "", out confirm, false, false));
+                Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 3, 5, null, null, p + "T", p + "T", p + "R", p + "R", "", "", out confirm, false, false));
+                Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 2, 2, null, null, p + "U", p + "U", p + "Q", p + "Q", "", "", out confirm, false, false));
+            }
+            finally { Clean(year, p); }
+        }
+    }
+}
