@@ -12999,7 +12999,8 @@ END$$
 CREATE OR REPLACE PROCEDURE `SIM_Teacher_SearchForAutoScheduling`(IN `YearID` INT, IN `Semester` INT)
 BEGIN
   SELECT '' AS `Day0`, '' AS `Day1`, '' AS `Day2`, '' AS `Day3`, '' AS `Day4`, '' AS `Day5`, '' AS `Day6`,
-    t.`TeacherID`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`, CAST(NULL AS SIGNED) AS `Session`,
+    t.`TeacherID`, CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`,
+    CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `FullName`, CAST(NULL AS SIGNED) AS `Session`,
     IFNULL(t.`MaxQuantityOfDay`, 10) AS `MaxQuantityOfDay`, IFNULL(t.`MaxQuantityOfSession`, 5) AS `MaxQuantityOfSession`,
     IFNULL(t.`MaxSessionOfDay`, 2) AS `MaxSessionOfDay`, IFNULL(t.`IsMorning`, 1) AS `IsMorning`,
     IFNULL(t.`IsEvening`, 1) AS `IsEvening`, IFNULL(t.`IsNight`, 0) AS `IsNight`,

@@ -498,7 +498,14 @@ namespace ScheduleManager
         }
         #endregion
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
+        /// <summary>
+        /// The rooms that allow scheduling and the week's lessons of the year, which the grid marks
+        /// per room, day and period.
+        /// </summary>
+        private void ReadData()
+        {
+            dtbRoomList = new SIM_RoomDAO().SearchForAutoScheduling();
+            dtbOldSchedule = new SIM_ScheduleDAO().Search("@YearID", intYearID, "@Week", lookupWeek.EditValue);
+        }
     }
 }

@@ -381,7 +381,14 @@ namespace ScheduleManager
         }
 
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
+        /// <summary>
+        /// The teachers that allow scheduling and the week's lessons of the year, which the grid
+        /// marks per teacher, day and period.
+        /// </summary>
+        private void ReadData()
+        {
+            dtbTeacherList = new SIM_TeacherDAO().SearchForAutoScheduling("@YearID", intYearID, "@Semester", intSemester);
+            dtbOldSchedule = new SIM_ScheduleDAO().Search("@YearID", intYearID, "@Week", lookupWeek.EditValue);
+        }
     }
 }
