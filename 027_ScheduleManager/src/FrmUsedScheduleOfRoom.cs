@@ -497,5 +497,15 @@ namespace ScheduleManager
             Global.FormManager.Run(Instance, isShowDialog);
         }
         #endregion
+
+        /// <summary>
+        /// The rooms that allow scheduling and the week's lessons of the year, which the grid marks
+        /// per room, day and period.
+        /// </summary>
+        private void ReadData()
+        {
+            dtbRoomList = new SIM_RoomDAO().SearchForAutoScheduling();
+            dtbOldSchedule = new SIM_ScheduleDAO().Search("@YearID", intYearID, "@Week", lookupWeek.EditValue);
+        }
     }
 }
