@@ -1992,3 +1992,103 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- 027 test schedules and teaching time
+-- Lập lịch thi tự động (frmAutoTestSchedule) lays each teacher, class and room out as 18 rows
+-- (periods 0..17) of seven day columns; the lists below start with those columns Day0..Day6 (free:
+-- ''), which the screen reads by position and by name.
+DELIMITER $$
+-- The invigilators: teachers allowed in test scheduling, with the science of their subject group.
+CREATE OR REPLACE PROCEDURE `SIM_Teacher_SearchForAutoTestScheduling`()
+BEGIN
+  SELECT CAST('' AS CHAR(100)) AS `Day0`, CAST('' AS CHAR(100)) AS `Day1`, CAST('' AS CHAR(100)) AS `Day2`,
+    CAST('' AS CHAR(100)) AS `Day3`, CAST('' AS CHAR(100)) AS `Day4`, CAST('' AS CHAR(100)) AS `Day5`, CAST('' AS CHAR(100)) AS `Day6`,
+    t.`TeacherID`, 0 AS `Session`, IFNULL(t.`MaxQuantityOfDay`, 0) AS `MaxQuantityOfDay`,
+    IFNULL(t.`MaxQuantityOfSession`, 0) AS `MaxQuantityOfSession`, IFNULL(t.`MaxSessionOfDay`, 0) AS `MaxSessionOfDay`,
+    IFNULL(t.`IsMorning`, 1) AS `IsMorning`, IFNULL(t.`IsEvening`, 1) AS `IsEvening`, IFNULL(t.`IsNight`, 0) AS `IsNight`,
+    sg.`ScienceID`
+  FROM `SIM_Teacher` t
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = t.`SubjectGroupID`
+  WHERE IFNULL(t.`AllowTestScheduling`, 0) = 1
+  ORDER BY t.`TeacherID`;
+END$$
+
+-- The exam rooms: rooms allowed in test scheduling, smallest first, so that a class gets the
+-- smallest free room it fits in. RoomIndex is the screen's to fill.
+CREATE OR REPLACE PROCEDURE `SIM_Room_SearchForAutoTestScheduling`()
+BEGIN
+  SELECT CAST('' AS CHAR(100)) AS `Day0`, CAST('' AS CHAR(100)) AS `Day1`, CAST('' AS CHAR(100)) AS `Day2`,
+    CAST('' AS CHAR(100)) AS `Day3`, CAST('' AS CHAR(100)) AS `Day4`, CAST('' AS CHAR(100)) AS `Day5`, CAST('' AS CHAR(100)) AS `Day6`,
+    r.`RoomID`, IFNULL(r.`SizeForTesting`, 0) AS `SizeForTesting`, IFNULL(r.`IsPracticeRoom`, 0) AS `IsPracticeRoom`, 0 AS `RoomIndex`
+  FROM `SIM_Room` r
+  WHERE IFNULL(r.`AllowTestScheduling`, 0) = 1 AND IFNULL(r.`IsActived`, 1) = 1
+  ORDER BY IFNULL(r.`SizeForTesting`, 0), r.`RoomID`;
+END$$
+
+-- The classes that have subjects in the year (and semester), under the filters of the scheduling
+-- screens. BoQuaChieu67 (skip periods 6-7 of the afternoon) is not kept per class: 0.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchForAutoScheduling`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `ListClassID` TEXT)
+BEGIN
+  SELECT CAST('' AS CHAR(100)) AS `Day0`, CAST('' AS CHAR(100)) AS `Day1`, CAST('' AS CHAR(100)) AS `Day2`,
+    CAST('' AS CHAR(100)) AS `Day3`, CAST('' AS CHAR(100)) AS `Day4`, CAST('' AS CHAR(100)) AS `Day5`, CAST('' AS CHAR(100)) AS `Day6`,
+    c.`ClassID`, IFNULL(c.`MainSession`, 0) AS `MainSession`, c.`MainRoom`, IFNULL(c.`ClassSize`, 0) AS `ClassSize`,
+    IFNULL(c.`ClassType`, 1) AS `ClassType`, 0 AS `BoQuaChieu67`
+  FROM `SIM_Class` c
+  WHERE EXISTS (SELECT 1 FROM `SIM_Class_Subject` cs WHERE cs.`ClassID` = c.`ClassID` AND cs.`YearID` = `YearID`
+                AND (`Semester` IS NULL OR cs.`Semester` = `Semester`))
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`ListClassID`, '') = '' OR INSTR(`ListClassID`, CONCAT(',', c.`ClassID`, ',')) > 0)
+  ORDER BY c.`ClassID`;
+END$$
+
+-- The class subjects to test in the year and semester (those with a test period
+-- StartTestWeek..FinishTestWeek, weeks from 0), under the same class filters, with what the
+-- scheduling reads: size, room type of the exam (the subject's practice room type for a practice
+-- subject, else its theory room type; 0 = no room), preset invigilators and rooms, the class's
+-- science, and IsScheduled for a class subject that already has a test schedule.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForAutoTestScheduling`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50))
+BEGIN
+  SELECT cs.`ClassSubjectID`, cs.`ClassID`, IFNULL(c.`ClassSize`, 0) AS `ClassSize`, cs.`SubjectID`,
+    IFNULL(cs.`TestQuantity`, 0) AS `Quantity`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`,
+    IF(IFNULL(s.`IsPractice`, 0) = 1, IFNULL(s.`PracticeRoomType`, 0), IFNULL(s.`TheoryRoomType`, 0)) AS `RoomType`,
+    CAST(NULL AS SIGNED) AS `ClassIndex`, 0 AS `RoomIndex`, 0 AS `RoomIndex2`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    IFNULL(cs.`TestTeacher1`, '') AS `TestTeacher1`, IFNULL(cs.`TestTeacher2`, '') AS `TestTeacher2`,
+    IFNULL(cs.`TestAtRoom`, '') AS `TestAtRoom`, IFNULL(cs.`TestAtRoom2`, '') AS `TestAtRoom2`, c.`ScienceID`,
+    cs.`StartTestWeek`, cs.`FinishTestWeek`,
+    IF(EXISTS (SELECT 1 FROM `SIM_TestSchedule` t WHERE t.`ClassSubjectID` = cs.`ClassSubjectID`), 1, 0) AS `IsScheduled`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE cs.`YearID` = `YearID` AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND cs.`StartTestWeek` IS NOT NULL AND cs.`FinishTestWeek` IS NOT NULL AND IFNULL(s.`AllowTestScheduling`, 1) = 1
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+  ORDER BY cs.`StartTestWeek`, cs.`ClassID`, cs.`SubjectID`;
+END$$
+
+-- The timetable lessons of the year (one week, or all when Week is null), in blocks by week,
+-- class, subject, day and period, which the scheduling screens mark as taken; the index columns
+-- are theirs to fill.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForAutoScheduling`(IN `YearID` INT, IN `Week` INT)
+BEGIN
+  SELECT s.`ScheduleID`, s.`Week`, s.`Day`, s.`LessionTime`, s.`ClassSubjectID`, s.`ClassID`, s.`SubjectID`, s.`TeacherID`,
+    s.`RoomID`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`, IFNULL(s.`AddLession`, 0) AS `AddLession`,
+    CAST(NULL AS SIGNED) AS `TeacherIndex`, CAST(NULL AS SIGNED) AS `ClassIndex`, CAST(NULL AS SIGNED) AS `RoomIndex`
+  FROM `SIM_Schedule` s
+  WHERE s.`YearID` = `YearID` AND (`Week` IS NULL OR s.`Week` = `Week`)
+  ORDER BY s.`Week`, s.`ClassID`, s.`SubjectID`, s.`Day`, s.`LessionTime`;
+END$$
+DELIMITER ;

@@ -12974,3 +12974,303 @@ BEGIN
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 DELIMITER ;
+
+-- 027 test schedules and teaching time
+-- Weeks and days of a test schedule are counted from the year's StartAt, both from 0 (Day 0 =
+-- Thứ 2); a test session covers the periods StartLession..FinishLession (0..17) of the day.
+DELIMITER $$
+-- Replaces the generated SIM_TestSchedule_SEARCH above: the same filters, and those of Lịch thi chi
+-- tiết (frmTestScheduleOfClass): the classes' science, course, level, type, branch and special
+-- branch, and ListClassID (",A,B,"); each row with the names and periods it shows.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SEARCH`(
+  IN `ScheduleID` BIGINT, IN `Day` INT, IN `Date` DATETIME, IN `Week` INT, IN `TestSessionID` INT,
+  IN `ClassSubjectID` BIGINT, IN `ClassID` VARCHAR(255), IN `SubjectID` VARCHAR(255), IN `YearID` INT,
+  IN `Semester` INT, IN `TeacherID1` VARCHAR(255), IN `TeacherID2` VARCHAR(255), IN `TeacherID3` VARCHAR(255),
+  IN `RoomID` VARCHAR(255), IN `RoomID2` VARCHAR(255), IN `IsPractice` TINYINT(1), IN `TestOrder` INT,
+  IN `ExamDateID` INT, IN `IsLocked` TINYINT(1), IN `CreatedUser` VARCHAR(255), IN `CreatedDate` DATETIME,
+  IN `StartAt` DATETIME, IN `FinishAt` DATETIME,
+  IN `ClassScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50),
+  IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50), IN `SpecialBranchID` VARCHAR(50), IN `ListClassID` TEXT)
+BEGIN
+  SELECT t.*, c.`ClassName`, c.`ClassType`, s.`SubjectName`, IFNULL(s.`SubjectShortName`, s.`SubjectName`) AS `SubjectShortName`,
+    IFNULL(r.`RoomName`, t.`RoomID`) AS `RoomName`, IFNULL(r2.`RoomName`, t.`RoomID2`) AS `RoomName2`,
+    IFNULL(ts.`StartLession`, 0) AS `StartLession`, IFNULL(ts.`FinishLession`, 0) AS `FinishLession`, ts.`TestSessionName`,
+    IFNULL(t1.`TeacherShortName`, t.`TeacherID1`) AS `TeacherShortName1`, IFNULL(t2.`TeacherShortName`, t.`TeacherID2`) AS `TeacherShortName2`
+  FROM `SIM_TestSchedule` t
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = t.`SubjectID`
+  LEFT JOIN `SIM_Room` r ON r.`RoomID` = t.`RoomID`
+  LEFT JOIN `SIM_Room` r2 ON r2.`RoomID` = t.`RoomID2`
+  LEFT JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+  LEFT JOIN `SIM_Teacher` t1 ON t1.`TeacherID` = t.`TeacherID1`
+  LEFT JOIN `SIM_Teacher` t2 ON t2.`TeacherID` = t.`TeacherID2`
+  WHERE (`ScheduleID` IS NULL OR t.`ScheduleID` = `ScheduleID`)
+    AND (`Day` IS NULL OR t.`Day` = `Day`)
+    AND (`Date` IS NULL OR t.`Date` = `Date`)
+    AND (`Week` IS NULL OR t.`Week` = `Week`)
+    AND (`TestSessionID` IS NULL OR t.`TestSessionID` = `TestSessionID`)
+    AND (`ClassSubjectID` IS NULL OR t.`ClassSubjectID` = `ClassSubjectID`)
+    AND (IFNULL(`ClassID`, '') = '' OR t.`ClassID` = `ClassID`)
+    AND (IFNULL(`SubjectID`, '') = '' OR t.`SubjectID` = `SubjectID`)
+    AND (`YearID` IS NULL OR t.`YearID` = `YearID`)
+    AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
+    AND (IFNULL(`TeacherID1`, '') = '' OR t.`TeacherID1` = `TeacherID1`)
+    AND (IFNULL(`TeacherID2`, '') = '' OR t.`TeacherID2` = `TeacherID2`)
+    AND (IFNULL(`TeacherID3`, '') = '' OR t.`TeacherID3` = `TeacherID3`)
+    AND (IFNULL(`RoomID`, '') = '' OR t.`RoomID` = `RoomID`)
+    AND (IFNULL(`RoomID2`, '') = '' OR t.`RoomID2` = `RoomID2`)
+    AND (`IsPractice` IS NULL OR t.`IsPractice` = `IsPractice`)
+    AND (`TestOrder` IS NULL OR t.`TestOrder` = `TestOrder`)
+    AND (`ExamDateID` IS NULL OR t.`ExamDateID` = `ExamDateID`)
+    AND (`IsLocked` IS NULL OR t.`IsLocked` = `IsLocked`)
+    AND (IFNULL(`CreatedUser`, '') = '' OR t.`CreatedUser` = `CreatedUser`)
+    AND (`CreatedDate` IS NULL OR t.`CreatedDate` = `CreatedDate`)
+    AND (`StartAt` IS NULL OR t.`StartAt` = `StartAt`)
+    AND (`FinishAt` IS NULL OR t.`FinishAt` = `FinishAt`)
+    AND (IFNULL(`ClassScienceID`, '') = '' OR c.`ScienceID` = `ClassScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`ListClassID`, '') = '' OR INSTR(`ListClassID`, CONCAT(',', t.`ClassID`, ',')) > 0)
+  ORDER BY t.`Week`, t.`Day`, ts.`StartLession`, t.`ClassID`;
+END$$
+
+-- Lịch thi tổng hợp (frmSummaryTestScheduleOfClass): the test schedules of the classes in
+-- ListClassID (",A,B,") in the year and semester.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForSummaryTestScheduleOfClass`(IN `YearID` INT, IN `Semester` INT, IN `ListClassID` TEXT)
+BEGIN
+  CALL `SIM_TestSchedule_SEARCH`(NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, `YearID`, `Semester`, NULL, NULL, NULL,
+    NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, IFNULL(`ListClassID`, ',,'));
+END$$
+
+-- The weeks (from 0) that the grid of Lịch thi tổng hợp shows: those holding a test of the
+-- classes, and those of the classes' test periods (StartTestWeek..FinishTestWeek).
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_GetListWeekOfClass`(IN `YearID` INT, IN `Semester` INT, IN `ListClassID` TEXT)
+BEGIN
+  SELECT w.`Week` FROM (
+    SELECT t.`Week` FROM `SIM_TestSchedule` t
+    WHERE t.`YearID` = `YearID` AND (`Semester` IS NULL OR t.`Semester` = `Semester`)
+      AND INSTR(IFNULL(`ListClassID`, ''), CONCAT(',', t.`ClassID`, ',')) > 0
+    UNION
+    SELECT n.`seq` FROM `SIM_Class_Subject` cs
+    JOIN JSON_TABLE('[0,1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29,30,31,32,33,34,35,36,37,38,39,40,41,42,43,44,45,46,47,48,49,50,51,52,53]',
+                    '$[*]' COLUMNS (`seq` INT PATH '$')) n ON n.`seq` BETWEEN cs.`StartTestWeek` AND cs.`FinishTestWeek`
+    WHERE cs.`YearID` = `YearID` AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+      AND INSTR(IFNULL(`ListClassID`, ''), CONCAT(',', cs.`ClassID`, ',')) > 0) w
+  WHERE w.`Week` BETWEEN 0 AND 53
+  ORDER BY w.`Week`;
+END$$
+
+-- The test schedules already made (automatic scheduling keeps their periods): each with its
+-- periods; the index columns are the screens' to fill.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForAutoScheduling`(IN `YearID` INT, IN `Semester` INT, IN `Week` INT)
+BEGIN
+  SELECT t.`ScheduleID`, t.`Week`, t.`Day`, t.`Date`, t.`ClassID`, t.`SubjectID`, t.`ClassSubjectID`, t.`TeacherID1`, t.`TeacherID2`,
+    t.`RoomID`, t.`RoomID2`, ts.`StartLession`, ts.`FinishLession`, t.`TestSessionID`,
+    CAST(NULL AS SIGNED) AS `TeacherIndex1`, CAST(NULL AS SIGNED) AS `TeacherIndex2`, CAST(NULL AS SIGNED) AS `RoomIndex`,
+    CAST(NULL AS SIGNED) AS `RoomIndex2`, CAST(NULL AS SIGNED) AS `ClassIndex`
+  FROM `SIM_TestSchedule` t
+  JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+  WHERE t.`YearID` = `YearID` AND (`Semester` IS NULL OR t.`Semester` = `Semester`) AND (`Week` IS NULL OR t.`Week` = `Week`)
+    AND ts.`StartLession` IS NOT NULL AND ts.`FinishLession` IS NOT NULL
+  ORDER BY t.`Week`, t.`Day`, ts.`StartLession`;
+END$$
+
+-- Deletes or locks the test schedules of a list (",1,2,").
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteList`(IN `ListID` TEXT)
+BEGIN
+  DELETE t FROM `SIM_TestSchedule` t WHERE FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListID`)) > 0;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_LockList`(IN `ListID` TEXT, IN `IsLocked` TINYINT(1))
+BEGIN
+  UPDATE `SIM_TestSchedule` t SET t.`IsLocked` = `IsLocked` WHERE FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListID`)) > 0;
+END$$
+
+-- '' when a test may be placed on that date and periods, else why not: the school is off that day
+-- or those periods, or a test of the list being moved is locked.
+CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_CheckFreeTime`(IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT)
+BEGIN
+  DECLARE v_msg TEXT DEFAULT NULL;
+  SELECT CONCAT('Ngày ', DATE_FORMAT(`Date`, '%d/%m/%Y'), ' trường nghỉ', IF(IFNULL(a.`Description`, '') = '', '', CONCAT(': ', a.`Description`)), '!')
+    INTO v_msg
+    FROM `SIM_SchoolFreeDate` a WHERE MONTH(a.`Date`) = MONTH(`Date`) AND DAY(a.`Date`) = DAY(`Date`) LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Tiết ', a.`LessionTime` + 1, ' ngày ', DATE_FORMAT(`Date`, '%d/%m/%Y'), ' trường không học!') INTO v_msg
+      FROM `SIM_SchoolTimeStatus` a
+      WHERE a.`Day` = WEEKDAY(`Date`) AND a.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime` AND a.`Status` BETWEEN 1 AND 3
+      ORDER BY a.`LessionTime` LIMIT 1;
+  END IF;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Lịch thi môn ', IFNULL(t.`SubjectID`, ''), ' lớp ', IFNULL(t.`ClassID`, ''), ' đã khóa, không thể thay đổi!') INTO v_msg
+      FROM `SIM_TestSchedule` t
+      WHERE FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM IFNULL(`ListScheduleID`, ''))) > 0 AND IFNULL(t.`IsLocked`, 0) = 1 LIMIT 1;
+  END IF;
+  SELECT IFNULL(v_msg, '') AS `Message`;
+END$$
+
+-- Classes split into small classes for the year: one row per small class (a class whose subjects
+-- are studied with a big class, SIM_Class_Subject.BigClassID) with its big class as OriginClassID;
+-- ClassIndex/OriginClassIndex are -1 until the screens place the classes in their grids.
+CREATE OR REPLACE PROCEDURE `SIM_Class_SearchBigAndSmallForAutoScheduling`(IN `YearID` INT)
+BEGIN
+  SELECT DISTINCT cs.`ClassID`, cs.`BigClassID` AS `OriginClassID`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    IFNULL(c.`GroupSmallClass`, 0) AS `GroupSmallClass`, -1 AS `ClassIndex`, -1 AS `OriginClassIndex`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  WHERE (`YearID` IS NULL OR cs.`YearID` = `YearID`) AND IFNULL(cs.`BigClassID`, '') <> '' AND cs.`BigClassID` <> cs.`ClassID`
+  ORDER BY cs.`BigClassID`, cs.`ClassID`;
+END$$
+
+-- Hệ số giảng viên (frmTeachingTimeCoefficientDetail): per teacher, class and subject of the year
+-- and semester, the lessons of the timetable (only those checked as taught when Done = 1) and the
+-- coefficient stored for it (TeachingTimeCoefficient, null when none: Coefficient then shows 1).
+CREATE OR REPLACE PROCEDURE `SIM_TeachingTimeCoefficient_GetTeachingTimeDetail`(IN `SubjectGroupID` VARCHAR(50),
+  IN `ScienceID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT, IN `TeacherID` VARCHAR(50), IN `Done` TINYINT(1))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY g.`TeacherID`, g.`ClassID`, g.`SubjectID`) AS `Order`,
+    g.`TeacherID`, CONCAT_WS(' ', te.`TeacherFirstName`, te.`TeacherLastName`) AS `FullName`,
+    g.`ClassID`, c.`ClassName`, g.`SubjectID`, s.`SubjectName`,
+    CASE s.`SubjectKind` WHEN 1 THEN 'BB' WHEN 2 THEN 'TC' ELSE '' END AS `SubjectKindText`,
+    IFNULL(s.`SetType`, '') AS `SubjectSetText`,
+    g.`TotalQuantity`, IFNULL(k.`TeachingTimeCoefficient`, 1) AS `Coefficient`, k.`TeachingTimeCoefficient`,
+    CAST(0 AS DOUBLE) AS `RealTotalQuantity`, 0 AS `IsEdit`, k.`CreatedUser`, k.`CreatedDate`
+  FROM (SELECT sc.`TeacherID`, sc.`ClassID`, sc.`SubjectID`, COUNT(*) AS `TotalQuantity`
+        FROM `SIM_Schedule` sc
+        WHERE sc.`YearID` = `YearID` AND (`Semester` IS NULL OR sc.`Semester` = `Semester`)
+          AND IFNULL(sc.`TeacherID`, '') <> '' AND (`Done` IS NULL OR IFNULL(sc.`Done`, 0) = `Done`)
+          AND (IFNULL(`TeacherID`, '') = '' OR sc.`TeacherID` = `TeacherID`)
+        GROUP BY sc.`TeacherID`, sc.`ClassID`, sc.`SubjectID`) g
+  JOIN `SIM_Teacher` te ON te.`TeacherID` = g.`TeacherID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = te.`SubjectGroupID`
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = g.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = g.`SubjectID`
+  LEFT JOIN `SIM_TeachingTimeCoefficient` k ON k.`YearID` = `YearID` AND k.`Semester` = `Semester`
+    AND k.`TeacherID` = g.`TeacherID` AND k.`ClassID` = g.`ClassID` AND k.`SubjectID` = g.`SubjectID`
+  WHERE (IFNULL(`SubjectGroupID`, '') = '' OR te.`SubjectGroupID` = `SubjectGroupID`)
+    AND (IFNULL(`ScienceID`, '') = '' OR sg.`ScienceID` = `ScienceID`)
+  ORDER BY g.`TeacherID`, g.`ClassID`, g.`SubjectID`;
+END$$
+DELIMITER ;
+
+DELIMITER $$
+-- Tổng hợp lịch học, mẫu 1 (frmTongHopLich): per class subject that has timetable lessons in the
+-- year and semester, under the class and teacher filters: the lessons planned, placed in the
+-- timetable and checked as taught, and the first and last day.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_TongHopLich`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `ScienceIDOfTeacher` VARCHAR(50),
+  IN `SubjectGroupIDOfTeacher` VARCHAR(50), IN `TeacherID` VARCHAR(50))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY s.`ClassID`, s.`SubjectID`, s.`TeacherID`) AS `Order`,
+    s.`ClassID`, c.`ClassName`, s.`SubjectID`, sb.`SubjectName`, s.`TeacherID`,
+    CONCAT_WS(' ', te.`TeacherFirstName`, te.`TeacherLastName`) AS `TeacherName`,
+    IFNULL(cs.`TheoryQuantity`, 0) + IFNULL(cs.`PracticeQuantity`, 0) AS `PlanQuantity`,
+    COUNT(*) AS `ScheduleQuantity`, SUM(IFNULL(s.`Done`, 0)) AS `DoneQuantity`,
+    MIN(s.`Date`) AS `FromDate`, MAX(s.`Date`) AS `ToDate`
+  FROM `SIM_Schedule` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = s.`ClassSubjectID`
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_Teacher` te ON te.`TeacherID` = s.`TeacherID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = te.`SubjectGroupID`
+  WHERE s.`YearID` = `YearID` AND (`Semester` IS NULL OR s.`Semester` = `Semester`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`ClassID`, '') = '' OR s.`ClassID` = `ClassID`)
+    AND (IFNULL(`ScienceIDOfTeacher`, '') = '' OR sg.`ScienceID` = `ScienceIDOfTeacher`)
+    AND (IFNULL(`SubjectGroupIDOfTeacher`, '') = '' OR te.`SubjectGroupID` = `SubjectGroupIDOfTeacher`)
+    AND (IFNULL(`TeacherID`, '') = '' OR s.`TeacherID` = `TeacherID`)
+  GROUP BY s.`ClassID`, c.`ClassName`, s.`SubjectID`, sb.`SubjectName`, s.`TeacherID`, te.`TeacherFirstName`, te.`TeacherLastName`,
+    cs.`TheoryQuantity`, cs.`PracticeQuantity`
+  ORDER BY s.`ClassID`, s.`SubjectID`, s.`TeacherID`;
+END$$
+
+-- Tổng hợp lịch học, mẫu 2: the rows of mẫu 1 with the lessons of each week of the semester in a
+-- column Week_<n> (weeks from 0, those of SIM_WeekDetailPlan_GetListWeek that the grid shows).
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_TongHopLich_Mau2`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50), IN `ClassID` VARCHAR(50), IN `ScienceIDOfTeacher` VARCHAR(50),
+  IN `SubjectGroupIDOfTeacher` VARCHAR(50), IN `TeacherID` VARCHAR(50))
+BEGIN
+  DECLARE v_cols TEXT DEFAULT '';
+  -- The lessons under the filters go to a temporary table; only the week columns (numbers read
+  -- from the plan) are put into the statement's text.
+  DROP TEMPORARY TABLE IF EXISTS `tmp_TongHopLich`;
+  CREATE TEMPORARY TABLE `tmp_TongHopLich` AS
+  SELECT s.`ClassID`, c.`ClassName`, s.`SubjectID`, sb.`SubjectName`, s.`TeacherID`,
+    CONCAT_WS(' ', te.`TeacherFirstName`, te.`TeacherLastName`) AS `TeacherName`, s.`Week`
+  FROM `SIM_Schedule` s
+  JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_Teacher` te ON te.`TeacherID` = s.`TeacherID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = te.`SubjectGroupID`
+  WHERE s.`YearID` = `YearID` AND (`Semester` IS NULL OR s.`Semester` = `Semester`)
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+    AND (IFNULL(`ClassID`, '') = '' OR s.`ClassID` = `ClassID`)
+    AND (IFNULL(`ScienceIDOfTeacher`, '') = '' OR sg.`ScienceID` = `ScienceIDOfTeacher`)
+    AND (IFNULL(`SubjectGroupIDOfTeacher`, '') = '' OR te.`SubjectGroupID` = `SubjectGroupIDOfTeacher`)
+    AND (IFNULL(`TeacherID`, '') = '' OR s.`TeacherID` = `TeacherID`);
+  SELECT IFNULL(GROUP_CONCAT(CONCAT(', SUM(t.`Week` = ', w.`Week`, ') AS `Week_', w.`Week`, '`') ORDER BY w.`Week` SEPARATOR ''), '')
+    INTO v_cols
+    FROM (SELECT DISTINCT p.`Week` FROM `SIM_WeekDetailPlan` p JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`
+          WHERE p.`YearID` = `YearID` AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)) w;
+  SET @tsql = CONCAT('SELECT ROW_NUMBER() OVER (ORDER BY t.`ClassID`, t.`SubjectID`, t.`TeacherID`) AS `Order`,',
+    ' t.`ClassID`, t.`ClassName`, t.`SubjectID`, t.`SubjectName`, t.`TeacherID`, t.`TeacherName`, COUNT(*) AS `ScheduleQuantity`', v_cols,
+    ' FROM `tmp_TongHopLich` t GROUP BY t.`ClassID`, t.`ClassName`, t.`SubjectID`, t.`SubjectName`, t.`TeacherID`, t.`TeacherName`',
+    ' ORDER BY t.`ClassID`, t.`SubjectID`, t.`TeacherID`');
+  PREPARE stmt FROM @tsql;
+  EXECUTE stmt;
+  DEALLOCATE PREPARE stmt;
+  DROP TEMPORARY TABLE IF EXISTS `tmp_TongHopLich`;
+END$$
+
+-- TKB tháng của lớp (frmTongHopLichLop): a class's timetable day by day, between the weeks (as the
+-- screen counts them, from 1) and dates given: each day's lessons of the morning, afternoon and
+-- evening (periods 0-5, 6-11, 12-17), one line a subject: subject, periods, room, teacher.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_TongHopLichLop`(IN `YearID` INT, IN `ClassID` VARCHAR(50), IN `FromWeek` INT,
+  IN `ToWeek` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT DATE(b.`Date`) AS `Date`, IF(WEEKDAY(b.`Date`) = 6, 'Chủ nhật', CONCAT('Thứ ', WEEKDAY(b.`Date`) + 2)) AS `DayText`,
+    b.`Week` + 1 AS `Week`,
+    GROUP_CONCAT(IF(b.`Session` = 0, b.`Text`, NULL) ORDER BY b.`FromLession` SEPARATOR '\n') AS `Morning`,
+    GROUP_CONCAT(IF(b.`Session` = 1, b.`Text`, NULL) ORDER BY b.`FromLession` SEPARATOR '\n') AS `Afternoon`,
+    GROUP_CONCAT(IF(b.`Session` = 2, b.`Text`, NULL) ORDER BY b.`FromLession` SEPARATOR '\n') AS `Evening`
+  FROM (SELECT s.`Date`, s.`Week`, s.`LessionTime` DIV 6 AS `Session`, MIN(s.`LessionTime`) AS `FromLession`,
+          CONCAT(IFNULL(sb.`SubjectName`, s.`SubjectID`), ' (tiết ', MIN(s.`LessionTime`) + 1, '-', MAX(s.`LessionTime`) + 1, ')',
+                 IF(IFNULL(s.`RoomID`, '') = '', '', CONCAT(' - P.', s.`RoomID`)),
+                 IF(te.`TeacherID` IS NULL, '', CONCAT(' - ', CONCAT_WS(' ', te.`TeacherFirstName`, te.`TeacherLastName`)))) AS `Text`
+        FROM `SIM_Schedule` s
+        LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = s.`SubjectID`
+        LEFT JOIN `SIM_Teacher` te ON te.`TeacherID` = s.`TeacherID`
+        WHERE s.`ClassID` = `ClassID` AND (`YearID` IS NULL OR s.`YearID` = `YearID`)
+          AND (`FromWeek` IS NULL OR s.`Week` >= `FromWeek` - 1) AND (`ToWeek` IS NULL OR s.`Week` <= `ToWeek` - 1)
+          AND (`FromDate` IS NULL OR DATE(s.`Date`) >= DATE(`FromDate`)) AND (`ToDate` IS NULL OR DATE(s.`Date`) <= DATE(`ToDate`))
+        GROUP BY s.`Date`, s.`Week`, s.`LessionTime` DIV 6, s.`SubjectID`, sb.`SubjectName`, s.`RoomID`, te.`TeacherID`,
+          te.`TeacherFirstName`, te.`TeacherLastName`) b
+  GROUP BY DATE(b.`Date`), b.`Week`
+  ORDER BY DATE(b.`Date`);
+END$$
+
+-- A class's figures that TKB tháng của lớp prints: its students and its managing teacher.
+CREATE OR REPLACE PROCEDURE `SIM_Class_GetInfo`(IN `ClassID` VARCHAR(50))
+BEGIN
+  SELECT c.`ClassID`, c.`ClassName`,
+    (SELECT COUNT(*) FROM `SIM_Student` st WHERE st.`ClassID` = c.`ClassID` AND IFNULL(st.`IsDeleted`, 0) = 0) AS `StudentCount`,
+    IFNULL(CONCAT_WS(' ', te.`TeacherFirstName`, te.`TeacherLastName`), '') AS `TeacherText`
+  FROM `SIM_Class` c
+  LEFT JOIN `SIM_Teacher` te ON te.`TeacherID` = c.`ManagerTeacherID`
+  WHERE c.`ClassID` = `ClassID`;
+END$$
+DELIMITER ;

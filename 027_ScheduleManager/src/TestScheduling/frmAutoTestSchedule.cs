@@ -688,6 +688,56 @@ namespace ScheduleManager.TestScheduling
         }
 
         /// <summary>
+        /// Doc du lieu sap lich thi: ca thi, giam thi, lop, phong, lop-mon can thi, lich hoc va lich thi da co
+        /// </summary>
+        private void ReadData()
+        {
+            // Ca thi: moi tiet cua ca -> ma ca; tiet dau ca -> tiet cuoi ca (dong 0 cua bang la dong trong).
+            hstTestSession = new Hashtable();
+            hstFinishLession = new Hashtable();
+            foreach (DataRow r in SIM_TestSessionService.Table.Rows)
+            {
+                if (r["TestSessionID"].ToString() == "" || r["StartLession"].ToString() == "" || r["FinishLession"].ToString() == "") continue;
+                int start = System.Convert.ToInt32(r["StartLession"]);
+                int finish = System.Convert.ToInt32(r["FinishLession"]);
+                if (!hstFinishLession.ContainsKey(start)) hstFinishLession.Add(start, finish);
+                for (int k = start; k <= finish; k++)
+                    if (!hstTestSession.ContainsKey(k)) hstTestSession.Add(k, r["TestSessionID"]);
+            }
+            hstGroupClassOfClass = new Hashtable();
+
+            object[] conditions = new object[] {
+                "@YearID", intYearID,
+                "@Semester", intSemester,
+                "@ScienceID", uScienceCourseTypeLevel.ScienceIDEditValue,
+                "@CourseID", uScienceCourseTypeLevel.CourseIDEditValue,
+                "@TrainingLevelID", uScienceCourseTypeLevel.TrainingLevelIDEditValue,
+                "@TrainingType", uScienceCourseTypeLevel.TrainingTypeEditValue,
+                "@BranchID", uSpecialBranch.BranchEditValue,
+                "@SpecialBranchID", uSpecialBranch.SpecialBranchEditValue };
+            dtbTeacherList = new SIM_TeacherDAO().SearchForAutoTestScheduling();
+            dtbClassList = new SIM_ClassDAO().SearchForAutoScheduling(conditions);
+            dtbRoomList = new SIM_RoomDAO().SearchForAutoTestScheduling();
+            dtbClassSubjectBase = new SIM_Class_SubjectDAO().SearchForAutoTestScheduling(conditions);
+            dtbBigAndSmallClass = new SIM_ClassDAO().SearchBigAndSmallForAutoScheduling("@YearID", intYearID);
+            dtbOldSchedule = new SIM_ScheduleDAO().SearchForAutoScheduling(intYearID, null);
+            dtbOldTestSchedule = new SIM_TestSchedule().SearchForAutoScheduling("@YearID", intYearID, "@Semester", intSemester);
+        }
+
+        /// <summary>
+        /// Danh dau cac tiet nghi cua giang vien (lich nghi giang vien), giu qua cac tuan nhu "M"
+        /// </summary>
+        private void FillTeacherTimeStatus()
+        {
+            DataTable teacherTimeStatus = new SIM_TeacherTimeStatusDAO().GetAll();
+            for (int i = 0; i < dtbTeacherList.Rows.Count; i++)
+            {
+                foreach (DataRow dr in teacherTimeStatus.Select("TeacherID='" + dtbTeacherList.Rows[i]["TeacherID"].ToString().Replace("'", "''") + "'"))
+                    dtbTeacher.Rows[i * 18 + System.Convert.ToInt32(dr["LessionTime"])][System.Convert.ToInt32(dr["Day"])] = "M";
+            }
+        }
+
+        /// <summary>
         ///Reset du lieu
         /// </summary>
         private void ResetData()

@@ -225,6 +225,33 @@ namespace ScheduleManager.TestScheduling
         #region Data...
 
         /// <summary>
+        /// Đọc lịch thi của lớp (và các lớp nhỏ của nó) trong năm học, học kỳ và hiển thị lên lưới
+        /// </summary>
+        private void ReadData()
+        {
+            intYearID = uYearSemester.YearIDEditValueInt32.Value;
+            intSemester = uYearSemester.SemesterEditValueInt32.Value;
+            strSelectedClassID = uClass.ClassIDEditValue == null ? "" : uClass.ClassIDEditValue.ToString();
+            // Tuần và ngày của lịch thi tính từ ngày bắt đầu năm học.
+            dtmFromDate = new SIM_YearDAO().Get(intYearID).StartAt.Value;
+            dtbBigAndSmallClass = new SIM_ClassDAO().SearchBigAndSmallForAutoScheduling("@YearID", intYearID);
+            GetListClassID();
+
+            SIM_TestSchedule testSchedule = new SIM_TestSchedule();
+            dtbTestSchedule = testSchedule.SearchForSummaryTestScheduleOfClass("@YearID", intYearID, "@Semester", intSemester, "@ListClassID", strListClassID);
+            lstWeek = new List<int>();
+            foreach (DataRow r in testSchedule.GetListWeekOfClass("@YearID", intYearID, "@Semester", intSemester, "@ListClassID", strListClassID).Rows)
+                lstWeek.Add(Convert.ToInt32(r["Week"]));
+
+            RepairDataTable();
+            FillData();
+            FillSchoolFreeDate();
+            HiddenData();
+            gcData.DataSource = dtbData;
+            ModifiedGrid();
+        }
+
+        /// <summary>
         /// Tạo khuôn dữ liệu
         /// </summary>
         private void RepairDataTable()
