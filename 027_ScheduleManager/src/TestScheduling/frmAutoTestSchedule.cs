@@ -2031,11 +2031,5 @@ namespace ScheduleManager.TestScheduling
                 gcData.DataSource = dtbClassSubjectBase;
             }
         }
-    
-        // Missing in the first commit: 027b writes it.
-        private void ReadData() { }
-
-        // Missing in the first commit: 027b writes it.
-        private void FillTeacherTimeStatus() { }
 }
 }

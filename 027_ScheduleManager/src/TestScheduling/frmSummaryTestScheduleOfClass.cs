@@ -2437,8 +2437,5 @@ namespace ScheduleManager.TestScheduling
 
         }
         #endregion
-    
-        // Missing in the first commit: 027b writes it.
-        private void ReadData() { }
 }
 }

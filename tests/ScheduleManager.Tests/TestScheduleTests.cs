@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace ScheduleManager.Tests
+{
+    /// <summary>
+    /// The test schedule and teaching-time jobs of 027, each through its screen as
+    /// Global.FormManager.Load makes it: Lập lịch thi tự động makes a test schedule on this test's
+    /// own year, classes, invigilators, room and test session, and stores it (read back from
+    /// MariaDB); Hệ số giảng viên saves a coefficient; and the automatic scheduling refuses to run
+    /// with no session of the day chosen.
+    /// </summary>
+    public class TestScheduleTests
+    {
+        private static Form Load(string name)
+        {
+            Service.SIM_YearService.HaveNewData = true;
+            Global.FormManager.Load(name, false);
+            Form form = (Form)Global.FormManager.FindType(name).GetProperty("Instance").GetValue(null, null);
+            Screen.Pump(800);
+            return form;
+        }
+
+        private static void SetYear(Form form, string field, int year)
+        {
+            DeclarationManager.Education.UYearSemester u = Screen.Get<DeclarationManager.Education.UYearSemester>(form, field);
+            u.YearIDEditValue = year;
+            u.SemesterEditValue = 1;
+        }
+
+        /// <summary>A year of its own starting on a Monday, a science with two invigilators, and a class of 30.</summary>
+        private static int Setup(string p)
+        {
+            int year = 800000 + new Random().Next(90000);
+            Screen.Sql("INSERT INTO SIM_Year (YearID, YearName, StartAt) VALUES (@p0, @p1, '2030-09-02')", year, "Năm " + year);
+            Screen.Sql("INSERT INTO SIM_Science (ScienceID, ScienceName) VALUES (@p0, @p0)", p);
+            Screen.Sql("INSERT INTO SIM_SubjectGroup (SubjectGroupID, SubjectGroupName, ScienceID) VALUES (@p0, @p0, @p0)", p);
+            foreach (string t in new[] { p + "T1", p + "T2" })
+                Screen.Sql("INSERT INTO SIM_Teacher (TeacherID, TeacherFirstName, TeacherLastName, TeacherShortName, SubjectGroupID, AllowTestScheduling) " +
+                    "VALUES (@p0, 'Giáo viên', @p0, @p0, @p1, 1)", t, p);
+            Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, TheoryRoomType, AllowTestScheduling, IsPractice) VALUES (@p0, @p1, @p0, 1, 1, 0)", p + "S", "Môn " + p);
+            return year;
+        }
+
+        private static void Clean(int year, string p)
+        {
+            string like = p + "%";
+            Screen.Sql("DELETE FROM SIM_TestSchedule WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_Schedule WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_TeachingTimeCoefficient WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_Class_Subject WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
+            Screen.Sql("DELETE FROM SIM_TestSession WHERE TestSessionName LIKE @p0", like);
+            foreach (string table in new[] { "SIM_Class.ClassID", "SIM_Room.RoomID", "SIM_Subject.SubjectID", "SIM_Teacher.TeacherID", "SIM_SubjectGroup.SubjectGroupID", "SIM_Science.ScienceID" })
+                Screen.Sql("DELETE FROM " + table.Split('.')[0] + " WHERE " + table.Split('.')[1] + " LIKE @p0", like);
+        }
+
+        [Fact]
+        public void AutoTestSchedule_PlacesEachClassExamWithoutAnInvigilatorClash_AndStoresIt()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("TS");
+            int year = Setup(p);
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForTesting, IsPracticeRoom, AllowTestScheduling, IsActived) VALUES (@p0, @p0, 40, 0, 1, 1)", p + "R");
+                object session = Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartLession, FinishLession) VALUES (@p0, 0, 2); SELECT LAST_INSERT_ID()", p + " ca 1");
+                SimsService.SIM_TestSessionService.HaveNewData = true;
+                // Two classes whose exams of the 7th week (6 from 0) must both be watched by T1.
+                long[] classSubjects = new long[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ScienceID, ClassSize, ClassType, IsActived) VALUES (@p0, @p0, @p1, 30, 1, 1)", p + "C" + i, p);
+                    classSubjects[i] = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TestQuantity, StartTestWeek, FinishTestWeek, TestTeacher1) " +
+                        "VALUES (1, @p0, @p1, @p2, 2, 6, 6, @p3); SELECT LAST_INSERT_ID()", year, p + "C" + i, p + "S", p + "T1"));
+                }
+
+                Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
+                SetYear(form, "uYearSemester1", year);
+                Screen.Click(form, "btnProcess_Click");
+                Control.DgButton save = Screen.Get<Control.DgButton>(form, "btnSave");
+                Screen.Pump(() => save.Enabled);
+                Assert.Equal("Kết quả phân lịch thi: 2/2", Screen.Get<Label>(form, "lblResult").Text);
+
+                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"),
+                    t => t.Contains("Đã lưu trữ lịch thi thành công!"));
+                Assert.Contains("Đã lưu trữ lịch thi thành công!", texts);
+
+                DataTable stored = new SimsObject.SIM_TestSchedule().Search("@YearID", year, "@Semester", 1);
+                Assert.Equal(2, stored.Rows.Count);
+                foreach (DataRow r in stored.Rows)
+                {
+                    Assert.Contains(Convert.ToInt64(r["ClassSubjectID"]), classSubjects);
+                    Assert.Equal(p + "T1", r["TeacherID1"]);
+                    Assert.Equal(p + "T2", r["TeacherID2"]);
+                    Assert.Equal(6, Convert.ToInt32(r["Week"]));
+                    Assert.Equal(Convert.ToInt32(session), Convert.ToInt32(r["TestSessionID"]));
+                    Assert.Equal(new DateTime(2030, 9, 2).AddDays(6 * 7 + Convert.ToInt32(r["Day"])), Convert.ToDateTime(r["Date"]));
+                    Assert.False(string.IsNullOrEmpty(r["RoomID"].ToString()));
+                }
+                // The same invigilators can't watch both exams at once: they fall on different days.
+                Assert.NotEqual(stored.Rows[0]["Day"], stored.Rows[1]["Day"]);
+                form.Close();
+            }
+            finally { Clean(year, p); }
+        }
+
+        [Fact]
+        public void AutoTestSchedule_RefusesToRunWithNoSessionOfTheDay()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("TS");
+            int year = Setup(p);
+            try
+            {
+                Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
+                SetYear(form, "uYearSemester1", year);
+                Screen.Get<Control.DgCheckEdit>(form, "chkIsMorning").Checked = false;
+                Screen.Get<Control.DgCheckEdit>(form, "chkIsAfternoon").Checked = false;
+                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnProcess_Click"), t => t.Count > 0);
+                Assert.Equal(new[] { "Bạn phải chọn buổi sắp lịch!" }, texts);
+                Assert.True(Screen.Get<Control.DgButton>(form, "btnProcess").Enabled);
+                Screen.Get<Control.DgCheckEdit>(form, "chkIsMorning").Checked = true;
+                Screen.Get<Control.DgCheckEdit>(form, "chkIsAfternoon").Checked = true;
+                form.Close();
+            }
+            finally { Clean(year, p); }
+        }
+
+        [Fact]
+        public void TeachingTimeCoefficient_SavesTheCoefficientOfATeachersClassSubject()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("TS");
+            int year = Setup(p);
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ScienceID, ClassSize, ClassType, IsActived) VALUES (@p0, @p0, @p1, 30, 1, 1)", p + "C0", p);
+                for (int lession = 0; lession < 4; lession++)
+                    Screen.Sql("INSERT INTO SIM_Schedule (Day, Date, Week, LessionTime, ClassID, SubjectID, YearID, Semester, TeacherID, Done) " +
+                        "VALUES (0, '2030-09-09', 1, @p0, @p1, @p2, @p3, 1, @p4, 1)", lession, p + "C0", p + "S", year, p + "T1");
+                Service.SIM_TeacherService.HaveNewData = true;
+
+                Form form = Load("ScheduleManager.Teaching.frmTeachingTimeCoefficientDetail");
+                SetYear(form, "uYearSemester", year);
+                Screen.Set(form, "lookupTeacherID", p + "T1");
+                Screen.Answering(DialogResult.No, () => Screen.Click(form, "btnSearch_Click"));
+                DataRow row = Screen.WaitForRow(form, "TeacherID", p + "T1");
+                Assert.Equal(4, Convert.ToInt32(row["TotalQuantity"]));
+                Assert.Equal(1m, Convert.ToDecimal(row["Coefficient"]));
+
+                // The user types 1.5 in Hệ số, and the grid validates the row.
+                row["Coefficient"] = 1.5m;
+                Screen.Call(form, "gvData_ValidateRow", null, null);
+                Assert.Equal(6, Convert.ToInt32(row["RealTotalQuantity"]));
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+
+                Assert.Equal(1.5m, Convert.ToDecimal(Screen.Sql("SELECT TeachingTimeCoefficient FROM SIM_TeachingTimeCoefficient WHERE YearID = @p0 AND Semester = 1 AND TeacherID = @p1 AND ClassID = @p2 AND SubjectID = @p3",
+                    year, p + "T1", p + "C0", p + "S")));
+                Assert.False(Screen.Get<Control.DgButton>(form, "btnSave").Enabled);
+                form.Close();
+            }
+            finally { Clean(year, p); }
+        }
+    }
+}
