@@ -2032,3 +2032,36 @@ BEGIN
   ORDER BY c.ORDINAL_POSITION;
 END$$
 DELIMITER ;
+-- ---------------------------------------------------------------- 027 test schedules
+-- Grid columns of Hệ số giảng viên (frmTeachingTimeCoefficientDetail: Hệ số is edited in the grid),
+-- Tổng hợp lịch học (frmTongHopLich, mẫu 1 and 2: mẫu 2 adds its week columns itself) and TKB
+-- tháng của lớp (frmTongHopLichLop).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'SIM_Schedule_TongHopLich', 'SIM_Schedule_TongHopLich_Mau2', 'SIM_Schedule_TongHopLichLop');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'Order', 'STT', 40, 0, 1, 1, 2, ''),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'FullName', 'Giảng viên', 160, 0, 1, 2, 0, ''),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'ClassID', 'Lớp', 80, 0, 1, 3, 0, ''),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'SubjectName', 'Môn học', 200, 0, 1, 4, 0, ''),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'SubjectKindText', 'Loại môn', 60, 0, 1, 5, 2, ''),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'TotalQuantity', 'Số tiết', 60, 0, 1, 6, 3, '#,###'),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'Coefficient', 'Hệ số', 60, 1, 1, 7, 3, '#.#'),
+  ('SIM_TeachingTimeCoefficient_TeachingTimeDetail', 'RealTotalQuantity', 'Số giờ quy đổi', 90, 0, 1, 8, 3, '#,###.#'),
+  ('SIM_Schedule_TongHopLich', 'Order', 'STT', 40, 0, 1, 1, 2, ''),
+  ('SIM_Schedule_TongHopLich', 'ClassID', 'Lớp', 80, 0, 1, 2, 0, ''),
+  ('SIM_Schedule_TongHopLich', 'SubjectName', 'Môn học', 200, 0, 1, 3, 0, ''),
+  ('SIM_Schedule_TongHopLich', 'TeacherName', 'Giảng viên', 150, 0, 1, 4, 0, ''),
+  ('SIM_Schedule_TongHopLich', 'PlanQuantity', 'Số tiết KH', 70, 0, 1, 5, 3, '#,##0'),
+  ('SIM_Schedule_TongHopLich', 'ScheduleQuantity', 'Số tiết xếp', 70, 0, 1, 6, 3, '#,##0'),
+  ('SIM_Schedule_TongHopLich', 'DoneQuantity', 'Đã dạy', 60, 0, 1, 7, 3, '#,##0'),
+  ('SIM_Schedule_TongHopLich', 'FromDate', 'Từ ngày', 80, 0, 1, 8, 2, ''),
+  ('SIM_Schedule_TongHopLich', 'ToDate', 'Đến ngày', 80, 0, 1, 9, 2, ''),
+  ('SIM_Schedule_TongHopLich_Mau2', 'Order', 'STT', 40, 0, 1, 1, 2, ''),
+  ('SIM_Schedule_TongHopLich_Mau2', 'ClassID', 'Lớp', 80, 0, 1, 2, 0, ''),
+  ('SIM_Schedule_TongHopLich_Mau2', 'SubjectName', 'Môn học', 200, 0, 1, 3, 0, ''),
+  ('SIM_Schedule_TongHopLich_Mau2', 'TeacherName', 'Giảng viên', 150, 0, 1, 4, 0, ''),
+  ('SIM_Schedule_TongHopLich_Mau2', 'ScheduleQuantity', 'Tổng số tiết', 70, 0, 1, 5, 3, '#,##0'),
+  ('SIM_Schedule_TongHopLichLop', 'DayText', 'Thứ', 60, 0, 1, 1, 2, ''),
+  ('SIM_Schedule_TongHopLichLop', 'Date', 'Ngày', 80, 0, 1, 2, 2, ''),
+  ('SIM_Schedule_TongHopLichLop', 'Morning', 'Sáng', 280, 0, 1, 3, 0, ''),
+  ('SIM_Schedule_TongHopLichLop', 'Afternoon', 'Chiều', 280, 0, 1, 4, 0, ''),
+  ('SIM_Schedule_TongHopLichLop', 'Evening', 'Tối', 200, 0, 1, 5, 0, '');
