@@ -2092,3 +2092,22 @@ BEGIN
   ORDER BY s.`Week`, s.`ClassID`, s.`SubjectID`, s.`Day`, s.`LessionTime`;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Replaces SIM_SpecialBranch_Search above, adding the science of the special branch's branch: the
+-- class picker of the schedule screens (041's UClass) filters the special branches by ScienceID
+-- once a class of a science is chosen, which failed on a list without that column.
+CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Search`(IN `SpecialBranchID` VARCHAR(50), IN `SpecialBranchName` VARCHAR(255), IN `BranchID` VARCHAR(50), IN `SpecialBranchShortName` VARCHAR(255), IN `LearningLevel` INT, IN `SpecialBranchNameEn` VARCHAR(255), IN `OrderIndex` INT)
+BEGIN
+  SELECT a.*, b.`ScienceID` FROM `SIM_SpecialBranch` a
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = a.`BranchID`
+  WHERE (`SpecialBranchID` IS NULL OR a.`SpecialBranchID` = `SpecialBranchID`)
+    AND (`SpecialBranchName` IS NULL OR a.`SpecialBranchName` LIKE CONCAT('%', `SpecialBranchName`, '%'))
+    AND (`BranchID` IS NULL OR a.`BranchID` = `BranchID`)
+    AND (`SpecialBranchShortName` IS NULL OR a.`SpecialBranchShortName` LIKE CONCAT('%', `SpecialBranchShortName`, '%'))
+    AND (`LearningLevel` IS NULL OR a.`LearningLevel` = `LearningLevel`)
+    AND (`SpecialBranchNameEn` IS NULL OR a.`SpecialBranchNameEn` LIKE CONCAT('%', `SpecialBranchNameEn`, '%'))
+    AND (`OrderIndex` IS NULL OR a.`OrderIndex` = `OrderIndex`)
+  ORDER BY a.`SpecialBranchID`;
+END$$
+DELIMITER ;

@@ -12995,7 +12995,9 @@ BEGIN
   SELECT t.*, c.`ClassName`, c.`ClassType`, s.`SubjectName`, IFNULL(s.`SubjectShortName`, s.`SubjectName`) AS `SubjectShortName`,
     IFNULL(r.`RoomName`, t.`RoomID`) AS `RoomName`, IFNULL(r2.`RoomName`, t.`RoomID2`) AS `RoomName2`,
     IFNULL(ts.`StartLession`, 0) AS `StartLession`, IFNULL(ts.`FinishLession`, 0) AS `FinishLession`, ts.`TestSessionName`,
-    IFNULL(t1.`TeacherShortName`, t.`TeacherID1`) AS `TeacherShortName1`, IFNULL(t2.`TeacherShortName`, t.`TeacherID2`) AS `TeacherShortName2`
+    IFNULL(t1.`TeacherShortName`, t.`TeacherID1`) AS `TeacherShortName1`, IFNULL(t2.`TeacherShortName`, t.`TeacherID2`) AS `TeacherShortName2`,
+    IFNULL(t3.`TeacherShortName`, t.`TeacherID3`) AS `TeacherShortName3`,
+    CONCAT_WS(' ', t1.`TeacherFirstName`, t1.`TeacherLastName`) AS `FullName`
   FROM `SIM_TestSchedule` t
   LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
   LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = t.`SubjectID`
@@ -13004,6 +13006,7 @@ BEGIN
   LEFT JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
   LEFT JOIN `SIM_Teacher` t1 ON t1.`TeacherID` = t.`TeacherID1`
   LEFT JOIN `SIM_Teacher` t2 ON t2.`TeacherID` = t.`TeacherID2`
+  LEFT JOIN `SIM_Teacher` t3 ON t3.`TeacherID` = t.`TeacherID3`
   WHERE (`ScheduleID` IS NULL OR t.`ScheduleID` = `ScheduleID`)
     AND (`Day` IS NULL OR t.`Day` = `Day`)
     AND (`Date` IS NULL OR t.`Date` = `Date`)
