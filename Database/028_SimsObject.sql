@@ -13153,4 +13153,84 @@ BEGIN
   ) x
   ORDER BY x.`ClassID`, x.`Day`, x.`LessionTime`;
 END$$
+
+-- The lessons of a semester (or, with no semester, the year) of the semester schedules (TKB học kì
+-- của lớp/phòng/giảng viên): one row a lesson, with the names they print. Quantity is the lessons of
+-- the class subject (theory or practice) up to the end of that day, the same for every lesson of a
+-- day's block; IsFinish: an exam (its content holds '(Thi)').
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForSummary`(IN `YearID` INT, IN `Semester` INT, IN `ListClassID` TEXT,
+  IN `RoomID` VARCHAR(50), IN `TeacherID` VARCHAR(50))
+BEGIN
+  SELECT s.`ScheduleID`, s.`ClassID`, IFNULL(c.`ClassShortName`, s.`ClassID`) AS `ClassShortName`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    IFNULL(c.`GroupSmallClass`, 0) AS `GroupSmallClass`, IFNULL(s.`SubjectID`, '') AS `SubjectID`, sj.`SubjectName`,
+    IFNULL(sj.`SubjectShortName`, IFNULL(s.`SubjectID`, '')) AS `SubjectShortName`, s.`Week`, s.`Day`, s.`Date`, s.`LessionTime`,
+    IFNULL(s.`AddLession`, 0) AS `AddLession`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`, IFNULL(s.`IsOff`, 0) AS `IsOff`,
+    IFNULL(s.`IsReplace`, 0) AS `IsReplace`, IFNULL(NULLIF(sj.`MinuteOfLession`, 0), 45) AS `MinuteOfLession`,
+    IFNULL(s.`ScheduleContent`, '') AS `ScheduleContent`, IFNULL(s.`TeacherID`, '') AS `TeacherID`,
+    IFNULL(t.`TeacherShortName`, IFNULL(s.`TeacherID`, '')) AS `TeacherShortName`,
+    IFNULL(CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`), '') AS `FullName`, IFNULL(s.`RoomID`, '') AS `RoomID`,
+    IFNULL(r.`RoomName`, IFNULL(s.`RoomID`, '')) AS `RoomName`, CAST(NULL AS DATETIME) AS `StartTime`, CAST(NULL AS DATETIME) AS `FinishTime`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` q WHERE q.`ClassSubjectID` = s.`ClassSubjectID`
+        AND IFNULL(q.`IsPractice`, 0) = IFNULL(s.`IsPractice`, 0) AND q.`Date` <= s.`Date`) AS `Quantity`,
+    (IFNULL(s.`ScheduleContent`, '') LIKE '%(Thi%') AS `IsFinish`
+  FROM `SIM_Schedule` s
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = s.`ClassID`
+  LEFT JOIN `SIM_Subject` sj ON sj.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_Teacher` t ON t.`TeacherID` = s.`TeacherID`
+  LEFT JOIN `SIM_Room` r ON r.`RoomID` = s.`RoomID`
+  WHERE s.`YearID` = `YearID` AND (IFNULL(`Semester`, 0) = 0 OR s.`Semester` = `Semester`)
+    AND (IFNULL(`ListClassID`, '') = '' OR FIND_IN_SET(s.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0)
+    AND (IFNULL(`RoomID`, '') = '' OR s.`RoomID` = `RoomID`)
+    AND (IFNULL(`TeacherID`, '') = '' OR s.`TeacherID` = `TeacherID`)
+  ORDER BY s.`Week`, s.`ClassID`, s.`Day`, s.`SubjectID`, s.`LessionTime`;
+END$$
+
+-- TKB học kì của lớp (frmSummaryScheduleOfClass): the lessons of the class and its small classes.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForSummaryScheduleOfClass`(IN `YearID` INT, IN `Semester` INT, IN `ListClassID` TEXT)
+BEGIN
+  CALL `SIM_Schedule_SearchForSummary`(`YearID`, `Semester`, `ListClassID`, NULL, NULL);
+END$$
+
+-- TKB học kì của phòng (frmSummaryScheduleOfRoom): the lessons held in the room.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForSummaryOfRoom`(IN `YearID` INT, IN `Semester` INT, IN `RoomID` VARCHAR(50))
+BEGIN
+  CALL `SIM_Schedule_SearchForSummary`(`YearID`, `Semester`, NULL, IFNULL(`RoomID`, '-'), NULL);
+END$$
+
+-- TKB học kì của giảng viên (frmSummaryScheduleOfTeacher): the lessons the teacher teaches.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_SearchForSummaryOfTeacher`(IN `YearID` INT, IN `Semester` INT, IN `TeacherID` VARCHAR(50))
+BEGIN
+  CALL `SIM_Schedule_SearchForSummary`(`YearID`, `Semester`, NULL, NULL, IFNULL(`TeacherID`, '-'));
+END$$
+
+-- The teacher panel of TKB học kì của lớp (UScheduleOfTeacher): the teacher's lessons of the week,
+-- of the year and semester when given.
+CREATE OR REPLACE PROCEDURE `SIM_Schedule_OfTeacher`(IN `YearID` INT, IN `Semester` INT, IN `Week` INT, IN `TeacherID` VARCHAR(50))
+BEGIN
+  SELECT IF(s.`Day` = 6, 'CN', CAST(s.`Day` + 2 AS CHAR)) AS `Thứ`, s.`LessionTime` + 1 AS `Tiết`, s.`ClassID` AS `Lớp`,
+    IFNULL(sj.`SubjectShortName`, IFNULL(s.`SubjectID`, s.`ScheduleContent`)) AS `Môn`, IFNULL(r.`RoomName`, s.`RoomID`) AS `Phòng`
+  FROM `SIM_Schedule` s
+  LEFT JOIN `SIM_Subject` sj ON sj.`SubjectID` = s.`SubjectID`
+  LEFT JOIN `SIM_Room` r ON r.`RoomID` = s.`RoomID`
+  WHERE s.`TeacherID` = `TeacherID` AND s.`Week` = `Week`
+    AND (`YearID` IS NULL OR s.`YearID` = `YearID`) AND (`Semester` IS NULL OR s.`Semester` = `Semester`)
+  ORDER BY s.`Day`, s.`LessionTime`;
+END$$
+
+-- The subject panel of TKB học kì của lớp (UClassSubject_QuickViewStatus): the subjects of the class
+-- (ClassID, or the classes of ListClassID) in the year and semester, with the lessons planned, those
+-- scheduled up to the week and those of the week.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_QuickViewStatus`(IN `YearID` INT, IN `Semester` INT, IN `ClassID` VARCHAR(50),
+  IN `ListClassID` TEXT, IN `Week` INT)
+BEGIN
+  SELECT cs.`SubjectID`, sj.`SubjectName` AS `Môn học`, cs.`ClassID` AS `Lớp`,
+    IFNULL(cs.`TheoryQuantity`, 0) + IFNULL(cs.`PracticeQuantity`, 0) AS `Kế hoạch`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` s WHERE s.`ClassSubjectID` = cs.`ClassSubjectID` AND s.`Week` <= `Week`) AS `Đã xếp`,
+    (SELECT COUNT(*) FROM `SIM_Schedule` s WHERE s.`ClassSubjectID` = cs.`ClassSubjectID` AND s.`Week` = `Week`) AS `Tuần này`
+  FROM `SIM_Class_Subject` cs
+  LEFT JOIN `SIM_Subject` sj ON sj.`SubjectID` = cs.`SubjectID`
+  WHERE cs.`YearID` = `YearID` AND (IFNULL(`Semester`, 0) = 0 OR cs.`Semester` = `Semester`)
+    AND IF(IFNULL(`ListClassID`, '') <> '', FIND_IN_SET(cs.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0, cs.`ClassID` = `ClassID`)
+  ORDER BY cs.`ClassID`, cs.`SubjectID`;
+END$$
 DELIMITER ;

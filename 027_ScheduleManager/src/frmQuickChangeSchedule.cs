@@ -571,7 +571,20 @@ namespace ScheduleManager
 
         #endregion
 
-        // Missing in the first commit: 027a writes it.
-        private void LoadSubject() { }
+        /// <summary>
+        /// Fills Môn học with the class subjects of the chosen year, semester and class (all of
+        /// them while none is chosen).
+        /// </summary>
+        private void LoadSubject()
+        {
+            string condition = "";
+            if (uYearSemester.YearIDEditValue != null)
+                condition = SIM_Class_Subject.C_YEARID + " = " + uYearSemester.YearIDEditValueInt32;
+            if (uYearSemester.SemesterEditValueInt32 > 0)
+                condition += (condition == "" ? "" : " AND ") + SIM_Class_Subject.C_SEMESTER + " = " + uYearSemester.SemesterEditValueInt32;
+            if (uClass.ClassIDEditValue != null)
+                condition += (condition == "" ? "" : " AND ") + SIM_Class_Subject.C_CLASSID + " = '" + uClass.ClassIDEditValue.ToString().Replace("'", "''") + "'";
+            SIM_Class_SubjectService.InitLookUpEdit(lookupClassSubjectID, condition);
+        }
     }
 }

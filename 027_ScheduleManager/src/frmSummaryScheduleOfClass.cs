@@ -2763,10 +2763,106 @@ namespace ScheduleManager
         }        
         #endregion
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
+        /// <summary>
+        /// Reads the semester's lessons of the class and its small classes, the class's subjects
+        /// and the weeks to show (Từ tuần..Đến tuần, or those with lessons), then builds the grid.
+        /// </summary>
+        private void ReadData()
+        {
+            intYearID = uYearSemester.YearIDEditValueInt32.Value;
+            intSemester = uYearSemester.SemesterEditValueInt32;
+            strClassID_Selected = uClass.ClassIDEditValue;
+            BO.SIM_Year year = new DataAccess.SIM_YearDAO().Get(intYearID);
+            strYear = year.YearName;
+            dtmFromDate = year.StartAt ?? DateTime.Today;
+            dtbBigAndSmallClass = new DataAccess.SIM_ClassDAO().SearchBigAndSmallForAutoScheduling("@YearID", intYearID);
+            GetClassListID();
+            dtbSchedule = new DataAccess.SIM_ScheduleDAO().SearchForSummaryScheduleOfClass(
+                "@YearID", intYearID, "@Semester", intSemester, "@ListClassID", strClassListID);
+            dtbClassSubject = new DataAccess.SIM_Class_SubjectDAO().Search("@YearID", intYearID, "@Semester", intSemester, "@ClassID", strClassID_Selected);
+            lstWeek = new List<int>();
+            if (txtFromWeek.EditValueInt32 != null && txtToWeek.EditValueInt32 != null)
+            {
+                for (int i = Math.Max(1, txtFromWeek.EditValueInt32.Value); i <= Math.Min(54, txtToWeek.EditValueInt32.Value); i++)
+                    lstWeek.Add(i - 1);
+            }
+            else
+            {
+                foreach (DataRow row in dtbSchedule.Rows)
+                    if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
+                lstWeek.Sort();
+            }
+            RepairDataTable();
+            FillData();
+            FillSchoolFreeDate();
+            HiddenData();
+            gcData.DataSource = dtbData;
+            ModifiedGrid();
+        }
 
-        // Missing in the first commit: 027a writes it.
-        private void ExportToHTML() { }
+        /// <summary>
+        /// Writes the grid's weeks and the class's subjects into SummaryScheduleOfClass.htm and
+        /// opens the written file. Equal cells of a column merge within a session.
+        /// </summary>
+        private void ExportToHTML()
+        {
+            string strTemplateFileName = "SummaryScheduleOfClass.htm";
+            string strHTML = "";
+            int intColumn = dtbData.Columns.Count;
+            int[] arrCell = new int[intColumn];
+            for (int j = 0; j < intColumn; j++) arrCell[j] = 1;
+            // Bottom-up, as in the teacher's print: the top cell of a run gets its rowspan.
+            for (int i = dtbData.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow dr = dtbData.Rows[i];
+                string strRow = "";
+                for (int j = 1; j < intColumn; j++)
+                {
+                    // Columns: Day, DayText, Session, LessionTime, LessionTimeText, LessionTimeLabel, Week0..
+                    if (j == 3 || (j > 5 && lstWeek.IndexOf(j - 6) < 0))
+                        continue;
+                    string strCell = dr[j].ToString().Replace("\r\n", "<br>");
+                    if (j > 5 && strCell.Length < 3)
+                        strCell = "&nbsp;";
+                    if (i == 0 || ((i % 6 == 0) && j > 5) || dr[j].ToString() != dtbData.Rows[i - 1][j].ToString())
+                    {
+                        string strBg = j > 5 && arrCell[j] > 1 ? " style='background-color:#ebf7f1' " : "";
+                        strRow = strRow + "<td" + strBg + (arrCell[j] > 1 ? " rowspan='" + arrCell[j] + "'" : "") + ">" + strCell + "</td>";
+                        arrCell[j] = 1;
+                    }
+                    else
+                        arrCell[j]++;
+                }
+                strHTML = "<tr>" + strRow + "</tr>\r\n" + strHTML;
+            }
+            string strHeader = "<tr style='background-color:#cccccc; font-weight:bold'><td rowspan='3'>Thứ</td><td rowspan='3'>Buổi</td><td rowspan='3'>Tiết</td><td rowspan='3'>Giờ học</td>";
+            string strHeader1 = "<tr style='background-color:#cccccc; font-weight:bold'>";
+            string strHeader2 = "<tr style='background-color:#cccccc; font-weight:bold'>";
+            foreach (int week in lstWeek)
+            {
+                strHeader += "<td>Tuần " + (week + 1) + "</td>";
+                strHeader1 += "<td>" + dtmFromDate.AddDays(week * 7).ToString("dd/MM") + "</td>";
+                strHeader2 += "<td>" + dtmFromDate.AddDays(week * 7 + 6).ToString("dd/MM") + "</td>";
+            }
+            strHTML = "<table>" + strHeader + "</tr>" + strHeader1 + "</tr>" + strHeader2 + "</tr>" + strHTML + "</table>";
+
+            string strSubject = "<table><tr style='background-color:#cccccc; font-weight:bold'><td>Mã môn</td><td>Tên môn</td><td>Lý thuyết</td><td>Thực hành</td><td>Giảng viên</td></tr>";
+            foreach (DataRow row in dtbClassSubject.Rows)
+                strSubject += "<tr><td>" + row["SubjectID"] + "</td><td>" + row["SubjectName"] + "</td><td>" + row["TheoryQuantity"]
+                    + "</td><td>" + row["PracticeQuantity"] + "</td><td>" + row["TeachingBy"] + "</td></tr>";
+            strSubject += "</table>";
+
+            string strData = Libs.Files.ReadFile(strTemplateFileName);
+            strData = strData.Replace("{CLASS}", uClass.ClassName ?? strClassID_Selected);
+            strData = strData.Replace("{SEMESTER}", intSemester.ToString());
+            strData = strData.Replace("{YEAR}", strYear);
+            strData = strData.Replace("{DETAIL}", strHTML);
+            strData = strData.Replace("{SUBJECT}", strSubject);
+            strData = strData.Replace("{HEADER}", strReport_Header);
+            strData = strData.Replace("{PLACE}", strReport_Place);
+            string strFileName = strClassID_Selected + "_" + strTemplateFileName;
+            Libs.Files.WriteFile(strFileName, strData);
+            System.Diagnostics.Process.Start(strFileName);
+        }
     }
 }

@@ -741,8 +741,31 @@ namespace ScheduleManager
         }
 
 
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
+        /// <summary>
+        /// Reads the semester's lessons held in the room and shows the weeks that have lessons.
+        /// </summary>
+        private void ReadData()
+        {
+            intYearID = uYearSemester.YearIDEditValueInt32.Value;
+            intSemester = uYearSemester.SemesterEditValueInt32 ?? 0;
+            string strRoomID = uRoom.RoomEditValue.ToString();
+            BO.SIM_Room room = new SIM_RoomDAO().Get(strRoomID);
+            strRoomName = room != null && !string.IsNullOrEmpty(room.RoomName) ? room.RoomName : strRoomID;
+            BO.SIM_Year year = new SIM_YearDAO().Get(intYearID);
+            strYear = year.YearName;
+            dtmFromDate = year.StartAt ?? DateTime.Today;
+            dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfRoom("@YearID", intYearID, "@Semester", intSemester, "@RoomID", strRoomID);
+            lstWeek = new List<int>();
+            foreach (DataRow row in dtbSchedule.Rows)
+                if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
+            lstWeek.Sort();
+            RepairDataTable();
+            FillData();
+            FillSchoolFreeDate();
+            HiddenData();
+            gcData.DataSource = dtbData;
+            ModifiedGrid();
+        }
     }
 
 }

@@ -694,7 +694,62 @@ namespace ScheduleManager
         #endregion
 
 
-        // Missing in the first commit: 027a writes it.
-        private void Process() { }
+        /// <summary>
+        /// The search, started on a worker thread: reads the teacher's lessons of the semester and
+        /// the weeks to show (Từ tuần..Đến tuần, or those with lessons), builds the grid and shows
+        /// the teacher's limits and subjects.
+        /// </summary>
+        private void Process()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(Process));
+                return;
+            }
+            GetSetting();
+            intYearID = uYearSemester.YearIDEditValueInt32.Value;
+            intSemester = uYearSemester.SemesterEditValueInt32;
+            string strTeacherID = uTeacher.TeacherIDEditValue;
+            strTeacherName = uTeacher.TeacherName;
+            BO.SIM_Year year = new SIM_YearDAO().Get(intYearID);
+            strYear = year.YearName;
+            dtmFromDate = year.StartAt ?? System.DateTime.Today;
+            dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfTeacher("@YearID", intYearID, "@Semester", intSemester, "@TeacherID", strTeacherID);
+            lstWeek = new List<int>();
+            if (txtFromWeek.EditValueInt32 != null && txtToWeek.EditValueInt32 != null)
+            {
+                for (int i = Math.Max(1, txtFromWeek.EditValueInt32.Value); i <= Math.Min(54, txtToWeek.EditValueInt32.Value); i++)
+                    lstWeek.Add(i - 1);
+            }
+            else
+            {
+                foreach (DataRow row in dtbSchedule.Rows)
+                    if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
+                lstWeek.Sort();
+            }
+            RepairDataTable();
+            FillData();
+            FillSchoolFreeDate();
+            HiddenData();
+            gcData.DataSource = dtbData;
+            ModifiedGrid();
+            BO.SIM_Teacher teacher = new SIM_TeacherDAO().Get(strTeacherID);
+            if (teacher != null)
+            {
+                txtTeacherShortName.EditValue = teacher.TeacherShortName;
+                txtTel.EditValue = teacher.Tel;
+                calcMaxQuantityOfDay.EditValue = teacher.MaxQuantityOfDay;
+                calcMaxQuantityOfSession.EditValue = teacher.MaxQuantityOfSession;
+                calcMaxSessionOfDay.EditValue = teacher.MaxSessionOfDay;
+                calcMaxTheoryQuantityOfSemester.EditValue = teacher.MaxTheoryQuantityOfSemester;
+                calcMaxPracticeQuantityOfSemester.EditValue = teacher.MaxPracticeQuantityOfSemester;
+                dgChckIsMorning.Checked = teacher.IsMorning == true;
+                chkIsEvening.Checked = teacher.IsEvening == true;
+                chkIsNight.Checked = teacher.IsNight == true;
+            }
+            gcSubject.DataSource = new SIM_Teacher_SubjectDAO().Search("@TeacherID", strTeacherID);
+            bolFirstSearch = false;
+            EndProcess();
+        }
     }
 }
