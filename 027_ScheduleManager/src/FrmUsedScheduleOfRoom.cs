@@ -497,8 +497,15 @@ namespace ScheduleManager
             Global.FormManager.Run(Instance, isShowDialog);
         }
         #endregion
-    
-        // Missing in the first commit: 027a writes it.
-        private void ReadData() { }
-}
+
+        /// <summary>
+        /// The rooms that allow scheduling and the week's lessons of the year, which the grid marks
+        /// per room, day and period.
+        /// </summary>
+        private void ReadData()
+        {
+            dtbRoomList = new SIM_RoomDAO().SearchForAutoScheduling();
+            dtbOldSchedule = new SIM_ScheduleDAO().Search("@YearID", intYearID, "@Week", lookupWeek.EditValue);
+        }
+    }
 }
