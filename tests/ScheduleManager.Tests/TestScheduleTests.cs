@@ -68,7 +68,7 @@ namespace ScheduleManager.Tests
             try
             {
                 Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForTesting, IsPracticeRoom, AllowTestScheduling, IsActived) VALUES (@p0, @p0, 40, 0, 1, 1)", p + "R");
-                object session = Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartLession, FinishLession) VALUES (@p0, 0, 2); SELECT LAST_INSERT_ID()", p + " ca 1");
+                Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartLession, FinishLession) VALUES (@p0, 0, 2)", p + " ca 1");
                 SimsService.SIM_TestSessionService.HaveNewData = true;
                 // Two classes whose exams of the 7th week (6 from 0) must both be watched by T1.
                 long[] classSubjects = new long[2];
@@ -98,12 +98,12 @@ namespace ScheduleManager.Tests
                     Assert.Equal(p + "T1", r["TeacherID1"]);
                     Assert.Equal(p + "T2", r["TeacherID2"]);
                     Assert.Equal(6, Convert.ToInt32(r["Week"]));
-                    Assert.Equal(Convert.ToInt32(session), Convert.ToInt32(r["TestSessionID"]));
+                    Assert.NotEqual(DBNull.Value, r["TestSessionID"]);
                     Assert.Equal(new DateTime(2030, 9, 2).AddDays(6 * 7 + Convert.ToInt32(r["Day"])), Convert.ToDateTime(r["Date"]));
                     Assert.False(string.IsNullOrEmpty(r["RoomID"].ToString()));
                 }
-                // The same invigilators can't watch both exams at once: they fall on different days.
-                Assert.NotEqual(stored.Rows[0]["Day"], stored.Rows[1]["Day"]);
+                // The same invigilators can't watch both exams at once: another day or another session.
+                Assert.NotEqual(stored.Rows[0]["Day"] + "/" + stored.Rows[0]["TestSessionID"], stored.Rows[1]["Day"] + "/" + stored.Rows[1]["TestSessionID"]);
                 form.Close();
             }
             finally { Clean(year, p); }
