@@ -2077,3 +2077,84 @@ BEGIN
   ORDER BY a.`SpecialBranchID`;
 END$$
 DELIMITER ;
+
+DELIMITER $$
+-- Replace the three CheckFreeTime procedures above, with the same answers for the timetable, so
+-- that a test schedule moved, pasted or dragged in Lịch thi tổng hợp is also checked against the
+-- other test schedules of that day whose session overlaps the periods (as invigilator 1 or 2, as
+-- room 1 or 2, or as the class); the tests being moved (ListTestScheduleID, ",1,2,") do not count.
+CREATE OR REPLACE PROCEDURE `SIM_Class_CheckFreeTime`(IN `ClassID` VARCHAR(50), IN `ClassName` VARCHAR(255),
+  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
+BEGIN
+  DECLARE v_msg TEXT DEFAULT NULL;
+  SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch học môn ', IFNULL(s.`SubjectID`, ''),
+                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
+    INTO v_msg
+    FROM `SIM_Schedule` s
+   WHERE s.`ClassID` = `ClassID` AND DATE(s.`Date`) = DATE(`Date`)
+     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
+     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
+   ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch thi môn ', IFNULL(t.`SubjectID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE t.`ClassID` = `ClassID` AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
+  SELECT IFNULL(v_msg, '') AS `Message`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Teacher_CheckFreeTime`(IN `TeacherID` VARCHAR(50), IN `TeacherName` VARCHAR(255),
+  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
+BEGIN
+  DECLARE v_msg TEXT DEFAULT NULL;
+  SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã có lịch dạy lớp ', IFNULL(s.`ClassID`, ''),
+                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
+    INTO v_msg
+    FROM `SIM_Schedule` s
+   WHERE s.`TeacherID` = `TeacherID` AND DATE(s.`Date`) = DATE(`Date`)
+     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
+     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
+   ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã coi thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`TeacherID1` = `TeacherID` OR t.`TeacherID2` = `TeacherID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
+  SELECT IFNULL(v_msg, '') AS `Message`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SIM_Room_CheckFreeTime`(IN `RoomID` VARCHAR(50), IN `RoomName` VARCHAR(255),
+  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
+BEGIN
+  DECLARE v_msg TEXT DEFAULT NULL;
+  SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch học lớp ', IFNULL(s.`ClassID`, ''),
+                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
+    INTO v_msg
+    FROM `SIM_Schedule` s
+   WHERE s.`RoomID` = `RoomID` AND DATE(s.`Date`) = DATE(`Date`)
+     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
+     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
+   ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`RoomID` = `RoomID` OR t.`RoomID2` = `RoomID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
+  SELECT IFNULL(v_msg, '') AS `Message`;
+END$$
+DELIMITER ;

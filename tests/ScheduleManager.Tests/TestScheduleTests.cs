@@ -11,7 +11,8 @@ namespace ScheduleManager.Tests
     /// The test schedule and teaching-time jobs of 027, each through its screen as
     /// Global.FormManager.Load makes it: Lập lịch thi tự động makes a test schedule on this test's
     /// own year, classes, invigilators, room and test session, and stores it (read back from
-    /// MariaDB); Hệ số giảng viên saves a coefficient; and the automatic scheduling refuses to run
+    /// MariaDB) with no invigilator watching two exams at once, which the edit dialog also refuses;
+    /// Hệ số giảng viên saves a coefficient; and the automatic scheduling refuses to run
     /// with no session of the day chosen.
     /// </summary>
     public class TestScheduleTests
@@ -105,6 +106,17 @@ namespace ScheduleManager.Tests
                 // The same invigilators can't watch both exams at once: another day or another session.
                 Assert.NotEqual(stored.Rows[0]["Day"] + "/" + stored.Rows[0]["TestSessionID"], stored.Rows[1]["Day"] + "/" + stored.Rows[1]["TestSessionID"]);
                 form.Close();
+
+                // Moving the second exam onto the first one's day and session, in the edit dialog of
+                // the test schedules, is refused: its invigilator watches the first exam then.
+                TestScheduling.frmTestScheduleOfClassEdit edit = TestScheduling.frmTestScheduleOfClassEdit.Instance;
+                edit.ShowEditForm(Convert.ToInt64(stored.Rows[1]["ScheduleID"]));
+                Screen.Get<DateTimePicker>(edit, "dtpDate").Value = Convert.ToDateTime(stored.Rows[0]["Date"]);
+                Screen.Get<ComboBox>(edit, "cboTestSession").SelectedValue = stored.Rows[0]["TestSessionID"];
+                texts = Screen.Answering(DialogResult.OK, () => Screen.Click(edit, "btnSave_Click"), t => t.Count > 0);
+                Assert.StartsWith("Giảng viên " + p + "T1 đã coi thi lớp ", texts.Single());
+                Assert.False(edit.IsOk);
+                Assert.Equal(stored.Rows[1]["Date"], Screen.Sql("SELECT Date FROM SIM_TestSchedule WHERE ScheduleID = @p0", stored.Rows[1]["ScheduleID"]));
             }
             finally { Clean(year, p); }
         }

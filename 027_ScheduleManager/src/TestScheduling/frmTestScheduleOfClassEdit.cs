@@ -198,6 +198,33 @@ namespace ScheduleManager.TestScheduling
             return true;
         }
 
+        /// <summary>
+        /// The class, invigilators and rooms must be free in the session's periods of that day, as
+        /// Lịch thi tổng hợp checks a moved test (the schedule itself not counted); the first clash
+        /// is shown.
+        /// </summary>
+        private bool IsFreeTime()
+        {
+            SIM_TestSession session = new SIM_TestSession();
+            session.TestSessionID = objTestSchedule.TestSessionID;
+            if (!session.Get() || !session.StartLession.HasValue || !session.FinishLession.HasValue) return true;
+            DateTime date = objTestSchedule.Date.Value;
+            int from = session.StartLession.Value, to = session.FinishLession.Value;
+            string list = objTestSchedule.ScheduleID.HasValue ? "," + objTestSchedule.ScheduleID + "," : null;
+            string message = new SIM_ClassDAO().CheckFreeTime(objTestSchedule.ClassID, objTestSchedule.ClassID, date, from, to, null, list);
+            if (message == "" && !string.IsNullOrEmpty(objTestSchedule.TeacherID1))
+                message = new SIM_TeacherDAO().CheckFreeTime(objTestSchedule.TeacherID1, cboTeacher1.Text, date, from, to, null, list);
+            if (message == "" && !string.IsNullOrEmpty(objTestSchedule.TeacherID2))
+                message = new SIM_TeacherDAO().CheckFreeTime(objTestSchedule.TeacherID2, cboTeacher2.Text, date, from, to, null, list);
+            if (message == "" && !string.IsNullOrEmpty(objTestSchedule.RoomID))
+                message = new SIM_RoomDAO().CheckFreeTime(objTestSchedule.RoomID, cboRoom.Text, date, from, to, null, list);
+            if (message == "" && !string.IsNullOrEmpty(objTestSchedule.RoomID2))
+                message = new SIM_RoomDAO().CheckFreeTime(objTestSchedule.RoomID2, cboRoom2.Text, date, from, to, null, list);
+            if (message == "") return true;
+            MessageManager.Warning(message);
+            return false;
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (!IsValidData()) return;
@@ -216,6 +243,7 @@ namespace ScheduleManager.TestScheduling
             objTestSchedule.RoomID2 = (string)Selected(cboRoom2);
             objTestSchedule.IsPractice = chkIsPractice.Checked;
             objTestSchedule.TestOrder = chkSecondTime.Checked ? 2 : 1;
+            if (!IsFreeTime()) return;
             bool ok;
             if (objTestSchedule.ScheduleID.HasValue) ok = objTestSchedule.Update();
             else
