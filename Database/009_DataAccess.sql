@@ -836,7 +836,8 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Search`(IN `SpecialBranchID` VARCHAR(50), IN `SpecialBranchName` VARCHAR(255), IN `BranchID` VARCHAR(50), IN `SpecialBranchShortName` VARCHAR(255), IN `LearningLevel` INT, IN `SpecialBranchNameEn` VARCHAR(255), IN `OrderIndex` INT)
 BEGIN
-  SELECT a.* FROM `SIM_SpecialBranch` a
+  SELECT a.*, b.`ScienceID` FROM `SIM_SpecialBranch` a
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = a.`BranchID`
   WHERE (`SpecialBranchID` IS NULL OR a.`SpecialBranchID` = `SpecialBranchID`)
     AND (`SpecialBranchName` IS NULL OR a.`SpecialBranchName` LIKE CONCAT('%', `SpecialBranchName`, '%'))
     AND (`BranchID` IS NULL OR a.`BranchID` = `BranchID`)
@@ -1597,7 +1598,9 @@ BEGIN
 END$$
 
 -- The CheckFreeTime procedures return '' when nothing clashes, otherwise the message the screen
--- shows. Schedules listed in ListScheduleID (the ones being moved) do not count.
+-- shows. Schedules listed in ListScheduleID (the ones being moved) do not count. Class, teacher
+-- and room are also checked against the test schedules of the day whose session overlaps the
+-- periods (as the class, invigilator 1 or 2, room 1 or 2), but those in ListTestScheduleID.
 CREATE OR REPLACE PROCEDURE `SIM_Class_CheckFreeTime`(IN `ClassID` VARCHAR(50), IN `ClassName` VARCHAR(255),
   IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
 BEGIN
@@ -1610,6 +1613,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch thi môn ', IFNULL(t.`SubjectID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE t.`ClassID` = `ClassID` AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -1625,6 +1638,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã coi thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`TeacherID1` = `TeacherID` OR t.`TeacherID2` = `TeacherID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -1640,6 +1663,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`RoomID` = `RoomID` OR t.`RoomID2` = `RoomID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -2056,105 +2089,5 @@ BEGIN
     AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
     AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
   ORDER BY cs.`StartTestWeek`, cs.`ClassID`, cs.`SubjectID`;
-END$$
-DELIMITER ;
-
-DELIMITER $$
--- Replaces SIM_SpecialBranch_Search above, adding the science of the special branch's branch: the
--- class picker of the schedule screens (041's UClass) filters the special branches by ScienceID
--- once a class of a science is chosen, which failed on a list without that column.
-CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Search`(IN `SpecialBranchID` VARCHAR(50), IN `SpecialBranchName` VARCHAR(255), IN `BranchID` VARCHAR(50), IN `SpecialBranchShortName` VARCHAR(255), IN `LearningLevel` INT, IN `SpecialBranchNameEn` VARCHAR(255), IN `OrderIndex` INT)
-BEGIN
-  SELECT a.*, b.`ScienceID` FROM `SIM_SpecialBranch` a
-  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = a.`BranchID`
-  WHERE (`SpecialBranchID` IS NULL OR a.`SpecialBranchID` = `SpecialBranchID`)
-    AND (`SpecialBranchName` IS NULL OR a.`SpecialBranchName` LIKE CONCAT('%', `SpecialBranchName`, '%'))
-    AND (`BranchID` IS NULL OR a.`BranchID` = `BranchID`)
-    AND (`SpecialBranchShortName` IS NULL OR a.`SpecialBranchShortName` LIKE CONCAT('%', `SpecialBranchShortName`, '%'))
-    AND (`LearningLevel` IS NULL OR a.`LearningLevel` = `LearningLevel`)
-    AND (`SpecialBranchNameEn` IS NULL OR a.`SpecialBranchNameEn` LIKE CONCAT('%', `SpecialBranchNameEn`, '%'))
-    AND (`OrderIndex` IS NULL OR a.`OrderIndex` = `OrderIndex`)
-  ORDER BY a.`SpecialBranchID`;
-END$$
-DELIMITER ;
-
-DELIMITER $$
--- Replace the three CheckFreeTime procedures above, with the same answers for the timetable, so
--- that a test schedule moved, pasted or dragged in Lịch thi tổng hợp is also checked against the
--- other test schedules of that day whose session overlaps the periods (as invigilator 1 or 2, as
--- room 1 or 2, or as the class); the tests being moved (ListTestScheduleID, ",1,2,") do not count.
-CREATE OR REPLACE PROCEDURE `SIM_Class_CheckFreeTime`(IN `ClassID` VARCHAR(50), IN `ClassName` VARCHAR(255),
-  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
-BEGIN
-  DECLARE v_msg TEXT DEFAULT NULL;
-  SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch học môn ', IFNULL(s.`SubjectID`, ''),
-                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
-    INTO v_msg
-    FROM `SIM_Schedule` s
-   WHERE s.`ClassID` = `ClassID` AND DATE(s.`Date`) = DATE(`Date`)
-     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
-     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
-   ORDER BY s.`LessionTime` LIMIT 1;
-  IF v_msg IS NULL THEN
-    SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch thi môn ', IFNULL(t.`SubjectID`, ''),
-                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
-      INTO v_msg
-      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
-     WHERE t.`ClassID` = `ClassID` AND DATE(t.`Date`) = DATE(`Date`)
-       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
-       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
-     LIMIT 1;
-  END IF;
-  SELECT IFNULL(v_msg, '') AS `Message`;
-END$$
-
-CREATE OR REPLACE PROCEDURE `SIM_Teacher_CheckFreeTime`(IN `TeacherID` VARCHAR(50), IN `TeacherName` VARCHAR(255),
-  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
-BEGIN
-  DECLARE v_msg TEXT DEFAULT NULL;
-  SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã có lịch dạy lớp ', IFNULL(s.`ClassID`, ''),
-                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
-    INTO v_msg
-    FROM `SIM_Schedule` s
-   WHERE s.`TeacherID` = `TeacherID` AND DATE(s.`Date`) = DATE(`Date`)
-     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
-     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
-   ORDER BY s.`LessionTime` LIMIT 1;
-  IF v_msg IS NULL THEN
-    SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã coi thi lớp ', IFNULL(t.`ClassID`, ''),
-                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
-      INTO v_msg
-      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
-     WHERE (t.`TeacherID1` = `TeacherID` OR t.`TeacherID2` = `TeacherID`) AND DATE(t.`Date`) = DATE(`Date`)
-       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
-       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
-     LIMIT 1;
-  END IF;
-  SELECT IFNULL(v_msg, '') AS `Message`;
-END$$
-
-CREATE OR REPLACE PROCEDURE `SIM_Room_CheckFreeTime`(IN `RoomID` VARCHAR(50), IN `RoomName` VARCHAR(255),
-  IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
-BEGIN
-  DECLARE v_msg TEXT DEFAULT NULL;
-  SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch học lớp ', IFNULL(s.`ClassID`, ''),
-                ' vào tiết ', s.`LessionTime`, ' ngày ', DATE_FORMAT(s.`Date`, '%d/%m/%Y'), '!')
-    INTO v_msg
-    FROM `SIM_Schedule` s
-   WHERE s.`RoomID` = `RoomID` AND DATE(s.`Date`) = DATE(`Date`)
-     AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
-     AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
-   ORDER BY s.`LessionTime` LIMIT 1;
-  IF v_msg IS NULL THEN
-    SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch thi lớp ', IFNULL(t.`ClassID`, ''),
-                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
-      INTO v_msg
-      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
-     WHERE (t.`RoomID` = `RoomID` OR t.`RoomID2` = `RoomID`) AND DATE(t.`Date`) = DATE(`Date`)
-       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
-       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
-     LIMIT 1;
-  END IF;
-  SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 DELIMITER ;
