@@ -836,7 +836,8 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Search`(IN `SpecialBranchID` VARCHAR(50), IN `SpecialBranchName` VARCHAR(255), IN `BranchID` VARCHAR(50), IN `SpecialBranchShortName` VARCHAR(255), IN `LearningLevel` INT, IN `SpecialBranchNameEn` VARCHAR(255), IN `OrderIndex` INT)
 BEGIN
-  SELECT a.* FROM `SIM_SpecialBranch` a
+  SELECT a.*, b.`ScienceID` FROM `SIM_SpecialBranch` a
+  LEFT JOIN `SIM_Branch` b ON b.`BranchID` = a.`BranchID`
   WHERE (`SpecialBranchID` IS NULL OR a.`SpecialBranchID` = `SpecialBranchID`)
     AND (`SpecialBranchName` IS NULL OR a.`SpecialBranchName` LIKE CONCAT('%', `SpecialBranchName`, '%'))
     AND (`BranchID` IS NULL OR a.`BranchID` = `BranchID`)
@@ -1597,7 +1598,9 @@ BEGIN
 END$$
 
 -- The CheckFreeTime procedures return '' when nothing clashes, otherwise the message the screen
--- shows. Schedules listed in ListScheduleID (the ones being moved) do not count.
+-- shows. Schedules listed in ListScheduleID (the ones being moved) do not count. Class, teacher
+-- and room are also checked against the test schedules of the day whose session overlaps the
+-- periods (as the class, invigilator 1 or 2, room 1 or 2), but those in ListTestScheduleID.
 CREATE OR REPLACE PROCEDURE `SIM_Class_CheckFreeTime`(IN `ClassID` VARCHAR(50), IN `ClassName` VARCHAR(255),
   IN `Date` DATETIME, IN `FromLessionTime` INT, IN `ToLessionTime` INT, IN `ListScheduleID` TEXT, IN `ListTestScheduleID` TEXT)
 BEGIN
@@ -1610,6 +1613,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Lớp ', IFNULL(`ClassName`, `ClassID`), ' đã có lịch thi môn ', IFNULL(t.`SubjectID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE t.`ClassID` = `ClassID` AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -1625,6 +1638,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Giảng viên ', IFNULL(`TeacherName`, `TeacherID`), ' đã coi thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`TeacherID1` = `TeacherID` OR t.`TeacherID2` = `TeacherID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -1640,6 +1663,16 @@ BEGIN
      AND s.`LessionTime` BETWEEN `FromLessionTime` AND `ToLessionTime`
      AND (`ListScheduleID` IS NULL OR FIND_IN_SET(s.`ScheduleID`, TRIM(BOTH ',' FROM `ListScheduleID`)) = 0)
    ORDER BY s.`LessionTime` LIMIT 1;
+  IF v_msg IS NULL THEN
+    SELECT CONCAT('Phòng ', IFNULL(`RoomName`, `RoomID`), ' đã có lịch thi lớp ', IFNULL(t.`ClassID`, ''),
+                  ' vào ', IFNULL(ts.`TestSessionName`, ''), ' ngày ', DATE_FORMAT(t.`Date`, '%d/%m/%Y'), '!')
+      INTO v_msg
+      FROM `SIM_TestSchedule` t JOIN `SIM_TestSession` ts ON ts.`TestSessionID` = t.`TestSessionID`
+     WHERE (t.`RoomID` = `RoomID` OR t.`RoomID2` = `RoomID`) AND DATE(t.`Date`) = DATE(`Date`)
+       AND ts.`StartLession` <= `ToLessionTime` AND ts.`FinishLession` >= `FromLessionTime`
+       AND (`ListTestScheduleID` IS NULL OR FIND_IN_SET(t.`ScheduleID`, TRIM(BOTH ',' FROM `ListTestScheduleID`)) = 0)
+     LIMIT 1;
+  END IF;
   SELECT IFNULL(v_msg, '') AS `Message`;
 END$$
 
@@ -1991,4 +2024,70 @@ BEGIN
    ORDER BY s.`Date`, s.`LessionTime`, s.`ScheduleID`;
 END$$
 
+DELIMITER ;
+
+-- 027 test schedules and teaching time
+-- Lập lịch thi tự động (frmAutoTestSchedule) lays each teacher, class and room out as 18 rows
+-- (periods 0..17) of seven day columns; the lists below start with those columns Day0..Day6 (free:
+-- ''), which the screen reads by position and by name.
+DELIMITER $$
+-- The invigilators: teachers allowed in test scheduling, with the science of their subject group.
+CREATE OR REPLACE PROCEDURE `SIM_Teacher_SearchForAutoTestScheduling`()
+BEGIN
+  SELECT CAST('' AS CHAR(100)) AS `Day0`, CAST('' AS CHAR(100)) AS `Day1`, CAST('' AS CHAR(100)) AS `Day2`,
+    CAST('' AS CHAR(100)) AS `Day3`, CAST('' AS CHAR(100)) AS `Day4`, CAST('' AS CHAR(100)) AS `Day5`, CAST('' AS CHAR(100)) AS `Day6`,
+    t.`TeacherID`, 0 AS `Session`, IFNULL(t.`MaxQuantityOfDay`, 0) AS `MaxQuantityOfDay`,
+    IFNULL(t.`MaxQuantityOfSession`, 0) AS `MaxQuantityOfSession`, IFNULL(t.`MaxSessionOfDay`, 0) AS `MaxSessionOfDay`,
+    IFNULL(t.`IsMorning`, 1) AS `IsMorning`, IFNULL(t.`IsEvening`, 1) AS `IsEvening`, IFNULL(t.`IsNight`, 0) AS `IsNight`,
+    sg.`ScienceID`
+  FROM `SIM_Teacher` t
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = t.`SubjectGroupID`
+  WHERE IFNULL(t.`AllowTestScheduling`, 0) = 1
+  ORDER BY t.`TeacherID`;
+END$$
+
+-- The exam rooms: rooms allowed in test scheduling, smallest first, so that a class gets the
+-- smallest free room it fits in. RoomIndex is the screen's to fill.
+CREATE OR REPLACE PROCEDURE `SIM_Room_SearchForAutoTestScheduling`()
+BEGIN
+  SELECT CAST('' AS CHAR(100)) AS `Day0`, CAST('' AS CHAR(100)) AS `Day1`, CAST('' AS CHAR(100)) AS `Day2`,
+    CAST('' AS CHAR(100)) AS `Day3`, CAST('' AS CHAR(100)) AS `Day4`, CAST('' AS CHAR(100)) AS `Day5`, CAST('' AS CHAR(100)) AS `Day6`,
+    r.`RoomID`, IFNULL(r.`SizeForTesting`, 0) AS `SizeForTesting`, IFNULL(r.`IsPracticeRoom`, 0) AS `IsPracticeRoom`, 0 AS `RoomIndex`
+  FROM `SIM_Room` r
+  WHERE IFNULL(r.`AllowTestScheduling`, 0) = 1 AND IFNULL(r.`IsActived`, 1) = 1
+  ORDER BY IFNULL(r.`SizeForTesting`, 0), r.`RoomID`;
+END$$
+
+-- The class subjects to test in the year and semester (those with a test period
+-- StartTestWeek..FinishTestWeek, weeks from 0) of the classes that SIM_Class_SearchForAutoScheduling
+-- lists (active, scheduling allowed), under the screen's class filters, with what the
+-- scheduling reads: size, room type of the exam (the subject's practice room type for a practice
+-- subject, else its theory room type; 0 = no room), preset invigilators and rooms, the class's
+-- science, and IsScheduled for a class subject that already has a test schedule.
+CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForAutoTestScheduling`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
+  IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
+  IN `SpecialBranchID` VARCHAR(50))
+BEGIN
+  SELECT cs.`ClassSubjectID`, cs.`ClassID`, IFNULL(c.`ClassSize`, 0) AS `ClassSize`, cs.`SubjectID`,
+    IFNULL(cs.`TestQuantity`, 0) AS `Quantity`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`,
+    IF(IFNULL(s.`IsPractice`, 0) = 1, IFNULL(s.`PracticeRoomType`, 0), IFNULL(s.`TheoryRoomType`, 0)) AS `RoomType`,
+    CAST(NULL AS SIGNED) AS `ClassIndex`, 0 AS `RoomIndex`, 0 AS `RoomIndex2`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    IFNULL(cs.`TestTeacher1`, '') AS `TestTeacher1`, IFNULL(cs.`TestTeacher2`, '') AS `TestTeacher2`,
+    IFNULL(cs.`TestAtRoom`, '') AS `TestAtRoom`, IFNULL(cs.`TestAtRoom2`, '') AS `TestAtRoom2`, c.`ScienceID`,
+    cs.`StartTestWeek`, cs.`FinishTestWeek`,
+    IF(EXISTS (SELECT 1 FROM `SIM_TestSchedule` t WHERE t.`ClassSubjectID` = cs.`ClassSubjectID`), 1, 0) AS `IsScheduled`
+  FROM `SIM_Class_Subject` cs
+  JOIN `SIM_Class` c ON c.`ClassID` = cs.`ClassID`
+  LEFT JOIN `SIM_Subject` s ON s.`SubjectID` = cs.`SubjectID`
+  WHERE cs.`YearID` = `YearID` AND (`Semester` IS NULL OR cs.`Semester` = `Semester`)
+    AND cs.`StartTestWeek` IS NOT NULL AND cs.`FinishTestWeek` IS NOT NULL AND IFNULL(s.`AllowTestScheduling`, 1) = 1
+    AND IFNULL(c.`AllowScheduling`, 1) = 1 AND IFNULL(c.`IsActived`, 1) = 1
+    AND (IFNULL(`ScienceID`, '') = '' OR c.`ScienceID` = `ScienceID`)
+    AND (IFNULL(`CourseID`, '') = '' OR c.`CourseID` = `CourseID`)
+    AND (IFNULL(`TrainingLevelID`, '') = '' OR c.`TrainingLevelID` = `TrainingLevelID`)
+    AND (IFNULL(`TrainingType`, '') = '' OR c.`TrainingType` = `TrainingType`)
+    AND (IFNULL(`BranchID`, '') = '' OR c.`BranchID` = `BranchID`)
+    AND (IFNULL(`SpecialBranchID`, '') = '' OR c.`SpecialBranchID` = `SpecialBranchID`)
+  ORDER BY cs.`StartTestWeek`, cs.`ClassID`, cs.`SubjectID`;
+END$$
 DELIMITER ;
