@@ -6033,3 +6033,242 @@ BEGIN
   ORDER BY t.`OrderIndex`, t.`TransferTypeCode`;
 END$$
 DELIMITER ;
+
+-- 033 stock output
+-- Written from what 033_StockManager's output screens (frmOutputOrderDetail, frmOutputVoucherDetail,
+-- frmOutputVoucherDetailSeri, UOutputOrder, UOutputVoucher) send and read back.
+-- The stock of an item in a store: quantities of its input voucher lines less those of its output
+-- voucher lines, over vouchers of that store that are neither deleted nor canceled.
+
+-- Two output types, so that the screens have one to choose (no screen of the build edits them):
+-- a plain issue to a partner, and one that follows an output order (Đề nghị xuất).
+INSERT INTO `SMS_OutputType` (`OutputTypeID`, `OutputTypeCode`, `OutputTypeName`, `IsFollowOrder`, `IsDefault`, `IsActived`, `OrderIndex`, `ReportTemplate`, `CreatedUser`, `CreatedDate`)
+VALUES (1, 'XB', 'Xuất bán', 0, 1, 1, 1, '', 'administrator', NOW()),
+       (2, 'XDN', 'Xuất theo đề nghị', 1, 0, 1, 2, '', 'administrator', NOW())
+ON DUPLICATE KEY UPDATE `OutputTypeID` = `OutputTypeID`;
+
+DELIMITER $$
+-- frmOutputOrderDetail.CreateNewCode: the next order code of that day, YCX + yyMMdd + a 3-digit
+-- number one more than the greatest of the day (codes are counted over every store).
+CREATE OR REPLACE PROCEDURE `SMS_OutputOrder_GetForAdd`(
+  IN `StoreID` INT,
+  IN `Date` DATETIME
+)
+BEGIN
+  DECLARE p VARCHAR(20) DEFAULT CONCAT('YCX', DATE_FORMAT(IFNULL(`Date`, NOW()), '%y%m%d'));
+  SELECT CONCAT(p, LPAD(IFNULL(MAX(CAST(SUBSTRING(o.`OutputOrderCode`, CHAR_LENGTH(p) + 1) AS UNSIGNED)), 0) + 1, 3, '0')) AS `NewID`
+  FROM `SMS_OutputOrder` o
+  WHERE o.`OutputOrderCode` LIKE CONCAT(p, '%') AND SUBSTRING(o.`OutputOrderCode`, CHAR_LENGTH(p) + 1) REGEXP '^[0-9]+$';
+END$$
+
+-- frmOutputVoucherDetail.CreateNewCode: the same for output vouchers, PX + yyMMdd + number.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucher_GetForAdd`(
+  IN `StoreID` INT,
+  IN `Date` DATETIME
+)
+BEGIN
+  DECLARE p VARCHAR(20) DEFAULT CONCAT('PX', DATE_FORMAT(IFNULL(`Date`, NOW()), '%y%m%d'));
+  SELECT CONCAT(p, LPAD(IFNULL(MAX(CAST(SUBSTRING(v.`OutputVoucherCode`, CHAR_LENGTH(p) + 1) AS UNSIGNED)), 0) + 1, 3, '0')) AS `NewID`
+  FROM `SMS_OutputVoucher` v
+  WHERE v.`OutputVoucherCode` LIKE CONCAT(p, '%') AND SUBSTRING(v.`OutputVoucherCode`, CHAR_LENGTH(p) + 1) REGEXP '^[0-9]+$';
+END$$
+
+-- frmOutputOrderDetail's grid: the lines of an order (none for a new one) with the item's code,
+-- name, unit and flags, ItemID2 (the code lookup column), the temp key and the deleted mark.
+CREATE OR REPLACE PROCEDURE `SMS_OutputOrderDetail_GetList`(
+  IN `OutputOrderID` BIGINT
+)
+BEGIN
+  SELECT d.*, CAST(NULL AS SIGNED) AS `OutputOrderDetailIDTemp`, d.`ItemID` AS `ItemID2`,
+    i.`ItemCode`, i.`ItemName`, i.`IsReName`, i.`AllowEditPrice`, u.`UnitName`, CAST(0 AS SIGNED) AS `IsDeleted`
+  FROM `SMS_OutputOrderDetail` d
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  WHERE d.`OutputOrderID` = `OutputOrderID`
+  ORDER BY d.`OutputOrderDetailID`;
+END$$
+
+-- frmOutputVoucherDetail's grid: the lines of a voucher, as above, with the serials of the line's
+-- item (SeriText), the barcode and the import mark IsEdit.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucherDetail_GetList`(
+  IN `OutputVoucherID` BIGINT
+)
+BEGIN
+  SELECT d.*, CAST(NULL AS SIGNED) AS `OutputVoucherDetailIDTemp`, d.`ItemID` AS `ItemID2`,
+    i.`ItemCode`, i.`Barcode`, i.`ItemName`, i.`IsReName`, i.`AllowEditPrice`, u.`UnitName`,
+    CAST((SELECT GROUP_CONCAT(s.`Seri` ORDER BY s.`OVDSeriID` SEPARATOR ', ') FROM `SMS_OutputVoucherDetailSeri` s
+          WHERE s.`OutputVoucherID` = d.`OutputVoucherID` AND s.`ItemID` = d.`ItemID` AND s.`Quantity` <> 0 AND s.`Seri` <> '') AS CHAR(4000)) AS `SeriText`,
+    CAST(0 AS SIGNED) AS `IsDeleted`, CAST(1 AS SIGNED) AS `IsEdit`
+  FROM `SMS_OutputVoucherDetail` d
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  WHERE d.`OutputVoucherID` = `OutputVoucherID`
+  ORDER BY d.`OutputVoucherDetailID`;
+END$$
+
+-- frmOutputVoucherDetailSeri: the serial rows of a voucher, with the item's code, barcode and name.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucherDetailSeri_GetList`(
+  IN `OutputVoucherID` BIGINT
+)
+BEGIN
+  SELECT s.*, i.`ItemCode`, i.`Barcode`, i.`ItemName`, CAST(0 AS SIGNED) AS `IsDeleted`
+  FROM `SMS_OutputVoucherDetailSeri` s
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = s.`ItemID`
+  WHERE s.`OutputVoucherID` = `OutputVoucherID`
+  ORDER BY s.`OVDSeriID`;
+END$$
+
+-- SMS_OutputVoucher.DeleteDetail: the lines and serials of a voucher whose lines were replaced by
+-- an order's.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucher_DeleteDetail`(
+  IN `OutputVoucherID` BIGINT
+)
+BEGIN
+  DELETE s FROM `SMS_OutputVoucherDetailSeri` s WHERE s.`OutputVoucherID` = `OutputVoucherID`;
+  DELETE d FROM `SMS_OutputVoucherDetail` d WHERE d.`OutputVoucherID` = `OutputVoucherID`;
+END$$
+
+-- frmOutputVoucherDetail.SaveData, inside the save's transaction: the items of the list
+-- (",5,9,,") whose stock in the store, over vouchers dated up to the end of that day, is below zero.
+CREATE OR REPLACE PROCEDURE `SMS_KiemTraTonKho`(
+  IN `StoreID` INT,
+  IN `ItemIDList` TEXT,
+  IN `Date` DATETIME
+)
+BEGIN
+  DECLARE dtmTo DATETIME DEFAULT DATE_ADD(DATE(IFNULL(`Date`, NOW())), INTERVAL 1 DAY);
+  SELECT i.`ItemID`, i.`ItemCode`, i.`ItemName`, u.`UnitName`,
+    IFNULL(ti.`Quantity`, 0) AS `InputQuantity`, IFNULL(tout.`Quantity`, 0) AS `OutputQuantity`,
+    IFNULL(ti.`Quantity`, 0) - IFNULL(tout.`Quantity`, 0) AS `InStockQuantity`
+  FROM `SMS_Item` i
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
+             FROM `SMS_InputVoucherDetail` d
+             JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
+             WHERE v.`InputStoreID` = `StoreID` AND v.`InputDate` < dtmTo
+               AND IFNULL(v.`IsDeleted`, 0) = 0 AND IFNULL(v.`IsCanceled`, 0) = 0
+             GROUP BY d.`ItemID`) ti ON ti.`ItemID` = i.`ItemID`
+  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
+             FROM `SMS_OutputVoucherDetail` d
+             JOIN `SMS_OutputVoucher` v ON v.`OutputVoucherID` = d.`OutputVoucherID`
+             WHERE v.`OutputStoreID` = `StoreID` AND v.`OutputDate` < dtmTo
+               AND IFNULL(v.`IsDeleted`, 0) = 0 AND IFNULL(v.`IsCanceled`, 0) = 0
+             GROUP BY d.`ItemID`) tout ON tout.`ItemID` = i.`ItemID`
+  WHERE LOCATE(CONCAT(',', i.`ItemID`, ','), IFNULL(`ItemIDList`, '')) > 0
+    AND IFNULL(ti.`Quantity`, 0) - IFNULL(tout.`Quantity`, 0) < 0
+  ORDER BY i.`ItemCode`;
+END$$
+
+-- frmOutputVoucherDetail.uOutputOrder_EditValueChanged: an order's lines shaped as voucher lines
+-- (no voucher keys yet), each with the order's header fields that the screen copies.
+CREATE OR REPLACE PROCEDURE `SMS_OutputOrderDetail_OutputVoucherDetail`(
+  IN `OutputOrderID` BIGINT
+)
+BEGIN
+  SELECT CAST(NULL AS SIGNED) AS `OutputVoucherDetailID`, CAST(NULL AS SIGNED) AS `OutputVoucherID`,
+    CAST(NULL AS SIGNED) AS `OutputVoucherDetailIDTemp`,
+    d.`ItemID`, d.`ItemID` AS `ItemID2`, d.`ItemOtherName`, i.`CostPrice`, d.`OutputPrice`, IFNULL(d.`Discount`, 0) AS `Discount`,
+    IFNULL(d.`VAT`, 0) AS `VAT`, d.`GST`, d.`PST`, d.`Quantity`, d.`GoodMoney`, d.`VATMoney`, d.`GSTMoney`, d.`PSTMoney`,
+    d.`TaxMoney`, d.`Money`, d.`WithinGST`, d.`WithinPST`, d.`Quantity` AS `PlanQuantity`, CAST(NULL AS SIGNED) AS `PackedCount`,
+    d.`IsDiscountForSaler`, d.`IsDiscountForPartner`, d.`ItemPromotionID`, d.`Description`,
+    d.`CreatedDate`, d.`CreatedUser`, d.`UpdatedDate`, d.`UpdatedUser`,
+    i.`ItemCode`, i.`Barcode`, i.`ItemName`, i.`IsReName`, i.`AllowEditPrice`, u.`UnitName`,
+    CAST(NULL AS CHAR(4000)) AS `SeriText`, CAST(0 AS SIGNED) AS `IsDeleted`, CAST(1 AS SIGNED) AS `IsEdit`,
+    IFNULL(o.`ReceivedUser`, 0) AS `ReceivedUser`, o.`OutputOrderStoreID`, IFNULL(o.`PartnerID`, 0) AS `PartnerID`,
+    IFNULL(o.`ClassSubjectID`, 0) AS `ClassSubjectID`, o.`VehicleID`, o.`Working`, o.`DeliveryAddress`,
+    o.`Description` AS `Description_Order`, o.`PaymentMethodID`, o.`Saler`, o.`PayExpiredID`, o.`PayExpiredDate`
+  FROM `SMS_OutputOrderDetail` d
+  JOIN `SMS_OutputOrder` o ON o.`OutputOrderID` = d.`OutputOrderID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  WHERE d.`OutputOrderID` = `OutputOrderID`
+  ORDER BY d.`OutputOrderDetailID`;
+END$$
+
+-- UOutputOrder: the orders whose code is the one typed, or whose partner or receiving employee
+-- has the name typed in it, or of that key (none given: every order).
+CREATE OR REPLACE PROCEDURE `SMS_OutputOrder_SearchForSelect`(
+  IN `FullName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OutputOrderCode` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OutputOrderID` BIGINT
+)
+BEGIN
+  SELECT o.`OutputOrderID`, o.`OutputOrderCode`, o.`OutputOrderDate`, t.`OutputTypeName`, s.`StoreName`,
+    IFNULL(p.`PartnerName`, e.`Fullname`) AS `PartnerName`, o.`TotalQuantity`, o.`TotalPaymentMoney`, o.`Description`
+  FROM `SMS_OutputOrder` o
+  LEFT JOIN `SMS_OutputType` t ON t.`OutputTypeID` = o.`OutputTypeID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = o.`OutputOrderStoreID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = o.`PartnerID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = o.`ReceivedUser`
+  WHERE IFNULL(o.`IsDeleted`, 0) = 0
+    AND (`OutputOrderID` IS NULL OR o.`OutputOrderID` = `OutputOrderID`)
+    AND (`OutputOrderCode` IS NULL OR `OutputOrderCode` = '' OR o.`OutputOrderCode` = `OutputOrderCode`)
+    AND (`FullName` IS NULL OR `FullName` = '' OR p.`PartnerName` LIKE CONCAT('%', `FullName`, '%') OR e.`Fullname` LIKE CONCAT('%', `FullName`, '%'))
+  ORDER BY o.`OutputOrderDate` DESC, o.`OutputOrderID` DESC;
+END$$
+
+-- UOutputVoucher: the same for output vouchers.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucher_SearchForSelect`(
+  IN `FullName` TEXT CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OutputVoucherCode` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
+  IN `OutputVoucherID` BIGINT
+)
+BEGIN
+  SELECT v.`OutputVoucherID`, v.`OutputVoucherCode`, v.`OutputDate`, t.`OutputTypeName`, s.`StoreName`,
+    IFNULL(p.`PartnerName`, e.`Fullname`) AS `PartnerName`, v.`TotalQuantity`, v.`TotalPaymentMoney`, v.`Description`
+  FROM `SMS_OutputVoucher` v
+  LEFT JOIN `SMS_OutputType` t ON t.`OutputTypeID` = v.`OutputTypeID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = v.`OutputStoreID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = v.`PartnerID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = v.`ReceivedUser`
+  WHERE IFNULL(v.`IsDeleted`, 0) = 0
+    AND (`OutputVoucherID` IS NULL OR v.`OutputVoucherID` = `OutputVoucherID`)
+    AND (`OutputVoucherCode` IS NULL OR `OutputVoucherCode` = '' OR v.`OutputVoucherCode` = `OutputVoucherCode`)
+    AND (`FullName` IS NULL OR `FullName` = '' OR p.`PartnerName` LIKE CONCAT('%', `FullName`, '%') OR e.`Fullname` LIKE CONCAT('%', `FullName`, '%'))
+  ORDER BY v.`OutputDate` DESC, v.`OutputVoucherID` DESC;
+END$$
+
+-- frmOutputOrderDetail's print (ChiTietYeuCauXuat): one row a line, with the order's header.
+CREATE OR REPLACE PROCEDURE `SMS_OutputOrder_PrintOrder`(
+  IN `OutputOrderID` BIGINT
+)
+BEGIN
+  SELECT o.`OutputOrderCode`, o.`OutputOrderDate`, t.`OutputTypeName`, s.`StoreName`,
+    IFNULL(p.`PartnerName`, e.`Fullname`) AS `PartnerName`, p.`Address`, o.`DeliveryAddress`,
+    o.`Description` AS `DescriptionOfMaster`, o.`TotalGoodMoney`, o.`TotalTaxMoney`, o.`TotalDiscountMoney`, o.`TotalPaymentMoney`,
+    i.`ItemCode`, IFNULL(NULLIF(d.`ItemOtherName`, ''), i.`ItemName`) AS `ItemName`, u.`UnitName`,
+    d.`Quantity`, d.`OutputPrice`, d.`Discount`, d.`VAT`, d.`GoodMoney`, d.`TaxMoney`, d.`Money`, d.`Description`
+  FROM `SMS_OutputOrder` o
+  JOIN `SMS_OutputOrderDetail` d ON d.`OutputOrderID` = o.`OutputOrderID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `SMS_OutputType` t ON t.`OutputTypeID` = o.`OutputTypeID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = o.`OutputOrderStoreID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = o.`PartnerID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = o.`ReceivedUser`
+  WHERE o.`OutputOrderID` = `OutputOrderID`
+  ORDER BY d.`OutputOrderDetailID`;
+END$$
+
+-- frmOutputVoucherDetail's print (ChiTietPhieuXuat): one row a line, with the voucher's header.
+CREATE OR REPLACE PROCEDURE `SMS_OutputVoucher_PrintVoucher`(
+  IN `OutputVoucherID` BIGINT
+)
+BEGIN
+  SELECT v.`OutputVoucherCode`, v.`OutputDate`, t.`OutputTypeName`, s.`StoreName`,
+    IFNULL(p.`PartnerName`, e.`Fullname`) AS `PartnerName`, p.`Address`, v.`DeliveryAddress`, v.`InvoiceNo`,
+    v.`Description` AS `DescriptionOfMaster`, v.`TotalGoodMoney`, v.`TotalTaxMoney`, v.`TotalDiscountMoney`, v.`TotalPaymentMoney`,
+    i.`ItemCode`, IFNULL(NULLIF(d.`ItemOtherName`, ''), i.`ItemName`) AS `ItemName`, u.`UnitName`,
+    d.`Quantity`, d.`OutputPrice`, d.`Discount`, d.`VAT`, d.`GoodMoney`, d.`TaxMoney`, d.`Money`, d.`Description`
+  FROM `SMS_OutputVoucher` v
+  JOIN `SMS_OutputVoucherDetail` d ON d.`OutputVoucherID` = v.`OutputVoucherID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `SMS_OutputType` t ON t.`OutputTypeID` = v.`OutputTypeID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = v.`OutputStoreID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = v.`PartnerID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = v.`ReceivedUser`
+  WHERE v.`OutputVoucherID` = `OutputVoucherID`
+  ORDER BY d.`OutputVoucherDetailID`;
+END$$
+DELIMITER ;

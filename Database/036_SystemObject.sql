@@ -2032,3 +2032,48 @@ BEGIN
   ORDER BY c.ORDINAL_POSITION;
 END$$
 DELIMITER ;
+-- ---------------------------------------------------------------- 033 stock output
+-- Grid columns of Đề nghị xuất (frmOutputOrderDetail), Phiếu xuất (frmOutputVoucherDetail), its
+-- negative-stock list (SMS_KiemTraTonKho) and its serial dialog (frmOutputVoucherDetailSeri).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SMS_OutputOrderDetail_GetList', 'SMS_OutputVoucherDetail_GetList', 'SMS_KiemTraTonKho', 'SMS_OutputVoucherDetailSeri_GetList');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SMS_OutputOrderDetail_GetList', 'ItemID2', 'Mã hàng', 90, 1, 1, 1, 0, ''),
+  ('SMS_OutputOrderDetail_GetList', 'ItemID', 'Tên hàng', 200, 1, 1, 2, 0, ''),
+  ('SMS_OutputOrderDetail_GetList', 'ItemOtherName', 'Tên khác', 120, 1, 1, 3, 0, ''),
+  ('SMS_OutputOrderDetail_GetList', 'UnitName', 'ĐVT', 60, 0, 1, 4, 0, ''),
+  ('SMS_OutputOrderDetail_GetList', 'Quantity', 'Số lượng', 70, 1, 1, 5, 0, '#,##0.##'),
+  ('SMS_OutputOrderDetail_GetList', 'OutputPrice', 'Đơn giá', 90, 1, 1, 6, 0, '#,##0'),
+  ('SMS_OutputOrderDetail_GetList', 'Discount', 'Giảm giá', 80, 1, 1, 7, 0, '#,##0'),
+  ('SMS_OutputOrderDetail_GetList', 'VAT', 'VAT (%)', 50, 1, 1, 8, 0, ''),
+  ('SMS_OutputOrderDetail_GetList', 'GoodMoney', 'Tiền hàng', 100, 0, 1, 9, 0, '#,##0'),
+  ('SMS_OutputOrderDetail_GetList', 'TaxMoney', 'Tiền thuế', 90, 0, 1, 10, 0, '#,##0'),
+  ('SMS_OutputOrderDetail_GetList', 'Money', 'Thành tiền', 100, 0, 1, 11, 0, '#,##0'),
+  ('SMS_OutputOrderDetail_GetList', 'Description', 'Ghi chú', 150, 1, 1, 12, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'ItemID2', 'Mã hàng', 90, 1, 1, 1, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'ItemID', 'Tên hàng', 200, 1, 1, 2, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'ItemCode', 'Mã hàng', 90, 1, 1, 3, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'ItemName', 'Tên hàng', 200, 1, 1, 4, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'ItemOtherName', 'Tên khác', 120, 1, 1, 5, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'UnitName', 'ĐVT', 60, 0, 1, 6, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'Quantity', 'Số lượng', 70, 1, 1, 7, 0, '#,##0.##'),
+  ('SMS_OutputVoucherDetail_GetList', 'OutputPrice', 'Đơn giá', 90, 1, 1, 8, 0, '#,##0'),
+  ('SMS_OutputVoucherDetail_GetList', 'Discount', 'Giảm giá', 80, 1, 1, 9, 0, '#,##0'),
+  ('SMS_OutputVoucherDetail_GetList', 'VAT', 'VAT (%)', 50, 1, 1, 10, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'GoodMoney', 'Tiền hàng', 100, 0, 1, 11, 0, '#,##0'),
+  ('SMS_OutputVoucherDetail_GetList', 'TaxMoney', 'Tiền thuế', 90, 0, 1, 12, 0, '#,##0'),
+  ('SMS_OutputVoucherDetail_GetList', 'Money', 'Thành tiền', 100, 0, 1, 13, 0, '#,##0'),
+  ('SMS_OutputVoucherDetail_GetList', 'SeriText', 'Số seri', 120, 0, 1, 14, 0, ''),
+  ('SMS_OutputVoucherDetail_GetList', 'Description', 'Ghi chú', 150, 1, 1, 15, 0, ''),
+  ('SMS_KiemTraTonKho', 'ItemCode', 'Mã hàng', 90, 0, 1, 1, 0, ''),
+  ('SMS_KiemTraTonKho', 'ItemName', 'Tên hàng', 200, 0, 1, 2, 0, ''),
+  ('SMS_KiemTraTonKho', 'UnitName', 'ĐVT', 60, 0, 1, 3, 0, ''),
+  ('SMS_KiemTraTonKho', 'InputQuantity', 'Nhập', 70, 0, 1, 4, 0, '#,##0.##'),
+  ('SMS_KiemTraTonKho', 'OutputQuantity', 'Xuất', 70, 0, 1, 5, 0, '#,##0.##'),
+  ('SMS_KiemTraTonKho', 'InStockQuantity', 'Tồn', 70, 0, 1, 6, 0, '#,##0.##'),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'ItemCode', 'Mã hàng', 90, 0, 1, 1, 0, ''),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'ItemName', 'Tên hàng', 180, 0, 1, 2, 0, ''),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'Seri', 'Số seri', 140, 1, 1, 3, 0, ''),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'Plot', 'Số lô', 90, 1, 1, 4, 0, ''),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'ExpiredDate', 'Hạn dùng', 90, 1, 1, 5, 0, 'dd/MM/yyyy'),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'ShelfID', 'Kệ', 100, 1, 1, 6, 0, ''),
+  ('SMS_OutputVoucherDetailSeri_GetList', 'Description', 'Ghi chú', 150, 1, 1, 7, 0, '');
