@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using JalvoZo;
+using GeneralService;
 using GeneralObject;
 using Global;
 using Libs;

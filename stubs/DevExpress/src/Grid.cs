@@ -576,6 +576,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
+            grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty;
+            grid.RowValidated += RaiseRowUpdated;
             ApplyOptions();
             BuildColumns();
         }
@@ -920,6 +922,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
         }
+        /// <summary>A row whose cells were edited has been left (its edits are in the data row).</summary>
+        public event RowObjectEventHandler RowUpdated;
+        private bool rowEdited;
+        private void RaiseRowUpdated(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!rowEdited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
+            rowEdited = false;
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex)));
+        }
     }
 }
 
@@ -977,6 +988,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowBands { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -988,6 +1000,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowBandMoving { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsMenu
@@ -1073,6 +1086,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.Attach(grid);
             grid.UserAddedRow += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1));
             Appearance.EvenRow.Changed += (s, e) => ApplyOptions();
+            grid.CellMouseClick += RaiseRowCellClick;
         }
         protected override void RaiseInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
 
@@ -1115,6 +1129,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.RowIndex, col, value, Convert.ToString(e.Value));
             CustomDrawCell(this, ce);
             if (ce.DisplayText != Convert.ToString(e.Value)) { e.Value = ce.DisplayText; e.FormattingApplied = true; }
+        }
+        /// <summary>A click on a data cell (033's serial column).</summary>
+        public event RowCellClickEventHandler RowCellClick;
+        private void RaiseRowCellClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (RowCellClick == null || e.RowIndex < 0 || e.RowIndex >= RowCount || e.ColumnIndex < 0 || !(Grid.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
+            RowCellClick(this, new RowCellClickEventArgs(e, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
         }
     }
 }

@@ -2143,7 +2143,7 @@ namespace StockManager.Order.Input
                 uPartner.Focus();
                 return;
             }
-            if (gvData.ImportFromExcel("Mã vạch") > 0)
+            if (gvData.ImportFromExcel("Mã vạch", "") > 0)
             {
                 string strBarcode;
                 foreach (DataRow drw in dtbData.Rows)
