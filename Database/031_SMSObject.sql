@@ -6033,3 +6033,307 @@ BEGIN
   ORDER BY t.`OrderIndex`, t.`TransferTypeCode`;
 END$$
 DELIMITER ;
+
+-- 033 stock input
+-- Đề nghị nhập (frmInputOrderDetail) and Phiếu nhập (frmInputVoucherDetail), with the shared
+-- item, store and stock procedures. Stock of an item in a store is what the real, live input
+-- vouchers brought in less what the real, live output vouchers took out (SMS_GetInStock).
+
+-- The least the stock screens need and that no screen in the build declares (the store, input
+-- type, item group and unit screens are in no file): one store, one input type, one item group
+-- and one unit.
+INSERT INTO `SMS_Store` (`StoreCode`, `StoreName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  SELECT 'KHO01', 'Kho chính', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM `SMS_Store` WHERE `StoreCode` = 'KHO01');
+INSERT INTO `SMS_InputType` (`InputTypeCode`, `InputTypeName`, `IsReturnInput`, `IsFollowOrder`, `IsDefault`, `IsActived`, `OrderIndex`, `ReportTemplate`, `CreatedUser`, `CreatedDate`)
+  SELECT 'NM', 'Nhập mua', 0, 0, 1, 1, 1, '', 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM `SMS_InputType` WHERE `InputTypeCode` = 'NM');
+INSERT INTO `SMS_ItemGroup` (`ItemGroupCode`, `ItemGroupName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  SELECT '000001', 'Vật tư chung', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM `SMS_ItemGroup` WHERE `ItemGroupCode` = '000001');
+INSERT INTO `GEN_Unit` (`UnitCode`, `UnitName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
+  SELECT 'CAI', 'Cái', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM `GEN_Unit` WHERE `UnitCode` = 'CAI');
+
+DELIMITER $$
+-- Stock of an item in a store at a date (every date when null).
+CREATE OR REPLACE FUNCTION `SMS_GetInStock`(pStoreID INT, pItemID BIGINT, pDate DATETIME) RETURNS DECIMAL(18,4)
+READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT SUM(d.`Quantity`) FROM `SMS_InputVoucherDetail` d
+                 JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
+                 WHERE v.`InputStoreID` = pStoreID AND d.`ItemID` = pItemID AND IFNULL(v.`IsDeleted`, 0) = 0
+                   AND IFNULL(v.`IsCanceled`, 0) = 0 AND v.`IsRealInput` = 1 AND (pDate IS NULL OR v.`InputDate` <= pDate)), 0)
+       - IFNULL((SELECT SUM(d.`Quantity`) FROM `SMS_OutputVoucherDetail` d
+                 JOIN `SMS_OutputVoucher` v ON v.`OutputVoucherID` = d.`OutputVoucherID`
+                 WHERE v.`OutputStoreID` = pStoreID AND d.`ItemID` = pItemID AND IFNULL(v.`IsDeleted`, 0) = 0
+                   AND IFNULL(v.`IsCanceled`, 0) = 0 AND v.`IsRealOutput` = 1 AND (pDate IS NULL OR v.`OutputDate` <= pDate)), 0);
+END$$
+
+-- Items: by code, by barcode or code (a scanned key), by a partner's code for it, all for import.
+CREATE OR REPLACE PROCEDURE `SMS_Item_GetByCode`(IN `ItemCode` VARCHAR(255))
+BEGIN
+  SELECT t.* FROM `SMS_Item` t WHERE t.`ItemCode` = `ItemCode` AND IFNULL(t.`IsDeleted`, 0) = 0 LIMIT 1;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_Item_Search_RetailOutput`(IN `ItemKeyword` VARCHAR(255))
+BEGIN
+  SELECT t.* FROM `SMS_Item` t
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND (t.`Barcode` = `ItemKeyword` OR t.`ItemCode` = `ItemKeyword`);
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_Item_Search_OfVendor`(IN `ItemVendorCode` VARCHAR(255), IN `PartnerID` BIGINT, IN `Barcode` VARCHAR(255))
+BEGIN
+  SELECT t.*, iv.`ItemVendorCode` FROM `SMS_Item` t
+  LEFT JOIN `SMS_ItemVendor` iv ON iv.`ItemID` = t.`ItemID` AND iv.`PartnerID` = `PartnerID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND ((`ItemVendorCode` IS NOT NULL AND iv.`ItemVendorCode` = `ItemVendorCode`) OR (`Barcode` IS NOT NULL AND t.`Barcode` = `Barcode`));
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_Item_QuickSearch`()
+BEGIN
+  SELECT t.`ItemID`, t.`ItemCode`, t.`Barcode`, t.`ItemName`, u.`UnitName`, t.`RetailPrice`, t.`WholePrice`, t.`InputPrice`, t.`ItemVAT`
+  FROM `SMS_Item` t LEFT JOIN `GEN_Unit` u ON u.`UnitID` = t.`UnitID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0;
+END$$
+
+-- The partner's code for an item and the item's group.
+CREATE OR REPLACE PROCEDURE `SMS_Item_GetMoreInfo`(IN `ItemID` BIGINT, IN `PartnerID` BIGINT)
+BEGIN
+  SELECT (SELECT iv.`ItemVendorCode` FROM `SMS_ItemVendor` iv WHERE iv.`ItemID` = t.`ItemID` AND iv.`PartnerID` = `PartnerID` LIMIT 1) AS `ItemVendorCode`,
+         g.`ItemGroupCode`, g.`ItemGroupName`, t.`ItemGroupID`
+  FROM `SMS_Item` t LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = t.`ItemGroupID`
+  WHERE t.`ItemID` = `ItemID`;
+END$$
+
+-- A group (by ID or code) and the next item number in it: the group code and the count of its
+-- items and reserved barcodes plus one, six digits each (SMS_Item.CreateBarcode adds the check digit).
+CREATE OR REPLACE PROCEDURE `SMS_ItemGroup_GetForAddNewItem`(IN `ItemGroupID` INT, IN `ItemGroupCode` VARCHAR(255))
+BEGIN
+  SELECT g.`ItemGroupID`, g.`ItemGroupCode`, g.`ItemGroupName`,
+         CONCAT(RIGHT(CONCAT('000000', g.`ItemGroupCode`), 6),
+                LPAD((SELECT COUNT(*) FROM `SMS_Item` i WHERE i.`ItemGroupID` = g.`ItemGroupID`)
+                   + (SELECT COUNT(*) FROM `SMS_BarcodeTemp` b WHERE b.`ItemGroupID` = g.`ItemGroupID`) + 1, 6, '0')) AS `NewBarcode`
+  FROM `SMS_ItemGroup` g
+  WHERE (`ItemGroupID` IS NOT NULL AND g.`ItemGroupID` = `ItemGroupID`) OR (`ItemGroupID` IS NULL AND g.`ItemGroupCode` = `ItemGroupCode`);
+END$$
+
+-- The barcodes a user reserved for items not yet saved.
+CREATE OR REPLACE PROCEDURE `SMS_BarcodeTemp_DeleteAll`(IN `CreatedUser` VARCHAR(255))
+BEGIN
+  DELETE FROM `SMS_BarcodeTemp` WHERE `SMS_BarcodeTemp`.`CreatedUser` = `CreatedUser`;
+END$$
+
+-- Next numbers of a store's vouchers and orders.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucher_GetForAdd`(IN `StoreID` INT)
+BEGIN
+  SELECT CONCAT('PN', LPAD(IFNULL(MAX(t.`InputVoucherID`), 0) + 1, 6, '0')) AS `NewID` FROM `SMS_InputVoucher` t;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputOrder_GetForAdd`(IN `StoreID` INT)
+BEGIN
+  SELECT CONCAT('DN', LPAD(IFNULL(MAX(t.`InputOrderID`), 0) + 1, 6, '0')) AS `NewID` FROM `SMS_InputOrder` t;
+END$$
+
+-- A voucher's lines with their items, as the voucher grid shows them.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetail_GetList`(IN `InputVoucherID` BIGINT)
+BEGIN
+  SELECT d.*, d.`ItemID` AS `ItemID2`, i.`ItemCode`, i.`Barcode`, i.`ItemName`, u.`UnitName`, i.`MinInStock`, i.`MaxInStock`,
+         i.`RetailPrice`, i.`WholePrice`, i.`ItemGroupID`, g.`ItemGroupCode`, g.`ItemGroupName`,
+         (SELECT iv.`ItemVendorCode` FROM `SMS_ItemVendor` iv WHERE iv.`ItemID` = d.`ItemID` AND iv.`PartnerID` = v.`PartnerID` LIMIT 1) AS `ItemVendorCode`,
+         0 AS `IsDeleted`, 0 AS `IsEdit`, d.`InputVoucherDetailID` AS `InputVoucherDetailIDTemp`,
+         (SELECT GROUP_CONCAT(s.`Seri` ORDER BY s.`IVDSeriID` SEPARATOR ', ') FROM `SMS_InputVoucherDetailSeri` s
+          WHERE s.`InputVoucherID` = d.`InputVoucherID` AND s.`ItemID` = d.`ItemID` AND s.`Seri` <> '') AS `SeriText`
+  FROM `SMS_InputVoucherDetail` d
+  JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = i.`ItemGroupID`
+  WHERE d.`InputVoucherID` = `InputVoucherID`
+  ORDER BY d.`InputVoucherDetailID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetail_DeleteOfInputVoucher`(IN `InputVoucherID` BIGINT)
+BEGIN
+  DELETE FROM `SMS_InputVoucherDetail` WHERE `SMS_InputVoucherDetail`.`InputVoucherID` = `InputVoucherID`;
+END$$
+
+-- Empties a voucher before an order's lines replace its own: its lines and their serials.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucher_DeleteDetail`(IN `InputVoucherID` BIGINT)
+BEGIN
+  DELETE FROM `SMS_InputVoucherDetailSeri` WHERE `SMS_InputVoucherDetailSeri`.`InputVoucherID` = `InputVoucherID`;
+  DELETE FROM `SMS_InputVoucherDetail` WHERE `SMS_InputVoucherDetail`.`InputVoucherID` = `InputVoucherID`;
+END$$
+
+-- Serial numbers of a voucher's units.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetailSeri_GetList`(IN `InputVoucherID` BIGINT)
+BEGIN
+  SELECT s.*, i.`ItemCode`, i.`Barcode`, i.`ItemName`, 0 AS `IsDeleted`
+  FROM `SMS_InputVoucherDetailSeri` s LEFT JOIN `SMS_Item` i ON i.`ItemID` = s.`ItemID`
+  WHERE s.`InputVoucherID` = `InputVoucherID`
+  ORDER BY s.`IVDSeriID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetailSeri_ADD`(
+  IN `InputVoucherID` BIGINT, IN `ItemID` BIGINT, IN `Quantity` DECIMAL(18,4),
+  IN `Seri` VARCHAR(4000) CHARACTER SET utf8mb4, IN `Plot` VARCHAR(4000) CHARACTER SET utf8mb4, IN `ExpiredDate` DATETIME,
+  IN `ColorID` INT, IN `SizeID` INT, IN `MaterialID` INT, IN `ShelfID` INT,
+  IN `Description` TEXT CHARACTER SET utf8mb4, IN `CreatedUser` VARCHAR(4000) CHARACTER SET utf8mb4)
+BEGIN
+  INSERT INTO `SMS_InputVoucherDetailSeri` (`InputVoucherID`, `ItemID`, `Quantity`, `Seri`, `Plot`, `ExpiredDate`, `ColorID`, `SizeID`, `MaterialID`, `ShelfID`, `Description`, `CreatedUser`, `CreatedDate`)
+  VALUES (`InputVoucherID`, `ItemID`, `Quantity`, `Seri`, `Plot`, `ExpiredDate`, `ColorID`, `SizeID`, `MaterialID`, `ShelfID`, `Description`, `CreatedUser`, NOW());
+  SELECT LAST_INSERT_ID() AS `IVDSeriID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetailSeri_EDIT`(
+  IN `IVDSeriID` BIGINT, IN `InputVoucherID` BIGINT, IN `ItemID` BIGINT, IN `Quantity` DECIMAL(18,4),
+  IN `Seri` VARCHAR(4000) CHARACTER SET utf8mb4, IN `Plot` VARCHAR(4000) CHARACTER SET utf8mb4, IN `ExpiredDate` DATETIME,
+  IN `ColorID` INT, IN `SizeID` INT, IN `MaterialID` INT, IN `ShelfID` INT,
+  IN `Description` TEXT CHARACTER SET utf8mb4, IN `UpdatedUser` VARCHAR(4000) CHARACTER SET utf8mb4)
+BEGIN
+  UPDATE `SMS_InputVoucherDetailSeri` t SET t.`InputVoucherID` = `InputVoucherID`, t.`ItemID` = `ItemID`, t.`Quantity` = `Quantity`,
+    t.`Seri` = `Seri`, t.`Plot` = `Plot`, t.`ExpiredDate` = `ExpiredDate`, t.`ColorID` = `ColorID`, t.`SizeID` = `SizeID`,
+    t.`MaterialID` = `MaterialID`, t.`ShelfID` = `ShelfID`, t.`Description` = `Description`, t.`UpdatedUser` = `UpdatedUser`, t.`UpdatedDate` = NOW()
+  WHERE t.`IVDSeriID` = `IVDSeriID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetailSeri_DELETE`(IN `IVDSeriID` BIGINT)
+BEGIN
+  DELETE FROM `SMS_InputVoucherDetailSeri` WHERE `SMS_InputVoucherDetailSeri`.`IVDSeriID` = `IVDSeriID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetailSeri_GET`(IN `IVDSeriID` BIGINT)
+BEGIN
+  SELECT t.* FROM `SMS_InputVoucherDetailSeri` t WHERE t.`IVDSeriID` = `IVDSeriID`;
+END$$
+
+-- Vouchers to pick (UInputVoucher by code or partner name, UInputVoucherList by its filters).
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucher_SearchForSelect`(
+  IN `FullName` VARCHAR(255) CHARACTER SET utf8mb4, IN `InputVoucherCode` VARCHAR(255), IN `InputVoucherID` BIGINT,
+  IN `InputTypeID` INT, IN `PartnerTypeID` INT, IN `PartnerID` BIGINT, IN `OfficeID` INT, IN `StoreID` INT,
+  IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT v.*, p.`PartnerName`, s.`StoreName`, it.`InputTypeName`
+  FROM `SMS_InputVoucher` v
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = v.`PartnerID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = v.`InputStoreID`
+  LEFT JOIN `SMS_InputType` it ON it.`InputTypeID` = v.`InputTypeID`
+  WHERE IFNULL(v.`IsDeleted`, 0) = 0
+    AND (`InputVoucherID` IS NULL OR v.`InputVoucherID` = `InputVoucherID`)
+    AND (IFNULL(`InputVoucherCode`, '') = '' OR v.`InputVoucherCode` LIKE CONCAT('%', `InputVoucherCode`, '%'))
+    AND (IFNULL(`FullName`, '') = '' OR p.`PartnerName` LIKE CONCAT('%', `FullName`, '%'))
+    AND (`InputTypeID` IS NULL OR v.`InputTypeID` = `InputTypeID`)
+    AND (`PartnerTypeID` IS NULL OR p.`PartnerTypeID` = `PartnerTypeID`)
+    AND (`PartnerID` IS NULL OR v.`PartnerID` = `PartnerID`)
+    AND (`OfficeID` IS NULL OR s.`OfficeID` = `OfficeID`)
+    AND (`StoreID` IS NULL OR v.`InputStoreID` = `StoreID`)
+    AND (`FromDate` IS NULL OR v.`InputDate` >= DATE(`FromDate`))
+    AND (`ToDate` IS NULL OR v.`InputDate` < DATE(`ToDate`) + INTERVAL 1 DAY)
+  ORDER BY v.`InputDate` DESC, v.`InputVoucherID` DESC;
+END$$
+
+-- Phiếu nhập printed: the voucher's header beside each of its lines.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucher_PrintVoucher`(IN `InputVoucherID` BIGINT)
+BEGIN
+  SELECT v.`InputVoucherCode`, v.`InputDate`, v.`InvoiceNo`, v.`Description` AS `VoucherDescription`, p.`PartnerName`, s.`StoreName`,
+         e.`Fullname` AS `DeliverUserName`, i.`ItemCode`, i.`ItemName`, u.`UnitName`, d.`Quantity`, d.`InputPrice`, d.`Discount`,
+         d.`GoodMoney`, d.`TaxMoney`, d.`Money`, v.`TotalPaymentMoney`
+  FROM `SMS_InputVoucher` v
+  JOIN `SMS_InputVoucherDetail` d ON d.`InputVoucherID` = v.`InputVoucherID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = v.`PartnerID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = v.`InputStoreID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = v.`DeliverUser`
+  WHERE v.`InputVoucherID` = `InputVoucherID`
+  ORDER BY d.`InputVoucherDetailID`;
+END$$
+
+-- An order's lines with their items, as the order grid shows them.
+CREATE OR REPLACE PROCEDURE `SMS_InputOrderDetail_GetList`(IN `InputOrderID` BIGINT)
+BEGIN
+  SELECT d.*, d.`ItemID` AS `ItemID2`, i.`ItemCode`, i.`Barcode`, i.`ItemName`, u.`UnitName`, i.`MinInStock`, i.`MaxInStock`,
+         i.`RetailPrice`, i.`WholePrice`, i.`ItemGroupID`, g.`ItemGroupCode`, g.`ItemGroupName`,
+         (SELECT iv.`ItemVendorCode` FROM `SMS_ItemVendor` iv WHERE iv.`ItemID` = d.`ItemID` AND iv.`PartnerID` = o.`PartnerID` LIMIT 1) AS `ItemVendorCode`,
+         d.`InputPrice` - IFNULL(d.`Discount`, 0) AS `Amount`, 0 AS `IsDeleted`, d.`InputOrderDetailID` AS `InputOrderDetailIDTemp`
+  FROM `SMS_InputOrderDetail` d
+  JOIN `SMS_InputOrder` o ON o.`InputOrderID` = d.`InputOrderID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = i.`ItemGroupID`
+  WHERE d.`InputOrderID` = `InputOrderID`
+  ORDER BY d.`InputOrderDetailID`;
+END$$
+
+CREATE OR REPLACE PROCEDURE `SMS_InputOrderDetail_DeleteOfInputOrder`(IN `InputOrderID` BIGINT)
+BEGIN
+  DELETE FROM `SMS_InputOrderDetail` WHERE `SMS_InputOrderDetail`.`InputOrderID` = `InputOrderID`;
+END$$
+
+-- An order's lines as new lines of an input voucher, with the order's deliverer, store, partner,
+-- vehicle and reason (0 where the order has none, as the order screen saves them).
+CREATE OR REPLACE PROCEDURE `SMS_InputOrderDetail_InputVoucherDetail`(IN `InputOrderID` BIGINT)
+BEGIN
+  SELECT CAST(NULL AS SIGNED) AS `InputVoucherDetailID`, CAST(NULL AS SIGNED) AS `InputVoucherID`, d.`ItemID`, d.`CostPrice`, d.`InputPrice`,
+         d.`Discount`, d.`VAT`, d.`GST`, d.`PST`, d.`Quantity`, d.`GoodMoney`, d.`VATMoney`, d.`GSTMoney`, d.`PSTMoney`, d.`TaxMoney`,
+         d.`Money`, d.`Description`, d.`CreatedDate`, d.`CreatedUser`, d.`UpdatedDate`, d.`UpdatedUser`, d.`Quantity` AS `PlanQuantity`,
+         CAST(NULL AS SIGNED) AS `PackedCount`, d.`ItemID` AS `ItemID2`, i.`ItemCode`, i.`Barcode`, i.`ItemName`, u.`UnitName`,
+         i.`MinInStock`, i.`MaxInStock`, i.`RetailPrice`, i.`WholePrice`, i.`ItemGroupID`, g.`ItemGroupCode`, g.`ItemGroupName`,
+         (SELECT iv.`ItemVendorCode` FROM `SMS_ItemVendor` iv WHERE iv.`ItemID` = d.`ItemID` AND iv.`PartnerID` = o.`PartnerID` LIMIT 1) AS `ItemVendorCode`,
+         0 AS `IsDeleted`, 0 AS `IsEdit`, CAST(NULL AS SIGNED) AS `InputVoucherDetailIDTemp`, CAST(NULL AS CHAR) AS `SeriText`,
+         IFNULL(o.`DeliverUser`, 0) AS `DeliverUser`, IFNULL(o.`InputOrderStoreID`, 0) AS `InputOrderStoreID`,
+         IFNULL(o.`PartnerID`, 0) AS `PartnerID`, IFNULL(o.`VehicleID`, 0) AS `VehicleID`, o.`Working`
+  FROM `SMS_InputOrderDetail` d
+  JOIN `SMS_InputOrder` o ON o.`InputOrderID` = d.`InputOrderID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = i.`ItemGroupID`
+  WHERE d.`InputOrderID` = `InputOrderID`
+  ORDER BY d.`InputOrderDetailID`;
+END$$
+
+-- Orders to pick (UInputOrder by code or partner name, UInputOrderList by its filters).
+CREATE OR REPLACE PROCEDURE `SMS_InputOrder_SearchForSelect`(
+  IN `FullName` VARCHAR(255) CHARACTER SET utf8mb4, IN `InputOrderCode` VARCHAR(255), IN `InputOrderID` BIGINT,
+  IN `InputTypeID` INT, IN `PartnerTypeID` INT, IN `PartnerID` BIGINT, IN `DeliverUser` BIGINT, IN `DeliverDepartmentID` INT,
+  IN `OfficeID` INT, IN `StoreID` INT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
+BEGIN
+  SELECT o.*, p.`PartnerName`, s.`StoreName`, it.`InputTypeName`, e.`Fullname` AS `DeliverUserName`
+  FROM `SMS_InputOrder` o
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = o.`PartnerID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = o.`InputOrderStoreID`
+  LEFT JOIN `SMS_InputType` it ON it.`InputTypeID` = o.`InputTypeID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = o.`DeliverUser`
+  WHERE IFNULL(o.`IsDeleted`, 0) = 0
+    AND (`InputOrderID` IS NULL OR o.`InputOrderID` = `InputOrderID`)
+    AND (IFNULL(`InputOrderCode`, '') = '' OR o.`InputOrderCode` LIKE CONCAT('%', `InputOrderCode`, '%'))
+    AND (IFNULL(`FullName`, '') = '' OR p.`PartnerName` LIKE CONCAT('%', `FullName`, '%'))
+    AND (`InputTypeID` IS NULL OR o.`InputTypeID` = `InputTypeID`)
+    AND (`PartnerTypeID` IS NULL OR p.`PartnerTypeID` = `PartnerTypeID`)
+    AND (`PartnerID` IS NULL OR o.`PartnerID` = `PartnerID`)
+    AND (`DeliverUser` IS NULL OR o.`DeliverUser` = `DeliverUser`)
+    AND (`DeliverDepartmentID` IS NULL OR e.`DepartmentID` = `DeliverDepartmentID`)
+    AND (`OfficeID` IS NULL OR s.`OfficeID` = `OfficeID`)
+    AND (`StoreID` IS NULL OR o.`InputOrderStoreID` = `StoreID`)
+    AND (`FromDate` IS NULL OR o.`InputOrderDate` >= DATE(`FromDate`))
+    AND (`ToDate` IS NULL OR o.`InputOrderDate` < DATE(`ToDate`) + INTERVAL 1 DAY)
+  ORDER BY o.`InputOrderDate` DESC, o.`InputOrderID` DESC;
+END$$
+
+-- Đề nghị nhập printed: the order's header beside each of its lines.
+CREATE OR REPLACE PROCEDURE `SMS_InputOrder_PrintOrder`(IN `InputOrderID` BIGINT)
+BEGIN
+  SELECT o.`InputOrderCode`, o.`InputOrderDate`, o.`Description` AS `OrderDescription`, p.`PartnerName`, s.`StoreName`,
+         e.`Fullname` AS `InputOrderUserName`, i.`ItemCode`, i.`ItemName`, u.`UnitName`, d.`Quantity`, d.`InputPrice`, d.`Discount`,
+         d.`GoodMoney`, d.`TaxMoney`, d.`Money`, o.`TotalPaymentMoney`
+  FROM `SMS_InputOrder` o
+  JOIN `SMS_InputOrderDetail` d ON d.`InputOrderID` = o.`InputOrderID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  LEFT JOIN `CRM_Partner` p ON p.`PartnerID` = o.`PartnerID`
+  LEFT JOIN `SMS_Store` s ON s.`StoreID` = o.`InputOrderStoreID`
+  LEFT JOIN `HRS_Employee` e ON e.`EmployeeID` = o.`InputOrderUser`
+  WHERE o.`InputOrderID` = `InputOrderID`
+  ORDER BY d.`InputOrderDetailID`;
+END$$
+DELIMITER ;
