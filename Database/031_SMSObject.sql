@@ -6039,21 +6039,8 @@ DELIMITER ;
 -- item, store and stock procedures. Stock of an item in a store is what the real, live input
 -- vouchers brought in less what the real, live output vouchers took out (SMS_GetInStock).
 
--- The least the stock screens need and that no screen in the build declares (the store, input
--- type, item group and unit screens are in no file): one store, one input type, one item group
--- and one unit.
-INSERT INTO `SMS_Store` (`StoreCode`, `StoreName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
-  SELECT 'KHO01', 'Kho chính', 1, 1, 1, 'administrator', NOW() FROM DUAL
-  WHERE NOT EXISTS (SELECT 1 FROM `SMS_Store` WHERE `StoreCode` = 'KHO01');
-INSERT INTO `SMS_InputType` (`InputTypeCode`, `InputTypeName`, `IsReturnInput`, `IsFollowOrder`, `IsDefault`, `IsActived`, `OrderIndex`, `ReportTemplate`, `CreatedUser`, `CreatedDate`)
-  SELECT 'NM', 'Nhập mua', 0, 0, 1, 1, 1, '', 'administrator', NOW() FROM DUAL
-  WHERE NOT EXISTS (SELECT 1 FROM `SMS_InputType` WHERE `InputTypeCode` = 'NM');
-INSERT INTO `SMS_ItemGroup` (`ItemGroupCode`, `ItemGroupName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
-  SELECT '000001', 'Vật tư chung', 1, 1, 1, 'administrator', NOW() FROM DUAL
-  WHERE NOT EXISTS (SELECT 1 FROM `SMS_ItemGroup` WHERE `ItemGroupCode` = '000001');
-INSERT INTO `GEN_Unit` (`UnitCode`, `UnitName`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)
-  SELECT 'CAI', 'Cái', 1, 1, 1, 'administrator', NOW() FROM DUAL
-  WHERE NOT EXISTS (SELECT 1 FROM `GEN_Unit` WHERE `UnitCode` = 'CAI');
+-- The seeded store, input type, item group and unit are in Database/036_SystemObject.sql's
+-- "033 stock input" block, which loads after their tables and the offices.
 
 DELIMITER $$
 -- Stock of an item in a store at a date (every date when null).

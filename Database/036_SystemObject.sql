@@ -2032,3 +2032,63 @@ BEGIN
   ORDER BY c.ORDINAL_POSITION;
 END$$
 DELIMITER ;
+
+-- 033 stock input
+-- Grid columns of Phiếu nhập's lines (frmInputVoucherDetail: SMS_InputVoucherDetail_GetList), their
+-- serial numbers (frmInputVoucherDetailSeri) and Đề nghị nhập's lines (frmInputOrderDetail). Item
+-- code and name are shown only while importing or exporting (captions as the import matches them).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SMS_InputVoucherDetail_GetList', 'SMS_InputVoucherDetailSeri_GetList', 'SMS_InputOrderDetail_GetList');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SMS_InputVoucherDetail_GetList', 'ItemID2', 'Mã hàng', 100, 1, 1, 1, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'ItemID', 'Tên hàng', 220, 1, 1, 2, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'ItemCode', 'Mã hàng', 100, 0, 0, 0, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'ItemName', 'Tên hàng', 220, 0, 0, 0, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'UnitName', 'ĐVT', 60, 0, 1, 3, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'Quantity', 'Số lượng', 70, 1, 1, 4, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'InputPrice', 'Đơn giá', 90, 1, 1, 5, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'Discount', 'Giảm giá', 80, 1, 1, 6, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'VAT', 'VAT (%)', 60, 1, 1, 7, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'GoodMoney', 'Thành tiền', 100, 0, 1, 8, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'TaxMoney', 'Tiền thuế', 90, 0, 1, 9, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'Money', 'Tổng tiền', 100, 0, 1, 10, 3, '#,##0.##'),
+  ('SMS_InputVoucherDetail_GetList', 'SeriText', 'Số seri', 150, 0, 1, 11, 0, ''),
+  ('SMS_InputVoucherDetail_GetList', 'Description', 'Ghi chú', 150, 1, 1, 12, 0, ''),
+  ('SMS_InputVoucherDetailSeri_GetList', 'ItemCode', 'Mã hàng', 90, 0, 1, 1, 0, ''),
+  ('SMS_InputVoucherDetailSeri_GetList', 'ItemName', 'Tên hàng', 200, 0, 1, 2, 0, ''),
+  ('SMS_InputVoucherDetailSeri_GetList', 'Seri', 'Số seri', 120, 1, 1, 3, 0, ''),
+  ('SMS_InputVoucherDetailSeri_GetList', 'Plot', 'Số lô', 90, 1, 1, 4, 0, ''),
+  ('SMS_InputVoucherDetailSeri_GetList', 'ExpiredDate', 'Hạn dùng', 90, 1, 1, 5, 0, 'dd/MM/yyyy'),
+  ('SMS_InputVoucherDetailSeri_GetList', 'Description', 'Ghi chú', 150, 1, 1, 6, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'ItemID2', 'Mã hàng', 100, 1, 1, 1, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'ItemID', 'Tên hàng', 220, 1, 1, 2, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'ItemCode', 'Mã hàng', 100, 0, 0, 0, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'ItemName', 'Tên hàng', 220, 0, 0, 0, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'UnitName', 'ĐVT', 60, 0, 1, 3, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'Quantity', 'Số lượng', 70, 1, 1, 4, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'InputPrice', 'Đơn giá', 90, 1, 1, 5, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'Discount', 'Giảm giá', 80, 1, 1, 6, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'VAT', 'VAT (%)', 60, 1, 1, 7, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'GoodMoney', 'Thành tiền', 100, 0, 1, 8, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'TaxMoney', 'Tiền thuế', 90, 0, 1, 9, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'Money', 'Tổng tiền', 100, 0, 1, 10, 3, '#,##0.##'),
+  ('SMS_InputOrderDetail_GetList', 'Description', 'Ghi chú', 150, 1, 1, 11, 0, '');
+
+-- The least the stock screens (033) need and that no screen in the build declares (the store,
+-- input type, item group and unit screens are in no file): one store, in an office of its own (a
+-- store's office is required, and this file creates the offices' table), one input type, one item
+-- group and one unit. Here rather than in 031_SMSObject.sql, as this file loads after their tables.
+INSERT INTO SYS_Office (OfficeCode, OfficeName, IsDefault, IsActived, OrderIndex, CreatedUser, CreatedDate)
+  SELECT 'CN01', 'Chi nhánh chính', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM SYS_Office WHERE OfficeCode = 'CN01');
+INSERT INTO SMS_Store (StoreCode, StoreName, OfficeID, IsDefault, IsActived, OrderIndex, CreatedUser, CreatedDate)
+  SELECT 'KHO01', 'Kho chính', (SELECT OfficeID FROM SYS_Office WHERE OfficeCode = 'CN01'), 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM SMS_Store WHERE StoreCode = 'KHO01');
+INSERT INTO SMS_InputType (InputTypeCode, InputTypeName, IsReturnInput, IsFollowOrder, IsDefault, IsActived, OrderIndex, ReportTemplate, CreatedUser, CreatedDate)
+  SELECT 'NM', 'Nhập mua', 0, 0, 1, 1, 1, '', 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM SMS_InputType WHERE InputTypeCode = 'NM');
+INSERT INTO SMS_ItemGroup (ItemGroupCode, ItemGroupName, IsDefault, IsActived, OrderIndex, CreatedUser, CreatedDate)
+  SELECT '000001', 'Vật tư chung', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM SMS_ItemGroup WHERE ItemGroupCode = '000001');
+INSERT INTO GEN_Unit (UnitCode, UnitName, IsDefault, IsActived, OrderIndex, CreatedUser, CreatedDate)
+  SELECT 'CAI', 'Cái', 1, 1, 1, 'administrator', NOW() FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM GEN_Unit WHERE UnitCode = 'CAI');
