@@ -6037,14 +6037,14 @@ DELIMITER ;
 -- 033 stock output
 -- Written from what 033_StockManager's output screens (frmOutputOrderDetail, frmOutputVoucherDetail,
 -- frmOutputVoucherDetailSeri, UOutputOrder, UOutputVoucher) send and read back.
--- The stock of an item in a store: quantities of its input voucher lines less those of its output
--- voucher lines, over vouchers of that store that are neither deleted nor canceled.
 
--- Two output types, so that the screens have one to choose (no screen of the build edits them):
--- a plain issue to a partner, and one that follows an output order (Đề nghị xuất).
-INSERT INTO `SMS_OutputType` (`OutputTypeID`, `OutputTypeCode`, `OutputTypeName`, `IsFollowOrder`, `IsDefault`, `IsActived`, `OrderIndex`, `ReportTemplate`, `CreatedUser`, `CreatedDate`)
-VALUES (1, 'XB', 'Xuất bán', 0, 1, 1, 1, '', 'administrator', NOW()),
-       (2, 'XDN', 'Xuất theo đề nghị', 1, 0, 1, 2, '', 'administrator', NOW())
+-- Output types, so that the screens have one to choose (no screen of the build edits them): a plain
+-- issue to a partner, one that follows an output order (Đề nghị xuất), one that returns the goods
+-- of an input voucher.
+INSERT INTO `SMS_OutputType` (`OutputTypeID`, `OutputTypeCode`, `OutputTypeName`, `IsFollowOrder`, `IsReturnOutput`, `IsDefault`, `IsActived`, `OrderIndex`, `ReportTemplate`, `CreatedUser`, `CreatedDate`)
+VALUES (1, 'XB', 'Xuất bán', 0, 0, 1, 1, 1, '', 'administrator', NOW()),
+       (2, 'XDN', 'Xuất theo đề nghị', 1, 0, 0, 1, 2, '', 'administrator', NOW()),
+       (3, 'XTH', 'Xuất trả hàng nhập', 0, 1, 0, 1, 3, '', 'administrator', NOW())
 ON DUPLICATE KEY UPDATE `OutputTypeID` = `OutputTypeID`;
 
 DELIMITER $$
@@ -6128,35 +6128,22 @@ BEGIN
   DELETE d FROM `SMS_OutputVoucherDetail` d WHERE d.`OutputVoucherID` = `OutputVoucherID`;
 END$$
 
--- frmOutputVoucherDetail.SaveData, inside the save's transaction: the items of the list
--- (",5,9,,") whose stock in the store, over vouchers dated up to the end of that day, is below zero.
+-- frmOutputVoucherDetail.SaveData, inside the save's transaction (so with the voucher's own lines):
+-- the items of the list (",5,9,,") whose stock in the store at the output's date is below zero
+-- (stock as SMS_GetInStock of the stock input block counts it).
 CREATE OR REPLACE PROCEDURE `SMS_KiemTraTonKho`(
   IN `StoreID` INT,
   IN `ItemIDList` TEXT,
   IN `Date` DATETIME
 )
 BEGIN
-  DECLARE dtmTo DATETIME DEFAULT DATE_ADD(DATE(IFNULL(`Date`, NOW())), INTERVAL 1 DAY);
-  SELECT i.`ItemID`, i.`ItemCode`, i.`ItemName`, u.`UnitName`,
-    IFNULL(ti.`Quantity`, 0) AS `InputQuantity`, IFNULL(tout.`Quantity`, 0) AS `OutputQuantity`,
-    IFNULL(ti.`Quantity`, 0) - IFNULL(tout.`Quantity`, 0) AS `InStockQuantity`
-  FROM `SMS_Item` i
-  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
-  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
-             FROM `SMS_InputVoucherDetail` d
-             JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
-             WHERE v.`InputStoreID` = `StoreID` AND v.`InputDate` < dtmTo
-               AND IFNULL(v.`IsDeleted`, 0) = 0 AND IFNULL(v.`IsCanceled`, 0) = 0
-             GROUP BY d.`ItemID`) ti ON ti.`ItemID` = i.`ItemID`
-  LEFT JOIN (SELECT d.`ItemID`, SUM(d.`Quantity`) AS `Quantity`
-             FROM `SMS_OutputVoucherDetail` d
-             JOIN `SMS_OutputVoucher` v ON v.`OutputVoucherID` = d.`OutputVoucherID`
-             WHERE v.`OutputStoreID` = `StoreID` AND v.`OutputDate` < dtmTo
-               AND IFNULL(v.`IsDeleted`, 0) = 0 AND IFNULL(v.`IsCanceled`, 0) = 0
-             GROUP BY d.`ItemID`) tout ON tout.`ItemID` = i.`ItemID`
-  WHERE LOCATE(CONCAT(',', i.`ItemID`, ','), IFNULL(`ItemIDList`, '')) > 0
-    AND IFNULL(ti.`Quantity`, 0) - IFNULL(tout.`Quantity`, 0) < 0
-  ORDER BY i.`ItemCode`;
+  SELECT t.* FROM
+    (SELECT i.`ItemID`, i.`ItemCode`, i.`ItemName`, u.`UnitName`, SMS_GetInStock(`StoreID`, i.`ItemID`, `Date`) AS `InStockQuantity`
+     FROM `SMS_Item` i
+     LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+     WHERE LOCATE(CONCAT(',', i.`ItemID`, ','), IFNULL(`ItemIDList`, '')) > 0) t
+  WHERE t.`InStockQuantity` < 0
+  ORDER BY t.`ItemCode`;
 END$$
 
 -- frmOutputVoucherDetail.uOutputOrder_EditValueChanged: an order's lines shaped as voucher lines
@@ -6183,6 +6170,32 @@ BEGIN
   LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
   WHERE d.`OutputOrderID` = `OutputOrderID`
   ORDER BY d.`OutputOrderDetailID`;
+END$$
+
+-- frmOutputVoucherDetail.LoadDetail, for an output type that returns goods (IsReturnOutput): the
+-- lines of the input voucher picked in uInputVoucher as new output lines at their input price, each
+-- with the input voucher's partner.
+CREATE OR REPLACE PROCEDURE `SMS_InputVoucherDetail_ReturnInput`(
+  IN `InputVoucherID` BIGINT
+)
+BEGIN
+  SELECT CAST(NULL AS SIGNED) AS `OutputVoucherDetailID`, CAST(NULL AS SIGNED) AS `OutputVoucherID`,
+    CAST(NULL AS SIGNED) AS `OutputVoucherDetailIDTemp`,
+    d.`ItemID`, d.`ItemID` AS `ItemID2`, CAST(NULL AS CHAR(255)) AS `ItemOtherName`, i.`CostPrice`, d.`InputPrice` AS `OutputPrice`,
+    IFNULL(d.`Discount`, 0) AS `Discount`, IFNULL(d.`VAT`, 0) AS `VAT`, d.`GST`, d.`PST`, d.`Quantity`, d.`GoodMoney`, d.`VATMoney`,
+    d.`GSTMoney`, d.`PSTMoney`, d.`TaxMoney`, d.`Money`, CAST(0 AS SIGNED) AS `WithinGST`, CAST(0 AS SIGNED) AS `WithinPST`,
+    d.`Quantity` AS `PlanQuantity`, CAST(NULL AS SIGNED) AS `PackedCount`, CAST(0 AS SIGNED) AS `IsDiscountForSaler`,
+    CAST(0 AS SIGNED) AS `IsDiscountForPartner`, CAST(NULL AS SIGNED) AS `ItemPromotionID`, d.`Description`,
+    d.`CreatedDate`, d.`CreatedUser`, d.`UpdatedDate`, d.`UpdatedUser`,
+    i.`ItemCode`, i.`Barcode`, i.`ItemName`, i.`IsReName`, i.`AllowEditPrice`, u.`UnitName`,
+    CAST(NULL AS CHAR(4000)) AS `SeriText`, CAST(0 AS SIGNED) AS `IsDeleted`, CAST(1 AS SIGNED) AS `IsEdit`,
+    IFNULL(v.`PartnerID`, 0) AS `PartnerID`
+  FROM `SMS_InputVoucherDetail` d
+  JOIN `SMS_InputVoucher` v ON v.`InputVoucherID` = d.`InputVoucherID`
+  LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = i.`UnitID`
+  WHERE d.`InputVoucherID` = `InputVoucherID`
+  ORDER BY d.`InputVoucherDetailID`;
 END$$
 
 -- UOutputOrder: the orders whose code is the one typed, or whose partner or receiving employee
