@@ -501,8 +501,20 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The shown rows list (a DataTable's DefaultView).</summary>
         public object DataSource { get { return GridControl == null ? null : ListHelper.GetList(GridControl.DataSource); } }
         /// <summary>Rows in the order shown: the data source list itself (a DataTable's DefaultView,
-        /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.</summary>
-        public int RowCount { get { IList list = DataSource as IList; return list == null ? 0 : list.Count; } }
+        /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.
+        /// The row that the grid's new-item row has begun in a DataView (last, not yet ended) is no
+        /// data row yet, as DevExpress's new item row is not.</summary>
+        public int RowCount
+        {
+            get
+            {
+                IList list = DataSource as IList;
+                if (list == null) return 0;
+                int count = list.Count;
+                if (count > 0 && list is DataView && ((DataRowView)list[count - 1]).IsNew) count--;
+                return count;
+            }
+        }
         private bool IsShownRow(int rowHandle) { return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && rowHandle < RowCount; }
         public int DataRowCount { get { return RowCount; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
