@@ -81,6 +81,15 @@ namespace StockManager.Tests
             Screen.Call(screen, "TotalDetail");
         }
 
+        /// <summary>In phiếu: the screen's layout opens in the print preview.</summary>
+        private static void Print(Form screen, string title)
+        {
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(screen, "btnPrint_Click")));
+            Form preview = Application.OpenForms.Cast<Form>().Single(f => f is SystemManager.Report.frmReportView);
+            Assert.Equal(title, preview.Text);
+            preview.Close();
+        }
+
         private static void Header(Form screen, long employee, long partner, string user)
         {
             Screen.Pump(() => Screen.Get<Control.UGridLookUpEdit>(screen, "lookupInputTypeID").DataSource != null);
@@ -131,6 +140,8 @@ namespace StockManager.Tests
                 DataRow again = Screen.Table(screen).Rows[0];
                 Assert.Equal(item, Convert.ToInt64(again["ItemID"]));
                 Assert.Equal(p + "S1", again["SeriText"]);
+                Print(screen, "PHIẾU NHẬP KHO");
+                Assert.Equal(3m, Convert.ToDecimal(Screen.Sql("SELECT SMS_GetInStock(@p0, @p1, NULL)", Store, item)));
             }
             finally { screen?.Close(); Clean(p); }
         }
@@ -154,6 +165,8 @@ namespace StockManager.Tests
                 Assert.Equal(80000m, Convert.ToDecimal(Screen.Sql("SELECT GoodMoney FROM SMS_InputOrderDetail WHERE InputOrderID = @p0 AND ItemID = @p1 AND Quantity = 4", order, item)));
                 // An order brings in nothing until a voucher receives it.
                 Assert.Equal(0m, Convert.ToDecimal(Screen.Sql("SELECT SMS_GetInStock(@p0, @p1, NULL)", Store, item)));
+                Screen.Call(screen, "LoadData", (long?)order);
+                Print(screen, "PHIẾU ĐỀ NGHỊ NHẬP");
             }
             finally { screen?.Close(); Clean(p); }
         }
