@@ -502,8 +502,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public object DataSource { get { return GridControl == null ? null : ListHelper.GetList(GridControl.DataSource); } }
         /// <summary>Rows in the order shown: the data source list itself (a DataTable's DefaultView,
         /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.
-        /// The row that the grid's new-item row has begun in the DataView (last, not yet added) is
-        /// the new-item row, not a data row, and is not counted.</summary>
+        /// The row that the grid's new-item row has begun in a DataView (last, not yet ended) is no
+        /// data row yet, as DevExpress's new item row is not.</summary>
         public int RowCount
         {
             get
@@ -511,7 +511,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 IList list = DataSource as IList;
                 if (list == null) return 0;
                 int count = list.Count;
-                if (count > 0 && list[count - 1] is DataRowView last && last.IsNew) count--;
+                if (count > 0 && list is DataView && ((DataRowView)list[count - 1]).IsNew) count--;
                 return count;
             }
         }
