@@ -27,7 +27,7 @@ namespace StockManager.Tests
             item = Insert("INSERT INTO SMS_Item (ItemCode, ItemName, UnitID, UnitID2, CostPrice, WholePrice, ItemVAT, IsActived, IsDeleted) VALUES (@p0, @p1, @p2, @p2, 8000, 12000, 10, 1, 0)", code, "Bút bi " + code, unit);
             partner = Insert("INSERT INTO CRM_Partner (PartnerCode, PartnerName, PartnerNameEn, PartnerTypeID) VALUES (@p0, @p1, @p1, 1)", code, "Cửa hàng " + code);
             employee = Insert("INSERT INTO HRS_Employee (EmployeeCode, Fullname, IsDeleted) VALUES (@p0, @p1, 0)", code, "Nhân viên " + code);
-            input = Insert("INSERT INTO SMS_InputVoucher (InputVoucherCode, InputDate, InputStoreID, IsDeleted, IsCanceled) VALUES (@p0, NOW() - INTERVAL 1 DAY, @p1, 0, 0)", code, store);
+            input = Insert("INSERT INTO SMS_InputVoucher (InputVoucherCode, InputDate, InputStoreID, IsRealInput, IsDeleted, IsCanceled) VALUES (@p0, NOW() - INTERVAL 1 DAY, @p1, 1, 0, 0)", code, store);
             Insert("INSERT INTO SMS_InputVoucherDetail (InputVoucherID, ItemID, Quantity) VALUES (@p0, @p1, 10)", input, item);
             // Rows put in behind the program's back: its cached lists read them anew.
             SystemService.SYS_OfficeService.HaveNewData = SMSService.SMS_StoreService.HaveNewData = true;
@@ -55,11 +55,10 @@ namespace StockManager.Tests
             return Convert.ToInt64(Screen.Sql(sql + "; SELECT LAST_INSERT_ID()", values));
         }
 
-        /// <summary>The item's stock in the store, as the screens' item lists show it.</summary>
+        /// <summary>The item's stock in the store.</summary>
         private decimal Stock()
         {
-            DataTable items = new SMSObject.SMS_Item().GetDataTable("SMS_Item_Search_SelectWithInStock", "@StoreID", store);
-            return Convert.ToDecimal(items.Select("ItemID = " + item)[0]["InStockQuantity"]);
+            return Convert.ToDecimal(Screen.Sql("SELECT SMS_GetInStock(@p0, @p1, NULL)", store, item));
         }
 
         /// <summary>
