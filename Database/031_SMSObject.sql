@@ -6073,6 +6073,32 @@ BEGIN
   WHERE v.`OutputVoucherCode` LIKE CONCAT(p, '%') AND SUBSTRING(v.`OutputVoucherCode`, CHAR_LENGTH(p) + 1) REGEXP '^[0-9]+$';
 END$$
 
+-- Items with their stock (SMS_GetInStock), for the item lookups of the output screens (InitItem:
+-- the chosen store) and the item list of frmItemSelect (UItemList: office, store, group, accessory
+-- flag, keyword on code or name). No store: the stock of the office's stores (all stores without
+-- an office). IsSelected is the pick list's tick.
+CREATE OR REPLACE PROCEDURE `SMS_Item_Search_SelectWithInStock`(
+  IN `OfficeID` INT,
+  IN `StoreID` INT,
+  IN `ItemGroupID` INT,
+  IN `IsAccessoryItem` TINYINT(1),
+  IN `Keyword` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
+)
+BEGIN
+  SELECT t.*, u.`UnitName`, g.`ItemGroupName`, (1 = 0) AS `IsSelected`,
+    CASE WHEN `StoreID` IS NOT NULL THEN SMS_GetInStock(`StoreID`, t.`ItemID`, NULL)
+         ELSE IFNULL((SELECT SUM(SMS_GetInStock(s.`StoreID`, t.`ItemID`, NULL)) FROM `SMS_Store` s
+                      WHERE `OfficeID` IS NULL OR s.`OfficeID` = `OfficeID`), 0) END AS `InStockQuantity`
+  FROM `SMS_Item` t
+  LEFT JOIN `GEN_Unit` u ON u.`UnitID` = t.`UnitID`
+  LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = t.`ItemGroupID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`ItemGroupID` IS NULL OR t.`ItemGroupID` = `ItemGroupID`)
+    AND (`IsAccessoryItem` IS NULL OR IFNULL(t.`IsAccessoryItem`, 0) = `IsAccessoryItem`)
+    AND (IFNULL(`Keyword`, '') = '' OR t.`ItemCode` LIKE CONCAT('%', `Keyword`, '%') OR t.`ItemName` LIKE CONCAT('%', `Keyword`, '%'))
+  ORDER BY t.`OrderIndex`, t.`ItemCode`;
+END$$
+
 -- frmOutputOrderDetail's grid: the lines of an order (none for a new one) with the item's code,
 -- name, unit and flags, ItemID2 (the code lookup column), the temp key and the deleted mark.
 CREATE OR REPLACE PROCEDURE `SMS_OutputOrderDetail_GetList`(
