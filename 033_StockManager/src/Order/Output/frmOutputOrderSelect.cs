@@ -37,7 +37,8 @@ namespace StockManager.Order.Output
         {
             DialogResult = DialogResult.None;
             base.OnLoad(e);
-            string[] captions = { "OutputOrderCode", "Mã đề nghị", "OutputOrderDate", "Ngày", "Content", "Nội dung" };
+            string[] captions = { "OutputOrderCode", "Mã đề nghị", "OutputOrderDate", "Ngày", "OutputTypeName", "Hình thức xuất", "StoreName", "Kho",
+                                  "PartnerName", "Đối tác", "TotalPaymentMoney", "Tổng tiền", "Description", "Ghi chú" };
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvData.Columns)
             {
                 int i = Array.IndexOf(captions, col.FieldName);

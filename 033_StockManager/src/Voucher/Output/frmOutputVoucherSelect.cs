@@ -37,7 +37,8 @@ namespace StockManager.Voucher.Output
         {
             DialogResult = DialogResult.None;
             base.OnLoad(e);
-            string[] captions = { "OutputVoucherCode", "Số phiếu", "OutputDate", "Ngày xuất", "Content", "Nội dung" };
+            string[] captions = { "OutputVoucherCode", "Số phiếu", "OutputDate", "Ngày xuất", "OutputTypeName", "Hình thức xuất", "StoreName", "Kho",
+                                  "PartnerName", "Đối tác", "TotalPaymentMoney", "Tổng tiền", "Description", "Ghi chú" };
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvData.Columns)
             {
                 int i = Array.IndexOf(captions, col.FieldName);
