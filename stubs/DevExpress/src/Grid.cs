@@ -596,6 +596,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void OnDataSourceChanged()
         {
+            WatchList();
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             // Columns shown before the data came are remade once a true/false field can get its check box.
             if (Columns.Cast<GridColumn>().Any(c => c.GridColumnShown != null && c.ColumnEdit == null && FieldType(c.FieldName) == typeof(bool) && !(c.GridColumnShown is DataGridViewCheckBoxColumn)))
@@ -934,6 +935,37 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write)) book.Write(fs);
         }
+        /// <summary>
+        /// A row that the screen adds to the table while the grid's new-item row has begun an empty
+        /// row in the DataView (033's picked items) is shown: Mono's grid leaves such a row out. The
+        /// new-item row is taken away, its untouched begun row given up, the list read again and the
+        /// new-item row put back.
+        /// </summary>
+        private DataView watchedList;
+        private void WatchList()
+        {
+            if (watchedList != null) watchedList.ListChanged -= OnListChanged;
+            watchedList = DataSource as DataView;
+            if (watchedList != null) watchedList.ListChanged += OnListChanged;
+        }
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            DataGridView grid = Grid;
+            if (e.ListChangedType != ListChangedType.ItemAdded || grid == null || !grid.IsHandleCreated || grid.IsCurrentRowDirty) return;
+            DataView list = (DataView)sender;
+            grid.BeginInvoke((MethodInvoker)delegate
+            {
+                if (watchedList != list || grid.IsCurrentRowDirty) return;
+                int shown = grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0);
+                if (shown >= RowCount) return;
+                bool allowAdd = grid.AllowUserToAddRows;
+                grid.AllowUserToAddRows = false;
+                foreach (DataRowView begun in list.Cast<DataRowView>().Where(r => r.IsNew).ToList()) begun.CancelEdit();
+                ((CurrencyManager)grid.BindingContext[GridControl.DataSource, GridControl.DataMember]).Refresh();
+                grid.AllowUserToAddRows = allowAdd;
+            });
+        }
+
         /// <summary>A row whose cells were edited has been left (its edits are in the data row).</summary>
         public event RowObjectEventHandler RowUpdated;
         private bool rowEdited;
