@@ -504,8 +504,20 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The shown rows list (a DataTable's DefaultView).</summary>
         public object DataSource { get { return GridControl == null ? null : ListHelper.GetList(GridControl.DataSource); } }
         /// <summary>Rows in the order shown: the data source list itself (a DataTable's DefaultView,
-        /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.</summary>
-        public int RowCount { get { IList list = DataSource as IList; return list == null ? 0 : list.Count; } }
+        /// which the grid's header sort and RowFilter reorder), so handles do not wait for the grid.
+        /// The row that the grid's new-item row has begun in a DataView (last, not yet ended) is no
+        /// data row yet, as DevExpress's new item row is not.</summary>
+        public int RowCount
+        {
+            get
+            {
+                IList list = DataSource as IList;
+                if (list == null) return 0;
+                int count = list.Count;
+                if (count > 0 && list is DataView && ((DataRowView)list[count - 1]).IsNew) count--;
+                return count;
+            }
+        }
         private bool IsShownRow(int rowHandle) { return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && rowHandle < RowCount; }
         public int DataRowCount { get { return RowCount; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
@@ -579,12 +591,15 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
+            grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty;
+            grid.RowValidated += RaiseRowUpdated;
             ApplyOptions();
             BuildColumns();
         }
 
         internal void OnDataSourceChanged()
         {
+            WatchList();
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             // Columns shown before the data came are remade once a true/false field can get its check box.
             if (Columns.Cast<GridColumn>().Any(c => c.GridColumnShown != null && c.ColumnEdit == null && FieldType(c.FieldName) == typeof(bool) && !(c.GridColumnShown is DataGridViewCheckBoxColumn)))
@@ -940,6 +955,47 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             File.WriteAllText(filePath, html.Append("</table></body></html>").ToString(), System.Text.Encoding.UTF8);
         }
+
+        /// <summary>
+        /// A row that the screen adds to the table while the grid's new-item row has begun an empty
+        /// row in the DataView (033's picked items) is shown: Mono's grid leaves such a row out. The
+        /// new-item row is taken away, its untouched begun row given up, the list read again and the
+        /// new-item row put back.
+        /// </summary>
+        private DataView watchedList;
+        private void WatchList()
+        {
+            if (watchedList != null) watchedList.ListChanged -= OnListChanged;
+            watchedList = DataSource as DataView;
+            if (watchedList != null) watchedList.ListChanged += OnListChanged;
+        }
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            DataGridView grid = Grid;
+            if (e.ListChangedType != ListChangedType.ItemAdded || grid == null || !grid.IsHandleCreated || grid.IsCurrentRowDirty) return;
+            DataView list = (DataView)sender;
+            grid.BeginInvoke((MethodInvoker)delegate
+            {
+                if (watchedList != list || grid.IsCurrentRowDirty) return;
+                int shown = grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0);
+                if (shown >= RowCount) return;
+                bool allowAdd = grid.AllowUserToAddRows;
+                grid.AllowUserToAddRows = false;
+                foreach (DataRowView begun in list.Cast<DataRowView>().Where(r => r.IsNew).ToList()) begun.CancelEdit();
+                ((CurrencyManager)grid.BindingContext[GridControl.DataSource, GridControl.DataMember]).Refresh();
+                grid.AllowUserToAddRows = allowAdd;
+            });
+        }
+
+        /// <summary>A row whose cells were edited has been left (its edits are in the data row).</summary>
+        public event RowObjectEventHandler RowUpdated;
+        private bool rowEdited;
+        private void RaiseRowUpdated(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!rowEdited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
+            rowEdited = false;
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex)));
+        }
     }
 }
 
@@ -999,6 +1055,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowBands { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -1096,6 +1153,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.Attach(grid);
             grid.UserAddedRow += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1));
             Appearance.EvenRow.Changed += (s, e) => ApplyOptions();
+            grid.CellMouseClick += RaiseRowCellClick;
         }
         protected override void RaiseInitNewRow(int rowHandle) { InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle)); }
 
@@ -1138,6 +1196,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.RowIndex, col, value, Convert.ToString(e.Value));
             CustomDrawCell(this, ce);
             if (ce.DisplayText != Convert.ToString(e.Value)) { e.Value = ce.DisplayText; e.FormattingApplied = true; }
+        }
+        /// <summary>A click on a data cell (033's serial column).</summary>
+        public event RowCellClickEventHandler RowCellClick;
+        private void RaiseRowCellClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (RowCellClick == null || e.RowIndex < 0 || e.RowIndex >= RowCount || e.ColumnIndex < 0 || !(Grid.Columns[e.ColumnIndex].Tag is GridColumn col)) return;
+            RowCellClick(this, new RowCellClickEventArgs(e, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
         }
     }
 }
