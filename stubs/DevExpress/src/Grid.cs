@@ -562,7 +562,7 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             grid.RowValidating += (s, e) =>
             {
-                if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !grid.IsCurrentRowDirty) return;
+                if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !(grid.IsCurrentRowDirty || changedRow == e.RowIndex)) return;
                 ValidateRowEventArgs ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
                 ValidateRow(this, ve);
                 if (ve.Valid) return;
@@ -575,7 +575,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellValidating += (s, e) =>
             {
                 // An edited cell is checked before it is written to the row; a refused value stays in the editor.
-                if (ValidatingEditor == null || !grid.IsCurrentCellDirty || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn)) return;
+                if (ValidatingEditor == null || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn)) return;
+                if (!grid.IsCurrentCellDirty && (!grid.IsCurrentCellInEditMode || Convert.ToString(e.FormattedValue) == Convert.ToString(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue))) return;
                 DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs ve = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.FormattedValue);
                 ValidatingEditor(this, ve);
                 if (ve.Valid) return;
@@ -588,7 +589,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
-            grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty;
+            grid.CellValueChanged += (s, e) => changedRow = e.RowIndex;
+            grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty || changedRow == e.RowIndex;
             grid.RowValidated += RaiseRowUpdated;
             ApplyOptions();
             BuildColumns();
@@ -969,8 +971,11 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>A row whose cells were edited has been left (its edits are in the data row).</summary>
         public event RowObjectEventHandler RowUpdated;
         private bool rowEdited;
+        /// <summary>The row whose cell was last changed: Mono's grid doesn't tell a typed row dirty.</summary>
+        private int changedRow = -1;
         private void RaiseRowUpdated(object sender, DataGridViewCellEventArgs e)
         {
+            changedRow = -1;
             if (!rowEdited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
             rowEdited = false;
             RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex)));
