@@ -592,6 +592,9 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellValueChanged += (s, e) => changedRow = e.RowIndex;
             grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty || changedRow == e.RowIndex;
             grid.RowValidated += RaiseRowUpdated;
+            // Mono's grid may leave a row without validating it: leaving the changed row posts it.
+            grid.CurrentCellChanged += (s, e) => { if (changedRow >= 0 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != changedRow)) RaiseRowUpdated(grid, new DataGridViewCellEventArgs(0, changedRow)); };
+            grid.Leave += (s, e) => { if (changedRow >= 0) RaiseRowUpdated(grid, new DataGridViewCellEventArgs(0, changedRow)); };
             ApplyOptions();
             BuildColumns();
         }
@@ -975,8 +978,9 @@ namespace DevExpress.XtraGrid.Views.Base
         private int changedRow = -1;
         private void RaiseRowUpdated(object sender, DataGridViewCellEventArgs e)
         {
+            bool edited = rowEdited || changedRow == e.RowIndex;
             changedRow = -1;
-            if (!rowEdited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
+            if (!edited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
             rowEdited = false;
             RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex)));
         }
