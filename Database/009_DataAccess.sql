@@ -1966,6 +1966,7 @@ CREATE OR REPLACE PROCEDURE `SIM_Schedule_MoreSearch`(IN `YearID` INT, IN `Semes
   IN `RoomID` VARCHAR(50), IN `IsTemplate` TINYINT(1), IN `Done` TINYINT(1))
 BEGIN
   SELECT ROW_NUMBER() OVER (ORDER BY s.`Date`, s.`LessionTime`, s.`ScheduleID`) AS `Order`, s.*,
+         IF(s.`Day` = 6, 'CN', CAST(s.`Day` + 2 AS CHAR)) AS `DayText`, s.`LessionTime` + 1 AS `LessionTimeText`,
          c.`ClassName`, sb.`SubjectName`, t.`TeacherShortName`,
          CONCAT_WS(' ', t.`TeacherFirstName`, t.`TeacherLastName`) AS `TeacherName`, r.`RoomName`
     FROM `SIM_Schedule` s

@@ -2032,3 +2032,28 @@ BEGIN
   ORDER BY c.ORDINAL_POSITION;
 END$$
 DELIMITER ;
+
+-- ---------------------------------------------------------------- 027 schedules
+-- Grid columns of Cập nhật nhanh lịch (frmQuickChangeSchedule: SIM_Schedule_MoreSearch).
+DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Schedule_DetailTeachingSchedule');
+INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
+  ('SIM_Schedule_DetailTeachingSchedule', 'Order', 'STT', 40, 0, 1, 1, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'Date', 'Ngày', 80, 0, 1, 2, 0, 'dd/MM/yyyy'),
+  ('SIM_Schedule_DetailTeachingSchedule', 'DayText', 'Thứ', 40, 0, 1, 3, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'LessionTimeText', 'Tiết', 40, 0, 1, 4, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'ClassID', 'Mã lớp', 80, 0, 1, 5, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'SubjectName', 'Môn học', 180, 0, 1, 6, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'TeacherShortName', 'Giảng viên', 90, 0, 1, 7, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'TeacherName', 'Họ tên giảng viên', 160, 0, 1, 8, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'RoomName', 'Phòng', 90, 0, 1, 9, 0, ''),
+  ('SIM_Schedule_DetailTeachingSchedule', 'ScheduleContent', 'Nội dung', 150, 0, 1, 10, 0, '');
+-- The timetables' colours (TKB tuần/học kì, lịch bố trí: GetSetting), as packed ARGB, at the values
+-- the screens start with; without them every colour reads as white and the lessons' text is white on
+-- white. Kept when set already.
+INSERT IGNORE INTO SYS_Setting (KeyData, GroupName, Title, Value, Description, ForUsername, IsAllUser, IsSelectColor) VALUES
+  ('Schedule_Data_BgColor', 'Thời khóa biểu', 'Màu nền ô có lịch', '-4073229', NULL, NULL, 1, 1),
+  ('Schedule_Data_ForeColor', 'Thời khóa biểu', 'Màu chữ ô có lịch', '-16777216', NULL, NULL, 1, 1),
+  ('Schedule_Grid_BgColor_Morning', 'Thời khóa biểu', 'Màu nền buổi sáng', '-1', NULL, NULL, 1, 1),
+  ('Schedule_Grid_BgColor_Afternoon', 'Thời khóa biểu', 'Màu nền buổi chiều', '-329744', NULL, NULL, 1, 1),
+  ('Schedule_Grid_BgColor_Evening', 'Thời khóa biểu', 'Màu nền buổi tối', '-594235', NULL, NULL, 1, 1),
+  ('Schedule_Grid_BorderColor', 'Thời khóa biểu', 'Màu đường kẻ lưới', '-6250336', NULL, NULL, 1, 1);

@@ -765,6 +765,8 @@ namespace ScheduleManager
             HiddenData();
             gcData.DataSource = dtbData;
             ModifiedGrid();
+            // In lịch prints what the search found.
+            btnPrint.Enabled = dtbSchedule.Rows.Count > 0;
         }
     }
 

@@ -733,6 +733,8 @@ namespace ScheduleManager
             HiddenData();
             gcData.DataSource = dtbData;
             ModifiedGrid();
+            // In lịch prints what the search found.
+            btnPrint.Enabled = dtbSchedule.Rows.Count > 0;
             BO.SIM_Teacher teacher = new SIM_TeacherDAO().Get(strTeacherID);
             if (teacher != null)
             {

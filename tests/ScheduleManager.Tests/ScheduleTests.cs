@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Control;
 using Xunit;
@@ -154,6 +156,70 @@ namespace ScheduleManager.Tests
                 Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 2, 2, "," + id + ",", null, p + "T", p + "T", p + "R", p + "R", "", "", out confirm, false, false));
                 Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 3, 5, null, null, p + "T", p + "T", p + "R", p + "R", "", "", out confirm, false, false));
                 Assert.Equal("", DataAccess.SIM_ScheduleDAO.CheckFreeTime(date, 2, 2, null, null, p + "U", p + "U", p + "Q", p + "Q", "", "", out confirm, false, false));
+            }
+            finally { Clean(year, p); }
+        }
+        /// <summary>
+        /// TKB tuần của lớp, Thêm on an empty period: Lịch học (frmScheduleOfClassEdit) first refuses a
+        /// save with neither subject nor content, then saves the chosen class subject over two
+        /// periods, with the subject's teacher and room, and the week's grid shows them.
+        /// </summary>
+        [Fact]
+        public void LessonAddedFromTheWeekScheduleIsSavedAndShown()
+        {
+            string p = Screen.Unique("E");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy, TeachingAtRoom) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, @p3, @p4); SELECT LAST_INSERT_ID()", year, p + "L", p + "S", p + "T", p + "R"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 2)", cs, year);
+                Form form = Open("ScheduleManager.frmScheduleOfClass");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<ULookUpEdit>(form, "lookupWeek").EditValue = 0;
+                Screen.Get<DgCheckEdit>(form, "chkIsShowEmptyRow").Checked = true;
+                Screen.Click(form, "btnProcess_Click");
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 18);
+                DgGridView gvData = Screen.Get<DgGridView>(form, "gvData");
+                gvData.FocusedRowHandle = 1;
+                gvData.FocusedColumn = gvData.Columns["Day2"];
+
+                frmScheduleOfClassEdit edit = frmScheduleOfClassEdit.Instance;
+                int step = 0;
+                bool busy = false;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (busy || !edit.Visible) return;
+                    if (step > 1) { edit.Close(); return; }
+                    busy = true;
+                    if (step++ == 1)
+                    {
+                        Screen.Get<ULookUpEdit>(edit, "lookupClassSubjectID").EditValue = cs;
+                        Screen.Get<NumericUpDown>(edit, "numTo").Value = 3;
+                    }
+                    Screen.Click(edit, "btnSave_Click");
+                    busy = false;
+                };
+                timer.Start();
+                List<string> messages = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "mnuItemAdd_Click"));
+                timer.Dispose();
+                Assert.Equal(new[] { "Bạn phải chọn môn học hoặc nhập nội dung!" }, messages);
+                Assert.True(edit.IsOk);
+
+                DataTable lessons = new DataAccess.SIM_ScheduleDAO().Search("@ClassSubjectID", cs);
+                Assert.Equal(2, lessons.Rows.Count);
+                foreach (DataRow lesson in lessons.Rows)
+                {
+                    Assert.Equal(2, Convert.ToInt32(lesson["Day"]));
+                    Assert.Equal(new DateTime(2030, 9, 4), Convert.ToDateTime(lesson["Date"]));
+                    Assert.Equal(p + "T", lesson["TeacherID"]);
+                    Assert.Equal(p + "R", lesson["RoomID"]);
+                }
+                Assert.Equal("1,2", string.Join(",", lessons.Select("", "LessionTime").Select(r => r["LessionTime"])));
+                Screen.Pump(() => Screen.Table(form).Rows[1]["Day2"].ToString().Contains(p + "S"));
+                form.Close();
             }
             finally { Clean(year, p); }
         }

@@ -525,9 +525,13 @@ namespace DevExpress.XtraGrid.Views.Base
             base.Attach(grid);
             grid.CurrentCellChanged += (s, e) =>
             {
+                // The focused column is the current cell's before FocusedRowChanged is raised, as
+                // handlers of the row change read it; with no current cell (rows cleared) it stays.
+                GridColumn col = grid.CurrentCell == null ? focusedColumn : grid.Columns[grid.CurrentCell.ColumnIndex].Tag as GridColumn;
+                GridColumn prev = focusedColumn;
+                focusedColumn = col;
                 if (grid.CurrentCell != null) ChangeFocusedRow(grid.CurrentCell.RowIndex);
-                GridColumn col = grid.CurrentCell == null ? null : grid.Columns[grid.CurrentCell.ColumnIndex].Tag as GridColumn;
-                if (col != focusedColumn) { GridColumn prev = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, col)); }
+                if (col != prev) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, col));
             };
             grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
             grid.CellValueChanged += (s, e) =>
@@ -606,7 +610,14 @@ namespace DevExpress.XtraGrid.Views.Base
             if (props == null) return;
             BeginUpdate();
             Columns.Clear();
-            foreach (PropertyDescriptor pd in props) { GridColumn c = CreateColumn(); c.FieldName = pd.Name; Columns.Add(c); c.Visible = true; }
+            foreach (PropertyDescriptor pd in props)
+            {
+                GridColumn c = CreateColumn(); c.FieldName = pd.Name;
+                // A table column's own caption is the grid column's caption.
+                if (list is DataView view && view.Table.Columns.Contains(pd.Name) && view.Table.Columns[pd.Name].Caption != pd.Name)
+                    c.Caption = view.Table.Columns[pd.Name].Caption;
+                Columns.Add(c); c.Visible = true;
+            }
             EndUpdate();
         }
         protected virtual GridColumn CreateColumn() { return new GridColumn(); }
