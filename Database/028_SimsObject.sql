@@ -13232,6 +13232,8 @@ BEGIN
   WHERE cs.`YearID` = `YearID` AND (IFNULL(`Semester`, 0) = 0 OR cs.`Semester` = `Semester`)
     AND IF(IFNULL(`ListClassID`, '') <> '', FIND_IN_SET(cs.`ClassID`, TRIM(BOTH ',' FROM `ListClassID`)) > 0, cs.`ClassID` = `ClassID`)
   ORDER BY cs.`ClassID`, cs.`SubjectID`;
+END$$
+DELIMITER ;
 
 -- 027 test schedules and teaching time
 -- Weeks and days of a test schedule are counted from the year's StartAt, both from 0 (Day 0 =
