@@ -2780,18 +2780,7 @@ namespace ScheduleManager
             dtbSchedule = new DataAccess.SIM_ScheduleDAO().SearchForSummaryScheduleOfClass(
                 "@YearID", intYearID, "@Semester", intSemester, "@ListClassID", strClassListID);
             dtbClassSubject = new DataAccess.SIM_Class_SubjectDAO().Search("@YearID", intYearID, "@Semester", intSemester, "@ClassID", strClassID_Selected);
-            lstWeek = new List<int>();
-            if (txtFromWeek.EditValueInt32 != null && txtToWeek.EditValueInt32 != null)
-            {
-                for (int i = Math.Max(1, txtFromWeek.EditValueInt32.Value); i <= Math.Min(54, txtToWeek.EditValueInt32.Value); i++)
-                    lstWeek.Add(i - 1);
-            }
-            else
-            {
-                foreach (DataRow row in dtbSchedule.Rows)
-                    if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
-                lstWeek.Sort();
-            }
+            lstWeek = ScheduleWeeks.Of(dtbSchedule, txtFromWeek.EditValueInt32, txtToWeek.EditValueInt32);
             RepairDataTable();
             FillData();
             FillSchoolFreeDate();

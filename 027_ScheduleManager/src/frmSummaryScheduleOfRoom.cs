@@ -755,10 +755,7 @@ namespace ScheduleManager
             strYear = year.YearName;
             dtmFromDate = year.StartAt ?? DateTime.Today;
             dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfRoom("@YearID", intYearID, "@Semester", intSemester, "@RoomID", strRoomID);
-            lstWeek = new List<int>();
-            foreach (DataRow row in dtbSchedule.Rows)
-                if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
-            lstWeek.Sort();
+            lstWeek = ScheduleWeeks.Of(dtbSchedule, null, null);
             RepairDataTable();
             FillData();
             FillSchoolFreeDate();

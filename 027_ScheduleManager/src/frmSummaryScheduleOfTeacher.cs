@@ -715,18 +715,7 @@ namespace ScheduleManager
             strYear = year.YearName;
             dtmFromDate = year.StartAt ?? System.DateTime.Today;
             dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfTeacher("@YearID", intYearID, "@Semester", intSemester, "@TeacherID", strTeacherID);
-            lstWeek = new List<int>();
-            if (txtFromWeek.EditValueInt32 != null && txtToWeek.EditValueInt32 != null)
-            {
-                for (int i = Math.Max(1, txtFromWeek.EditValueInt32.Value); i <= Math.Min(54, txtToWeek.EditValueInt32.Value); i++)
-                    lstWeek.Add(i - 1);
-            }
-            else
-            {
-                foreach (DataRow row in dtbSchedule.Rows)
-                    if (!lstWeek.Contains(Convert.ToInt32(row["Week"]))) lstWeek.Add(Convert.ToInt32(row["Week"]));
-                lstWeek.Sort();
-            }
+            lstWeek = ScheduleWeeks.Of(dtbSchedule, txtFromWeek.EditValueInt32, txtToWeek.EditValueInt32);
             RepairDataTable();
             FillData();
             FillSchoolFreeDate();
