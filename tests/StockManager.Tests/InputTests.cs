@@ -119,7 +119,7 @@ namespace StockManager.Tests
                 int handle = Enumerable.Range(0, grid.RowCount).Single(i => grid.GetDataRow(i) == line);
                 Answer<Voucher.Input.frmInputVoucherDetailSeri>(dialog =>
                 {
-                    DataRow[] units = Screen.Get<DataTable>(dialog, "dtbData").Select("IsDeleted = 0 and ItemID = " + item);
+                    DataRow[] units = dialog.DataTable.Select("IsDeleted = 0 and ItemID = " + item);
                     Assert.Equal(3, units.Length);
                     units[0]["Seri"] = p + "S1";
                     units[0]["Quantity"] = 1;
