@@ -12,7 +12,8 @@ namespace StudentManager.RewardSanction
     /// One sanction decision for several students at once. frmSanctionStatistic opens it empty
     /// (Thêm nhiều) or with Data, the rows of one decision number (Sửa hết), and reloads its list
     /// when IsOk. The decision's fields are typed once; the students are the codes of the list,
-    /// and each gets its own SIM_Sanction row (a row of Data keeps its SanctionID).
+    /// and each gets its own SIM_Sanction row (a row of Data keeps its SanctionID); a suspension
+    /// puts each student in status 3, as frmSanction does.
     /// </summary>
     public class frmSanctionMulti : FormBase
     {
@@ -36,7 +37,6 @@ namespace StudentManager.RewardSanction
         private UDateEdit dtmExpiredDate = new UDateEdit();
         private CheckBox chkIsSuspended = new CheckBox { Text = "Đình chỉ học" };
         private DataGridView dgvStudent = new DataGridView { AllowUserToAddRows = true };
-        private DataTable dtbStudent;
 
         public frmSanctionMulti()
         {
@@ -52,6 +52,14 @@ namespace StudentManager.RewardSanction
             chkIsSuspended.SetBounds(460, 160, 150, 22);
             Controls.Add(chkIsSuspended);
             dgvStudent.SetBounds(10, 192, 690, 234);
+            // Not bound to a table: Mono's grid loses the row typed last in a bound table's new
+            // row and shows no new row when the table is replaced on the next opening.
+            dgvStudent.Columns.Add("SanctionID", "");
+            dgvStudent.Columns.Add("StudentCode", "Mã sinh viên");
+            dgvStudent.Columns.Add("FullName", "Họ tên");
+            dgvStudent.Columns["SanctionID"].Visible = false;
+            dgvStudent.Columns["FullName"].ReadOnly = true;
+            dgvStudent.Columns["FullName"].Width = 250;
             Controls.Add(dgvStudent);
             Button btnSave = new Button { Text = "Lưu", Left = 530, Top = 436, Width = 80 };
             Button btnClose = new Button { Text = "Đóng", Left = 620, Top = 436, Width = 80, DialogResult = DialogResult.Cancel };
@@ -78,10 +86,7 @@ namespace StudentManager.RewardSanction
             GeneralService.GEN_SanctionFormService.InitLookUpEdit(lookupSanctionFormID);
             uYearSemester.InitData(true);
             IsOk = false;
-            dtbStudent = new DataTable();
-            dtbStudent.Columns.Add("SanctionID", typeof(long));
-            dtbStudent.Columns.Add("StudentCode", typeof(string));
-            dtbStudent.Columns.Add("FullName", typeof(string));
+            dgvStudent.Rows.Clear();
             DataRow first = Data != null && Data.Rows.Count > 0 ? Data.Rows[0] : null;
             txtDecisionNo.Text = first == null ? "" : Convert.ToString(first["DecisionNo"]);
             txtSigner.Text = first == null ? "" : Convert.ToString(first["Signer"]);
@@ -96,14 +101,8 @@ namespace StudentManager.RewardSanction
                 uYearSemester.YearIDEditValue = first["YearID"];
                 uYearSemester.SemesterEditValue = first["Semester"];
                 foreach (DataRow row in Data.Rows)
-                    dtbStudent.Rows.Add(row["SanctionID"], row["StudentCode"], row["FullName"]);
+                    dgvStudent.Rows.Add(row["SanctionID"], row["StudentCode"], row["FullName"]);
             }
-            dgvStudent.DataSource = dtbStudent;
-            dgvStudent.Columns["SanctionID"].Visible = false;
-            dgvStudent.Columns["StudentCode"].HeaderText = "Mã sinh viên";
-            dgvStudent.Columns["FullName"].HeaderText = "Họ tên";
-            dgvStudent.Columns["FullName"].ReadOnly = true;
-            dgvStudent.Columns["FullName"].Width = 250;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -117,9 +116,9 @@ namespace StudentManager.RewardSanction
             }
             SIM_Sanction item = new SIM_Sanction();
             item.BeginTransaction();
-            foreach (DataRow row in dtbStudent.Rows)
+            foreach (DataGridViewRow row in dgvStudent.Rows)
             {
-                string code = Convert.ToString(row["StudentCode"]).Trim();
+                string code = Convert.ToString(row.Cells["StudentCode"].Value).Trim();
                 if (code == "") continue;
                 DataTable found = new SIM_Student().Search("@StudentCode", code);
                 if (found == null || found.Rows.Count == 0)
@@ -128,7 +127,7 @@ namespace StudentManager.RewardSanction
                     MessageManager.Warning("Không tìm thấy sinh viên '" + code + "'!");
                     return;
                 }
-                item.SanctionID = row["SanctionID"] as long?;
+                item.SanctionID = row.Cells["SanctionID"].Value as long?;
                 item.StudentID = Convert.ToInt64(found.Rows[0]["StudentID"]);
                 item.YearID = MyConvert.ToInt32(uYearSemester.YearIDEditValue);
                 item.Semester = MyConvert.ToInt32(uYearSemester.SemesterEditValue);
@@ -142,7 +141,17 @@ namespace StudentManager.RewardSanction
                 item.IsSuspended = chkIsSuspended.Checked;
                 item.IsActived = true;
                 item.CreatedUser = item.UpdatedUser = UserSession.Username;
-                if (!(item.SanctionID == null ? item.Add() : item.Update()))
+                bool saved = item.SanctionID == null ? item.Add() : item.Update();
+                if (saved && item.IsSuspended)
+                {
+                    SIM_Student student = new SIM_Student();
+                    student.IDB = item.IDB;
+                    student.StudentID = item.StudentID;
+                    student.Status = 3;
+                    student.UpdatedUser = UserSession.Username;
+                    saved = student.UpdateStatus();
+                }
+                if (!saved)
                 {
                     item.RollBackTransaction();
                     ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
