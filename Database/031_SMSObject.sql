@@ -1413,6 +1413,8 @@ CREATE TABLE `SMS_Item` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 DELIMITER $$
+-- The stock limits of an item added without them (Thêm hàng mới) are 0: the voucher screens copy
+-- them into their lines, which take no null.
 CREATE OR REPLACE PROCEDURE `SMS_Item_ADD`(
   IN `ItemCode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
   IN `Barcode` VARCHAR(4000) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci,
@@ -1462,7 +1464,7 @@ CREATE OR REPLACE PROCEDURE `SMS_Item_ADD`(
 )
 BEGIN
   INSERT INTO `SMS_Item` (`ItemCode`, `Barcode`, `ItemName`, `ItemNameEn`, `ItemGroupID`, `UnitID`, `UnitID2`, `UnitRatio2`, `CostPrice`, `InputPrice`, `WholePrice`, `RetailPrice`, `MaterialPrice`, `StyleID`, `Description`, `ExpiredDate`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedUser`, `ItemVAT`, `ItemGST`, `ItemPST`, `MinInStock`, `MaxInStock`, `VendorID`, `Qty`, `ItemShortName`, `IsReName`, `AttachFile`, `IsForPartnerOffice`, `IsDiscountForSaler`, `AllowEditPrice`, `IsServiceItem`, `IsAccessoryItem`, `IsWarning`, `Long`, `Width`, `Height`, `Weight`, `Capacity`, `QuantityPerPacked`, `MadeIn`, `MadeYear`, `MadeName`, `CreatedDate`)
-  VALUES (`ItemCode`, `Barcode`, `ItemName`, `ItemNameEn`, `ItemGroupID`, `UnitID`, `UnitID2`, `UnitRatio2`, `CostPrice`, `InputPrice`, `WholePrice`, `RetailPrice`, `MaterialPrice`, `StyleID`, `Description`, `ExpiredDate`, IFNULL(`IsDefault`, 0), IFNULL(`IsActived`, 0), `OrderIndex`, `CreatedUser`, `ItemVAT`, `ItemGST`, `ItemPST`, `MinInStock`, `MaxInStock`, `VendorID`, `Qty`, `ItemShortName`, IFNULL(`IsReName`, 0), `AttachFile`, IFNULL(`IsForPartnerOffice`, 0), IFNULL(`IsDiscountForSaler`, 0), IFNULL(`AllowEditPrice`, 0), IFNULL(`IsServiceItem`, 0), IFNULL(`IsAccessoryItem`, 0), IFNULL(`IsWarning`, 0), `Long`, `Width`, `Height`, `Weight`, `Capacity`, `QuantityPerPacked`, `MadeIn`, `MadeYear`, `MadeName`, NOW());
+  VALUES (`ItemCode`, `Barcode`, `ItemName`, `ItemNameEn`, `ItemGroupID`, `UnitID`, `UnitID2`, `UnitRatio2`, `CostPrice`, `InputPrice`, `WholePrice`, `RetailPrice`, `MaterialPrice`, `StyleID`, `Description`, `ExpiredDate`, IFNULL(`IsDefault`, 0), IFNULL(`IsActived`, 0), `OrderIndex`, `CreatedUser`, `ItemVAT`, `ItemGST`, `ItemPST`, IFNULL(`MinInStock`, 0), IFNULL(`MaxInStock`, 0), `VendorID`, `Qty`, `ItemShortName`, IFNULL(`IsReName`, 0), `AttachFile`, IFNULL(`IsForPartnerOffice`, 0), IFNULL(`IsDiscountForSaler`, 0), IFNULL(`AllowEditPrice`, 0), IFNULL(`IsServiceItem`, 0), IFNULL(`IsAccessoryItem`, 0), IFNULL(`IsWarning`, 0), `Long`, `Width`, `Height`, `Weight`, `Capacity`, `QuantityPerPacked`, `MadeIn`, `MadeYear`, `MadeName`, NOW());
   SELECT LAST_INSERT_ID() AS `ItemID`;
 END$$
 DELIMITER ;

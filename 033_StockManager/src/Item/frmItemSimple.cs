@@ -192,10 +192,10 @@ namespace StockManager.Item
 
         private bool IsValidEditForm()
         {
-            if (lookupItemName.Text == "")
+            if (txtItemName.Text == "")
             {
                 MessageManager.Warning("Bạn phải nhập tên hàng!");
-                lookupItemName.Focus();
+                txtItemName.Focus();
                 return false;
             }
 
