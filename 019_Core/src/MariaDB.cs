@@ -29,6 +29,7 @@ namespace Core
         public MariaDB(string connectionString)
         {
             _connection = new MySqlConnection(connectionString);
+            _connection.StateChange += LeaveStrictMode;
             _command = _connection.CreateCommand();
         }
 
@@ -179,8 +180,13 @@ namespace Core
         /// <summary>
         /// The code's own SQL text in the SQL Server forms that MariaDB reads otherwise: [Name]
         /// quoting (frmImportData quotes its table and columns so) becomes `Name`, brackets inside
-        /// quoted strings staying as they are; "DELETE Table" without FROM
-        /// (SIM_SchoolTimeStatusDAO.DeleteAll) becomes "DELETE FROM Table".
+        /// quoted strings staying as they are. Outside quoted strings: "DELETE Table" without FROM
+        /// (SIM_SchoolTimeStatusDAO.DeleteAll) becomes "DELETE FROM Table", and a DELETE or INSERT
+        /// that follows another statement with no ";" between (frmStudentReceiptPlan's import
+        /// sends them so) starts a statement of its own; "SUM (" (frmLoreMatrix), and COUNT, MIN
+        /// and MAX so, lose the space before the parenthesis; two-argument ISNULL(x, y) becomes
+        /// IFNULL(x, y) (MariaDB's ISNULL takes one); convert(bit, x) (the mark transfers of 034)
+        /// becomes ((x) &lt;&gt; 0).
         /// </summary>
         public static string FromSqlServerText(string sql)
         {
@@ -206,7 +212,77 @@ namespace Core
                 if (ch == '\'' || ch == '"' || ch == '`' || ch == '[') quote = ch;
                 sb.Append(ch == '[' ? '`' : ch);
             }
-            return Regex.Replace(sb.ToString(), @"^(\s*DELETE)\s+(?!FROM\b)(?=[\w.`]+\s*(WHERE\b|;|$))", "$1 FROM ", RegexOptions.IgnoreCase);
+            sql = sb.ToString();
+            // Right to left, so that the text left of each form stays where it was found.
+            MatchCollection forms = Regex.Matches(Unquoted(sql),
+                @"\b(?:(?<aggregate>SUM|COUNT|MIN|MAX)\s+\(|ISNULL\s*(?<isnull>\()|CONVERT\s*(?<bit>\()\s*bit\s*,|(?<statement>DELETE|INSERT)\b)", RegexOptions.IgnoreCase);
+            for (int m = forms.Count - 1; m >= 0; m--)
+            {
+                Match form = forms[m];
+                string code = Unquoted(sql);
+                int commas;
+                if (form.Groups["aggregate"].Success)
+                    sql = sql.Remove(form.Index + form.Groups["aggregate"].Length, form.Length - form.Groups["aggregate"].Length - 1);
+                else if (form.Groups["statement"].Success)
+                {
+                    if (form.Value.ToUpper() == "DELETE" && Regex.IsMatch(sql.Substring(form.Index + 6), @"^\s+(?!FROM\b)[\w.`]+\s*(WHERE\b|;|$)", RegexOptions.IgnoreCase))
+                        sql = sql.Insert(form.Index + 6, " FROM");
+                    if (code.Substring(0, form.Index).Trim().Length > 0 && !code.Substring(0, form.Index).TrimEnd().EndsWith(";"))
+                        sql = sql.Insert(form.Index, "; ");
+                }
+                else if (form.Groups["isnull"].Success)
+                {
+                    if (Closing(code, form.Groups["isnull"].Index, out commas) >= 0 && commas == 1)
+                        sql = sql.Remove(form.Index, 6).Insert(form.Index, "IFNULL");
+                }
+                else
+                {
+                    int close = Closing(code, form.Groups["bit"].Index, out commas);
+                    if (close >= 0)
+                        sql = sql.Substring(0, form.Index) + "((" + sql.Substring(form.Index + form.Length, close - form.Index - form.Length) + ") <> 0)" + sql.Substring(close + 1);
+                }
+            }
+            return sql;
+        }
+
+        /// <summary>The text with the insides of its quoted strings and names blanked.</summary>
+        private static string Unquoted(string sql)
+        {
+            char[] code = sql.ToCharArray();
+            char quote = '\0';
+            for (int i = 0; i < code.Length; i++)
+            {
+                if (quote == '\0') { if (code[i] == '\'' || code[i] == '"' || code[i] == '`') quote = code[i]; continue; }
+                if (code[i] == quote) { quote = '\0'; continue; }
+                if (code[i] == '\\' && quote != '`' && i + 1 < code.Length) code[i++] = ' ';
+                code[i] = ' ';
+            }
+            return new string(code);
+        }
+
+        /// <summary>The index of the parenthesis that closes the one at open, and the commas between them at its level; -1 if none closes it.</summary>
+        private static int Closing(string code, int open, out int commas)
+        {
+            commas = 0;
+            for (int i = open + 1, depth = 0; i < code.Length; i++)
+            {
+                if (code[i] == '(') depth++;
+                else if (code[i] == ')' && depth-- == 0) return i;
+                else if (code[i] == ',' && depth == 0) commas++;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Once open, a connection leaves MariaDB's strict mode for its session, so that an empty
+        /// string stores 0 in a number column, as SQL Server stores it (frmImportData binds a blank
+        /// cell so), and not "Incorrect integer value". Procedures keep the mode they were made in.
+        /// </summary>
+        public static void LeaveStrictMode(object sender, StateChangeEventArgs e)
+        {
+            if (e.CurrentState != ConnectionState.Open) return;
+            using (MySqlCommand command = new MySqlCommand("SET SESSION sql_mode = REPLACE(REPLACE(@@sql_mode, 'STRICT_TRANS_TABLES', ''), 'STRICT_ALL_TABLES', '')", (MySqlConnection)sender))
+                command.ExecuteNonQuery();
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace JalvoZo.Provider.MySqlProvider
         public MySqlData(string strConnect)
             : base(new MySqlConnection(strConnect))
         {
+            objConnection.StateChange += Core.MariaDB.LeaveStrictMode;
         }
 
         protected override DbDataAdapter CreateDataAdapter(DbCommand objCommand)

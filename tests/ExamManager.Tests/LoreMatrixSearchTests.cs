@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+using Screen = TestHelpers.Screen;
+
+namespace ExamManager.Tests
+{
+    /// <summary>Ma trận tri thức (012's frmLoreMatrix): the search lists a question bank's saved matrix.</summary>
+    public class LoreMatrixSearchTests
+    {
+        private static long Id(string sql, params object[] values)
+        {
+            return Convert.ToInt64(Screen.Sql(sql + "; SELECT LAST_INSERT_ID()", values));
+        }
+
+        /// <summary>Tìm kiếm with a question bank chosen: a row per lesson, its count under the level and in the total.</summary>
+        [Fact]
+        public void SearchListsTheSavedMatrix()
+        {
+            string p = Screen.Unique("M");
+            Screen.Sql("INSERT INTO SIM_Science (ScienceID, ScienceName) VALUES (@p0, 'Khoa thử')", p);
+            Screen.Sql("INSERT INTO SIM_SubjectGroup (SubjectGroupID, SubjectGroupName, ScienceID) VALUES (@p0, 'Bộ môn thử', @p0)", p);
+            Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectGroupID) VALUES (@p0, @p1, @p0)", p, "Môn " + p);
+            long bank = Id("INSERT INTO EXM_QuestionBank (QuestionBankCode, QuestionBankName, SubjectID, IsActived) VALUES (@p0, 'Ngân hàng thử', @p0, 1)", p);
+            long lesson = Id("INSERT INTO EXM_Lesson (LessonCode, LessonName, SubjectID, IsActived) VALUES (@p0, 'Chương 1', @p0, 1)", p);
+            long level = Id("INSERT INTO EXM_LoreLevel (LoreLevelCode, LoreLevelName, IsActived) VALUES (@p0, 'Biết', 1)", p);
+            Screen.Sql("INSERT INTO EXM_LoreMatrix (QuestionBankID, LessonID, LoreLevelID, RequestQuestionCount) VALUES (@p0, @p1, @p2, 3)", bank, lesson, level);
+            SimsService.SIM_SubjectService.HaveNewData = true;
+            ExamService.EXM_QuestionBankService.HaveNewData = true;
+            try
+            {
+                Form form = Screen.Open("ExamManager.Declaration.LoreMatrix.frmLoreMatrix");
+                var uQuestionBank = Screen.Get<ExamManager.Declaration.UQuestionBank>(form, "uQuestionBank");
+                Screen.Pump(() => uQuestionBank.IsInit);
+                uQuestionBank.RefrehData();
+                uQuestionBank.QuestionBankID = bank;
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSearch_Click")));
+
+                DataRow row = Screen.Table(form).Select("LessonID = " + lesson)[0];
+                Assert.Equal(3, Convert.ToInt32(row["TotalCount"]));
+                DataTable levels = Screen.Get<DataTable>(form, "dtbLoreLevel");
+                Assert.Equal(3, Convert.ToInt32(row["Count_" + levels.Select("LoreLevelID = " + level)[0]["Index"]]));
+                form.Close();
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM EXM_LoreMatrix WHERE QuestionBankID = @p0", bank);
+                Screen.Sql("DELETE FROM EXM_LoreLevel WHERE LoreLevelID = @p0", level);
+                Screen.Sql("DELETE FROM EXM_Lesson WHERE LessonID = @p0", lesson);
+                Screen.Sql("DELETE FROM EXM_QuestionBank WHERE QuestionBankID = @p0", bank);
+                Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0; DELETE FROM SIM_SubjectGroup WHERE SubjectGroupID = @p0; DELETE FROM SIM_Science WHERE ScienceID = @p0", p);
+            }
+        }
+    }
+}
