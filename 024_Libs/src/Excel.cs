@@ -129,33 +129,12 @@ namespace Libs
         }
         public DataSet OpenBook(params int[] indexSheets)
         {
-            string strConnection = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFileName + ";" + @"Extended Properties=Excel 8.0";
-            OleDbConnection cnn = new OleDbConnection(strConnection);
-            cnn.Open();
-
+            // Read through NPOI, as OpenBook by names: each index is a sheet's place in the
+            // workbook's order, and an index out of range throws.
+            DataSet dtsBook = ReadBook(strFileName);
             DataSet dts = new DataSet();
-
-            // Create a DataTable to hold the schema table of the Excel workbook (including sheet names).
-            DataTable dtbSchemaTable2 = cnn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-
-            int indexSheet;
-            DataTable dtb;
-            OleDbDataAdapter oda;
-            // Each index points into the rows of the schema table in the order the provider lists
-            // them. An index out of range throws before the connection is closed.
-            foreach (int i in indexSheets)
-            {
-                indexSheet = i;
-
-                dtb = new DataTable();
-                oda = new OleDbDataAdapter(" SELECT * FROM [" + dtbSchemaTable2.Rows[indexSheet]["TABLE_NAME"].ToString() + "]", cnn);
-                oda.Fill(dtb);
-
-                dts.Tables.Add(dtb);
-            }
-
-            cnn.Close();
-
+            foreach (int indexSheet in indexSheets)
+                dts.Tables.Add(dtsBook.Tables[indexSheet].Copy());
             return dts;
         }
         public DataTable OpenSheet(string sheetName)
