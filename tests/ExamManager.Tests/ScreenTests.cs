@@ -215,8 +215,7 @@ namespace ExamManager.Tests
 
         /// <summary>
         /// Ma trận tri thức: the counts asked of each lesson and level are saved one row a cell;
-        /// saving again changes the row. (The screen's search builds T-SQL that MariaDB refuses,
-        /// so the grid's rows are given here as the search would make them.)
+        /// saving again changes the row. (The grid's rows are given here as the search makes them.)
         /// </summary>
         [Fact]
         public void LoreMatrixSavesOneRowForEachLessonAndLevel()
