@@ -1347,6 +1347,8 @@ BEGIN
 END$$
 DELIMITER ;
 
+-- Dự kiến thu (frmStudentReceiptPlan) saves every edited row of its list through this, students who
+-- have no plan in the item yet among them: a key that has no row gets one.
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `ACC_StudentReceiptPlan_EDIT`(
   IN `StudentID` BIGINT,
@@ -1374,6 +1376,9 @@ BEGIN
     t.`UpdatedUser` = `UpdatedUser`,
     t.`UpdatedDate` = NOW()
   WHERE t.`StudentID` = `StudentID` AND t.`ReceiptSegmentID` = `ReceiptSegmentID`;
+  INSERT INTO `ACC_StudentReceiptPlan` (`StudentID`, `ReceiptSegmentID`, `Money`, `SubjectCount`, `DiscountPercent`, `TotalMoney`, `IsCommit`, `DiscountDate`, `DiscountUser`, `Description`, `CreatedUser`, `CreatedDate`)
+  SELECT `StudentID`, `ReceiptSegmentID`, `Money`, `SubjectCount`, `DiscountPercent`, `TotalMoney`, IFNULL(`IsCommit`, 0), `DiscountDate`, `DiscountUser`, `Description`, `UpdatedUser`, NOW()
+  FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `ACC_StudentReceiptPlan` x WHERE x.`StudentID` = `StudentID` AND x.`ReceiptSegmentID` = `ReceiptSegmentID`);
 END$$
 DELIMITER ;
 

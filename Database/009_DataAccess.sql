@@ -210,8 +210,9 @@ CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Search`(IN `ClassSubjectID` BIGIN
 BEGIN
   -- The class's and year's names and the flags are for frmClass_SubjectDetail (041); JSON_TABLE
   -- gives the flags the TINYINT(1) type that the data layer reads as bool (the grid's check boxes).
-  -- The subject's mark settings are for frmSubjectMark (034), which reads them on the chosen row.
-  SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, c.`ClassShortName`, y.`YearName` AS `YearText`,
+  -- The subject's mark settings are for frmSubjectMark (034), which reads them on the chosen row;
+  -- the class's office for UClass1 (041), which puts it in its office picker once a row is chosen.
+  SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, c.`ClassShortName`, c.`OfficeID`, y.`YearName` AS `YearText`,
     j1.`SpecialType`, j1.`IsTextMark`, j1.`IsPractice`, j1.`TheoryRatio`, j1.`PracticeRatio`,
     fs.`b` AS `IsSelected`, fd.`b` AS `IsDone`, fg.`b` AS `IsGraduationSubject` FROM `SIM_Class_Subject` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
@@ -600,7 +601,10 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Schedule_Search`(IN `ScheduleID` BIGINT, IN `Day` INT, IN `Date` DATETIME, IN `Week` INT, IN `LessionTime` INT, IN `ClassSubjectID` BIGINT, IN `ClassID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT, IN `TeacherID` VARCHAR(50), IN `RoomID` VARCHAR(50), IN `IsPractice` TINYINT(1), IN `Done` TINYINT(1), IN `LearningSession` INT, IN `AddLession` INT, IN `IsTemplate` TINYINT(1), IN `IsOff` TINYINT(1), IN `IsReplace` TINYINT(1), IN `ScheduleContent` TEXT, IN `Description` TEXT, IN `RequestScheduleID` BIGINT)
 BEGIN
-  SELECT a.*, j1.`SubjectName` AS `SubjectName`, j2.`RoomName` AS `RoomName`, CONCAT_WS(' ', j3.`TeacherFirstName`, j3.`TeacherLastName`) AS `TeacherName` FROM `SIM_Schedule` a
+  -- The short names are for frmScheduleOfClass's quick create (027), which marks the chosen
+  -- teacher's and room's busy lessons with them.
+  SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, j2.`RoomName` AS `RoomName`, CONCAT_WS(' ', j3.`TeacherFirstName`, j3.`TeacherLastName`) AS `TeacherName`,
+    j3.`TeacherShortName` FROM `SIM_Schedule` a
   LEFT JOIN `SIM_Subject` j1 ON j1.`SubjectID` = a.`SubjectID`
   LEFT JOIN `SIM_Room` j2 ON j2.`RoomID` = a.`RoomID`
   LEFT JOIN `SIM_Teacher` j3 ON j3.`TeacherID` = a.`TeacherID`
@@ -1927,13 +1931,14 @@ END$$
 
 -- SIM_WeekDetailPlanDAO
 -- The weeks of a year's semester that have planned lessons (for the listed classes, or all),
--- with a title that gives the week's dates counted from the year's StartAt.
+-- with a title that gives the week's dates counted from the year's StartAt. The title names the
+-- file that frmScheduleOfClass prints the week to, so its dates are written with '-', not '/'.
 CREATE OR REPLACE PROCEDURE `SIM_WeekDetailPlan_GetListWeek`(IN `Semester` INT, IN `YearID` INT, IN `ListClassID` TEXT)
 BEGIN
   SELECT w.`Week`,
          CASE WHEN y.`StartAt` IS NULL THEN CONCAT('Tuần ', w.`Week`)
-              ELSE CONCAT('Tuần ', w.`Week`, ' (', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 DAY, '%d/%m/%Y'),
-                          ' - ', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 + 6 DAY, '%d/%m/%Y'), ')') END AS `WeekTitle`
+              ELSE CONCAT('Tuần ', w.`Week`, ' (', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 DAY, '%d-%m-%Y'),
+                          ' - ', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 + 6 DAY, '%d-%m-%Y'), ')') END AS `WeekTitle`
     FROM (SELECT DISTINCT p.`Week`, p.`YearID`
             FROM `SIM_WeekDetailPlan` p
             JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`

@@ -3067,9 +3067,12 @@ BEGIN
 END$$
 CREATE OR REPLACE PROCEDURE `EXM_QuestionBank_SearchCBX`()
 BEGIN
-  SELECT q.`QuestionBankID`, q.`QuestionBankCode`, q.`QuestionBankName`, q.`SubjectID`, sb.`SubjectName`, q.`IsDefault`, q.`IsActived`, q.`OrderIndex`
+  -- With the subject's group and science, which UQuestionBank filters the list on.
+  SELECT q.`QuestionBankID`, q.`QuestionBankCode`, q.`QuestionBankName`, q.`SubjectID`, sb.`SubjectName`,
+    sb.`SubjectGroupID`, sg.`ScienceID`, q.`IsDefault`, q.`IsActived`, q.`OrderIndex`
   FROM `EXM_QuestionBank` q
   LEFT JOIN `SIM_Subject` sb ON sb.`SubjectID` = q.`SubjectID`
+  LEFT JOIN `SIM_SubjectGroup` sg ON sg.`SubjectGroupID` = sb.`SubjectGroupID`
   ORDER BY q.`SubjectID`, q.`OrderIndex`, q.`QuestionBankID`;
 END$$
 DELIMITER ;

@@ -12086,7 +12086,8 @@ DELIMITER ;
 DELIMITER $$
 -- A class subject's mark book (frmSubjectMark; also the class programme's score sheet and the mark
 -- transfers): its mark rows, and, given a class subject, a blank row for each student of its class
--- who has none yet, with the subject's and class subject's mark settings the totals rest on.
+-- who has none yet, with the subject's and class subject's mark settings the totals rest on, and an
+-- Order column that the mark transfers number (gvData.SetOrder("Order")).
 CREATE OR REPLACE PROCEDURE `SIM_SubjectMark_SearchForEdit`(IN `ClassID` VARCHAR(50), IN `ClassSubjectID` BIGINT,
   IN `IsGraduationSubject` TINYINT(1), IN `SubjectID` VARCHAR(50))
 BEGIN
@@ -12104,7 +12105,7 @@ BEGIN
     sm.`OrderIndexExam2`, sm.`IsIgnore`, sm.`ReRegisterID`, sm.`Money`, sm.`IsPayment`, sm.`IsLast`,
     sm.`GroupSmallClass`, sm.`CreatedDate`, sm.`CreatedUser`, sm.`UpdatedDate`, sm.`UpdatedUser`,
     st.`StudentCode`, st.`StudentFirstName`, st.`StudentLastName`, st.`BirthDateText`, st.`ClassID`,
-    0 AS `IsEdit`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
+    0 AS `IsEdit`, 0 AS `Order`, s.`SpecialType`, s.`IsTextMark`, s.`IsPractice`, s.`TheoryRatio`, s.`PracticeRatio`,
     s.`RequestMinMark`, cs.`Mark1Number`, cs.`Mark2Number`, cs.`MarkRatio1`, cs.`MarkRatio2`, cs.`MarkRatio3`,
     cs.`MarkRatio4`, IFNULL(cs.`IsOldData`, 0) AS `IsOldData`, c.`RegulationID`
   FROM (
@@ -12341,7 +12342,7 @@ BEGIN
   UPDATE `SIM_SubjectMark` sm SET sm.`OrderLearning` = earlier + 1 WHERE sm.`SubjectMarkID` = `SubjectMarkID`;
 END$$
 -- Registration to logic classes (frmRegisterLogicClass), for a year and semester.
--- The students of the listed classes; IsDel = 1 for those already in a logic class this term.
+-- The students of the listed classes but deleted ones; IsDel = 1 for those already in a logic class this term.
 CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForRegisterLogicClass`(IN `ListClassID` TEXT, IN `YearID` INT, IN `Semester` INT)
 BEGIN
   SELECT f.`b` AS `IsSelected`,
@@ -12351,7 +12352,7 @@ BEGIN
     st.`BirthDateText`, st.`ClassID`
   FROM `SIM_Student` st
   JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
-  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0
+  WHERE LOCATE(CONCAT(',', st.`ClassID`, ','), IFNULL(`ListClassID`, '')) > 0 AND IFNULL(st.`IsDeleted`, 0) = 0
   ORDER BY st.`ClassID`, st.`StudentLastName`, st.`StudentFirstName`;
 END$$
 
@@ -12515,8 +12516,10 @@ DELIMITER $$
 -- Replaces the generated SIM_Student_SEARCH above: the student list of frmStudent, frmStandardOutput,
 -- frmStudentSkills, frmSelectStudent and 001's receipts, with the class's keys and names and an
 -- IsSelected column for the grids' check marks, an Order column that frmStudentEdit numbers and its Status1. Deleted students are left out; IsGetStatus0 = 0
--- leaves out students of status 0. The name matches a part of the full name or of its
--- unaccented form; StartAt picks the students who started learning in that month.
+-- leaves out students of status 0. The name matches a part of the full name; the unaccented name
+-- (FullNameEn, which may come alone) a part of FullnameEn or of the full name without its accents
+-- (utf8mb4_unicode_520_ci, where đ is d: the screens leave FullnameEn empty). StartAt picks the
+-- students who started learning in that month.
 CREATE OR REPLACE PROCEDURE `SIM_Student_SEARCH`(
   IN `FullName` VARCHAR(255), IN `FullNameEn` VARCHAR(255), IN `StudentCode` VARCHAR(50),
   IN `StudentID` BIGINT, IN `IsGetStatus0` TINYINT(1), IN `OfficeID` VARCHAR(50),
@@ -12534,8 +12537,10 @@ BEGIN
   WHERE IFNULL(t.`IsDeleted`, 0) = 0
     AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
     AND (`StudentCode` IS NULL OR `StudentCode` = '' OR t.`StudentCode` = `StudentCode`)
-    AND (IFNULL(`FullName`, '') = '' OR CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) LIKE CONCAT('%', `FullName`, '%')
-         OR (IFNULL(`FullNameEn`, '') <> '' AND t.`FullnameEn` LIKE CONCAT('%', `FullNameEn`, '%')))
+    AND ((IFNULL(`FullName`, '') = '' AND IFNULL(`FullNameEn`, '') = '')
+         OR (IFNULL(`FullName`, '') <> '' AND CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) LIKE CONCAT('%', `FullName`, '%'))
+         OR (IFNULL(`FullNameEn`, '') <> '' AND (t.`FullnameEn` LIKE CONCAT('%', `FullNameEn`, '%')
+             OR CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) COLLATE utf8mb4_unicode_520_ci LIKE CONCAT('%', `FullNameEn`, '%'))))
     AND (`IsGetStatus0` IS NULL OR `IsGetStatus0` = 1 OR IFNULL(t.`Status`, 0) <> 0)
     AND (`Status` IS NULL OR t.`Status` = `Status`)
     AND (IFNULL(`ClassID`, '') = '' OR t.`ClassID` = `ClassID`)
@@ -12554,6 +12559,27 @@ BEGIN
     AND (`PromotionID` IS NULL OR t.`PromotionID` = `PromotionID`)
     AND (IFNULL(`PublicServiceCode`, '') = '' OR t.`PublicServiceCode` = `PublicServiceCode`)
   ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentFirstName`, t.`StudentLastName`;
+END$$
+
+-- UStudent (034's rewards and sanctions): the students whose code, or a part of whose full name (with
+-- or without its accents, utf8mb4_unicode_520_ci, where đ is d), is typed, or the one given by ID,
+-- for frmSelectStudent when more than one is found. Deleted students are left out; IsGetStatus0 = 0
+-- leaves out students of status 0.
+CREATE OR REPLACE PROCEDURE `SIM_Student_SearchForSelect`(
+  IN `FullName` VARCHAR(255), IN `StudentCode` VARCHAR(50), IN `StudentID` BIGINT, IN `IsGetStatus0` TINYINT(1))
+BEGIN
+  SELECT t.`StudentID`, t.`StudentCode`, t.`StudentFirstName`, t.`StudentLastName`,
+    CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) AS `FullName`, t.`BirthDateText`, t.`Gender`,
+    t.`ClassID`, c.`ClassName`, t.`Status`
+  FROM `SIM_Student` t
+  LEFT JOIN `SIM_Class` c ON c.`ClassID` = t.`ClassID`
+  WHERE IFNULL(t.`IsDeleted`, 0) = 0
+    AND (`StudentID` IS NULL OR t.`StudentID` = `StudentID`)
+    AND (IFNULL(`StudentCode`, '') = '' OR t.`StudentCode` = `StudentCode`)
+    AND (IFNULL(`FullName`, '') = ''
+         OR CONCAT_WS(' ', t.`StudentFirstName`, t.`StudentLastName`) COLLATE utf8mb4_unicode_520_ci LIKE CONCAT('%', TRIM(`FullName`), '%'))
+    AND (`IsGetStatus0` IS NULL OR `IsGetStatus0` = 1 OR IFNULL(t.`Status`, 0) <> 0)
+  ORDER BY t.`ClassID`, t.`StudentLastName`, t.`StudentFirstName`, t.`StudentCode`;
 END$$
 
 -- frmStudent's check before a save: the code taken by another student (OldStudentCode is the

@@ -2113,6 +2113,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
 -- Grid columns of Phiếu nhập's lines (frmInputVoucherDetail: SMS_InputVoucherDetail_GetList), their
 -- serial numbers (frmInputVoucherDetailSeri) and Đề nghị nhập's lines (frmInputOrderDetail). Item
 -- code and name are shown only while importing or exporting (captions as the import matches them).
+-- Đề nghị nhập's Nhập từ excel matches its rows on the barcode, by the caption Mã vạch.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SMS_InputVoucherDetail_GetList', 'SMS_InputVoucherDetailSeri_GetList', 'SMS_InputOrderDetail_GetList');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
   ('SMS_InputVoucherDetail_GetList', 'ItemID2', 'Mã hàng', 100, 1, 1, 1, 0, ''),
@@ -2135,6 +2136,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SMS_InputVoucherDetailSeri_GetList', 'Plot', 'Số lô', 90, 1, 1, 4, 0, ''),
   ('SMS_InputVoucherDetailSeri_GetList', 'ExpiredDate', 'Hạn dùng', 90, 1, 1, 5, 0, 'dd/MM/yyyy'),
   ('SMS_InputVoucherDetailSeri_GetList', 'Description', 'Ghi chú', 150, 1, 1, 6, 0, ''),
+  ('SMS_InputOrderDetail_GetList', 'Barcode', 'Mã vạch', 110, 1, 1, 0, 0, ''),
   ('SMS_InputOrderDetail_GetList', 'ItemID2', 'Mã hàng', 100, 1, 1, 1, 0, ''),
   ('SMS_InputOrderDetail_GetList', 'ItemID', 'Tên hàng', 220, 1, 1, 2, 0, ''),
   ('SMS_InputOrderDetail_GetList', 'ItemCode', 'Mã hàng', 100, 0, 0, 0, 0, ''),

@@ -24,3 +24,9 @@ ON DUPLICATE KEY UPDATE ContractTypeName = VALUES(ContractTypeName);
 INSERT INTO HRS_SalaryQuota (SalaryQuotaID, SalaryQuotaCode, SalaryQuotaName, UpLevelMonth, LevelCount, B1, B2, B3, IsActived, OrderIndex, CreatedUser, CreatedDate)
 VALUES (1, '15.111', 'Giảng viên', 36, 3, 2.34, 2.67, 3.00, 1, 1, 'administrator', NOW())
 ON DUPLICATE KEY UPDATE SalaryQuotaName = VALUES(SalaryQuotaName);
+
+-- 035_SystemManager: Người dùng (frmUser) saves a user only with a department, and the screen that
+-- keeps departments (frmDepartment) is in no file, so one is seeded.
+INSERT INTO SYS_Department (DepartmentID, DepartmentCode, DepartmentName, ListNode, OrderIndex, CreatedUser, CreatedDate)
+VALUES (1, 'VP', 'Văn phòng', ',1,', 1, 'administrator', NOW())
+ON DUPLICATE KEY UPDATE DepartmentName = VALUES(DepartmentName);
