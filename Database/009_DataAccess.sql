@@ -1931,14 +1931,15 @@ END$$
 
 -- SIM_WeekDetailPlanDAO
 -- The weeks of a year's semester that have planned lessons (for the listed classes, or all),
--- with a title that gives the week's dates counted from the year's StartAt. The title names the
--- file that frmScheduleOfClass prints the week to, so its dates are written with '-', not '/'.
+-- with a title that gives the week's dates counted from the year's StartAt. Weeks are kept from
+-- 0 and shown from 1, as the schedules date and print them (week 0 starts on StartAt). The title
+-- names the file that frmScheduleOfClass prints the week to, so its dates are written with '-', not '/'.
 CREATE OR REPLACE PROCEDURE `SIM_WeekDetailPlan_GetListWeek`(IN `Semester` INT, IN `YearID` INT, IN `ListClassID` TEXT)
 BEGIN
   SELECT w.`Week`,
-         CASE WHEN y.`StartAt` IS NULL THEN CONCAT('Tuần ', w.`Week`)
-              ELSE CONCAT('Tuần ', w.`Week`, ' (', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 DAY, '%d-%m-%Y'),
-                          ' - ', DATE_FORMAT(y.`StartAt` + INTERVAL (w.`Week` - 1) * 7 + 6 DAY, '%d-%m-%Y'), ')') END AS `WeekTitle`
+         CASE WHEN y.`StartAt` IS NULL THEN CONCAT('Tuần ', w.`Week` + 1)
+              ELSE CONCAT('Tuần ', w.`Week` + 1, ' (', DATE_FORMAT(y.`StartAt` + INTERVAL w.`Week` * 7 DAY, '%d-%m-%Y'),
+                          ' - ', DATE_FORMAT(y.`StartAt` + INTERVAL w.`Week` * 7 + 6 DAY, '%d-%m-%Y'), ')') END AS `WeekTitle`
     FROM (SELECT DISTINCT p.`Week`, p.`YearID`
             FROM `SIM_WeekDetailPlan` p
             JOIN `SIM_Class_Subject` cs ON cs.`ClassSubjectID` = p.`ClassSubjectID`

@@ -6347,10 +6347,13 @@ BEGIN
   WHERE IFNULL(t.`IsDeleted`, 0) = 0 AND (t.`Barcode` = `ItemKeyword` OR t.`ItemCode` = `ItemKeyword`);
 END$$
 
+-- The item of a partner's code or of a barcode, with its group, which the order screens put on the
+-- line they fill (Đề nghị nhập's Nhập từ excel too).
 CREATE OR REPLACE PROCEDURE `SMS_Item_Search_OfVendor`(IN `ItemVendorCode` VARCHAR(255), IN `PartnerID` BIGINT, IN `Barcode` VARCHAR(255))
 BEGIN
-  SELECT t.*, iv.`ItemVendorCode` FROM `SMS_Item` t
+  SELECT t.*, iv.`ItemVendorCode`, g.`ItemGroupCode`, g.`ItemGroupName` FROM `SMS_Item` t
   LEFT JOIN `SMS_ItemVendor` iv ON iv.`ItemID` = t.`ItemID` AND iv.`PartnerID` = `PartnerID`
+  LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = t.`ItemGroupID`
   WHERE IFNULL(t.`IsDeleted`, 0) = 0
     AND ((`ItemVendorCode` IS NOT NULL AND iv.`ItemVendorCode` = `ItemVendorCode`) OR (`Barcode` IS NOT NULL AND t.`Barcode` = `Barcode`));
 END$$
@@ -6514,13 +6517,14 @@ BEGIN
   ORDER BY d.`InputVoucherDetailID`;
 END$$
 
--- An order's lines with their items, as the order grid shows them.
+-- An order's lines with their items, as the order grid shows them, and the import mark IsEdit
+-- (Nhập từ excel sets it on the rows it writes).
 CREATE OR REPLACE PROCEDURE `SMS_InputOrderDetail_GetList`(IN `InputOrderID` BIGINT)
 BEGIN
   SELECT d.*, d.`ItemID` AS `ItemID2`, i.`ItemCode`, i.`Barcode`, i.`ItemName`, u.`UnitName`, i.`MinInStock`, i.`MaxInStock`,
          i.`RetailPrice`, i.`WholePrice`, i.`ItemGroupID`, g.`ItemGroupCode`, g.`ItemGroupName`,
          (SELECT iv.`ItemVendorCode` FROM `SMS_ItemVendor` iv WHERE iv.`ItemID` = d.`ItemID` AND iv.`PartnerID` = o.`PartnerID` LIMIT 1) AS `ItemVendorCode`,
-         d.`InputPrice` - IFNULL(d.`Discount`, 0) AS `Amount`, 0 AS `IsDeleted`, d.`InputOrderDetailID` AS `InputOrderDetailIDTemp`
+         d.`InputPrice` - IFNULL(d.`Discount`, 0) AS `Amount`, 0 AS `IsDeleted`, 0 AS `IsEdit`, d.`InputOrderDetailID` AS `InputOrderDetailIDTemp`
   FROM `SMS_InputOrderDetail` d
   JOIN `SMS_InputOrder` o ON o.`InputOrderID` = d.`InputOrderID`
   LEFT JOIN `SMS_Item` i ON i.`ItemID` = d.`ItemID`
