@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new ViewGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -99,6 +99,104 @@ namespace DevExpress.XtraGrid
         public void EndInit() { }
         /// <summary>Detail levels of a master-detail grid: held only, the rows are shown flat.</summary>
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
+    }
+
+    /// <summary>
+    /// The DataGridView of a GridControl. Mono's grid raises no RowValidating/RowValidated when a row
+    /// or the grid is left. Its new-item row begins a row in the list as soon as it is entered, in
+    /// its own place; ending a cell there then moves onto a fresh new-item row (the row is left
+    /// unvalidated, the fresh one removed as it is entered: a crash), and leaving it, or a Tab in it,
+    /// gives it up and begins others that later moves end empty into the list. Here leaving a row,
+    /// or the grid, validates it first as Windows Forms does (a refusal keeps the row); the row that
+    /// the new-item row begins is shown above it and stays until it is left, ended when typed, given
+    /// up when not.
+    /// </summary>
+    internal class ViewGrid : DataGridView
+    {
+        private bool begunRowTyped, sameValue, givingUp, ending;
+        /// <summary>The row last given a new value: Mono's grid doesn't tell a typed row dirty.</summary>
+        internal int ChangedRow = -1;
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            // Mono's grid writes an ended editor's value even when it is the cell's own: only a new value changes the row.
+            sameValue = e.RowIndex >= 0 && Convert.ToString(e.FormattedValue) == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+        }
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (!sameValue) { ChangedRow = e.RowIndex; begunRowTyped |= e.RowIndex >= 0 && e.RowIndex == NewRowIndex - 1; }
+            sameValue = false;
+            base.OnCellValueChanged(e);
+        }
+        /// <summary>The row that the new-item row has begun (added to the list, not yet ended), shown above it.</summary>
+        private DataRowView BegunRow { get { int i = NewRowIndex - 1; return i >= 0 && Rows[i].DataBoundItem is DataRowView row && row.IsNew ? row : null; } }
+        private void GiveUpBegunRow()
+        {
+            DataRowView row = BegunRow;
+            if (row == null || begunRowTyped) return;
+            givingUp = true;
+            try { row.CancelEdit(); } finally { givingUp = false; }
+        }
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            // Mono enters the new-item row of a grid without rows as its handle is made: before the data
+            // is bound, or while a row is given up, no row is begun.
+            if (DataSource == null || givingUp) return;
+            GiveUpBegunRow();
+            BindingContext[DataSource, DataMember].AddNew();
+            begunRowTyped = false;
+        }
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            DataGridViewCell left = CurrentCell;
+            if (left == null || rowIndex == left.RowIndex || ending) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (!EndEdit()) return false;
+            if (rowIndex >= 0 && rowIndex < left.RowIndex && left.RowIndex == NewRowIndex - 1) { GiveUpBegunRow(); left = CurrentCell; }
+            if (left == null) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            int leftRow = left.RowIndex, leftColumn = left.ColumnIndex;
+            if (!ValidateRow(leftColumn, leftRow)) return false;
+            // The row is ended into the list before the move (an untyped begun row is given up as the new-item row
+            // begins the next): a sorted list may move it, and Mono's grid then makes its rows anew, which a move
+            // under way does not survive. The move goes to the row meant.
+            object meant = rowIndex >= 0 ? Rows[rowIndex].DataBoundItem : null;
+            CurrencyManager list = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (list != null && list.Position == leftRow && (leftRow != NewRowIndex - 1 || BegunRow == null || begunRowTyped))
+            {
+                ending = true;
+                try { list.EndCurrentEdit(); } finally { ending = false; }
+                if (meant != null && list.List.IndexOf(meant) >= 0) rowIndex = list.List.IndexOf(meant);
+            }
+            if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
+            OnRowValidated(new DataGridViewCellEventArgs(leftColumn, leftRow));
+            return true;
+        }
+        protected override void OnLeave(EventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (cell != null && EndEdit() && ValidateRow(cell.ColumnIndex, cell.RowIndex)) OnRowValidated(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+            base.OnLeave(e);
+        }
+        private bool ValidateRow(int columnIndex, int rowIndex)
+        {
+            DataGridViewCellCancelEventArgs e = new DataGridViewCellCancelEventArgs(columnIndex, rowIndex);
+            OnRowValidating(e);
+            return !e.Cancel;
+        }
+    }
+
+    /// <summary>The cell of a lookup column: Mono's combo box cell parses the picked text as the value
+    /// itself (a failure that also ends a begun row unvalidated); the value is the picked row's value member.</summary>
+    internal class LookUpCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            if (OwningColumn?.Tag is GridColumn col && col.ColumnEdit is RepositoryItemLookUpEditBase lookup)
+            {
+                int i = lookup.GetDataSourceRowIndex(lookup.DisplayMember, formattedValue);
+                if (i >= 0) return lookup.GetDataSourceValue(lookup.ValueMember, i) ?? DBNull.Value;
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     public class GridLevelTree
@@ -542,7 +640,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridColumn col = grid.CurrentCell == null ? focusedColumn : grid.Columns[grid.CurrentCell.ColumnIndex].Tag as GridColumn;
                 GridColumn prev = focusedColumn;
                 focusedColumn = col;
-                if (grid.CurrentCell != null) ChangeFocusedRow(grid.CurrentCell.RowIndex);
+                if (grid.CurrentCell != null) ChangeFocusedRow(IsNewItemGridRow(grid.CurrentCell.RowIndex) ? GridControl.NewItemRowHandle : grid.CurrentCell.RowIndex);
                 if (col != prev) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, col));
             };
             grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
@@ -566,18 +664,32 @@ namespace DevExpress.XtraGrid.Views.Base
                 ShowingEditor?.Invoke(this, ce);
                 e.Cancel = ce.Cancel;
                 if (!ce.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty);
+                // Editing the row that the new-item row has begun makes it the new item row's row (InitNewRow).
+                if (!ce.Cancel && NewItemRow == null && IsNewItemGridRow(e.RowIndex)) BeginNewItemRow();
             };
             grid.RowValidating += (s, e) =>
             {
-                if (ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= RowCount || !(grid.IsCurrentRowDirty || changedRow == e.RowIndex)) return;
-                ValidateRowEventArgs ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
-                ValidateRow(this, ve);
-                if (ve.Valid) return;
-                InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(e.RowIndex, ve.Row, ve.ErrorText);
-                InvalidRowException?.Invoke(this, ie);
-                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.Ignore) return;
-                e.Cancel = true;
-                if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError && !string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText, ie.WindowCaption);
+                // A row whose cells were typed is validated once as it is left (the begun new row as the new item row).
+                ViewGrid shown = (ViewGrid)grid;
+                if (e.RowIndex < 0 || !(grid.IsCurrentRowDirty || shown.ChangedRow == e.RowIndex)) return;
+                int handle = e.RowIndex < RowCount ? e.RowIndex : GridControl.NewItemRowHandle;
+                object row = GetRow(handle);
+                ValidateRowEventArgs ve = new ValidateRowEventArgs(handle, row);
+                if (row != null) ValidateRow?.Invoke(this, ve);
+                if (!ve.Valid)
+                {
+                    InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(handle, ve.Row, ve.ErrorText);
+                    InvalidRowException?.Invoke(this, ie);
+                    if (ie.ExceptionMode != DevExpress.XtraEditors.Controls.ExceptionMode.Ignore)
+                    {
+                        e.Cancel = true;
+                        if (ie.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError && !string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText, ie.WindowCaption);
+                        return;
+                    }
+                }
+                shown.ChangedRow = -1;
+                validatedRow = row;
+                validatedIndex = e.RowIndex;
             };
             grid.CellValidating += (s, e) =>
             {
@@ -596,12 +708,10 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
-            grid.CellValueChanged += (s, e) => changedRow = e.RowIndex;
-            grid.RowValidating += (s, e) => rowEdited = grid.IsCurrentRowDirty || changedRow == e.RowIndex;
+            grid.CellValidated += (s, e) => writingEditor = true;
+            grid.CellValueChanged += (s, e) => writingEditor = false;
+            grid.CellEndEdit += (s, e) => writingEditor = false;
             grid.RowValidated += RaiseRowUpdated;
-            // Mono's grid may leave a row without validating it: leaving the changed row posts it.
-            grid.CurrentCellChanged += (s, e) => { if (changedRow >= 0 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != changedRow)) RaiseRowUpdated(grid, new DataGridViewCellEventArgs(0, changedRow)); };
-            grid.Leave += (s, e) => { if (changedRow >= 0) RaiseRowUpdated(grid, new DataGridViewCellEventArgs(0, changedRow)); };
             ApplyOptions();
             BuildColumns();
         }
@@ -682,7 +792,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return new DataGridViewCheckBoxColumn { TrueValue = ce.ValueChecked, FalseValue = ce.ValueUnchecked };
             if (col.ColumnEdit is RepositoryItemLookUpEditBase le)
             {
-                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn { CellTemplate = new LookUpCell(), DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
                 if (le.DataSource != null) { combo.DataSource = ListHelper.GetList(le.DataSource); combo.DisplayMember = le.DisplayMember; combo.ValueMember = le.ValueMember; }
                 return combo;
             }
@@ -767,6 +877,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 if (Grid != null && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex < RowCount) return Grid.CurrentCell.RowIndex;
+                if (Grid != null && Grid.CurrentCell != null && IsNewItemGridRow(Grid.CurrentCell.RowIndex)) return GridControl.NewItemRowHandle;
                 if (!IsValidRowHandle(focusedRowHandle)) return RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
                 return focusedRowHandle;
             }
@@ -800,6 +911,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data source item shown at a row handle (a DataRowView for a DataTable).</summary>
         public object GetRow(int rowHandle)
         {
+            if (rowHandle == GridControl.NewItemRowHandle) return NewItemRow;
             if (!IsValidRowHandle(rowHandle)) return null;
             return ((IList)DataSource)[rowHandle];
         }
@@ -862,6 +974,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void AddNewRow()
         {
+            // With the grid's new-item row the new row is begun there and focused, as the user's is.
+            DataGridView grid = Grid;
+            DataGridViewColumn first = grid?.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (grid != null && grid.AllowUserToAddRows && first != null)
+            {
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible ? grid.CurrentCell.ColumnIndex : first.Index];
+                if (NewItemRow == null && IsNewItemGridRow(grid.CurrentCell.RowIndex)) BeginNewItemRow();
+                return;
+            }
             if (DataSource is IBindingList bl && bl.AllowNew)
             {
                 object row = bl.AddNew();
@@ -871,6 +993,21 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         protected virtual void RaiseInitNewRow(int rowHandle) { }
+
+        /// <summary>
+        /// The row that the grid's new-item row has begun in a DataView (its last row, not yet ended),
+        /// once it is edited: DevExpress's new item row has no row before. Its handle is NewItemRowHandle.
+        /// </summary>
+        private DataRowView newItemRow;
+        private DataRowView NewItemRow { get { return newItemRow != null && newItemRow.IsNew ? newItemRow : null; } }
+        private void BeginNewItemRow()
+        {
+            if (!(DataSource is DataView dv) || dv.Count <= RowCount) return;
+            newItemRow = dv[RowCount];
+            RaiseInitNewRow(GridControl.NewItemRowHandle);
+        }
+        /// <summary>Whether the grid row is the new-item row, or the row it has begun.</summary>
+        private bool IsNewItemGridRow(int index) { return Grid.AllowUserToAddRows && index >= RowCount && index < Grid.Rows.Count; }
 
         /// <summary>Posts the cell being edited into the row.</summary>
         public bool PostEditor() { if (Grid != null && Grid.IsCurrentCellInEditMode) return Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
@@ -982,14 +1119,21 @@ namespace DevExpress.XtraGrid.Views.Base
         private void WatchList()
         {
             if (watchedList != null) watchedList.ListChanged -= OnListChanged;
+            if (watchedTable != null) watchedTable.ColumnChanged -= OnColumnChanged;
             watchedList = DataSource as DataView;
+            watchedTable = watchedList?.Table;
+            ((ViewGrid)Grid).ChangedRow = -1;
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
+            if (watchedTable != null) watchedTable.ColumnChanged += OnColumnChanged;
         }
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             DataGridView grid = Grid;
-            if (e.ListChangedType != ListChangedType.ItemAdded || grid == null || !grid.IsHandleCreated || grid.IsCurrentRowDirty) return;
+            if (e.ListChangedType != ListChangedType.ItemAdded || grid == null) return;
             DataView list = (DataView)sender;
+            // Mono's grid shows the row that its new-item row began once more as it is ended into the table.
+            if (grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0) > list.Count) grid.Rows.RemoveAt(list.Count);
+            if (!grid.IsHandleCreated || grid.IsCurrentRowDirty) return;
             grid.BeginInvoke((MethodInvoker)delegate
             {
                 if (watchedList != list || grid.IsCurrentRowDirty) return;
@@ -1005,16 +1149,30 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>A row whose cells were edited has been left (its edits are in the data row).</summary>
         public event RowObjectEventHandler RowUpdated;
-        private bool rowEdited;
-        /// <summary>The row whose cell was last changed: Mono's grid doesn't tell a typed row dirty.</summary>
-        private int changedRow = -1;
+        private bool writingEditor;
+        /// <summary>The row validated as it was left (and its grid row), posted once it is left.</summary>
+        private object validatedRow;
+        private int validatedIndex;
+        /// <summary>The validated row is posted: a move to another row has ended its edit, leaving the grid ends it here.</summary>
         private void RaiseRowUpdated(object sender, DataGridViewCellEventArgs e)
         {
-            bool edited = rowEdited || changedRow == e.RowIndex;
-            changedRow = -1;
-            if (!edited || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
-            rowEdited = false;
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex)));
+            if (validatedRow == null || e.RowIndex != validatedIndex) return;
+            object row = validatedRow;
+            validatedRow = null;
+            if (Grid.CurrentCell != null && Grid.CurrentCell.RowIndex == e.RowIndex) Grid.BindingContext[GridControl.DataSource, GridControl.DataMember].EndCurrentEdit();
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(((IList)DataSource).IndexOf(row), row));
+        }
+
+        /// <summary>A value set in code (SetRowCellValue, the data row) for the cell being edited is shown
+        /// in its editor, which would else write its old text back when it is left.</summary>
+        private DataTable watchedTable;
+        private void OnColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || writingEditor || !grid.IsCurrentCellInEditMode) return;
+            DataGridViewCell cell = grid.CurrentCell;
+            if (string.Equals(grid.Columns[cell.ColumnIndex].DataPropertyName, e.Column.ColumnName, StringComparison.OrdinalIgnoreCase) && (grid.Rows[cell.RowIndex].DataBoundItem as DataRowView)?.Row == e.Row)
+                grid.RefreshEdit();
         }
     }
 }
@@ -1171,7 +1329,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void Attach(DataGridView grid)
         {
             base.Attach(grid);
-            grid.UserAddedRow += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1));
             Appearance.EvenRow.Changed += (s, e) => ApplyOptions();
             grid.CellMouseClick += RaiseRowCellClick;
         }
