@@ -113,14 +113,15 @@ namespace DevExpress.XtraGrid
     /// </summary>
     internal class ViewGrid : DataGridView
     {
-        private bool begunRowTyped, sameValue, givingUp, ending;
+        private bool begunRowTyped, sameValue, givingUp, beginning, ending;
         /// <summary>The row last given a new value: Mono's grid doesn't tell a typed row dirty.</summary>
         internal int ChangedRow = -1;
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            base.OnCellValidating(e);
-            // Mono's grid writes an ended editor's value even when it is the cell's own: only a new value changes the row.
+            // Mono's grid writes an ended editor's value even when it is the cell's own: only a new value
+            // (before the screen's checks write the row) changes the row.
             sameValue = e.RowIndex >= 0 && Convert.ToString(e.FormattedValue) == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            base.OnCellValidating(e);
         }
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
@@ -140,11 +141,16 @@ namespace DevExpress.XtraGrid
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono enters the new-item row of a grid without rows as its handle is made: before the data
-            // is bound, or while a row is given up, no row is begun.
-            if (DataSource == null || givingUp) return;
-            GiveUpBegunRow();
-            BindingContext[DataSource, DataMember].AddNew();
-            begunRowTyped = false;
+            // is bound, or while a row is given up or begun, no row is begun.
+            if (DataSource == null || givingUp || beginning) return;
+            beginning = true;
+            try
+            {
+                GiveUpBegunRow();
+                BindingContext[DataSource, DataMember].AddNew();
+                begunRowTyped = false;
+            }
+            finally { beginning = false; }
         }
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
@@ -691,6 +697,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 validatedRow = row;
                 validatedIndex = e.RowIndex;
             };
+            grid.CellValidating += (s, e) => writingEditor = true;
+            grid.CellValueChanged += (s, e) => writingEditor = false;
+            grid.CellEndEdit += (s, e) => writingEditor = false;
             grid.CellValidating += (s, e) =>
             {
                 // An edited cell is checked before it is written to the row; a refused value stays in the editor.
@@ -708,9 +717,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
             grid.HandleCreated += (s, e) => { if (columnsDirty) BuildColumns(); };
-            grid.CellValidated += (s, e) => writingEditor = true;
-            grid.CellValueChanged += (s, e) => writingEditor = false;
-            grid.CellEndEdit += (s, e) => writingEditor = false;
             grid.RowValidated += RaiseRowUpdated;
             ApplyOptions();
             BuildColumns();
