@@ -106,11 +106,12 @@ namespace DevExpress.XtraTreeList
             };
             Grid.CellBeginEdit += (s, e) => { if (IsCustomTextCell(e.RowIndex, e.ColumnIndex)) e.Cancel = true; };
             Grid.CurrentCellChanged += (s, e) => { if (Grid.CurrentCell != null) ChangeFocusedNode(NodeOfRow(Grid.CurrentCell.RowIndex)); };
-            Grid.CurrentCellDirtyStateChanged += (s, e) =>
+            Grid.CellContentClick += (s, e) =>
             {
-                // A check box is posted at once, as the DevExpress check editor does; CellValueChanging
-                // sees the new value before it is written.
-                if (!Grid.IsCurrentCellDirty || !(Grid.CurrentCell is DataGridViewCheckBoxCell cell)) return;
+                // A check box is posted at once, as the DevExpress check editor does (Mono's check box
+                // cell keeps a tick in its editor, not marked dirty, until the cell is left);
+                // CellValueChanging sees the new value before it is written.
+                if (!Grid.IsCurrentCellInEditMode || !(Grid.CurrentCell is DataGridViewCheckBoxCell cell)) return;
                 if (Grid.Columns[cell.ColumnIndex].Tag is TreeListColumn col)
                     CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(col, FocusedNode, cell.EditedFormattedValue));
                 Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
