@@ -817,6 +817,22 @@ namespace DevExpress.XtraEditors
             }
         }
         private ImageLocation imageLocation;
+
+        /// <summary>
+        /// A button with a DialogResult on a dialog raises its Click before the dialog closes, as on
+        /// .NET: Mono's form runs its closing (FormClosing) as soon as the button sets its DialogResult.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            Form form = FindForm();
+            if (result == DialogResult.None || form == null || !form.Modal) { base.OnClick(e); return; }
+            // Mono keeps the result of the dialog's last showing; a dialog still shown has none.
+            DialogResult = form.DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            if (!form.IsDisposed && form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = result;
+        }
     }
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
