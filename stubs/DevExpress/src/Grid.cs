@@ -1,7 +1,9 @@
 // Stand-in for DevExpress XtraGrid: GridControl shows the rows of its DataSource in a DataGridView;
 // its MainView (GridView, BandedGridView, AdvBandedGridView) owns the GridColumns, answers row
 // handles (the row's index as shown, after sorting and filtering), cell values and selection, and
-// raises the view events the screens handle. Grouping, summaries footer and painting are not rebuilt.
+// raises the view events the screens handle. A lookup cell shows its lookup's display text, and a
+// banded view draws its bands' captions above their columns' headers. Grouping, summaries footer
+// and other painting are not rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -222,11 +224,14 @@ namespace DevExpress.XtraGrid.Columns
             {
                 if (visible == value) return;
                 visible = value;
-                if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Cast<GridColumn>().Max(c => c.visibleIndex) + 1;
+                // A column made visible before it joins a view takes its place as it joins.
+                if (value && visibleIndex < 0 && View != null) PlaceLast();
                 if (!value) visibleIndex = -1;
                 Changed();
             }
         }
+        /// <summary>Places a visible column after the visible columns of its view.</summary>
+        internal void PlaceLast() { visibleIndex = View.Columns.Cast<GridColumn>().Max(c => c.visibleIndex) + 1; }
         /// <summary>Place among the visible columns; -1 hides the column.</summary>
         public int VisibleIndex
         {
@@ -300,7 +305,13 @@ namespace DevExpress.XtraGrid.Columns
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
         public int IndexOf(GridColumn column) { return List.IndexOf(column); }
         public void Remove(GridColumn column) { List.Remove(column); }
-        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view.OnColumnsChanged(); }
+        protected override void OnInsertComplete(int index, object value)
+        {
+            GridColumn column = (GridColumn)value;
+            column.View = view;
+            if (column.Visible && column.VisibleIndex < 0) column.PlaceLast();
+            view.OnColumnsChanged();
+        }
         protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).View = null; view.OnColumnsChanged(); }
         protected override void OnClearComplete() { view.OnColumnsChanged(); }
     }
@@ -657,14 +668,19 @@ namespace DevExpress.XtraGrid.Views.Base
             return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
         }
 
-        /// <summary>Makes one DataGridView column per GridColumn (hidden ones hidden).</summary>
+        /// <summary>
+        /// Makes one DataGridView column per GridColumn (hidden ones hidden), in the order shown and
+        /// the hidden ones after: Mono's grid misplaces columns that DisplayIndex moves.
+        /// </summary>
         private void BuildColumns()
         {
             DataGridView grid = Grid;
             if (grid == null) return;
             columnsDirty = false;
             grid.Columns.Clear();
-            foreach (GridColumn col in Columns)
+            List<GridColumn> cols = OrderedVisibleColumns().ToList();
+            cols.AddRange(Columns.Cast<GridColumn>().Where(c => !cols.Contains(c)));
+            foreach (GridColumn col in cols)
             {
                 DataGridViewColumn shown = CreateShownColumn(col);
                 shown.Tag = col;
@@ -674,7 +690,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.Columns.Add(shown);
                 ShowColumn(col, shown);
             }
-            ApplyDisplayOrder();
         }
         private DataGridViewColumn CreateShownColumn(GridColumn col)
         {
@@ -709,11 +724,11 @@ namespace DevExpress.XtraGrid.Views.Base
             shown.ToolTipText = col.ToolTip;
             shown.Frozen = false;
         }
+        /// <summary>A column shown out of its place makes the grid's columns again, in the order shown.</summary>
         private void ApplyDisplayOrder()
         {
-            int i = 0;
-            foreach (GridColumn col in OrderedVisibleColumns())
-                if (col.GridColumnShown != null && col.GridColumnShown.DataGridView != null) col.GridColumnShown.DisplayIndex = Math.Min(i++, col.GridColumnShown.DataGridView.Columns.Count - 1);
+            IEnumerable<DataGridViewColumn> shown = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+            if (!OrderedVisibleColumns().Select(c => c.GridColumnShown).SequenceEqual(shown)) BuildColumns();
         }
 
         internal void ApplyOptions()
@@ -732,6 +747,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 && !string.IsNullOrEmpty(col.DisplayFormat.FormatString))
             {
                 e.Value = col.DisplayFormat.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            // A lookup cell shows the display member of the lookup's row whose value member holds the
+            // cell's value (Mono's combo box cell paints the value itself).
+            if (col.ColumnEdit is RepositoryItemLookUpEditBase lookup)
+            {
+                e.Value = lookup.GetDisplayText(e.Value);
                 e.FormattingApplied = true;
             }
             if (CustomColumnDisplayText != null && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
@@ -1279,7 +1301,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void AddRange(GridBand[] bands) { foreach (GridBand b in bands) Add(b); }
     }
 
-    /// <summary>A grid whose columns sit in bands; shown as one header row, band by band.</summary>
+    /// <summary>A grid whose columns sit in bands, band by band; the bands' captions head their columns.</summary>
     public class BandedGridView : GridView
     {
         public BandedGridView() { }
@@ -1301,6 +1323,81 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
                 foreach (BandedGridColumn c in band.Columns.Cast<BandedGridColumn>().Where(c => c.Visible).OrderBy(c => c.ColVIndex))
                     result.Add(c);
             }
+        }
+
+        // ---- band headers: a header row per band level above the columns' own, each band's caption across its columns ----
+        protected override void Attach(DataGridView grid)
+        {
+            base.Attach(grid);
+            grid.CellPainting += PaintHeader;
+            grid.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) grid.Invalidate(); };
+        }
+        protected override void ApplyViewOptions(DataGridView grid)
+        {
+            base.ApplyViewOptions(grid);
+            int levels = BandLevels();
+            if (levels == 0) return;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            grid.ColumnHeadersHeight = (levels + 1) * ((grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Height + 8);
+        }
+        private int BandLevels() { return OptionsView.ShowBands ? Levels(Bands) : 0; }
+        private static int Levels(GridBandCollection bands)
+        {
+            int levels = 0;
+            foreach (GridBand band in bands) if (band.Visible) levels = Math.Max(levels, 1 + Levels(band.Children));
+            return levels;
+        }
+        /// <summary>The bands above a column, outermost first; none when it is in no band.</summary>
+        private List<GridBand> BandsOf(object column)
+        {
+            List<GridBand> path = new List<GridBand>();
+            if (column is BandedGridColumn c && c.OwnerBand != null) FindBand(Bands, c.OwnerBand, path);
+            return path;
+        }
+        private static bool FindBand(GridBandCollection bands, GridBand target, List<GridBand> path)
+        {
+            foreach (GridBand band in bands)
+            {
+                path.Add(band);
+                if (band == target || FindBand(band.Children, target, path)) return true;
+                path.RemoveAt(path.Count - 1);
+            }
+            return false;
+        }
+        private void PaintHeader(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            int levels = BandLevels();
+            if (levels == 0 || e.RowIndex != -1 || e.ColumnIndex < 0) return;
+            DataGridViewColumn shownColumn = grid.Columns[e.ColumnIndex];
+            List<DataGridViewColumn> shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            int at = shown.IndexOf(shownColumn), line = e.CellBounds.Height / (levels + 1);
+            List<GridBand> path = BandsOf(shownColumn.Tag);
+            using (Brush back = new SolidBrush(e.CellStyle.BackColor.IsEmpty ? SystemColors.Control : e.CellStyle.BackColor)) e.Graphics.FillRectangle(back, e.CellBounds);
+            Region clip = e.Graphics.Clip;
+            e.Graphics.SetClip(e.CellBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
+            for (int level = 0; level < path.Count; level++)
+            {
+                // The band spans the shown columns beside this one that are under it too.
+                int left = e.CellBounds.Left, right = e.CellBounds.Right;
+                for (int k = at - 1; k >= 0 && BandsOf(shown[k].Tag).Contains(path[level]); k--) left -= shown[k].Width;
+                for (int k = at + 1; k < shown.Count && BandsOf(shown[k].Tag).Contains(path[level]); k++) right += shown[k].Width;
+                DrawHeaderBox(e, new Rectangle(left, e.CellBounds.Top + level * line, right - left, line),
+                    path[level].OptionsBand.ShowCaption ? path[level].Caption : "", path[level].AppearanceHeader, HorzAlignment.Center);
+            }
+            AppearanceObject header = (shownColumn.Tag as GridColumn)?.AppearanceHeader ?? new AppearanceObject();
+            DrawHeaderBox(e, Rectangle.FromLTRB(e.CellBounds.Left, e.CellBounds.Top + path.Count * line, e.CellBounds.Right, e.CellBounds.Bottom), shownColumn.HeaderText, header, HorzAlignment.Near);
+            e.Graphics.Clip = clip;
+            e.Handled = true;
+        }
+        private static void DrawHeaderBox(DataGridViewCellPaintingEventArgs e, Rectangle box, string text, AppearanceObject appearance, HorzAlignment alignment)
+        {
+            e.Graphics.DrawLine(SystemPens.ControlDark, box.Left, box.Bottom - 1, box.Right - 1, box.Bottom - 1);
+            e.Graphics.DrawLine(SystemPens.ControlDark, box.Right - 1, box.Top, box.Right - 1, box.Bottom - 1);
+            if (appearance.TextOptions.HAlignment != HorzAlignment.Default) alignment = appearance.TextOptions.HAlignment;
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis
+                | (alignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : alignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
+            TextRenderer.DrawText(e.Graphics, text, appearance.Font ?? e.CellStyle.Font, box, e.CellStyle.ForeColor.IsEmpty ? SystemColors.ControlText : e.CellStyle.ForeColor, flags);
         }
     }
 
