@@ -232,12 +232,16 @@ namespace DevExpress.XtraGrid.Columns
         }
         /// <summary>Places a visible column after the visible columns of its view.</summary>
         internal void PlaceLast() { visibleIndex = View.Columns.Cast<GridColumn>().Max(c => c.visibleIndex) + 1; }
-        /// <summary>Place among the visible columns; -1 hides the column.</summary>
+        /// <summary>Place among the visible columns; -1 hides the column. A column given a place that
+        /// another holds comes before it, as the other moves on.</summary>
         public int VisibleIndex
         {
             get { return visibleIndex; }
-            set { visibleIndex = value; visible = value >= 0; Changed(); }
+            set { visibleIndex = value; visible = value >= 0; IndexSet = ++indexesSet; Changed(); }
         }
+        private static int indexesSet;
+        /// <summary>When VisibleIndex was last set (later is greater).</summary>
+        internal int IndexSet;
         public RepositoryItem ColumnEdit
         {
             get { return columnEdit; }
@@ -665,7 +669,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The visible columns in the order shown.</summary>
         protected virtual IEnumerable<GridColumn> OrderedVisibleColumns()
         {
-            return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenByDescending(c => c.IndexSet).ToList();
         }
 
         /// <summary>
