@@ -27,7 +27,8 @@ namespace MainManager.Tests
             Screen.Sql("INSERT INTO SYS_User_Role (Username, RoleID) VALUES (@p0, @p1)", p, role);
             try
             {
-                Form form = Screen.Open("SystemManager.frmRole");
+                // Shown on its own: the main window that other tests leave hidden would hold it as an unshown tab.
+                Form form = Screen.Open(new SystemManager.frmRole());
                 Control.DgGridView gv = Screen.Get<Control.DgGridView>(form, "gvData");
                 gv.FocusedRowHandle = gv.SearchRow("RoleID", role);
                 Screen.Click(form, "btnEdit_Click");

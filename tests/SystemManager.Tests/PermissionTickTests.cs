@@ -26,7 +26,8 @@ namespace SystemManager.Tests
         {
             Screen.LoginAsAdministrator();
             string key = Screen.Unique("K");
-            Screen.Sql("INSERT INTO SYS_PermissionCategory VALUES (@p0, @p1, 1)", key, "Nhóm " + key);
+            // Order 0: the category comes first in the tree, above the seeded catalogue, in the grid's view.
+            Screen.Sql("INSERT INTO SYS_PermissionCategory VALUES (@p0, @p1, 0)", key, "Nhóm " + key);
             Screen.Sql("INSERT INTO SYS_PermissionGroup VALUES (@p0, @p1, @p2, 1), (@p3, @p4, @p2, 2)", key + "G", "Chức năng " + key, key, key + "H", "Khác " + key);
             Screen.Sql("INSERT INTO SYS_Permission (PermissionID, PermissionName, PermissionGroupID, IsActived) VALUES (@p0, 'Xem', @p2, 1), (@p1, 'Sửa', @p2, 1), (@p3, 'In', @p4, 1)",
                 key + "_A", key + "_B", key + "G", key + "_Q", key + "H");
