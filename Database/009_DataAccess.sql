@@ -481,12 +481,12 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Room_Add`(IN `RoomID` VARCHAR(50), IN `RoomName` VARCHAR(255), IN `AreaID` VARCHAR(50), IN `SizeForLearning` INT, IN `SizeForTesting` INT, IN `IsPracticeRoom` TINYINT(1), IN `CreatedBy` VARCHAR(255), IN `AllowScheduling` TINYINT(1), IN `AllowTestScheduling` TINYINT(1), IN `AllowDuplicateScheduling` TINYINT(1), IN `Description` TEXT, IN `DepartmentID` INT, IN `RoomCode` VARCHAR(255), IN `RoomNameEn` VARCHAR(255), IN `RoomSize` INT, IN `IsDefault` TINYINT(1), IN `IsActived` TINYINT(1), IN `OrderIndex` BIGINT, IN `CreatedUser` VARCHAR(255))
 BEGIN
-  -- SimsObject sends no key: the next number is taken.
+  -- SimsObject sends no key: the next number is taken. frmRoom's DAO sends no IsActived: a new room is active.
   IF `RoomID` IS NULL THEN
     SELECT CAST(IFNULL(MAX(CAST(a.`RoomID` AS UNSIGNED)), 0) + 1 AS CHAR) INTO `RoomID` FROM `SIM_Room` a;
   END IF;
   INSERT INTO `SIM_Room` (`RoomID`, `RoomCode`, `RoomName`, `RoomNameEn`, `RoomSize`, `AreaID`, `Description`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedDate`, `CreatedUser`, `SizeForLearning`, `SizeForTesting`, `IsPracticeRoom`, `AllowScheduling`, `AllowTestScheduling`, `AllowDuplicateScheduling`, `DepartmentID`)
-  VALUES (`RoomID`, `RoomCode`, `RoomName`, `RoomNameEn`, `RoomSize`, `AreaID`, `Description`, `IsDefault`, `IsActived`, `OrderIndex`, NOW(), COALESCE(`CreatedBy`, `CreatedUser`), `SizeForLearning`, `SizeForTesting`, `IsPracticeRoom`, `AllowScheduling`, `AllowTestScheduling`, `AllowDuplicateScheduling`, `DepartmentID`);
+  VALUES (`RoomID`, `RoomCode`, `RoomName`, `RoomNameEn`, `RoomSize`, `AreaID`, `Description`, `IsDefault`, COALESCE(`IsActived`, 1), `OrderIndex`, NOW(), COALESCE(`CreatedBy`, `CreatedUser`), `SizeForLearning`, `SizeForTesting`, `IsPracticeRoom`, `AllowScheduling`, `AllowTestScheduling`, `AllowDuplicateScheduling`, `DepartmentID`);
   SELECT `RoomID` AS `RoomID`;
 END$$
 

@@ -105,6 +105,38 @@ namespace StudentManager.Tests
         }
 
         /// <summary>
+        /// Hồ sơ sinh viên: the birth date of a student added, then edited, is shown by the student
+        /// box (UStudent, "Ngày sinh:" of Khen thưởng and the receipts) as its day, month and year.
+        /// </summary>
+        [Fact]
+        public void Student_BirthDateShownInStudentBox()
+        {
+            string p = Screen.Unique("SV"), code = p + "01";
+            try
+            {
+                Class(p + "L");
+                Form form = Screen.Open("StudentManager.Student.frmStudent");
+                FillNew(form, code, p + "L");
+                Screen.Set(form, "txtBirthMonth", "3");
+                Assert.Empty(Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSaveEdit_Click")));
+                long id = Convert.ToInt64(Search(form, code)["StudentID"]);
+                Form reward = Screen.Open("StudentManager.RewardSanction.frmReward");
+                StudentManager.Student.UStudent box = Screen.Get<StudentManager.Student.UStudent>(reward, "uStudent");
+                box.LoadStudentInfo(id);
+                Assert.Equal("03/2001", Screen.Get<Control.UTextEdit>(box, "txtBirthDateText").Text);
+
+                Screen.Click(form, "btnEdit_Click");
+                Screen.Set(form, "txtBirthDay", "7");
+                Assert.Empty(Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSaveEdit_Click")));
+                box.LoadStudentInfo(id);
+                Assert.Equal("07/03/2001", Screen.Get<Control.UTextEdit>(box, "txtBirthDateText").Text);
+                reward.Close();
+                form.Close();
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>
         /// The checks before a save: an empty code is refused, and a code that another student holds
         /// is refused with the message CheckStudent shows; neither is written.
         /// </summary>

@@ -672,6 +672,9 @@ namespace StudentManager.Student
             itemStudentEditing.BirthDay = txtBirthDay.EditValueInt32;
             itemStudentEditing.BirthMonth = txtBirthMonth.EditValueInt32;
             itemStudentEditing.BirthYear = txtBirthYear.EditValueInt32;
+            // The shown date, built from the parts as frmStudentEdit's save does: "07/03/1990", "03/1990" or "1990".
+            itemStudentEditing.BirthDateText = !itemStudentEditing.BirthYear.HasValue ? "" : (!itemStudentEditing.BirthMonth.HasValue ? "" :
+                (itemStudentEditing.BirthDay.HasValue ? itemStudentEditing.BirthDay.Value.ToString("00") + "/" : "") + itemStudentEditing.BirthMonth.Value.ToString("00") + "/") + itemStudentEditing.BirthYear;
             itemStudentEditing.BirthPlace = txtBirthPlace.Text;
             itemStudentEditing.PersonID = txtPersonID.TextTrim;
             itemStudentEditing.PersionIDPlace = txtPersionIDPlace.TextTrim;
