@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SimsService;
@@ -248,6 +249,67 @@ namespace StudentManager.Tests
                     Assert.Equal("T005,T006", Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(es.ExamCode ORDER BY es.ExamCode) FROM SIM_ExamSchedule es JOIN SIM_TestSchedule ts ON ts.ScheduleID = es.TestScheduleID WHERE ts.SubjectID = @p0", book.SubjectID)));
                 }
                 finally { form.Close(); }
+            }
+        }
+
+        /// <summary>A mouse click (down, up, click) at a point of a grid, as a user's.</summary>
+        private static void ClickAt(DataGridView grid, int x, int y)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Screen.Call(grid, handler, e);
+            Screen.Pump(100);
+        }
+
+        private static void ClickCell(DataGridView grid, int row, string field)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false);
+            ClickAt(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
+        [Fact]
+        public void ClassTickedWithOneClickListsItsStudents()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                // Another class of the subject, listed first: the book's class is not the current row.
+                string other = book.Prefix + "A";
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsCollecting, IsTempClass, IsActived, RegulationID) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 9)", other, "Lớp " + other);
+                Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TestQuantity, UnitText, Mark1Number, Mark2Number, IsLocked, IsOldData, TeachingBy, TotalFee) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, 2, 2, 2, 1, 0, 0, '', 500000)", book.Year, other, book.SubjectID);
+                long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived) VALUES ('Đợt thi', @p0, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
+                SimsService.SIM_ExamDateService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
+                try
+                {
+                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
+                    Screen.Pump(() => uExamDate.IsInit);
+                    Screen.Click(form, "btnAdd_Click");
+                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
+                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
+                    uExamDate.ExamDateID = (int)examDate;
+                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    Screen.Pump(300);
+                    DataGridView classes = Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").Controls.OfType<DataGridView>().Single();
+                    DataView students = ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcStudent").DataSource).DefaultView;
+                    Assert.Equal(0, students.Count);
+
+                    // One click on the class's box lists its students; they stay as the grid's empty area and other cells are clicked and the grid is left.
+                    ClickCell(classes, 1, "IsSelected");
+                    Assert.Equal(2, students.Count);
+                    ClickAt(classes, 200, classes.Height - 5);
+                    ClickCell(classes, 1, "ClassName");
+                    ClickCell(classes, 0, "ClassName");
+                    Screen.Get<System.Windows.Forms.Control>(form, "cbxTestOrder").Focus();
+                    Screen.Pump(100);
+                    Assert.Equal(2, students.Count);
+                    Assert.Equal(true, ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource).Select("ClassID = '" + book.ClassID + "'")[0]["IsSelected"]);
+                }
+                finally
+                {
+                    form.Close();
+                    Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", other);
+                }
             }
         }
 

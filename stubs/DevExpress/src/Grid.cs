@@ -675,9 +675,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Tag is GridColumn col)
                     CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, e.Value));
             };
-            grid.CurrentCellDirtyStateChanged += (s, e) =>
+            grid.CellContentClick += (s, e) =>
             {
-                if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                // A check box is posted as it is clicked, its editor ended (Mono's check box cell keeps the
+                // tick in its editor, not marked dirty, until the cell is left; a second click ticked the editor anew).
+                if (grid.IsCurrentCellInEditMode && grid.CurrentCell is DataGridViewCheckBoxCell) grid.EndEdit();
             };
             grid.CellBeginEdit += (s, e) =>
             {
