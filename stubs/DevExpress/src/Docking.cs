@@ -3,6 +3,7 @@
 // panels on its Form. Floating, auto-hide animation, tabbing and layout saving are not rebuilt.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -79,6 +80,26 @@ namespace DevExpress.XtraBars.Docking
             base.OnControlAdded(e);
             // The caption stays first in docking order so it sits above the contents.
             if (e.Control != caption) Controls.SetChildIndex(caption, Controls.Count - 1);
+            // A container shows its panels' captions, not its own.
+            if (e.Control is DockPanel) caption.Visible = false;
+        }
+
+        /// <summary>The panels of a container share its area top to bottom by their heights, all of them seen.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            List<DockPanel> panels = new List<DockPanel>();
+            foreach (System.Windows.Forms.Control c in Controls)
+                if (c is DockPanel p && p.Visibility != DockVisibility.Hidden) { panels.Add(p); ((System.Windows.Forms.Control)p).Dock = DockStyle.None; }
+            base.OnLayout(levent);
+            Rectangle area = DisplayRectangle;
+            int total = 0, top = area.Top;
+            foreach (DockPanel p in panels) total += Math.Max(1, p.Height);
+            for (int i = 0; i < panels.Count; i++)
+            {
+                int height = i == panels.Count - 1 ? area.Bottom - top : area.Height * Math.Max(1, panels[i].Height) / total;
+                panels[i].SetBounds(area.Left, top, area.Width, height);
+                top += height;
+            }
         }
     }
 

@@ -282,7 +282,8 @@ namespace DevExpress.XtraTreeList
         internal void BuildColumns()
         {
             Grid.Columns.Clear();
-            foreach (TreeListColumn col in Columns)
+            // Added in display order: Mono's DataGridView does not always move a column to the DisplayIndex set.
+            foreach (TreeListColumn col in Columns.Cast<TreeListColumn>().OrderBy(c => c.Visible ? c.VisibleIndex : int.MaxValue))
             {
                 DataGridViewColumn shown = FieldType(col.FieldName) == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 shown.Tag = col;
