@@ -797,6 +797,9 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView grid = Grid;
             if (grid == null) return;
             columnsDirty = false;
+            // The current cell is left while its columns are there: Mono's grid leaves it as it clears
+            // its rows, whose count a row ended into the list then changes under it.
+            grid.CurrentCell = null;
             grid.Columns.Clear();
             List<GridColumn> cols = OrderedVisibleColumns().ToList();
             cols.AddRange(Columns.Cast<GridColumn>().Where(c => !cols.Contains(c)));
