@@ -124,6 +124,8 @@ namespace DevExpress.XtraGrid
             // (before the screen's checks write the row) changes the row.
             sameValue = e.RowIndex >= 0 && Convert.ToString(e.FormattedValue) == Convert.ToString(Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             base.OnCellValidating(e);
+            // Mono's grid ends the current row into the list when a value is refused: the begun row stays the new-item row's.
+            if (e.Cancel && e.RowIndex == NewRowIndex - 1 && BegunRow != null) refusedRow = BegunRow;
         }
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
@@ -132,13 +134,25 @@ namespace DevExpress.XtraGrid
             base.OnCellValueChanged(e);
         }
         /// <summary>The row that the new-item row has begun (added to the list, not yet ended), shown above it.</summary>
-        private DataRowView BegunRow { get { int i = NewRowIndex - 1; return i >= 0 && Rows[i].DataBoundItem is DataRowView row && row.IsNew ? row : null; } }
+        private DataRowView BegunRow { get { int i = NewRowIndex - 1; return i >= 0 && Rows[i].DataBoundItem is DataRowView row && (row.IsNew || row == refusedRow) ? row : null; } }
+        /// <summary>The begun row that Mono's grid ended into the list as a value typed in it was refused, until it is left.</summary>
+        private DataRowView refusedRow;
         private void GiveUpBegunRow()
         {
             DataRowView row = BegunRow;
             if (row == null || begunRowTyped) return;
             givingUp = true;
-            try { row.CancelEdit(); } finally { givingUp = false; }
+            try { if (row.IsNew) row.CancelEdit(); else row.Delete(); } finally { givingUp = false; }
+        }
+        /// <summary>Esc closing the editor keeps the focus in the grid (Mono's leaves it nowhere); with no editor open it gives up
+        /// the begun row, typed or not, as DevExpress cancels its new item row.</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Escape && IsCurrentCellInEditMode) { base.ProcessDataGridViewKey(e); Focus(); return true; }
+            if (e.KeyData != Keys.Escape || CurrentCell?.RowIndex != NewRowIndex - 1 || BegunRow == null) return base.ProcessDataGridViewKey(e);
+            begunRowTyped = false;
+            GiveUpBegunRow();
+            return true;
         }
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
@@ -151,6 +165,7 @@ namespace DevExpress.XtraGrid
                 GiveUpBegunRow();
                 BindingContext[DataSource, DataMember].AddNew();
                 begunRowTyped = false;
+                refusedRow = null;
             }
             finally { beginning = false; }
         }
@@ -158,6 +173,9 @@ namespace DevExpress.XtraGrid
         {
             DataGridViewCell left = CurrentCell;
             if (left == null || rowIndex == left.RowIndex || ending) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            // A row removed from the list (its item gone) is left for the row after it: for the last row that is the
+            // new-item row, whose row begun amid the removal leaves Mono's grid without its current row. The row before is taken.
+            if (rowIndex == NewRowIndex && !givingUp && left.RowIndex > 0 && left.RowIndex < NewRowIndex && Rows[left.RowIndex].DataBoundItem == null) rowIndex = left.RowIndex - 1;
             if (!EndEdit()) return false;
             if (rowIndex >= 0 && rowIndex < left.RowIndex && left.RowIndex == NewRowIndex - 1) { GiveUpBegunRow(); left = CurrentCell; }
             if (left == null) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -175,6 +193,7 @@ namespace DevExpress.XtraGrid
                 if (meant != null && list.List.IndexOf(meant) >= 0) rowIndex = list.List.IndexOf(meant);
             }
             if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
+            refusedRow = null;
             OnRowValidated(new DataGridViewCellEventArgs(leftColumn, leftRow));
             return true;
         }
