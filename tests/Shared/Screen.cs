@@ -112,6 +112,21 @@ namespace TestHelpers
             return null;
         }
 
+        /// <summary>A mouse click (down, up, click) at a point of a grid, as a user's.</summary>
+        public static void ClickAt(DataGridView grid, int x, int y)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Call(grid, handler, e);
+            Pump(100);
+        }
+
+        /// <summary>A mouse click in the middle of the grid's cell of the row and field.</summary>
+        public static void ClickCell(DataGridView grid, int row, string field)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false);
+            ClickAt(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
         /// <summary>The grid's row whose field holds the value, once the screen has reloaded it.</summary>
         public static DataRow WaitForRow(Form form, string field, object value, bool present = true)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SimsService;
@@ -252,20 +251,6 @@ namespace StudentManager.Tests
             }
         }
 
-        /// <summary>A mouse click (down, up, click) at a point of a grid, as a user's.</summary>
-        private static void ClickAt(DataGridView grid, int x, int y)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Screen.Call(grid, handler, e);
-            Screen.Pump(100);
-        }
-
-        private static void ClickCell(DataGridView grid, int row, string field)
-        {
-            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false);
-            ClickAt(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
-        }
-
         [Fact]
         public void ClassTickedWithOneClickListsItsStudents()
         {
@@ -295,11 +280,11 @@ namespace StudentManager.Tests
                     Assert.Equal(0, students.Count);
 
                     // One click on the class's box lists its students; they stay as the grid's empty area and other cells are clicked and the grid is left.
-                    ClickCell(classes, 1, "IsSelected");
+                    Screen.ClickCell(classes, 1, "IsSelected");
                     Assert.Equal(2, students.Count);
-                    ClickAt(classes, 200, classes.Height - 5);
-                    ClickCell(classes, 1, "ClassName");
-                    ClickCell(classes, 0, "ClassName");
+                    Screen.ClickAt(classes, 200, classes.Height - 5);
+                    Screen.ClickCell(classes, 1, "ClassName");
+                    Screen.ClickCell(classes, 0, "ClassName");
                     Screen.Get<System.Windows.Forms.Control>(form, "cbxTestOrder").Focus();
                     Screen.Pump(100);
                     Assert.Equal(2, students.Count);

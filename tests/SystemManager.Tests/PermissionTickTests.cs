@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -15,10 +14,7 @@ namespace SystemManager.Tests
         private static void ClickCell(DataGridView grid, string keyField, string key, string field)
         {
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == keyField).Index].Value) == key).Index;
-            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Screen.Call(grid, handler, e);
-            Screen.Pump(100);
+            Screen.ClickCell(grid, row, field);
         }
 
         [Fact]
