@@ -84,7 +84,7 @@ namespace DevExpress.XtraBars.Docking
             if (e.Control is DockPanel) caption.Visible = false;
         }
 
-        /// <summary>The panels of a container share its area top to bottom by their heights, all of them seen.</summary>
+        /// <summary>The panels of a container share its area top to bottom by their heights, all of them seen; a panel's own container fills it below the caption.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
             List<DockPanel> panels = new List<DockPanel>();
@@ -92,6 +92,9 @@ namespace DevExpress.XtraBars.Docking
                 if (c is DockPanel p && p.Visibility != DockVisibility.Hidden) { panels.Add(p); ((System.Windows.Forms.Control)p).Dock = DockStyle.None; }
             base.OnLayout(levent);
             Rectangle area = DisplayRectangle;
+            // As in DevExpress, the panel's container fills it below its caption, whatever its designer's location, size and anchors.
+            ControlContainer container = ControlContainer;
+            if (container != null) container.SetBounds(area.Left, caption.Bottom, area.Width, Math.Max(0, area.Bottom - caption.Bottom));
             int total = 0, top = area.Top;
             foreach (DockPanel p in panels) total += Math.Max(1, p.Height);
             for (int i = 0; i < panels.Count; i++)
