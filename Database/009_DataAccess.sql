@@ -21,12 +21,12 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Area_Add`(IN `AreaID` VARCHAR(50), IN `AreaName` VARCHAR(255), IN `OfficeID` VARCHAR(50), IN `CreatedBy` VARCHAR(255), IN `AreaCode` VARCHAR(255), IN `Description` TEXT, IN `IsDefault` TINYINT(1), IN `IsActived` TINYINT(1), IN `OrderIndex` BIGINT, IN `CreatedUser` VARCHAR(255))
 BEGIN
-  -- SimsObject sends no key: the next number is taken.
+  -- SimsObject sends no key: the next number is taken. frmArea's DAO sends no IsActived: a new building is active.
   IF `AreaID` IS NULL THEN
     SELECT CAST(IFNULL(MAX(CAST(a.`AreaID` AS UNSIGNED)), 0) + 1 AS CHAR) INTO `AreaID` FROM `SIM_Area` a;
   END IF;
   INSERT INTO `SIM_Area` (`AreaID`, `AreaCode`, `AreaName`, `OfficeID`, `Description`, `IsDefault`, `IsActived`, `OrderIndex`, `CreatedDate`, `CreatedUser`)
-  VALUES (`AreaID`, `AreaCode`, `AreaName`, `OfficeID`, `Description`, `IsDefault`, `IsActived`, `OrderIndex`, NOW(), COALESCE(`CreatedBy`, `CreatedUser`));
+  VALUES (`AreaID`, `AreaCode`, `AreaName`, `OfficeID`, `Description`, `IsDefault`, COALESCE(`IsActived`, 1), `OrderIndex`, NOW(), COALESCE(`CreatedBy`, `CreatedUser`));
   SELECT `AreaID` AS `AreaID`;
 END$$
 
@@ -383,12 +383,12 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Office_Add`(IN `OfficeID` VARCHAR(50), IN `IsMainOffice` TINYINT(1), IN `Description` TEXT, IN `OfficeName` VARCHAR(255), IN `OfficeCode` VARCHAR(255), IN `Address` VARCHAR(255), IN `Tel` VARCHAR(255), IN `Fax` VARCHAR(255), IN `Email` VARCHAR(255), IN `Website` VARCHAR(255), IN `IsDefault` TINYINT(1), IN `IsActived` TINYINT(1), IN `OrderIndex` BIGINT, IN `CreatedUser` VARCHAR(255), IN `ProvinceID` VARCHAR(50), IN `ManagerPlace` VARCHAR(255))
 BEGIN
-  -- SimsObject sends no key: the next number is taken.
+  -- SimsObject sends no key: the next number is taken. frmOffice's DAO sends no IsActived: a new office is active.
   IF `OfficeID` IS NULL THEN
     SELECT CAST(IFNULL(MAX(CAST(a.`OfficeID` AS UNSIGNED)), 0) + 1 AS CHAR) INTO `OfficeID` FROM `SIM_Office` a;
   END IF;
   INSERT INTO `SIM_Office` (`OfficeID`, `OfficeCode`, `OfficeName`, `IsMainOffice`, `Address`, `Tel`, `Fax`, `Email`, `Website`, `IsDefault`, `IsActived`, `OrderIndex`, `Description`, `CreatedDate`, `CreatedUser`, `ProvinceID`, `ManagerPlace`)
-  VALUES (`OfficeID`, `OfficeCode`, `OfficeName`, `IsMainOffice`, `Address`, `Tel`, `Fax`, `Email`, `Website`, `IsDefault`, `IsActived`, `OrderIndex`, `Description`, NOW(), `CreatedUser`, `ProvinceID`, `ManagerPlace`);
+  VALUES (`OfficeID`, `OfficeCode`, `OfficeName`, `IsMainOffice`, `Address`, `Tel`, `Fax`, `Email`, `Website`, `IsDefault`, COALESCE(`IsActived`, 1), `OrderIndex`, `Description`, NOW(), `CreatedUser`, `ProvinceID`, `ManagerPlace`);
   SELECT `OfficeID` AS `OfficeID`;
 END$$
 

@@ -1612,9 +1612,9 @@ namespace ScheduleManager
                         {
 
                             obj.Day = i;
-                            // Date is the year start plus (intWeek - 1) * 7 + day; with intWeek 3
-                            // and day 2 that is 16 days after the start.
-                            obj.Date = dtmFromDateOfYear.AddDays((intWeek - 1) * 7 + i);
+                            // Date is the year start plus intWeek * 7 + day, in the printed week:
+                            // with intWeek 3 and day 2 that is 23 days after the start.
+                            obj.Date = dtmFromDateOfYear.AddDays(intWeek * 7 + i);
                             obj.LessionTime = Convert.ToInt16(dr["LessionTime"]);
                             dao.Add(obj);
                         }

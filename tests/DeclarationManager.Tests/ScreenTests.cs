@@ -189,6 +189,33 @@ namespace DeclarationManager.Tests
             finally { System.IO.File.Delete(file); }
         }
 
+        /// <summary>
+        /// An office saved on Cơ sở (which sends no IsActived) is in Dãy nhà's Cơ sở list, which
+        /// lists only active rows.
+        /// </summary>
+        [Fact]
+        public void Office_SavedInCoSo_IsListedInAreasOfficePicker()
+        {
+            string id = Screen.Unique("O");
+            try
+            {
+                Form office = Screen.Open("DeclarationManager.School.frmOffice");
+                Screen.Click(office, "btnAdd_Click");
+                Fill(office, "txtOfficeID={id};txtOfficeName={name}", id, 0);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(office, "btnSaveEdit_Click")));
+                Screen.WaitForRow(office, "OfficeID", id);
+
+                Form area = Screen.Open("DeclarationManager.School.frmArea");
+                Screen.Click(area, "mnuItemRefresh_Click");
+                Screen.Click(area, "btnAdd_Click");
+                DataTable offices = (DataTable)Screen.Get<Control.ULookUpEdit>(area, "lookupOfficeID").DataSource;
+                Assert.Equal(1, offices.Select("OfficeID = '" + id + "'").Length);
+                Assert.Equal(1, offices.DefaultView.ToTable().Select("OfficeID = '" + id + "'").Length);
+                Screen.Click(area, "btnCancel_Click");
+            }
+            finally { new SIM_OfficeDAO().Delete(id); }
+        }
+
         [Fact]
         public void Year_RefusesAStartThatIsNotAMonday()
         {
