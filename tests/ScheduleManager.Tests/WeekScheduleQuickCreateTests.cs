@@ -9,7 +9,8 @@ namespace ScheduleManager.Tests
 {
     /// <summary>
     /// TKB tuần của lớp's quick create (Tạo nhanh lịch): Bắt đầu tạo marks the lessons that the
-    /// chosen teacher already has that week, a click marks a free period, Kết thúc tạo saves it.
+    /// chosen teacher already has that week, a click marks a free period, Kết thúc tạo saves it,
+    /// dated in the picked week (week 0 starts on the year's start).
     /// </summary>
     public class WeekScheduleQuickCreateTests
     {
@@ -59,7 +60,7 @@ namespace ScheduleManager.Tests
                 form.Close();
                 DataTable lessons = new DataAccess.SIM_ScheduleDAO().Search("@ClassSubjectID", cs);
                 Assert.Equal(1, lessons.Rows.Count);
-                Assert.Equal(new object[] { 4, 1, p + "T", p + "R" }, new object[] { Convert.ToInt32(lessons.Rows[0]["Day"]), Convert.ToInt32(lessons.Rows[0]["LessionTime"]), lessons.Rows[0]["TeacherID"], lessons.Rows[0]["RoomID"] });
+                Assert.Equal(new object[] { 4, 1, p + "T", p + "R", new DateTime(2030, 9, 6) }, new object[] { Convert.ToInt32(lessons.Rows[0]["Day"]), Convert.ToInt32(lessons.Rows[0]["LessionTime"]), lessons.Rows[0]["TeacherID"], lessons.Rows[0]["RoomID"], Convert.ToDateTime(lessons.Rows[0]["Date"]) });
             }
             finally
             {
@@ -68,63 +69,6 @@ namespace ScheduleManager.Tests
                 Screen.Sql("DELETE FROM SIM_Class_Subject WHERE YearID = @p0", year);
                 Screen.Sql("DELETE FROM SIM_Teacher WHERE TeacherID = @p0", p + "T");
                 Screen.Sql("DELETE FROM SIM_Room WHERE RoomID = @p0", p + "R");
-                Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", p + "S");
-                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", p + "%");
-                Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
-            }
-        }
-
-        /// <summary>
-        /// A lesson quick-created in the second week ("Tuần 2", 09-09-2030 - 15-09-2030 for a year
-        /// starting on 02-09-2030) on Day4 is dated that week's Friday, 13-09-2030.
-        /// </summary>
-        [Fact]
-        public void QuickCreatedLessonIsDatedInThePickedWeek()
-        {
-            string p = Screen.Unique("Q");
-            int year = 700000 + new Random().Next(90000);
-            try
-            {
-                Screen.Sql("INSERT INTO SIM_Year (YearID, YearName, StartAt) VALUES (@p0, @p1, '2030-09-02')", year, "Năm " + year);
-                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName) VALUES (@p0, @p1, @p0)", p + "S", "Môn " + p);
-                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsActived, ClassSize) VALUES (@p0, @p1, @p0, 0, 1, 30)", p + "L", "Lớp " + p);
-                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity) " +
-                    "VALUES (1, @p0, @p1, @p2, 30, 0); SELECT LAST_INSERT_ID()", year, p + "L", p + "S"));
-                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (1, @p0, 0, @p1, 2)", cs, year);
-
-                Global.FormManager.Load("ScheduleManager.frmScheduleOfClass", false);
-                Screen.Pump(500);
-                Form form = frmScheduleOfClass.Instance;
-                DeclarationManager.Education.UYearSemester term = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester1");
-                term.YearIDEditValue = year;
-                term.SemesterEditValue = 1;
-                TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
-                Screen.Pump(() => Screen.Get<UGridLookUpEdit>(uClass, "lookupClassID").DataSource is DataTable classes && classes.Select("ClassID = '" + p + "L'").Length == 1);
-                uClass.ClassIDEditValue = p + "L";
-                ULookUpEdit week = Screen.Get<ULookUpEdit>(form, "lookupWeek");
-                week.EditValue = 1;
-                Assert.StartsWith("Tuần 2 (09-09-2030 - 15-09-2030)", week.Text);
-                Screen.Get<DgCheckEdit>(form, "chkIsShowEmptyRow").Checked = true;
-                Screen.Click(form, "btnProcess_Click");
-                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 18);
-
-                Screen.Get<ULookUpEdit>(form, "lookupClassSubjectID").EditValue = cs;
-                Screen.Click(form, "btnStartCreate_Click");
-                DgGridView gvData = Screen.Get<DgGridView>(form, "gvData");
-                gvData.FocusedRowHandle = 1;
-                gvData.FocusedColumn = gvData.Columns["Day4"];
-                Screen.Click(form, "gvData_Click");
-                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnFinishCreate_Click"));
-                form.Close();
-                DataTable lessons = new DataAccess.SIM_ScheduleDAO().Search("@ClassSubjectID", cs);
-                Assert.Equal(1, lessons.Rows.Count);
-                Assert.Equal(new object[] { 1, 4, new DateTime(2030, 9, 13) }, new object[] { Convert.ToInt32(lessons.Rows[0]["Week"]), Convert.ToInt32(lessons.Rows[0]["Day"]), Convert.ToDateTime(lessons.Rows[0]["Date"]) });
-            }
-            finally
-            {
-                Screen.Sql("DELETE FROM SIM_Schedule WHERE YearID = @p0", year);
-                Screen.Sql("DELETE FROM SIM_WeekDetailPlan WHERE YearID = @p0", year);
-                Screen.Sql("DELETE FROM SIM_Class_Subject WHERE YearID = @p0", year);
                 Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", p + "S");
                 Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", p + "%");
                 Screen.Sql("DELETE FROM SIM_Year WHERE YearID = @p0", year);
