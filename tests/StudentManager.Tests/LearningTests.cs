@@ -485,6 +485,56 @@ namespace StudentManager.Tests
             }
         }
 
+        [Fact]
+        public void PracticeBandHiddenForASubjectThatIsNotPractice()
+        {
+            using (Book book = new Book())
+            {
+                Form form = Screen.Open("StudentManager.Learning.frmSubjectMark");
+                try
+                {
+                    PickClassSubject(form, book);
+                    Screen.WaitForRow(form, "StudentID", book.Student1);
+                    // The subject is not practice: the screen hides THI LT - TH after binding, and its TH and LT columns go with it.
+                    DataGridViewColumn[] shown = Screen.Shown(form).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
+                    Assert.DoesNotContain(shown, c => c.DataPropertyName.StartsWith("PracticeExam") || c.DataPropertyName.StartsWith("TheoryExam"));
+                    Assert.Equal("HS 11", shown.Single(c => c.DataPropertyName == "Mark11").HeaderText);
+                }
+                finally { form.Close(); }
+            }
+        }
+
+        [Fact]
+        public void PartMarkTransferLoadsTheNewBookScrolledRight()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                Screen.Sql("UPDATE SIM_SubjectMark SET Mark11 = 7 WHERE StudentID = @p0", book.Student1);
+                Form form = Screen.Open("StudentManager.Learning.frmSyncSubjectMark1");
+                try
+                {
+                    ConnectOld(form);
+                    PickClassSubject(form, book);
+                    Screen.Set(form, "lookupClassSubjectID", book.ClassSubjectID);
+                    Screen.Set(form, "lookupOldClassSubjectID", book.Prefix); // an old class subject without marks
+                    Screen.Click(form, "btnSearch_Click");
+                    Screen.Pump(300);
+                    // "Điểm mới" dragged to its right end by its scroll bar, then Tải điểm again.
+                    DataGridView grid = Screen.Shown(form);
+                    ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid, null);
+                    bar.Value = bar.Maximum - bar.LargeChange + 1;
+                    Screen.Call(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value));
+                    Screen.Click(form, "btnSearch_Click");
+                    // The book paints (it was a red X) and shows its marks.
+                    using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(grid.Width, grid.Height)) grid.DrawToBitmap(picture, grid.ClientRectangle);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(((DataRowView)r.DataBoundItem)["StudentID"]) == book.Student1);
+                    Assert.Equal("7", row.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Mark11").FormattedValue);
+                }
+                finally { form.Close(); }
+            }
+        }
+
         /// <summary>A mark-book row as SearchForEdit gives it: regulation 9, one HS1 and one HS2 column, no practice.</summary>
         private static DataRow MarkRow(params object[] values)
         {

@@ -118,6 +118,15 @@ namespace DevExpress.XtraGrid
         private bool begunRowTyped, sameValue, givingUp, beginning, ending;
         /// <summary>The row last given a new value: Mono's grid doesn't tell a typed row dirty.</summary>
         internal int ChangedRow = -1;
+        /// <summary>Scrolls back to the first column. Mono's grid keeps the index of the first column it shows
+        /// (set only as it scrolls or is resized) while its columns are cleared and added again, and paints
+        /// and moves its current cell from that index among the fewer columns it then has.</summary>
+        internal void ScrollToFirstColumn()
+        {
+            if (HorizontalScrollingOffset == 0) return;
+            HorizontalScrollBar.Value = 0;
+            OnResize(EventArgs.Empty);
+        }
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             // Mono's grid writes an ended editor's value even when it is the cell's own: only a new value
@@ -806,8 +815,10 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The visible columns in the order shown.</summary>
         protected virtual IEnumerable<GridColumn> OrderedVisibleColumns()
         {
-            return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenByDescending(c => c.IndexSet).ToList();
+            return Columns.Cast<GridColumn>().Where(c => c.Visible && !InHiddenBand(c)).OrderBy(c => c.VisibleIndex).ThenByDescending(c => c.IndexSet).ToList();
         }
+        /// <summary>Whether a band that holds the column is hidden: that hides the column, whose own Visible stays.</summary>
+        protected virtual bool InHiddenBand(GridColumn column) { return false; }
 
         /// <summary>
         /// Makes one DataGridView column per GridColumn (hidden ones hidden), in the order shown and
@@ -821,6 +832,7 @@ namespace DevExpress.XtraGrid.Views.Base
             // The current cell is left while its columns are there: Mono's grid leaves it as it clears
             // its rows, whose count a row ended into the list then changes under it.
             grid.CurrentCell = null;
+            ((ViewGrid)grid).ScrollToFirstColumn();
             grid.Columns.Clear();
             List<GridColumn> cols = OrderedVisibleColumns().ToList();
             cols.AddRange(Columns.Cast<GridColumn>().Where(c => !cols.Contains(c)));
@@ -862,7 +874,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             shown.HeaderText = col.Caption;
             shown.Name = string.IsNullOrEmpty(col.Name) ? col.FieldName : col.Name;
-            shown.Visible = col.Visible;
+            shown.Visible = col.Visible && !InHiddenBand(col);
             if (col.Width > 0) shown.Width = col.Width;
             shown.ReadOnly = !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly;
             shown.ToolTipText = col.ToolTip;
@@ -1464,7 +1476,20 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand() { Columns = new GridBandColumnCollection(this); Children = new GridBandCollection(); }
         public string Caption { get; set; } = "";
         public string Name { get; set; } = "";
-        public bool Visible { get; set; } = true;
+        private bool visible = true;
+        /// <summary>A band hidden hides its columns and the bands in it; shown again, they are shown again. The view of
+        /// its columns remakes its grid's columns (a band hidden in code after the grid was bound).</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (visible == value) return;
+                visible = value;
+                AllColumns().FirstOrDefault(c => c.View != null)?.View.OnColumnsChanged();
+            }
+        }
+        private IEnumerable<BandedGridColumn> AllColumns() { return Columns.Cast<BandedGridColumn>().Concat(Children.Cast<GridBand>().SelectMany(b => b.AllColumns())); }
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
         public int RowCount { get; set; } = 1;
@@ -1545,6 +1570,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             if (column is BandedGridColumn c && c.OwnerBand != null) FindBand(Bands, c.OwnerBand, path);
             return path;
         }
+        protected override bool InHiddenBand(GridColumn column) { return BandsOf(column).Any(b => !b.Visible); }
         private static bool FindBand(GridBandCollection bands, GridBand target, List<GridBand> path)
         {
             foreach (GridBand band in bands)
