@@ -172,15 +172,22 @@ namespace DevExpress.XtraGrid
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             DataGridViewCell left = CurrentCell;
-            if (left == null || rowIndex == left.RowIndex || ending) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (left == null || rowIndex == left.RowIndex || ending) return MoveTo(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             // A row removed from the list (its item gone) is left for the row after it: for the last row that is the
             // new-item row, whose row begun amid the removal leaves Mono's grid without its current row. The row before is taken.
             if (rowIndex == NewRowIndex && !givingUp && left.RowIndex > 0 && left.RowIndex < NewRowIndex && Rows[left.RowIndex].DataBoundItem == null) rowIndex = left.RowIndex - 1;
-            if (!EndEdit()) return false;
+            // The grid's own move off a row that has left the list (deleted, taken out by a filter) gives its editor up and
+            // validates nothing (what the list now holds there is another row, which took the editor's text), and its move to
+            // no cell as it clears its rows (a header clicked to sort) or columns is not refused: a refusal left Mono's grid
+            // holding a cell no more in it, on which every later click failed (ArgumentOutOfRangeException in OnCellLeave:
+            // 034 Tổ chức thi's rooms, one left without its date).
+            CurrencyManager items = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            bool gone = enteredItem != null && items != null && items.List.IndexOf(enteredItem) < 0;
+            if (gone ? !CancelEdit() : !EndEdit()) return false;
             if (rowIndex >= 0 && rowIndex < left.RowIndex && left.RowIndex == NewRowIndex - 1) { GiveUpBegunRow(); left = CurrentCell; }
-            if (left == null) return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (left == null) return MoveTo(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             int leftRow = left.RowIndex, leftColumn = left.ColumnIndex;
-            if (!ValidateRow(leftColumn, leftRow)) return false;
+            if (!gone && !ValidateRow(leftColumn, leftRow) && rowIndex >= 0) return false;
             // The row is ended into the list before the move (an untyped begun row is given up as the new-item row
             // begins the next): a sorted list may move it, and Mono's grid then makes its rows anew, which a move
             // under way does not survive. The move goes to the row meant.
@@ -192,9 +199,29 @@ namespace DevExpress.XtraGrid
                 try { list.EndCurrentEdit(); } finally { ending = false; }
                 if (meant != null && list.List.IndexOf(meant) >= 0) rowIndex = list.List.IndexOf(meant);
             }
-            if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
+            if (!MoveTo(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
             refusedRow = null;
             OnRowValidated(new DataGridViewCellEventArgs(leftColumn, leftRow));
+            return true;
+        }
+        /// <summary>The item of the current row as it was entered (null on the new-item row).</summary>
+        private object enteredItem;
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            enteredItem = CurrentCell != null && CurrentCell.RowIndex < Rows.Count ? Rows[CurrentCell.RowIndex].DataBoundItem : null;
+            base.OnCurrentCellChanged(e);
+        }
+        /// <summary>
+        /// Makes the cell current. A clicked cell is in sight already, and the grid stays scrolled sideways as it was: Mono's
+        /// grid scrolls the cell of a row entered into view by whole columns, one too many (and with the widths of hidden
+        /// columns among them), which took the first columns out of reach (034 Tổ chức thi's Chọn on a click on a name).
+        /// </summary>
+        private bool MoveTo(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            int scrolled = HorizontalScrollBar.Value;
+            if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
+            // Mono's grid shows the columns from where its scroll bar stands as it is resized.
+            if (throughMouseClick && HorizontalScrollBar.Value != scrolled) { HorizontalScrollBar.Value = scrolled; OnResize(EventArgs.Empty); }
             return true;
         }
         protected override void OnLeave(EventArgs e)
@@ -868,11 +895,13 @@ namespace DevExpress.XtraGrid.Views.Base
             shown.ToolTipText = col.ToolTip;
             shown.Frozen = false;
         }
-        /// <summary>A column shown out of its place makes the grid's columns again, in the order shown.</summary>
+        /// <summary>A column shown out of its place, or hidden among the shown ones, makes the grid's columns again, in the order
+        /// shown and the hidden ones after: Mono's grid counts the widths of hidden columns among the shown ones as it scrolls.</summary>
         private void ApplyDisplayOrder()
         {
-            IEnumerable<DataGridViewColumn> shown = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
-            if (!OrderedVisibleColumns().Select(c => c.GridColumnShown).SequenceEqual(shown)) BuildColumns();
+            List<GridColumn> visible = OrderedVisibleColumns().ToList();
+            IEnumerable<DataGridViewColumn> shown = Grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(visible.Count);
+            if (!visible.Select(c => c.GridColumnShown).SequenceEqual(shown)) BuildColumns();
         }
 
         internal void ApplyOptions()
