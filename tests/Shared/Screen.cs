@@ -112,8 +112,8 @@ namespace TestHelpers
             return null;
         }
 
-        /// <summary>A mouse click (down, up, click) at a point of a grid, as a user's.</summary>
-        public static void ClickAt(DataGridView grid, int x, int y)
+        /// <summary>A mouse click (down, up, click) at a point of a grid (or another control), as a user's.</summary>
+        public static void ClickAt(System.Windows.Forms.Control grid, int x, int y)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
             foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Call(grid, handler, e);

@@ -16,7 +16,7 @@ namespace StockManager.Tests
         public ItemSimpleTests() { Screen.LoginAsAdministrator(); }
 
         /// <summary>Thêm hàng mới: the item coded p typed in the dialog and saved; its line on the voucher.</summary>
-        private static DataRow AddNewItem(Form screen, string p)
+        private static DataRow AddNewItem(Form screen, string p, bool priceTypedAfterTab = false)
         {
             Exception fault = null;
             Timer timer = new Timer { Interval = 100 };
@@ -32,7 +32,13 @@ namespace StockManager.Tests
                     Screen.Set(dialog, "txtItemName", "Bút bi " + p);
                     Screen.Set(dialog, "lookupItemGroupID", Convert.ToInt32(Screen.Sql("SELECT ItemGroupID FROM SMS_ItemGroup WHERE ItemGroupCode = '000001'")));
                     Screen.Set(dialog, "lookupUnitID", Convert.ToInt32(Screen.Sql("SELECT UnitID FROM GEN_Unit WHERE UnitCode = 'CAI'")));
-                    Screen.Set(dialog, "txtInputPrice", 3000m);
+                    if (priceTypedAfterTab)
+                    {
+                        // The user's keys: Tab from ĐVT into Giá nhập, which shows 0, then 3000.
+                        Screen.Get<Control.UGridLookUpEdit>(dialog, "lookupUnitID").gridLookupValue.Focus();
+                        Type(dialog, "\t3000");
+                    }
+                    else Screen.Set(dialog, "txtInputPrice", 3000m);
                     Screen.Set(dialog, "txtWholePrice", 3500m);
                     Screen.Set(dialog, "txtRetailPrice", 4000m);
                     Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(dialog, "btnSave_Click")));
@@ -48,6 +54,33 @@ namespace StockManager.Tests
             return Screen.Table(screen).Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted && Convert.ToInt64(r["ItemID"]) == item);
         }
 
+        /// <summary>Keys typed as a user's, each to the control that has the focus: down, character, up (Tab moves the focus).</summary>
+        private static void Type(Form form, string keys)
+        {
+            foreach (char k in keys)
+            {
+                Keys key = k == '\t' ? Keys.Tab : (Keys)char.ToUpperInvariant(k);
+                System.Windows.Forms.Control target = Focused(form);
+                Message down = Message.Create(target.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
+                if (!target.PreProcessMessage(ref down))
+                {
+                    Screen.Call(target, "WndProc", down);
+                    Screen.Call(target, "WndProc", Message.Create(target.Handle, 0x102 /* WM_CHAR */, (IntPtr)k, IntPtr.Zero));
+                }
+                // The key comes up in the control that has the focus now: after Tab, the next one.
+                target = Focused(form);
+                Screen.Call(target, "WndProc", Message.Create(target.Handle, 0x101 /* WM_KEYUP */, (IntPtr)key, IntPtr.Zero));
+            }
+            Screen.Pump(100);
+        }
+
+        private static System.Windows.Forms.Control Focused(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+                if (child.ContainsFocus) return child.Focused ? child : Focused(child);
+            return parent;
+        }
+
         [Fact]
         public void NewItem_SavedAndPickedIntoTheVoucher()
         {
@@ -57,6 +90,21 @@ namespace StockManager.Tests
             {
                 screen = Screen.Open("StockManager.Voucher.Input.frmInputVoucherDetail");
                 Assert.Equal("Cái", AddNewItem(screen, p)["UnitName"]);
+            }
+            finally { screen?.Close(); Screen.Sql("DELETE FROM SMS_Item WHERE ItemCode = @p0", p); }
+        }
+
+        /// <summary>Giá nhập entered with Tab: the price typed replaces the 0 it shows (not 30000).</summary>
+        [Fact]
+        public void NewItem_PriceTypedAfterTabIsStored()
+        {
+            string p = Screen.Unique("T");
+            Form screen = null;
+            try
+            {
+                screen = Screen.Open("StockManager.Voucher.Input.frmInputVoucherDetail");
+                AddNewItem(screen, p, true);
+                Assert.Equal(3000m, Convert.ToDecimal(Screen.Sql("SELECT InputPrice FROM SMS_Item WHERE ItemCode = @p0", p)));
             }
             finally { screen?.Close(); Screen.Sql("DELETE FROM SMS_Item WHERE ItemCode = @p0", p); }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using Screen = TestHelpers.Screen;
@@ -205,6 +206,29 @@ namespace StudentManager.Tests
                 Screen.Set(form, "txtDecisionNo", p + "QD");
                 Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
                 Assert.Equal(p + "F", Screen.Sql("SELECT RewardFormID FROM SIM_Reward WHERE StudentID = @p0 AND DecisionNo = @p1", id, p + "QD"));
+            }
+            finally { Clean(p); }
+        }
+
+        /// <summary>Khen thưởng: Ngày quyết định, empty, ticked with a click on its check box, is stored as the day it shows.</summary>
+        [Fact]
+        public void Reward_DateTickedIsStored()
+        {
+            string p = Screen.Unique("SV");
+            try
+            {
+                Class(p + "L");
+                long id = Student(p + "01", p + "L");
+                Screen.Sql("INSERT INTO GEN_RewardForm (RewardFormID, RewardFormName) VALUES (@p0, 'Giấy khen')", p + "F");
+                GeneralService.GEN_RewardFormService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.RewardSanction.frmReward");
+                Screen.Get<StudentManager.Student.UStudent>(form, "uStudent").LoadStudentInfo(id);
+                Screen.Set(form, "LookRewardFormID", p + "F");
+                Screen.Set(form, "txtDecisionNo", p + "QD");
+                DateTimePicker picker = Screen.Get<Control.UDateEdit>(form, "DateSigningdate").dtmValue.Controls.OfType<DateTimePicker>().Single();
+                Screen.ClickAt(picker, 10, picker.Height / 2); // its check box, on the left
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Assert.Equal(DateTime.Today, Screen.Sql("SELECT Signingdate FROM SIM_Reward WHERE StudentID = @p0 AND DecisionNo = @p1", id, p + "QD"));
             }
             finally { Clean(p); }
         }

@@ -243,6 +243,22 @@ namespace DevExpress.XtraEditors
             if (TextBox == null) return;
             updatingDisplay = true;
             try { TextBox.Text = Properties.GetEditText(EditValue); } finally { updatingDisplay = false; }
+            // As DevExpress, an editor entered has its text selected, so what is typed replaces it.
+            TextBox.SelectAll();
+            selectAfterClick = IsNumberBox && MouseButtons != MouseButtons.None;
+        }
+        /// <summary>
+        /// A number box entered with a click keeps its text selected after the click (unless the
+        /// click dragged a selection): its text is rewritten on entry (a 0 shown as "" under
+        /// "#,###" becomes "0"), so the point clicked means nothing and the digits typed replace it.
+        /// </summary>
+        private bool selectAfterClick;
+        protected virtual bool IsNumberBox { get { return Properties.Mask.MaskType == MaskType.Numeric; } }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (selectAfterClick && TextBox != null && TextBox.SelectionLength == 0) TextBox.SelectAll();
+            selectAfterClick = false;
+            base.OnMouseUp(e);
         }
         protected internal override void ApplyProperties()
         {
@@ -257,7 +273,8 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
         }
         public int MaxLength { get { return Properties.MaxLength; } set { Properties.MaxLength = value; } }
-        public int SelectionStart { get { return TextBox != null ? TextBox.SelectionStart : 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
+        /// <summary>Keeps the selection's length, as .NET's text box does (Mono's drops the selection).</summary>
+        public int SelectionStart { get { return TextBox != null ? TextBox.SelectionStart : 0; } set { if (TextBox != null) TextBox.Select(value, TextBox.SelectionLength); } }
         public int SelectionLength { get { return TextBox != null ? TextBox.SelectionLength : 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
         public string SelectedText { get { return TextBox != null ? TextBox.SelectedText : ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
         public override void SelectAll() { TextBox?.SelectAll(); }
@@ -489,21 +506,26 @@ namespace DevExpress.XtraEditors
         protected DateTimePicker Picker { get { return Inner as DateTimePicker; } }
         protected override System.Windows.Forms.Control CreateInner()
         {
-            DateTimePicker p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy", ShowCheckBox = true, Checked = false };
+            DateTimePicker p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy", ShowCheckBox = true, Checked = false, Value = DateTime.Today };
             p.ValueChanged += (s, e) => SetValueFromInner(p.Checked ? (object)p.Value : null);
+            // Mono raises no ValueChanged (nor CloseUp) when the check box is ticked or cleared, by
+            // a click, the space key or the drop-down; each redraws the picker, which then gives
+            // the date shown (at first today, without a time), or null.
+            p.Invalidated += (s, e) => { if (p.Checked != shownChecked) { shownChecked = p.Checked; SetValueFromInner(p.Checked ? (object)p.Value : null); } };
             return p;
         }
+        private bool shownChecked;
         protected override void ShowValue()
         {
             object v = EditValue;
             DateTime d;
             if (v is DateTime dt) d = dt;
             else if (v != null && v != DBNull.Value && DateTime.TryParse(Convert.ToString(v), out d)) { }
-            else { Picker.Checked = false; return; }
+            else { Picker.Checked = shownChecked = false; return; }
             if (d < Picker.MinDate) d = Picker.MinDate;
             if (d > Picker.MaxDate) d = Picker.MaxDate;
             Picker.Value = d;
-            Picker.Checked = true;
+            Picker.Checked = shownChecked = true;
         }
         protected internal override void ApplyProperties()
         {
@@ -628,6 +650,7 @@ namespace DevExpress.XtraEditors
     public class SpinEdit : ButtonEdit
     {
         public override string EditorTypeName { get { return "SpinEdit"; } }
+        protected override bool IsNumberBox { get { return true; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         protected override object ParseText(string text)
@@ -647,6 +670,7 @@ namespace DevExpress.XtraEditors
     public class CalcEdit : PopupBaseEdit
     {
         public override string EditorTypeName { get { return "CalcEdit"; } }
+        protected override bool IsNumberBox { get { return true; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
         public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
         protected override System.Windows.Forms.Control CreateInner()
