@@ -123,8 +123,12 @@ namespace DevExpress.XtraGrid
         /// and moves its current cell from that index among the fewer columns it then has.</summary>
         internal void ScrollToFirstColumn()
         {
-            if (HorizontalScrollingOffset == 0) return;
-            HorizontalScrollBar.Value = 0;
+            if (HorizontalScrollingOffset != 0) ScrollSidewaysTo(0);
+        }
+        /// <summary>Sets the horizontal scroll bar: Mono's grid shows the columns from where its scroll bar stands as it is resized.</summary>
+        private void ScrollSidewaysTo(int offset)
+        {
+            HorizontalScrollBar.Value = offset;
             OnResize(EventArgs.Empty);
         }
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
@@ -229,8 +233,7 @@ namespace DevExpress.XtraGrid
         {
             int scrolled = HorizontalScrollBar.Value;
             if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
-            // Mono's grid shows the columns from where its scroll bar stands as it is resized.
-            if (throughMouseClick && HorizontalScrollBar.Value != scrolled) { HorizontalScrollBar.Value = scrolled; OnResize(EventArgs.Empty); }
+            if (throughMouseClick && HorizontalScrollBar.Value != scrolled) ScrollSidewaysTo(scrolled);
             return true;
         }
         protected override void OnLeave(EventArgs e)
