@@ -252,6 +252,49 @@ namespace StudentManager.Tests
         }
 
         [Fact]
+        public void RoomsSortedByWeekKeepTheFocusedRoomsStudents()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                string room = book.Prefix + "R";
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, IsActived, SizeForTesting) VALUES (@p0, @p1, 1, 40)", room, "Phòng " + room);
+                long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived) VALUES ('Đợt thi', @p0, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
+                Service.SIM_RoomService.HaveNewData = true;
+                SimsService.SIM_ExamDateService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
+                try
+                {
+                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
+                    Screen.Pump(() => uExamDate.IsInit);
+                    Screen.Click(form, "btnAdd_Click");
+                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
+                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
+                    uExamDate.ExamDateID = (int)examDate;
+                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource).Select("ClassID = '" + book.ClassID + "'")[0]["IsSelected"] = true;
+                    Screen.Call(form, "FilterStudent");
+
+                    // Two sittings, the second in an earlier week and focused: sorted by Tuần, it goes first.
+                    PickRoom(room, () => Screen.Click(form, "mnuItemAddRoom_Click"));
+                    PickRoom(room, () => Screen.Click(form, "mnuItemAddRoom_Click"));
+                    DataTable rooms = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcTestSchedule").DataSource;
+                    rooms.Rows[0]["Week"] = 3;
+                    rooms.Rows[1]["Week"] = 1;
+                    DevExpress.XtraGrid.Views.Grid.GridView roomView = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvTestSchedule");
+                    roomView.FocusedRowHandle = 1;
+                    Screen.ClickCell(Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcTestSchedule").Controls.OfType<DataGridView>().Single(), -1, "Week");
+                    Assert.Same(rooms.Rows[1], roomView.GetFocusedDataRow());
+
+                    // ">>" puts the students into the focused room, whose list shows them.
+                    Screen.Click(form, "btnAddAll_Click");
+                    Assert.Equal(2, Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData").RowCount);
+                }
+                finally { form.Close(); }
+            }
+        }
+
+        [Fact]
         public void ClassTickedWithOneClickListsItsStudents()
         {
             using (Book book = new Book())

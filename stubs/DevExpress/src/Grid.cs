@@ -224,6 +224,15 @@ namespace DevExpress.XtraGrid
             enteredItem = CurrentCell != null && CurrentCell.RowIndex < Rows.Count ? Rows[CurrentCell.RowIndex].DataBoundItem : null;
             base.OnCurrentCellChanged(e);
         }
+        /// <summary>A header sort keeps the current row's item current, as DevExpress keeps its focused record (Mono's grid keeps
+        /// the row's place, which the sort gives another item: 034 Tổ chức thi listed one room's students beside another room).</summary>
+        public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+        {
+            object item = CurrentCell == null ? null : Rows[CurrentCell.RowIndex].DataBoundItem;
+            base.Sort(dataGridViewColumn, direction);
+            int rowIndex = item == null ? -1 : ((CurrencyManager)BindingContext[DataSource, DataMember]).List.IndexOf(item);
+            if (rowIndex >= 0 && CurrentCell != null) CurrentCell = Rows[rowIndex].Cells[CurrentCell.ColumnIndex];
+        }
         /// <summary>
         /// Makes the cell current. A clicked cell is in sight already, and the grid stays scrolled sideways as it was: Mono's
         /// grid scrolls the cell of a row entered into view by whole columns, one too many (and with the widths of hidden
