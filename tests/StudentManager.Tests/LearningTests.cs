@@ -299,6 +299,39 @@ namespace StudentManager.Tests
         }
 
         [Fact]
+        public void OnlyTheTickedStudentLeavesTheRoom()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived) VALUES ('Đợt thi', @p0, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
+                Screen.Sql("INSERT INTO SIM_TestSchedule (Date, Week, Day, TestSessionID, SubjectID, YearID, Semester, RoomID, TestOrder, ExamDateID) VALUES ('2026-09-23', 2, 3, 1, @p0, @p1, 1, @p2, 1, @p3)", book.SubjectID, book.Year, book.Prefix + "R", examDate);
+                SimsService.SIM_ExamDateService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
+                try
+                {
+                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
+                    Screen.Pump(() => uExamDate.IsInit);
+                    Screen.Click(form, "btnAdd_Click");
+                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
+                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
+                    uExamDate.ExamDateID = (int)examDate;
+                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource).Rows[0]["IsSelected"] = true;
+                    Screen.Call(form, "FilterStudent");
+                    Screen.Click(form, "btnAddAll_Click");
+
+                    // The last student of the room ticked with a click, then "<": the row the grid moves to stays.
+                    Screen.ClickCell(Screen.Shown(form), 1, "IsSelected");
+                    Screen.Click(form, "btnDeleteStudent_Click");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    Assert.Equal(Convert.ToString(book.Student1), Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(sm.StudentID) FROM SIM_ExamSchedule es JOIN SIM_SubjectMark sm ON sm.SubjectMarkID = es.SubjectMarkID WHERE sm.SubjectID = @p0", book.SubjectID)));
+                }
+                finally { form.Close(); }
+            }
+        }
+
+        [Fact]
         public void StudentsRegisteredToClassSubject43()
         {
             using (Book book = new Book())

@@ -215,7 +215,17 @@ namespace DevExpress.XtraGrid
             if (!MoveTo(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
             refusedRow = null;
             OnRowValidated(new DataGridViewCellEventArgs(leftColumn, leftRow));
+            movingOffGoneRow = gone && rowIndex >= 0;
             return true;
+        }
+        /// <summary>Set as the grid moves off a row that has left the list, until it selects the row moved to: Mono's grid clears
+        /// the selection then and selects that row alone, where DevExpress keeps the rows selected and leaves the row it focuses
+        /// unselected (034 Tổ chức thi took out of a room each student up the list from the one ticked).</summary>
+        private bool movingOffGoneRow;
+        protected override void SetSelectedRowCore(int rowIndex, bool selected)
+        {
+            if (movingOffGoneRow) movingOffGoneRow = !selected;
+            else base.SetSelectedRowCore(rowIndex, selected);
         }
         /// <summary>The item of the current row as it was entered (null on the new-item row).</summary>
         private object enteredItem;
