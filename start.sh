@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the program: MariaDB if it is not running, Database/ if database `school` has no SYS_User
 # table, the build if bin/MainManager.exe is missing, then MainManager.exe under Mono (under
-# xvfb-run when there is no DISPLAY). Log in as administrator, password admin.
+# xvfb-run when there is no DISPLAY), with the designers' font of fonts.conf. Log in as administrator,
+# password admin.
 set -euo pipefail
 cd "$(dirname "$0")"
 if ! mysqladmin -uroot ping >/dev/null 2>&1; then
@@ -11,6 +12,7 @@ if ! mysqladmin -uroot ping >/dev/null 2>&1; then
 fi
 mysql -uroot school -e "SELECT 1 FROM SYS_User LIMIT 1" >/dev/null 2>&1 || bash Database/create.sh
 [ -f bin/MainManager.exe ] || dotnet build SchoolManager.sln -nologo -v q
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 cd bin
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then

@@ -2,7 +2,7 @@
 # Builds every part, loads Database/ into MariaDB and runs the tests under Xvfb.
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 rm -f /tmp/test-summary.txt
 if [ -f Database/create.sh ]; then bash Database/create.sh || exit 1; fi
 dotnet build SchoolManager.sln -nologo -v q || exit 1
