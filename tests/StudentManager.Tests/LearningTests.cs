@@ -171,6 +171,18 @@ namespace StudentManager.Tests
             }
         }
 
+        /// <summary>In Tổ chức thi, Thêm, then the book's year, term 1, the exam date and the book's subject.</summary>
+        private static void NewExamSchedule(Form form, Book book, long examDate)
+        {
+            ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
+            Screen.Pump(() => uExamDate.IsInit);
+            Screen.Click(form, "btnAdd_Click");
+            uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
+            uExamDate.YearSemesterEditor.SemesterEditValue = 1;
+            uExamDate.ExamDateID = (int)examDate;
+            Screen.Set(form, "lookupSubjectID", book.SubjectID);
+        }
+
         /// <summary>Answers the room dialog that the screen opens: picks the room and closes it.</summary>
         private static void PickRoom(string roomID, Action open)
         {
@@ -205,13 +217,7 @@ namespace StudentManager.Tests
                 Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
                 try
                 {
-                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
-                    Screen.Pump(() => uExamDate.IsInit);
-                    Screen.Click(form, "btnAdd_Click");
-                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
-                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
-                    uExamDate.ExamDateID = (int)examDate;
-                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    NewExamSchedule(form, book, examDate);
                     DataTable classes = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource;
                     classes.Select("ClassID = '" + book.ClassID + "'")[0]["IsSelected"] = true;
                     Screen.Call(form, "FilterStudent");
@@ -265,13 +271,7 @@ namespace StudentManager.Tests
                 Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
                 try
                 {
-                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
-                    Screen.Pump(() => uExamDate.IsInit);
-                    Screen.Click(form, "btnAdd_Click");
-                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
-                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
-                    uExamDate.ExamDateID = (int)examDate;
-                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    NewExamSchedule(form, book, examDate);
                     ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource).Select("ClassID = '" + book.ClassID + "'")[0]["IsSelected"] = true;
                     Screen.Call(form, "FilterStudent");
 
@@ -310,13 +310,7 @@ namespace StudentManager.Tests
                 Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
                 try
                 {
-                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
-                    Screen.Pump(() => uExamDate.IsInit);
-                    Screen.Click(form, "btnAdd_Click");
-                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
-                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
-                    uExamDate.ExamDateID = (int)examDate;
-                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    NewExamSchedule(form, book, examDate);
                     Screen.Pump(300);
                     DataGridView classes = Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").Controls.OfType<DataGridView>().Single();
                     DataView students = ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcStudent").DataSource).DefaultView;
@@ -353,13 +347,7 @@ namespace StudentManager.Tests
                 Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
                 try
                 {
-                    ExamManager.Declaration.UExamDate uExamDate = Screen.Get<ExamManager.Declaration.UExamDate>(form, "uExamDate");
-                    Screen.Pump(() => uExamDate.IsInit);
-                    Screen.Click(form, "btnAdd_Click");
-                    uExamDate.YearSemesterEditor.YearIDEditValue = book.Year;
-                    uExamDate.YearSemesterEditor.SemesterEditValue = 1;
-                    uExamDate.ExamDateID = (int)examDate;
-                    Screen.Set(form, "lookupSubjectID", book.SubjectID);
+                    NewExamSchedule(form, book, examDate);
                     ((DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClass").DataSource).Rows[0]["IsSelected"] = true;
                     Screen.Call(form, "FilterStudent");
                     Screen.Click(form, "btnAddAll_Click");
