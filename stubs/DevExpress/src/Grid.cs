@@ -194,8 +194,8 @@ namespace DevExpress.XtraGrid
             // no cell as it clears its rows (a header clicked to sort) or columns is not refused: a refusal left Mono's grid
             // holding a cell no more in it, on which every later click failed (ArgumentOutOfRangeException in OnCellLeave:
             // 034 Tổ chức thi's rooms, one left without its date).
-            CurrencyManager items = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
-            bool gone = enteredItem != null && items != null && items.List.IndexOf(enteredItem) < 0;
+            CurrencyManager list = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            bool gone = enteredItem != null && list != null && list.List.IndexOf(enteredItem) < 0;
             if (gone ? !CancelEdit() : !EndEdit()) return false;
             if (rowIndex >= 0 && rowIndex < left.RowIndex && left.RowIndex == NewRowIndex - 1) { GiveUpBegunRow(); left = CurrentCell; }
             if (left == null) return MoveTo(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -205,7 +205,6 @@ namespace DevExpress.XtraGrid
             // begins the next): a sorted list may move it, and Mono's grid then makes its rows anew, which a move
             // under way does not survive. The move goes to the row meant.
             object meant = rowIndex >= 0 ? Rows[rowIndex].DataBoundItem : null;
-            CurrencyManager list = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
             if (list != null && list.Position == leftRow && (leftRow != NewRowIndex - 1 || BegunRow == null || begunRowTyped))
             {
                 ending = true;
