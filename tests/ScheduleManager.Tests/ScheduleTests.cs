@@ -223,5 +223,22 @@ namespace ScheduleManager.Tests
             }
             finally { Clean(year, p); }
         }
+
+        /// <summary>
+        /// TKB học kì của lớp keeps Lịch giảng viên auto-hidden in the strip at its right: a click on
+        /// the strip shows the panel over the screen beside it, at its designed width.
+        /// </summary>
+        [Fact]
+        public void TeacherPanelOpensFromItsStripAtItsWidth()
+        {
+            Screen.LoginAsAdministrator();
+            Form form = Open("ScheduleManager.frmSummaryScheduleOfClass");
+            System.Windows.Forms.Control strip = Screen.Get<System.Windows.Forms.Control>(form, "hideContainerRight");
+            Screen.ClickAt(strip, strip.Width / 2, 40);
+            System.Windows.Forms.Control panel = Screen.Get<System.Windows.Forms.Control>(form, "dplTeacherSchedule");
+            Assert.Same(form, panel.Parent);
+            Assert.Equal(new System.Drawing.Rectangle(strip.Left - 276, strip.Top, 276, strip.Height), panel.Bounds);
+            form.Close();
+        }
     }
 }

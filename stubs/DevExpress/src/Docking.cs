@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraBars.Docking: a DockPanel is a captioned Panel docked to a side of
 // the form (DockingStyle), holding its controls in a ControlContainer; DockManager puts its root
-// panels on its Form. Floating, auto-hide animation, tabbing and layout saving are not rebuilt.
+// panels on its Form; an AutoHideContainer shows its panel over the form when its tab is clicked.
+// Floating, auto-hide animation, tabbing and layout saving are not rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,7 +30,49 @@ namespace DevExpress.XtraBars.Docking
     }
 
     public class ControlContainer : Panel { }
-    public class AutoHideContainer : Panel { }
+    /// <summary>The strip of an auto-hidden panel at a side of the form: it shows the panel's caption as a vertical tab;
+    /// a click on it shows the panel over the form beside it at its OriginalSize width, until a mouse button is pressed elsewhere.</summary>
+    public class AutoHideContainer : Panel, IMessageFilter
+    {
+        private DockPanel panel;
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // The panel waits off the form until its tab is clicked.
+            if (e.Control is DockPanel p) { panel = p; Controls.Remove(p); }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (panel == null) return;
+            SizeF size = e.Graphics.MeasureString(panel.Text, Font);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 1, 2, Width - 3, size.Width + 8);
+            e.Graphics.TranslateTransform(Width - 3, 6);
+            e.Graphics.RotateTransform(90);
+            e.Graphics.DrawString(panel.Text, Font, SystemBrushes.ControlText, 0, 0);
+        }
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (panel == null || panel.Parent != null) return;
+            ((System.Windows.Forms.Control)panel).Dock = DockStyle.None;
+            panel.SetBounds(Left - panel.OriginalSize.Width, Top, panel.OriginalSize.Width, Height);
+            Parent.Controls.Add(panel);
+            panel.BringToFront();
+            Application.AddMessageFilter(this);
+        }
+        /// <summary>A mouse button pressed outside the panel and its strip hides the panel.</summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            System.Windows.Forms.Control c = System.Windows.Forms.Control.FromChildHandle(m.HWnd);
+            if ((m.Msg == 0x201 || m.Msg == 0x204) && c != panel && c != this && !panel.Contains(c))
+            {
+                Application.RemoveMessageFilter(this);
+                panel.Parent?.Controls.Remove(panel);
+            }
+            return false;
+        }
+    }
 
     /// <summary>A captioned panel docked by DockingStyle; Hidden hides it.</summary>
     public class DockPanel : Panel
@@ -151,7 +194,7 @@ namespace DevExpress.XtraBars.Docking
             RootPanels.Add(panel);
             return panel;
         }
-        /// <summary>Root panels are docked before the other controls (after those named in TopZIndexControls); a Fill panel after them all.</summary>
+        /// <summary>Root panels are docked before the other controls (after the auto-hide strips and those named in TopZIndexControls); a Fill panel after them all.</summary>
         private void Attach()
         {
             if (form == null) return;
@@ -161,6 +204,8 @@ namespace DevExpress.XtraBars.Docking
                 // A panel that fills the form is docked last, in what the others leave.
                 form.Controls.SetChildIndex(panel, panel.Dock == DockingStyle.Fill ? 0 : form.Controls.Count - 1);
             }
+            // An auto-hide strip sits at the form's edge, outside the docked panels.
+            foreach (AutoHideContainer c in AutoHideContainers) if (c.Parent == form) form.Controls.SetChildIndex(c, form.Controls.Count - 1);
             System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[form.Controls.Count];
             form.Controls.CopyTo(controls, 0);
             foreach (System.Windows.Forms.Control c in controls)
