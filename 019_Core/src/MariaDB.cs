@@ -90,9 +90,10 @@ namespace Core
         public DataTable ExecToDataTable()
         {
             DataTable dt = new DataTable();
+            string sql = _command.CommandText;
             new MySqlDataAdapter(Prepare()).Fill(dt);
             ClearParameter();
-            return dt;
+            return BitColumns(dt, sql);
         }
 
         public int ExecNonQuery()
@@ -186,7 +187,7 @@ namespace Core
         /// sends them so) starts a statement of its own; "SUM (" (frmLoreMatrix), and COUNT, MIN
         /// and MAX so, lose the space before the parenthesis; two-argument ISNULL(x, y) becomes
         /// IFNULL(x, y) (MariaDB's ISNULL takes one); convert(bit, x) (the mark transfers of 034)
-        /// becomes ((x) &lt;&gt; 0).
+        /// becomes ((x) &lt;&gt; 0), an integer that BitColumns makes bool once filled.
         /// </summary>
         public static string FromSqlServerText(string sql)
         {
@@ -243,6 +244,28 @@ namespace Core
                 }
             }
             return sql;
+        }
+
+        /// <summary>
+        /// The table filled from the code's own SQL text, each column that the text names
+        /// convert(bit, x) being bool, the type of SQL Server's bit (a check box in the grids), and
+        /// not the integer that ((x) &lt;&gt; 0) gives on MariaDB.
+        /// </summary>
+        public static DataTable BitColumns(DataTable table, string sql)
+        {
+            string code = Unquoted(sql ?? "");
+            foreach (Match form in Regex.Matches(code, @"\bCONVERT\s*(\()\s*bit\s*,", RegexOptions.IgnoreCase))
+            {
+                int commas, close = Closing(code, form.Groups[1].Index, out commas);
+                Match name = Regex.Match(sql.Substring(close + 1), @"^\s*(?:AS\s+)?[""`\[]?(\w+)", RegexOptions.IgnoreCase);
+                DataColumn column = close < 0 || !name.Success ? null : table.Columns[name.Groups[1].Value];
+                if (column == null || column.DataType == typeof(bool)) continue;
+                DataTable typed = table.Clone();
+                typed.Columns[column.Ordinal].DataType = typeof(bool);
+                typed.Load(table.CreateDataReader());
+                table = typed;
+            }
+            return table;
         }
 
         /// <summary>The text with the insides of its quoted strings and names blanked.</summary>

@@ -599,6 +599,48 @@ namespace StudentManager.Tests
             }
         }
 
+        [Fact]
+        public void PartMarkTransferLeavesOutAStudentUnticked()
+        {
+            using (Book book = new Book())
+            {
+                book.Register();
+                long key = 900000000 + Numbers.Next(90000000);
+                string unticked = null;
+                foreach (long student in new[] { book.Student1, book.Student2 })
+                {
+                    unticked = (string)Screen.Sql("SELECT StudentCode FROM SIM_Student WHERE StudentID = @p0", student);
+                    Old("INSERT INTO EM_HS_SinhVien (SinhVien, MaSinhVien, HoDem, Ten) VALUES (@p0, @p1, 'Nguyễn', 'An')", key + student, unticked);
+                    Old("INSERT INTO EM_DT_SoDiem (SinhVien, MaLopHocPhan, TinhDiem, HS11) VALUES (@p0, @p1, 1, 8)", key + student, book.Prefix);
+                }
+                Old("INSERT INTO EM_DT_LopHocPhan (MaLopHocPhan) VALUES (@p0)", book.Prefix);
+                Form form = Screen.Open("StudentManager.Learning.frmSyncSubjectMark1");
+                try
+                {
+                    ConnectOld(form);
+                    PickClassSubject(form, book);
+                    Screen.Set(form, "lookupClassSubjectID", book.ClassSubjectID);
+                    Screen.Set(form, "lookupOldClassSubjectID", book.Prefix);
+                    Screen.Click(form, "btnSearch_Click");
+                    Screen.Pump(300);
+                    // Chọn is SQL Server's bit, a ticked check box on each old row; one click unticks the second student.
+                    DataGridView grid = Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcOldData").Controls.OfType<DataGridView>().Single();
+                    Assert.IsType<DataGridViewCheckBoxColumn>(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "IsSelected"));
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, ((DataRowView)r.DataBoundItem)["IsSelected"]));
+                    Screen.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["MaSinhVien"] == unticked).Index, "IsSelected");
+                    Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    Assert.Equal(Convert.ToString(book.Student1), Convert.ToString(Screen.Sql("SELECT GROUP_CONCAT(StudentID) FROM SIM_SubjectMark WHERE SubjectID = @p0 AND Mark11 = 8", book.SubjectID)));
+                }
+                finally
+                {
+                    form.Close();
+                    Old("DELETE FROM EM_DT_SoDiem WHERE MaLopHocPhan = @p0", book.Prefix);
+                    Old("DELETE FROM EM_DT_LopHocPhan WHERE MaLopHocPhan = @p0", book.Prefix);
+                    Old("DELETE FROM EM_HS_SinhVien WHERE SinhVien IN (@p0, @p1)", key + book.Student1, key + book.Student2);
+                }
+            }
+        }
+
         /// <summary>A mark-book row as SearchForEdit gives it: regulation 9, one HS1 and one HS2 column, no practice.</summary>
         private static DataRow MarkRow(params object[] values)
         {

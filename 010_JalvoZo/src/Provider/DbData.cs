@@ -107,7 +107,14 @@ namespace JalvoZo.Provider
         public DataTable ExecStoreToDataTable()
         {
             DataTable dtbResult = new DataTable();
+            string strText = objCommand.CommandText;
             CreateDataAdapter(Prepare()).Fill(dtbResult);
+            return Filled(dtbResult, strText);
+        }
+
+        /// <summary>The table filled from the command whose text (or procedure name) was strText, as the provider gives it.</summary>
+        protected virtual DataTable Filled(DataTable dtbResult, string strText)
+        {
             return dtbResult;
         }
 

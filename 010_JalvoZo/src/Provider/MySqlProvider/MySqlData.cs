@@ -32,5 +32,11 @@ namespace JalvoZo.Provider.MySqlProvider
         {
             objCommand.CommandText = Core.MariaDB.FromSqlServerText(objCommand.CommandText);
         }
+
+        /// <summary>The text's convert(bit, x) columns as bool, as SQL Server gives them.</summary>
+        protected override System.Data.DataTable Filled(System.Data.DataTable dtbResult, string strText)
+        {
+            return Core.MariaDB.BitColumns(dtbResult, strText);
+        }
     }
 }
