@@ -12039,13 +12039,14 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------- 011_DeclarationManager
 -- The subject picker (Education.USubjectList, opened by frmRoom's add-subject menu): IsSelected is
--- the tick column; the catalogue list narrows to the subjects that a major's specialisations
+-- the tick column (TINYINT(1), read as bool: a check box); the catalogue list narrows to the subjects that a major's specialisations
 -- teach, the training list to those of one specialisation (and course).
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `SIM_Subject_SearchForSelect`(IN `BranchID` VARCHAR(50))
 BEGIN
-  SELECT CAST(0 AS UNSIGNED) AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
+  SELECT f.`b` AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
   FROM `SIM_Subject` s
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
   LEFT JOIN `SIM_Branch` b ON b.`BranchID` = `BranchID`
   WHERE `BranchID` IS NULL OR `BranchID` = ''
      OR s.`SubjectID` IN (SELECT ss.`SubjectID` FROM `SIM_SpecialBranch_Subject` ss
@@ -12056,8 +12057,9 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Subject_SearchForSelect_Traininig`(IN `SpecialBranchID` VARCHAR(50), IN `CourseID` INT)
 BEGIN
-  SELECT CAST(0 AS UNSIGNED) AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
+  SELECT f.`b` AS `IsSelected`, s.`SubjectID`, s.`SubjectName`, s.`SubjectShortName`, b.`BranchName`
   FROM `SIM_Subject` s
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
   JOIN (SELECT DISTINCT ss.`SubjectID`, ss.`SpecialBranchID` FROM `SIM_SpecialBranch_Subject` ss
         WHERE (`SpecialBranchID` IS NULL OR `SpecialBranchID` = '' OR ss.`SpecialBranchID` = `SpecialBranchID`)
           AND (`CourseID` IS NULL OR ss.`CourseID` = `CourseID`)) p ON p.`SubjectID` = s.`SubjectID`

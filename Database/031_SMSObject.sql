@@ -6078,7 +6078,7 @@ END$$
 -- Items with their stock (SMS_GetInStock), for the item lookups of the output screens (InitItem:
 -- the chosen store) and the item list of frmItemSelect (UItemList: office, store, group, accessory
 -- flag, keyword on code or name). No store: the stock of the office's stores (all stores without
--- an office). IsSelected is the pick list's tick.
+-- an office). IsSelected is the pick list's tick (TINYINT(1), read as bool: a check box).
 CREATE OR REPLACE PROCEDURE `SMS_Item_Search_SelectWithInStock`(
   IN `OfficeID` INT,
   IN `StoreID` INT,
@@ -6087,11 +6087,12 @@ CREATE OR REPLACE PROCEDURE `SMS_Item_Search_SelectWithInStock`(
   IN `Keyword` VARCHAR(255) CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci
 )
 BEGIN
-  SELECT t.*, u.`UnitName`, g.`ItemGroupName`, (1 = 0) AS `IsSelected`,
+  SELECT t.*, u.`UnitName`, g.`ItemGroupName`, f.`b` AS `IsSelected`,
     CASE WHEN `StoreID` IS NOT NULL THEN SMS_GetInStock(`StoreID`, t.`ItemID`, NULL)
          ELSE IFNULL((SELECT SUM(SMS_GetInStock(s.`StoreID`, t.`ItemID`, NULL)) FROM `SMS_Store` s
                       WHERE `OfficeID` IS NULL OR s.`OfficeID` = `OfficeID`), 0) END AS `InStockQuantity`
   FROM `SMS_Item` t
+  JOIN JSON_TABLE('[0]', '$[*]' COLUMNS (`b` TINYINT(1) PATH '$')) f
   LEFT JOIN `GEN_Unit` u ON u.`UnitID` = t.`UnitID`
   LEFT JOIN `SMS_ItemGroup` g ON g.`ItemGroupID` = t.`ItemGroupID`
   WHERE IFNULL(t.`IsDeleted`, 0) = 0

@@ -958,7 +958,8 @@ END $$
 
 -- ---------------------------------------------------------------- role links
 -- Each link table has GET/GETALL/SEARCH/ADD/EDIT/DELETE on its two keys, an AddList that replaces
--- the role's rows by the ",id,id," list, and a SelectTable listing every candidate with Allow.
+-- the role's rows by the ",id,id," list, and a SelectTable listing every candidate with Allow
+-- (TINYINT(1), which the data layer reads as bool: the grids' check boxes).
 
 CREATE OR REPLACE PROCEDURE SYS_Role_Office_GET(IN RoleID INT, IN OfficeID INT)
 BEGIN
@@ -996,9 +997,10 @@ BEGIN
 END $$
 CREATE OR REPLACE PROCEDURE SYS_Role_Office_SelectTable(IN RoleID INT)
 BEGIN
-  SELECT o.OfficeID, o.OfficeCode, o.OfficeName,
-         EXISTS (SELECT 1 FROM SYS_Role_Office x WHERE x.RoleID = RoleID AND x.OfficeID = o.OfficeID) = 1 AS Allow
-  FROM SYS_Office o ORDER BY o.OrderIndex, o.OfficeName;
+  SELECT o.OfficeID, o.OfficeCode, o.OfficeName, f.b AS Allow
+  FROM SYS_Office o
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (b TINYINT(1) PATH '$')) f ON f.b = EXISTS (SELECT 1 FROM SYS_Role_Office x WHERE x.RoleID = RoleID AND x.OfficeID = o.OfficeID)
+  ORDER BY o.OrderIndex, o.OfficeName;
 END $$
 
 CREATE OR REPLACE PROCEDURE SYS_Role_Science_GET(IN RoleID INT, IN ScienceID VARCHAR(255))
@@ -1037,9 +1039,10 @@ END $$
 -- Candidates come from SIM_Science (ScienceID, ScienceName).
 CREATE OR REPLACE PROCEDURE SYS_Role_Science_SelectTable(IN RoleID INT)
 BEGIN
-  SELECT ROW_NUMBER() OVER (ORDER BY s.ScienceName, s.ScienceID) AS `Order`, s.ScienceID, s.ScienceName,
-         EXISTS (SELECT 1 FROM SYS_Role_Science x WHERE x.RoleID = RoleID AND x.ScienceID = s.ScienceID) = 1 AS Allow
-  FROM SIM_Science s ORDER BY s.ScienceName, s.ScienceID;
+  SELECT ROW_NUMBER() OVER (ORDER BY s.ScienceName, s.ScienceID) AS `Order`, s.ScienceID, s.ScienceName, f.b AS Allow
+  FROM SIM_Science s
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (b TINYINT(1) PATH '$')) f ON f.b = EXISTS (SELECT 1 FROM SYS_Role_Science x WHERE x.RoleID = RoleID AND x.ScienceID = s.ScienceID)
+  ORDER BY s.ScienceName, s.ScienceID;
 END $$
 
 CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_GET(IN RoleID INT, IN SubjectGroupID VARCHAR(255))
@@ -1079,9 +1082,9 @@ END $$
 CREATE OR REPLACE PROCEDURE SYS_Role_SubjectGroup_SelectTable(IN RoleID INT)
 BEGIN
   SELECT ROW_NUMBER() OVER (ORDER BY s.ScienceName, g.SubjectGroupName, g.SubjectGroupID) AS `Order`,
-         g.SubjectGroupID, g.SubjectGroupName, g.ScienceID, s.ScienceName,
-         EXISTS (SELECT 1 FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID AND x.SubjectGroupID = g.SubjectGroupID) = 1 AS Allow
+         g.SubjectGroupID, g.SubjectGroupName, g.ScienceID, s.ScienceName, f.b AS Allow
   FROM SIM_SubjectGroup g LEFT JOIN SIM_Science s ON s.ScienceID = g.ScienceID
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (b TINYINT(1) PATH '$')) f ON f.b = EXISTS (SELECT 1 FROM SYS_Role_SubjectGroup x WHERE x.RoleID = RoleID AND x.SubjectGroupID = g.SubjectGroupID)
   ORDER BY s.ScienceName, g.SubjectGroupName, g.SubjectGroupID;
 END $$
 
@@ -1164,9 +1167,10 @@ END $$
 -- Candidates come from SMS_Store (StoreID, StoreCode, StoreName).
 CREATE OR REPLACE PROCEDURE SYS_Role_Store_SelectTable(IN RoleID INT)
 BEGIN
-  SELECT s.StoreID, s.StoreCode, s.StoreName,
-         EXISTS (SELECT 1 FROM SYS_Role_Store x WHERE x.RoleID = RoleID AND x.StoreID = s.StoreID) = 1 AS Allow
-  FROM SMS_Store s ORDER BY s.OrderIndex, s.StoreName;
+  SELECT s.StoreID, s.StoreCode, s.StoreName, f.b AS Allow
+  FROM SMS_Store s
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (b TINYINT(1) PATH '$')) f ON f.b = EXISTS (SELECT 1 FROM SYS_Role_Store x WHERE x.RoleID = RoleID AND x.StoreID = s.StoreID)
+  ORDER BY s.OrderIndex, s.StoreName;
 END $$
 
 CREATE OR REPLACE PROCEDURE SYS_Role_Permission_GET(IN RoleID INT, IN PermissionID VARCHAR(255))
@@ -1242,9 +1246,10 @@ BEGIN
 END $$
 CREATE OR REPLACE PROCEDURE SYS_User_Role_SelectTable(IN Username VARCHAR(255))
 BEGIN
-  SELECT r.RoleID, r.RoleName, r.Description,
-         EXISTS (SELECT 1 FROM SYS_User_Role x WHERE x.Username = Username AND x.RoleID = r.RoleID) = 1 AS Allow
-  FROM SYS_Role r WHERE r.IsDeleted = 0 ORDER BY r.RoleName;
+  SELECT r.RoleID, r.RoleName, r.Description, f.b AS Allow
+  FROM SYS_Role r
+  JOIN JSON_TABLE('[0,1]', '$[*]' COLUMNS (b TINYINT(1) PATH '$')) f ON f.b = EXISTS (SELECT 1 FROM SYS_User_Role x WHERE x.Username = Username AND x.RoleID = r.RoleID)
+  WHERE r.IsDeleted = 0 ORDER BY r.RoleName;
 END $$
 
 -- ---------------------------------------------------------------- SYS_Setting

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using BO;
 using DataAccess;
@@ -125,6 +126,52 @@ namespace DeclarationManager.Tests
             {
                 new SIM_Subject_RoomDAO().DeleteOfRoom(id);
                 new SIM_RoomDAO().Delete(id);
+                new SIM_SubjectDAO().Delete(subject);
+            }
+        }
+
+        /// <summary>
+        /// Thêm on the room's subject grid opens Chọn môn học: its Chọn column is a check box that one
+        /// click ticks, and Chọn puts the ticked subject in the room's grid.
+        /// </summary>
+        [Fact]
+        public void Room_AddSubject_TicksTheSubjectInChonWithOneClick()
+        {
+            string subject = Screen.Unique("M");
+            new SIM_SubjectDAO().Add(new SIM_Subject { SubjectID = subject, SubjectName = "Môn " + subject });
+            Exception fault = null;
+            Timer timer = new Timer { Interval = 100 };
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.School.frmRoom");
+                Screen.Click(form, "btnAdd_Click");
+                timer.Tick += (s, e) =>
+                {
+                    Education.frmSubjectSelect dialog = Education.frmSubjectSelect.Instance;
+                    if (!dialog.Visible) return;
+                    timer.Stop();
+                    try
+                    {
+                        DataGridView grid = Screen.Get<System.Windows.Forms.Control>(Screen.Get(dialog, "uSubjectList"), "gcData").Controls.OfType<DataGridView>().Single();
+                        DataGridViewColumn key = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "SubjectID");
+                        Assert.IsType<DataGridViewCheckBoxColumn>(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "IsSelected"));
+                        Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[key.Index].Value) == subject);
+                        Screen.Pump(() => row() != null);
+                        Screen.ClickCell(grid, row().Index, "IsSelected");
+                        Screen.Click(dialog, "btnSelect_Click");
+                    }
+                    catch (Exception ex) { fault = ex; dialog.Close(); }
+                };
+                timer.Start();
+                Screen.Click(form, "mnuItemAddSubject_Click");
+                if (fault != null) throw fault;
+                DevExpress.XtraGrid.Views.Base.ColumnView subjects = (DevExpress.XtraGrid.Views.Base.ColumnView)Screen.Get(form, "gvSubject");
+                Assert.Equal(subject, Convert.ToString(subjects.GetRowCellValue(0, "SubjectID")));
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally
+            {
+                timer.Dispose();
                 new SIM_SubjectDAO().Delete(subject);
             }
         }

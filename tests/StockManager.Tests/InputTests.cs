@@ -58,15 +58,15 @@ namespace StockManager.Tests
             if (fault != null) throw new Exception("The dialog could not be answered.", fault);
         }
 
-        /// <summary>Thêm hàng (the grid's menu): the item picked in Chọn hàng hóa becomes a line.</summary>
+        /// <summary>Thêm hàng (the grid's menu): the item ticked in Chọn hàng hóa becomes a line.</summary>
         private static DataRow PickItem(Form screen, long item)
         {
             Answer<Declaration.frmItemSelect>(dialog =>
             {
-                DevExpress.XtraGrid.Views.Grid.GridView view = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gvData");
+                DevExpress.XtraGrid.Views.Grid.GridView view = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(Screen.Get(dialog, "uItemList"), "gvData");
                 Screen.Pump(() => view.RowCount > 0);
                 for (int i = 0; i < view.RowCount; i++)
-                    if (Convert.ToInt64(view.GetRowCellValue(i, "ItemID")) == item) view.FocusedRowHandle = i;
+                    if (Convert.ToInt64(view.GetRowCellValue(i, "ItemID")) == item) view.SetRowCellValue(i, "IsSelected", true);
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Chọn").PerformClick();
             }, () => Screen.Click(screen, "mnuItemAdd_Click"));
             return Screen.Table(screen).Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted && Convert.ToInt64(r["ItemID"]) == item);
