@@ -136,13 +136,15 @@ namespace DevExpress.XtraTabbedMdi
     }
 
     /// <summary>
-    /// Shows the MDI children of MdiParent maximized, with a tab per child on a strip above them.
-    /// Clicking a tab activates its child; a middle click or double click closes it.
+    /// Shows the MDI children of MdiParent maximized, with a tab per shown child on a strip above
+    /// them. Clicking a tab activates its child; a middle click or double click closes it.
     /// </summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         private Form mdiParent;
-        private readonly TabControl strip = new TabControl { Dock = DockStyle.Top, Height = 24 };
+        // One pixel under the tabs is left to the selected page: Mono does not move a page of no
+        // height, which kept the size it was first given and covered the tabs with an old picture.
+        private readonly TabControl strip = new TabControl { Dock = DockStyle.Top, Height = 25 };
         private bool syncing;
         public event EventHandler SelectedPageChanged;
         public event MdiTabPageEventHandler PageAdded;
@@ -216,17 +218,26 @@ namespace DevExpress.XtraTabbedMdi
                     TabPage tab = new TabPage(child.Text) { Tag = page };
                     strip.TabPages.Add(tab);
                     child.TextChanged += (s, a) => tab.Text = child.Text;
-                    child.FormClosed += (s, a) =>
+                    Action drop = () =>
                     {
+                        if (!strip.TabPages.Contains(tab)) return;
                         Pages.Remove(page);
                         strip.TabPages.Remove(tab);
                         strip.Visible = strip.TabCount > 0;
                         PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
                         if (strip.TabCount == 0) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
                     };
-                    child.WindowState = FormWindowState.Maximized;
+                    child.FormClosed += (s, a) => drop();
+                    // A child whose Close only hides it has no page until it is shown again (Mono
+                    // raises no VisibleChanged when a maximized MDI child hides). Mono maximizes a
+                    // child shown later only beside a visible maximized child or when the strip
+                    // appears and resizes the MDI area, and the child left in front of the hidden
+                    // one is restored to its own size and not activated: it is activated here.
+                    child.FormClosing += (s, a) => { if (!child.Visible) { drop(); Parent_MdiChildActivate(child, a); } };
+                    child.VisibleChanged += (s, a) => { if (child.Visible && !strip.TabPages.Contains(tab)) { Pages.Add(page); strip.TabPages.Add(tab); } };
                     PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
                 }
+                if (child != null) child.WindowState = FormWindowState.Maximized;
                 foreach (TabPage tab in strip.TabPages) if ((tab.Tag as XtraMdiTabPage)?.MdiChild == child) strip.SelectedTab = tab;
                 strip.Visible = strip.TabCount > 0;
             }
