@@ -240,5 +240,20 @@ namespace ScheduleManager.Tests
             Assert.Equal(new System.Drawing.Rectangle(strip.Left - 276, strip.Top, 276, strip.Height), panel.Bounds);
             form.Close();
         }
+
+        /// <summary>Hiển thị → Lịch giảng viên docks the auto-hidden panel at the screen's right side, seen, at its designed width.</summary>
+        [Fact]
+        public void ShowTeacherPanelDocksItAtTheRight()
+        {
+            Screen.LoginAsAdministrator();
+            Form form = Open("ScheduleManager.frmSummaryScheduleOfClass");
+            Screen.Click(form, "mnuItemShowTeacherSchedulePanel_Click");
+            Screen.Pump(100);
+            System.Windows.Forms.Control panel = Screen.Get<System.Windows.Forms.Control>(form, "dplTeacherSchedule");
+            Assert.Same(form, panel.Parent);
+            Assert.True(panel.Visible);
+            Assert.Equal(new System.Drawing.Rectangle(form.ClientSize.Width - 276, 0, 276, form.ClientSize.Height), panel.Bounds);
+            form.Close();
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraBars.Docking: a DockPanel is a captioned Panel docked to a side of
 // the form (DockingStyle), holding its controls in a ControlContainer; DockManager puts its root
-// panels on its Form; an AutoHideContainer shows its panel over the form when its tab is clicked.
+// panels on its Form; an AutoHideContainer shows its panel over the form when its tab is clicked;
+// a hidden or auto-hidden panel made Visible is docked on the form.
 // Floating, auto-hide animation, tabbing and layout saving are not rebuilt.
 using System;
 using System.Collections;
@@ -35,6 +36,7 @@ namespace DevExpress.XtraBars.Docking
     public class AutoHideContainer : Panel, IMessageFilter
     {
         private DockPanel panel;
+        internal DockPanel HiddenPanel { get { return panel; } }
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
@@ -72,6 +74,16 @@ namespace DevExpress.XtraBars.Docking
             }
             return false;
         }
+        /// <summary>The panel made Visible leaves the strip for good, and the strip goes.</summary>
+        internal bool Release(DockPanel p)
+        {
+            if (p == null || p != panel) return false;
+            Application.RemoveMessageFilter(this);
+            panel.Parent?.Controls.Remove(panel);
+            panel = null;
+            Visible = false;
+            return true;
+        }
     }
 
     /// <summary>A captioned panel docked by DockingStyle; Hidden hides it.</summary>
@@ -80,6 +92,7 @@ namespace DevExpress.XtraBars.Docking
         private readonly Label caption = new Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
         private DockingStyle dock = DockingStyle.Float;
         private DockVisibility visibility;
+        internal DockManager Manager;
 
         public DockPanel()
         {
@@ -103,7 +116,13 @@ namespace DevExpress.XtraBars.Docking
         public DockVisibility Visibility
         {
             get { return visibility; }
-            set { visibility = value; Visible = value != DockVisibility.Hidden; }
+            set
+            {
+                visibility = value;
+                Visible = value != DockVisibility.Hidden;
+                // A panel kept off the form (hidden, or in its auto-hide strip) is docked on it.
+                if (value == DockVisibility.Visible && Parent == null) Manager?.Show(this);
+            }
         }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -194,10 +213,24 @@ namespace DevExpress.XtraBars.Docking
             RootPanels.Add(panel);
             return panel;
         }
+        /// <summary>Docks a hidden or auto-hidden panel made Visible on Form as a root panel: at its strip's side, else beside
+        /// its SavedParent when that is on the form, else at its SavedDock; at its OriginalSize, or its own size when that is empty.</summary>
+        internal void Show(DockPanel panel)
+        {
+            AutoHideContainer strip = null;
+            foreach (AutoHideContainer c in AutoHideContainers) if (c.Release(panel)) strip = c;
+            DockPanel parent = panel.SavedParent;
+            panel.Dock = strip != null ? (DockingStyle)Enum.Parse(typeof(DockingStyle), strip.Dock.ToString())
+                : parent != null && parent.Parent == form && parent.Visible ? parent.Dock : panel.SavedDock;
+            if (!panel.OriginalSize.IsEmpty) panel.Size = panel.OriginalSize;
+            RootPanels.Add(panel);
+        }
         /// <summary>Root panels are docked before the other controls (after the auto-hide strips and those named in TopZIndexControls); a Fill panel after them all.</summary>
         private void Attach()
         {
             if (form == null) return;
+            foreach (DockPanel panel in HiddenPanels) panel.Manager = this;
+            foreach (AutoHideContainer c in AutoHideContainers) if (c.HiddenPanel != null) c.HiddenPanel.Manager = this;
             foreach (DockPanel panel in RootPanels)
             {
                 if (panel.Parent != form) form.Controls.Add(panel);
