@@ -77,7 +77,7 @@ namespace DevExpress.XtraBars.Docking
         /// <summary>The panel made Visible leaves the strip for good, and the strip goes.</summary>
         internal bool Release(DockPanel p)
         {
-            if (p == null || p != panel) return false;
+            if (p != panel) return false;
             Application.RemoveMessageFilter(this);
             panel.Parent?.Controls.Remove(panel);
             panel = null;
