@@ -230,15 +230,18 @@ namespace DevExpress.XtraBars.Docking
         {
             if (form == null) return;
             foreach (DockPanel panel in HiddenPanels) panel.Manager = this;
-            foreach (AutoHideContainer c in AutoHideContainers) if (c.HiddenPanel != null) c.HiddenPanel.Manager = this;
             foreach (DockPanel panel in RootPanels)
             {
                 if (panel.Parent != form) form.Controls.Add(panel);
                 // A panel that fills the form is docked last, in what the others leave.
                 form.Controls.SetChildIndex(panel, panel.Dock == DockingStyle.Fill ? 0 : form.Controls.Count - 1);
             }
-            // An auto-hide strip sits at the form's edge, outside the docked panels.
-            foreach (AutoHideContainer c in AutoHideContainers) if (c.Parent == form) form.Controls.SetChildIndex(c, form.Controls.Count - 1);
+            // An auto-hide strip's panel is docked through this manager when made Visible; the strip sits at the form's edge, outside the docked panels.
+            foreach (AutoHideContainer c in AutoHideContainers)
+            {
+                if (c.HiddenPanel != null) c.HiddenPanel.Manager = this;
+                if (c.Parent == form) form.Controls.SetChildIndex(c, form.Controls.Count - 1);
+            }
             System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[form.Controls.Count];
             form.Controls.CopyTo(controls, 0);
             foreach (System.Windows.Forms.Control c in controls)
