@@ -211,7 +211,7 @@ namespace StudentManager.Tests
                 Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, IsActived, SizeForTesting) VALUES (@p0, @p1, 1, 40)", room, "Phòng " + room);
                 long examDate = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_ExamDate (ExamDateName, YearID, Semester, IsActived) VALUES ('Đợt thi', @p0, 1, 1); SELECT LAST_INSERT_ID()", book.Year));
                 long session = Convert.ToInt64(Screen.Sql("SELECT MIN(TestSessionID) FROM SIM_TestSession") is long id ? id
-                    : Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName) VALUES ('Ca 1'); SELECT LAST_INSERT_ID()"));
+                    : Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartLession, FinishLession, StartTime, FinishTime) VALUES ('Ca 1', 0, 2, '2000-01-01 07:00', '2000-01-01 09:00'); SELECT LAST_INSERT_ID()"));
                 Service.SIM_RoomService.HaveNewData = true;
                 SimsService.SIM_ExamDateService.HaveNewData = true;
                 Form form = Screen.Open("StudentManager.Learning.frmMakeExamSchedule");
