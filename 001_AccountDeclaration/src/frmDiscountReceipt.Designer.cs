@@ -201,6 +201,7 @@ namespace Account.Declaration
                     obj.UpdatedUser = Libs.UserSession.Username;
                     if (!obj.Update())
                     {
+                        detail.RollBackTransaction();
                         Libs.ErrorManager.Error("Cập nhật kế hoạch thu bị lỗi!");
                         return false;
                     }
