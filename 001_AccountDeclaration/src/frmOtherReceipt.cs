@@ -97,7 +97,7 @@ namespace Account.Declaration
         /// </summary>
         private void CheckPermission()
         {
-            if (!this.lngReceiptID.HasValue)
+            if (!(this.lngReceiptID > 0))
                 this.btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 this.btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -279,7 +279,7 @@ namespace Account.Declaration
 
             // An ID below 1 (ResetData sets -1) means a new receipt, so Add is used and the new
             // ReceiptID is read back for the detail rows.
-            if (this.lngReceiptID < 1)
+            if (!(this.lngReceiptID > 0))
             {
                 itemReceiptEditing.CreatedUser = UserSession.Username;
                 if (!itemReceiptEditing.Add())
@@ -569,7 +569,13 @@ namespace Account.Declaration
             // Runs on its own thread, so the 4000 ms wait (4 s) does not freeze the form before
             // the "saved" label is hidden.
             System.Threading.Thread.Sleep(4000);
-            this.lblCmdResult.Visible = false;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
