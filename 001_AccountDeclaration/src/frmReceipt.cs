@@ -729,9 +729,9 @@ namespace Account.Declaration
         /// </summary>
         private void CheckPermission()
         {
-            // A null receipt ID uses the add permission. Any value, including -1, uses the edit
-            // permission, and the shared edit-receipt permission allows either.
-            if (!lngReceiptID.HasValue)
+            // A null receipt ID, or a value below 1 such as -1, uses the add permission. Any other
+            // value uses the edit permission, and the shared edit-receipt permission allows either.
+            if (!lngReceiptID.HasValue || lngReceiptID < 1)
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_ADD) || Libs.UserSession.HasPermission(PERMISSION_EDIT_RECEIPT);
             else
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT) || Libs.UserSession.HasPermission(PERMISSION_EDIT_RECEIPT);
@@ -1051,6 +1051,7 @@ namespace Account.Declaration
                     if (sMess != "")
                     {
                         MessageManager.Warning(sMess);
+                        lngStudentID = 0;
                         return;
                     }     
                 }
@@ -1244,7 +1245,13 @@ namespace Account.Declaration
         private void HideCmdResult()
         {
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 
@@ -1474,9 +1481,8 @@ namespace Account.Declaration
                 if (!IsValidEditForm())
                     return;
                 if (!SaveData())
-                {
-                    lngReceiptID = itemReceiptEditing.ReceiptID;
-                }
+                    return;
+                lngReceiptID = itemReceiptEditing.ReceiptID;
             }
 
             if (lngStudentID > 0)
