@@ -100,12 +100,12 @@ namespace Account.Declaration
         }
 
         /// <summary>
-        /// A null ReceiptID checks the add permission. Any ReceiptID with a value, including -1,
-        /// checks the edit permission.
+        /// A null ReceiptID or one below 1, such as -1, checks the add permission. A positive
+        /// ReceiptID checks the edit permission.
         /// </summary>
         private void CheckPermission()
         {
-            if (!lngReceiptID.HasValue)
+            if (!lngReceiptID.HasValue || lngReceiptID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -227,7 +227,7 @@ namespace Account.Declaration
 
             itemReceiptEditing.ReceiptSegmentGroupID = intReceiptSegmentGroupID;
 
-            if (lngReceiptID < 1)
+            if (!lngReceiptID.HasValue || lngReceiptID < 1)
             {
                 itemReceiptEditing.CreatedUser = UserSession.Username;
 
@@ -483,7 +483,13 @@ namespace Account.Declaration
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -659,7 +665,7 @@ namespace Account.Declaration
             f.SetParameter("pBirthPlace", sBirthPlace);
             f.SetParameter("pReceiptNo", txtReceiptNo.Text);
             f.SetParameter("pReceiptDate", dtmReceiptDate.Text);
-            f.SetParameter("pTotalMoney", Convert.ToDecimal(txtTotalMoney.Text));
+            f.SetParameter("pTotalMoney", txtTotalMoney.TextTrim == "" ? 0m : Convert.ToDecimal(txtTotalMoney.Text));
             f.SetParameter("pMoneyText", txtMoneyText.Text);
             f.SetParameter("pStudentCode", txtStudentCode.Text);
             f.SetParameter("pStudentName", txtStudentName.Text);
