@@ -85,12 +85,12 @@ namespace Account.Declaration
             dtmReceiptDate.EditValue = DateTime.Now;
         }
         /// <summary>
-        /// A null receipt ID is checked against the add permission, and any other value against the
-        /// edit permission.
+        /// A null or non-positive receipt ID is checked against the add permission, and any other
+        /// value against the edit permission.
         /// </summary>
         private void CheckPermission()
         {
-            if (lngReceiptID == null)
+            if (lngReceiptID == null || lngReceiptID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -195,7 +195,7 @@ namespace Account.Declaration
 
             bool bolResult;
             //luu moi
-            if (lngReceiptID < 1)
+            if (lngReceiptID == null || lngReceiptID < 1)
             {
                 itemReceiptEditing.CreatedUser = UserSession.Username;
 
@@ -439,7 +439,13 @@ namespace Account.Declaration
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
