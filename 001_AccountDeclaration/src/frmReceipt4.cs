@@ -111,9 +111,9 @@ namespace Account.Declaration
         /// </summary>
         private void CheckPermission()
         {
-            // Only a null ReceiptID counts as new here. Any value, -1 included, is checked against
+            // A null ReceiptID or one below 1 counts as new here. Any other value is checked against
             // the edit permission.
-            if(!lngReceiptID.HasValue)
+            if(!lngReceiptID.HasValue || lngReceiptID < 1)
                 this.btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 this.btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -492,7 +492,8 @@ namespace Account.Declaration
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
 
@@ -674,7 +675,7 @@ namespace Account.Declaration
             frmReceiptReportViewPlant.SetParameter("pAddress", sAddress);
             frmReceiptReportViewPlant.SetParameter("pReceiptNo", this.txtReceiptNo.Text);
             frmReceiptReportViewPlant.SetParameter("pReceiptDate", dtmReceiptDate.Text);
-            frmReceiptReportViewPlant.SetParameter("pTotalMoney", Convert.ToDecimal(this.txtTotalMoney.Text));
+            frmReceiptReportViewPlant.SetParameter("pTotalMoney", this.txtTotalMoney.TextTrim == "" ? 0m : Convert.ToDecimal(this.txtTotalMoney.Text));
             frmReceiptReportViewPlant.SetParameter("pMoneyText", this.txtMoneyText.Text);
             frmReceiptReportViewPlant.SetParameter("pStudentCode", this.txtStudentCode.Text);
             frmReceiptReportViewPlant.SetParameter("pStudentName", this.txtStudentName.Text);
