@@ -161,8 +161,9 @@ namespace Account.Declaration
         private bool DeleteData()
         {
             int[] selectedRows = this.gvData.GetSelectedRows();
-            // Walk the selection from last to first so that deleting a grid row does not shift the
+            // Walk the handles from highest to lowest so that deleting a grid row does not shift the
             // handles still to be processed.
+            Array.Sort(selectedRows);
             for (int i = selectedRows.Length - 1; i >= 0; i--)
             {
                 DataRow dataRow = this.gvData.GetDataRow(selectedRows[i]);
