@@ -100,12 +100,12 @@ namespace Account.Declaration
         #region Hàm xử lý
 
         /// <summary>
-        /// Both branches also accept the student-collection receipt-edit permission. A null
-        /// ReceiptID counts as a new receipt and any other value as an edit.
+        /// Both branches also accept the student-collection receipt-edit permission. A null or
+        /// non-positive ReceiptID counts as a new receipt and any other value as an edit.
         /// </summary>
         private void CheckPermission()
         {
-            if (!this.lngReceiptID.HasValue)
+            if (!this.lngReceiptID.HasValue || this.lngReceiptID < 1)
                 this.btnSave.Enabled = (UserSession.HasPermission(PERMISSION_ADD) || UserSession.HasPermission(PERMISSION_EDIT_RECEIPT));
             else
                 this.btnSave.Enabled = (UserSession.HasPermission(PERMISSION_EDIT) || UserSession.HasPermission(PERMISSION_EDIT_RECEIPT));
@@ -432,6 +432,7 @@ namespace Account.Declaration
                     if (rsValid != "")
                     {
                         MessageManager.Warning(rsValid);
+                        this.lngStudentID = 0;
                         return;
                     }
                 }
@@ -526,7 +527,7 @@ namespace Account.Declaration
         /// </summary>
         private void TotalDetail()
         {
-            // Sums Money over the ticked fee rows into the total and builds the reason text.
+            // Sums Money over the ticked fee and credit rows into the total and builds the reason text.
             // Example: ticked segments "A" and "B" plus a credit row "C" give "A; B. C".
             // Substring(2) drops the leading "; " of each list.
             long lonMoney = 0;
@@ -545,8 +546,6 @@ namespace Account.Declaration
                 }
             }
 
-            this.txtTotalMoney.TextTrim = lonMoney.ToString();
-
             string sMark = "";
             for (int i = 0; i < this.gvSubjectMark.RowCount; i++)
             {
@@ -554,8 +553,11 @@ namespace Account.Declaration
                 if ((bool)drw["IsSelected"])
                 {
                     sMark += "; " + drw["ReasonName"].ToString();
+                    lonMoney += Convert.ToInt64(drw["Money"]);
                 }
             }
+
+            this.txtTotalMoney.TextTrim = lonMoney.ToString();
 
             this.txtReason.TextTrim = (sReceiptSegment != "" ? sReceiptSegment.Substring(2) : "") + (sMark != "" ? ". " + sMark.Substring(2) : "");
 
@@ -628,7 +630,13 @@ namespace Account.Declaration
             // Runs on its own thread, so the "saved" label is hidden about four seconds after a
             // save in add-more mode without blocking the form.
             Thread.Sleep(4000);
-            this.lblCmdResult.Visible = false;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -857,7 +865,7 @@ namespace Account.Declaration
             _frmReportView.SetParameter("pAddress", sAddress);
             _frmReportView.SetParameter("pReceiptNo", this.txtReceiptNo.Text);
             _frmReportView.SetParameter("pReceiptDate", this.dtmReceiptDate.Text);
-            _frmReportView.SetParameter("pTotalMoney", Convert.ToDecimal(this.txtTotalMoney.Text));
+            _frmReportView.SetParameter("pTotalMoney", this.txtTotalMoney.TextTrim == "" ? 0 : Convert.ToDecimal(this.txtTotalMoney.Text));
             _frmReportView.SetParameter("pRemainMoney", lngRemainMoney);
             _frmReportView.SetParameter("pMoneyText", this.txtMoneyText.Text);
             _frmReportView.SetParameter("pStudentCode", this.txtStudentCode.Text);
