@@ -326,7 +326,7 @@ namespace Account.Declaration
             Thread threadLoadReferenceData = new Thread(new ThreadStart(LoadReferenceData));
             threadLoadReferenceData.Start();
             this.SetToolTip();
-            if (itemReceiptPlanEditing == null && intReceiptPlanID > 0)
+            if (itemReceiptPlanEditing.ReceiptPlanID != intReceiptPlanID && intReceiptPlanID > 0)
                 LoadData();
             CheckPermission();
         }
