@@ -319,6 +319,9 @@ namespace Account.Declaration
             AccountObject.ACC_StudentReceiptPlan objSave = new AccountObject.ACC_StudentReceiptPlan();
 
             objSave.BeginTransaction();
+            bool bolCommitted = false;
+            try
+            {
             for (int helpFree = 0; helpFree < gvData.RowCount; helpFree++)
             {
                 DataRow drw = gvData.GetDataRow(helpFree);
@@ -378,7 +381,15 @@ namespace Account.Declaration
 
             objSave.CommitTransaction();
 
+            bolCommitted = true;
+
             return true;
+            }
+            finally
+            {
+                if (!bolCommitted)
+                    objSave.RollBackTransaction();
+            }
         }
 
         private bool DeleteData()
@@ -401,6 +412,7 @@ namespace Account.Declaration
 
                     if (!objSave.Delete())
                     {
+                        objSave.RollBackTransaction();
                         ErrorManager.Error("Việc xoá thông tin bị lỗi!");
                         return false;
                     }
