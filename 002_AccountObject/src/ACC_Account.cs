@@ -264,7 +264,7 @@ namespace AccountObject
 		public ACC_Account Get(int? intAccountID)
 		{
 			ACC_Account acc_Account = new ACC_Account();
-			if(objIData != null)
+			if(bolIsExistIData)
 				acc_Account.IDB = objIData;
 			acc_Account.AccountID = intAccountID;
 			if(acc_Account.Get())
