@@ -392,7 +392,10 @@ namespace AccountObject
             if (objACC_PaymentMethod.Get())
                 return objACC_PaymentMethod;
             else
+            {
                 objErrorException = objACC_PaymentMethod.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objACC_PaymentMethod.bolIsExistIData;
+            }
             return null;
         }
 
