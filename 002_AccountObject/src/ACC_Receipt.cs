@@ -520,7 +520,7 @@ namespace AccountObject
 			// A separate object is filled, so this instance's own fields are not changed. The
 			// current connection is passed on, so the read joins any open transaction.
 			ACC_Receipt objReceipt = new ACC_Receipt();
-			if(objIData != null) objReceipt.IDB = objIData;
+			if(bolIsExistIData) objReceipt.IDB = objIData;
 			objReceipt.ReceiptID = lngReceiptID;
 			if(objReceipt.Get()) return objReceipt;
 			else
