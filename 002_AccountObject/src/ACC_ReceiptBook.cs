@@ -344,7 +344,7 @@ namespace AccountObject
             // A fresh instance does the load, so this object's own fields are left as they are.
             // Only the shared IData is passed on, so the read runs inside any open transaction.
             ACC_ReceiptBook objInstance = new ACC_ReceiptBook();
-            if (objIData != null) objInstance.IDB = objIData;
+            if (bolIsExistIData) objInstance.IDB = objIData;
             objInstance.ReceiptBookID = intReceiptBookID;
             if (objInstance.Get())
                 return objInstance;
