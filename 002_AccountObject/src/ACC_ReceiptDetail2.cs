@@ -184,7 +184,7 @@ namespace AccountObject
 
             // Joins the current connection so the lookup sees rows written earlier in the same
             // transaction.
-            if (objIData != null) objACC_ReceiptDetail2.IDB = objIData;
+            if (bolIsExistIData) objACC_ReceiptDetail2.IDB = objIData;
             objACC_ReceiptDetail2.ReceiptID = lngReceiptID;
             objACC_ReceiptDetail2.ReRegisterID = lngReRegisterID;
             if (objACC_ReceiptDetail2.Get()) return objACC_ReceiptDetail2;
