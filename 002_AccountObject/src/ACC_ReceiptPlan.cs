@@ -362,7 +362,7 @@ namespace AccountObject
         public ACC_ReceiptPlan Get(int? intReceiptPlanID)
         {
             ACC_ReceiptPlan objObject = new ACC_ReceiptPlan();
-            if (objIData != null) 
+            if (bolIsExistIData) 
                 objObject.IDB = objIData;
             objObject.ReceiptPlanID = intReceiptPlanID;
             if (objObject.Get())
