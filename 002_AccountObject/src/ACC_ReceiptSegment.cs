@@ -64,7 +64,7 @@ namespace AccountObject
             {
                 // Only the first row's Money column is used, converted to double, while the Money
                 // property holds a decimal.
-                return Convert.ToDouble(dt.Rows[0][C_Money]);
+                return Convert.IsDBNull(dt.Rows[0][C_Money]) ? 0 : Convert.ToDouble(dt.Rows[0][C_Money]);
             }
             return 0;
         }
@@ -354,6 +354,8 @@ namespace AccountObject
             // The inner object's error is copied here so the caller can read it from this object
             // after getting null.
             objErrorException = objACC_ReceiptSegment.ErrorException;
+            if (bolIsExistIData && !objACC_ReceiptSegment.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
 
