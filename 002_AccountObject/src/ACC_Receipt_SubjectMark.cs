@@ -216,7 +216,7 @@ namespace AccountObject
             ACC_Receipt_SubjectMark objACC_Receipt_SubjectMark = new ACC_Receipt_SubjectMark();
             // The returned object shares this instance's connection, so the lookup runs inside any
             // open transaction.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objACC_Receipt_SubjectMark.IDB = objIData;
             objACC_Receipt_SubjectMark.ReceiptID = lngReceiptID;
             objACC_Receipt_SubjectMark.SubjectMarkID = lngSubjectMarkID;
