@@ -484,7 +484,7 @@ namespace AccountObject
 			ACC_StudentReceiptPlan objACC_StudentReceiptPlan = new ACC_StudentReceiptPlan();
 			// The new object joins this object's connection, so the lookup takes part in any open
 			// transaction.
-			if(objIData != null)
+			if(bolIsExistIData)
 				objACC_StudentReceiptPlan.IDB = objIData;
 			objACC_StudentReceiptPlan.StudentID = lngStudentID; 
 			objACC_StudentReceiptPlan.ReceiptSegmentID = strReceiptSegmentID; 
