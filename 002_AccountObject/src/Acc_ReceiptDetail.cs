@@ -190,7 +190,7 @@ namespace AccountObject
 
             // The lookup joins this object's connection, so inside a transaction it sees the
             // uncommitted rows.
-            if (objIData != null) objACC_ReceiptDetail.IDB = objIData;
+            if (bolIsExistIData) objACC_ReceiptDetail.IDB = objIData;
             objACC_ReceiptDetail.ReceiptID = lngReceiptID;
             objACC_ReceiptDetail.ReceiptSegmentID = strReceiptSegmentID;
             if (objACC_ReceiptDetail.Get()) return objACC_ReceiptDetail;
