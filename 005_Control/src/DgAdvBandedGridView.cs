@@ -282,18 +282,16 @@ namespace Control
                     }
                 }
 
-                if (hstColumnIndex.Count == 0) return 0;
+                if (hstColumnIndex.Count == 0 || !hstColumnIndex.ContainsKey(strSearchFieldname)) return 0;
 
                 int intUpdated = 0;
 
-                // No upper bound: the loop ends only at the first blank key cell, so a sheet
-                // filled down to row 2000 runs past the read range "A1:AN2000" and GetValue
-                // throws.
-                for (int rowIndex = beginRow; ; rowIndex++)
+                // The loop ends at the first blank key cell or at the last row of the read range
+                // "A1:AN2000".
+                for (int rowIndex = beginRow; rowIndex <= myvalues.GetUpperBound(0); rowIndex++)
                 {
-                    // The key column's sheet index comes from the header map; if the key caption
-                    // matched no visible grid column, strSearchFieldname stays empty and this
-                    // lookup yields zero, which the 1-based value array rejects.
+                    // The key column's sheet index comes from the header map; the import returns
+                    // above when the key caption matched no visible grid column.
                     object objValue = myvalues.GetValue(rowIndex, Convert.ToInt32(hstColumnIndex[strSearchFieldname]));
                     if ((objValue == null) || (objValue.ToString().Trim() == ""))
                     {
@@ -466,7 +464,7 @@ namespace Control
 
                 int intUpdated = 0;
 
-                for (int rowIndex = beginRow; ; rowIndex++)
+                for (int rowIndex = beginRow; rowIndex <= myvalues.GetUpperBound(0); rowIndex++)
                 {
                     object objValue = myvalues.GetValue(rowIndex, Convert.ToInt32(hstColumnIndex[strSearchFieldname]));
                     if ((objValue == null) || (objValue.ToString().Trim() == ""))
