@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 namespace Control
 {
@@ -44,10 +45,14 @@ namespace Control
                 if (value != null)
                 {
                     this.Text = value.Value.ToString("dd/MM/yyyy");
+                    day = value.Value.Day.ToString("00");
+                    month = value.Value.Month.ToString("00");
+                    year = value.Value.Year.ToString("0000");
                 }
                 else
                 {
                     this.Text = "  /  /    ";
+                    day = month = year = "";
                 }
             }
         }
@@ -179,8 +184,8 @@ namespace Control
             Regex regexForward = new Regex(@"(\\|-|\.)");
             string replaceForward = regexForward.Replace(this.Text, "/");
 
-            // Expects at least two separators. Fewer parts make the indexing below throw.
-            string[] strArrayDate = replaceForward.Split('/');
+            // Missing parts are padded as empty, so fewer than two separators still give three parts.
+            string[] strArrayDate = (replaceForward + "//").Split('/');
             day = strArrayDate[0].Trim();
             month = strArrayDate[1].Trim();
             year = strArrayDate[2].Trim();
@@ -225,6 +230,7 @@ namespace Control
                     catch (Exception)
                     {
                         MessageBox.Show("Ngày không hợp lệ");
+                        day = month = year = "";
                         this.ResetText();
                         this.Focus();
                     }
@@ -262,7 +268,7 @@ namespace Control
                     && (year.StartsWith("19") || year.StartsWith("20")))
                 {
                     DateTime date;
-                    bool blnResult = DateTime.TryParse(this.Text, out date);
+                    bool blnResult = DateTime.TryParseExact(this.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
                     if (!blnResult) //date invalid return false
                     {
                         return false;
