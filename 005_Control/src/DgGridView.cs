@@ -247,7 +247,7 @@ namespace Control
                 }
                 // When no caption matches, nothing is written and 0 is returned, the same value as
                 // a cancelled dialog.
-                if (htb.Count == 0) return 0;
+                if (htb.Count == 0 || strFieldNameForSearch == "") return 0;
 
                 int intRowCount = 0;
                 for (intRow = intMaxHeader; true; intRow++)
@@ -626,9 +626,11 @@ namespace Control
                 if (dlgSave.ShowDialog() != System.Windows.Forms.DialogResult.Cancel && dlgSave.FileName != null)
                 {
                     objExcel.SaveAs(dlgSave.FileName);
+                    objExcel.Close(false);
                     if (MessageManager.Confirm("Đã xuất thành công! Bạn có muốn mở file đã tạo?") == System.Windows.Forms.DialogResult.Yes)
                         System.Diagnostics.Process.Start(dlgSave.FileName);
                 }
+                else objExcel.Close(false);
                 return true;
         }
 
