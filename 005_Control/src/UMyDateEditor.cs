@@ -147,19 +147,19 @@ namespace Control
             {
                 string strResult = "";
                 // Built right to left: year, then month prepended, then day. Day 5, month 3, year
-                // 2015 gives "05/03/2015". Only null stops a part, and without a year the result
+                // 2015 gives "05/03/2015". A null or blank part stops it, and without a year the result
                 // is "".
-                if (cbxYear.EditValue != null)
+                if ((cbxYear.EditValue != null) && (cbxYear.Text != ""))
                 {
                     strResult = cbxYear.Text;
 
-                    if (cbxMonth.EditValue != null)
+                    if ((cbxMonth.EditValue != null) && (cbxMonth.Text != ""))
                     {
                         // Left-pads to two digits: "00" + "3" is "003", whose last two characters
                         // are "03"; "00" + "12" keeps "12".
                         strResult = ("00" + cbxMonth.Text).Substring(("00" + cbxMonth.Text).Length - 2, 2) + @"/" + strResult;
 
-                        if (cbxDay.EditValue != null)
+                        if ((cbxDay.EditValue != null) && (cbxDay.Text != ""))
                             strResult = ("00" + cbxDay.Text).Substring(("00" + cbxDay.Text).Length - 2, 2) + @"/" + strResult;
                     }
                 }
