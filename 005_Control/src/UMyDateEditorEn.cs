@@ -112,11 +112,11 @@ namespace Control
                 if (this.cbxYear.EditValue != null)
                 {
                     strReturn = this.cbxYear.Text;
-                    if (this.cbxMonth.EditValue != null)
+                    if (this.cbxMonth.EditValue != null && this.cbxMonth.Text != "")
                     {
                         string strMonth = "00" + this.cbxMonth.Text;
                         strReturn += "/" + strMonth.Substring(strMonth.Length - 2, 2);
-                        if (this.cbxDay.EditValue != null)
+                        if (this.cbxDay.EditValue != null && this.cbxDay.Text != "")
                         {
                             string strDay = "00" + this.cbxDay.Text;
                             strReturn += "/" + strDay.Substring(strDay.Length - 2, 2);
