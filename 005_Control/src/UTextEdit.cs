@@ -285,6 +285,7 @@ namespace Control
             this.txtValue.EditValueChanged += new System.EventHandler(this.txtValue_EditValueChanged);
             this.txtValue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtValue_KeyDown);
             this.txtValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtValue_KeyUp);
+            this.txtValue.Validated += new System.EventHandler(this.txtValue_Validated);
             // 
             // lblCaption
             // 
