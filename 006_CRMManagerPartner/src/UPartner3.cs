@@ -59,6 +59,7 @@ namespace CRMManager.Partner
             // The selected ID is cleared before any lookup, so an early return on error or a
             // cancelled dialog leaves no customer selected and IsValidData fails.
             lngPartnerID = null;
+            CRM_Partner objGiven = obj;
             if (obj == null)
             {
                 obj = new CRM_Partner();
@@ -107,7 +108,7 @@ namespace CRMManager.Partner
                     }
                 }
             }
-            if (obj != null)
+            if (obj != null && (obj.PartnerID != null || obj == objGiven))
             {
                 // bolIsLoading stays true while the text boxes are filled, so
                 // txtMemberCardCode_EditValueChanged does not start a fresh lookup for each field
