@@ -286,7 +286,7 @@ namespace CRMManager.Partner
             #endregion
 
             //Tạo mới hay lưu thay đối
-            if (lngPartnerID < 1)
+            if (!lngPartnerID.HasValue || lngPartnerID < 1)
             {
                 itemPartnerEditing.CreatedUser = UserSession.Username;
 
