@@ -701,7 +701,7 @@ namespace CRMObject
             CRM_Partner objCRM_Partner = new CRM_Partner();
             // Passing the connection on means the load runs inside the same open transaction as
             // this object.
-            if (objIData != null) objCRM_Partner.IDB = objIData;
+            if (bolIsExistIData) objCRM_Partner.IDB = objIData;
             objCRM_Partner.PartnerID = lngPartnerID;
             if (objCRM_Partner.Get()) return objCRM_Partner;
 
