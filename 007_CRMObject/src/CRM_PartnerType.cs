@@ -268,7 +268,7 @@ namespace CRMObject
 		public CRM_PartnerType Get(Int32? intPartnerTypeID)
 		{
 			var objCRM_PartnerType = new CRM_PartnerType();
-			if(this.objIData != null)
+			if(this.bolIsExistIData)
 				objCRM_PartnerType.IDB = this.objIData;
 			objCRM_PartnerType.PartnerTypeID = intPartnerTypeID;
 			if(objCRM_PartnerType.Get())
