@@ -692,8 +692,8 @@ namespace DataAccess
         /// </summary>
         public static string CheckFreeTime(DateTime date, int fromLessionTime, int toLessionTime, string listScheduleID, string listTestScheduleID, string teacherID, string teacherName, string roomID, string roomName, string classID, string className, out bool confirmDulicateRoom, bool isAllowDuplicateRoom, bool isCheckSchoolFreeDate)
         {
-            // An out parameter must be assigned before any return. No path in this method sets it
-            // to anything other than false.
+            // An out parameter must be assigned before any return. It is set to true only when a
+            // clashing room allows duplicate scheduling.
             confirmDulicateRoom = false;
 
             string msg = "";
@@ -731,8 +731,8 @@ namespace DataAccess
                     if (msgRoom != "")
                     {
                         // .Value throws if the room is missing from the result or
-                        // AllowDuplicateScheduling is null. Both branches below return msgRoom,
-                        // whatever this flag holds.
+                        // AllowDuplicateScheduling is null. Both branches below return msgRoom;
+                        // a room that allows duplicates also sets confirmDulicateRoom.
                         bool allowed = new SIM_RoomDAO().Get(roomID).AllowDuplicateScheduling.Value;
                         if (!allowed)
                         {
@@ -740,6 +740,7 @@ namespace DataAccess
                         }
                         else
                         {
+                            confirmDulicateRoom = true;
                             return msgRoom;
                         }
                     }
