@@ -25,9 +25,11 @@ namespace JalvoZo
         {
             get
             {
-                // The provider comes from DefaultConnectionStringEncode or the plain entry only.
-                // DefaultConnectionStringEncodeNew is not consulted here.
-                if (ConfigurationManager.ConnectionStrings["DefaultConnectionStringEncode"] != null)
+                // The provider comes from the same entry that GetCurrentConnectionString uses.
+                // DefaultConnectionStringEncodeNew is consulted first.
+                if (ConfigurationManager.ConnectionStrings["DefaultConnectionStringEncodeNew"] != null)
+                    return ConfigurationManager.ConnectionStrings["DefaultConnectionStringEncodeNew"].ProviderName;
+                else if (ConfigurationManager.ConnectionStrings["DefaultConnectionStringEncode"] != null)
                     return ConfigurationManager.ConnectionStrings["DefaultConnectionStringEncode"].ProviderName;
                 else
                     return ConfigurationManager.ConnectionStrings["DefaultConnectionString"].ProviderName;
