@@ -143,12 +143,11 @@ namespace JalvoZo
         {
             // The nested SystemError does all the work inside its constructor; the object itself
             // is discarded. Because the IData overload leaves the connection open, it is closed
-            // here. Passing an exception with no TargetSite makes the event text throw before
-            // anything is written.
+            // here. An exception with no TargetSite is logged with an empty event text.
             IData objData = Data.CreateData();
             
             SystemError objSystemError = new SystemError(objData, strTitle, objException.Message,
-                objException.TargetSite.ReflectedType.ToString() + " -> " + objException.TargetSite.Name, strUserName, strModuleName);
+                (objException.TargetSite == null ? "" : objException.TargetSite.ReflectedType.ToString() + " -> " + objException.TargetSite.Name), strUserName, strModuleName);
             
             objData.Disconnect();
         }
@@ -192,7 +191,7 @@ namespace JalvoZo
         /// <param name="strTitle">오류 제목</param>
         /// <param name="objException">CLR에서 발생한 exception 객체</param>
         public SystemError(string strTitle, Exception objException)
-            : this(strTitle, "", objException)
+            : this(strTitle, "", objException, "administrator", UNKNOWN_MODULE)
         {
         }
         
