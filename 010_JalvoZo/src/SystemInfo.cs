@@ -1,6 +1,7 @@
 using System;
 using System.Management;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.IO;
 using IOEx;
 
@@ -288,7 +289,14 @@ namespace JalvoZo
         {
             NetworkInterface nLocal = GetRealNetworkInterface();
             if (nLocal != null)
+            {
+                foreach (UnicastIPAddressInformation addr in nLocal.GetIPProperties().UnicastAddresses)
+                {
+                    if (addr.Address.AddressFamily == AddressFamily.InterNetwork)
+                        return addr.Address.ToString();
+                }
                 return nLocal.GetIPProperties().UnicastAddresses[0].Address.ToString();
+            }
             else
                 return "";
         }
