@@ -21,7 +21,7 @@ namespace DeclarationManager.Controls
         bool bolShowShortHeader = false;
         bool bolReadOnly = false;
 
-        static DataTable dtbDataTemplate = null;
+        DataTable dtbDataTemplate = null;
 
         public bool ShowShortHeader
         {
@@ -42,9 +42,8 @@ namespace DeclarationManager.Controls
 
         void InitGrid()
         {
-            // The template table is static and built once, so every instance of the control shares
-            // the same rows; ShowShortHeader is read only on that first build, when session labels
-            // are written.
+            // The template table is built once for each instance of the control; ShowShortHeader
+            // is read only on that first build, when session labels are written.
             if (dtbDataTemplate == null)
             {
                 dtbDataTemplate = new DataTable();
