@@ -147,15 +147,15 @@ namespace DeclarationManager.Education
         /// </summary>
         public SimsObject.SIM_TrainingLevel TrainingLevel
         {
-            // Loads the level once from the selected ID and returns that same object on later
-            // reads while a level is selected. If Get() fails, null is returned and the next read
+            // Loads the level from the selected ID and returns that same object on later
+            // reads while the same level is selected. If Get() fails, null is returned and the next read
             // tries again. With no level selected the result is null, but the cached object is
             // kept.
             get 
             {
                 if (this.lookupTrainingLevelID.EditValue != null)
                 {
-                    if(objTrainingLevel == null)
+                    if(objTrainingLevel == null || objTrainingLevel.TrainingLevelID != this.lookupTrainingLevelID.EditValueString)
                     {
                         objTrainingLevel = new SimsObject.SIM_TrainingLevel();
                         objTrainingLevel.TrainingLevelID = this.lookupTrainingLevelID.EditValueString;
