@@ -119,9 +119,9 @@ namespace DeclarationManager.Education
         /// </summary>
         public bool IsValidData()
         {
-            // Only null counts as no choice here. On failure it warns, moves focus to the lookup
+            // Null or DBNull counts as no choice here. On failure it warns, moves focus to the lookup
             // and returns false.
-            if (lookupSemester.EditValue == null)
+            if (lookupSemester.EditValue == null || lookupSemester.EditValue == DBNull.Value)
             {
                 Libs.MessageManager.Warning("Bạn phải chọn học kỳ!");
                 lookupSemester.Focus();
