@@ -45,10 +45,8 @@ namespace DeclarationManager.Education
             set 
             {
                 strBranchFilter = value;
-                // Setting BranchFilter also overwrites the subject filter, so set SubjectFilter
-                // after BranchFilter, not before.
-                strSubjectFilter = value;
-                uSpecialBranch.BranchFilter = strSubjectFilter;
+                // Setting BranchFilter keeps the subject filter set through SubjectFilter.
+                uSpecialBranch.BranchFilter = strBranchFilter;
                 lookupSubjectID.RowFilter = strSubjectFilter;
             }
         }
@@ -192,9 +190,8 @@ namespace DeclarationManager.Education
 
         private void FilterSubject()
         {
-            // "1=1" lets every later clause start with "and". For example, with BranchFilter "X"
-            // and branch B1 the result is "1=1  and (X)  and (X) and BranchID = 'B1'", because
-            // BranchFilter also copies X into the subject filter.
+            // "1=1" lets every later clause start with "and". For example, with BranchFilter "X",
+            // SubjectFilter "S" and branch B1 the result is "1=1  and (X)  and (S)  and BranchID = 'B1'".
             string strFilter = "1=1 ";
             if (strBranchFilter != null && strBranchFilter != "") strFilter += " and (" + strBranchFilter + ") ";
             if (strSubjectFilter != null && strSubjectFilter != "") strFilter += " and (" + strSubjectFilter + ") ";
