@@ -323,8 +323,7 @@ namespace DeclarationManager.Education
         {
             get
             {
-                if (strListCaptionSelected == null)
-                    GetSelected();
+                GetSelected();
                 return strListCaptionSelected;
             }
         }
@@ -441,11 +440,13 @@ namespace DeclarationManager.Education
                     if (Convert.ToBoolean(row["IsSelected"]))
                     {
                         strListIDSelected += "," + row["SubjectID"].ToString();
+                        strListCaptionSelected += "," + row["SubjectName"].ToString();
                     }
                 }
                 if (strListIDSelected != "")
                 {
                     strListIDSelected = strListIDSelected.Substring(1);
+                    strListCaptionSelected = strListCaptionSelected.Substring(1);
                 }
                 else
                 {
