@@ -131,6 +131,7 @@ namespace DeclarationManager.Education
                 string msg = "";
                 SIM_BranchDAO dao = new SIM_BranchDAO();
                 int[] selectedRows = gvData.GetSelectedRows();
+                Array.Sort(selectedRows);
                 // Walks the selection from last to first so that deleting a row does not shift the
                 // handles of rows still to be deleted.
                 for (int i = selectedRows.Length - 1; i >= 0; i--)
@@ -183,6 +184,7 @@ namespace DeclarationManager.Education
                 {
                     txtBrachID.Text = "";
                     txtBrachName.Text = "";
+                    lookupScienceID.EditValue = null;
                     btnSaveEdit.Enabled = UserSession.HasPermission(PERMISSION_ADD);
                     // The fresh item marks add mode for SaveEditForm.
                     itemBranchEditing = new SIM_Branch();
