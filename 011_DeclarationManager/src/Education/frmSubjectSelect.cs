@@ -238,7 +238,7 @@ namespace DeclarationManager.Education
         /// <param name="isShowDialog">bool</param>
         public void Run(bool isShowDialog)
         {
-            FormManager.Run(Instance, isShowDialog);
+            FormManager.Run(this, isShowDialog);
         }
         #endregion
 
