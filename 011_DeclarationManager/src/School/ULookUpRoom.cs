@@ -223,6 +223,9 @@ namespace DeclarationManager.School
             if (lookupAreaID.EditValue != null)
             {
                 roomFilter = "AreaID = '" + lookupAreaID.EditValueString + "'";
+                if (lookupRoomID.EditValue != null
+                    && Service.SIM_RoomService.Table.Select("RoomID = '" + lookupRoomID.EditValueString + "' AND " + roomFilter).Length == 0)
+                    lookupRoomID.EditValue = null;
             }
             else
                 lookupRoomID.EditValue = null;
