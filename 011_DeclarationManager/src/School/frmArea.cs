@@ -37,13 +37,13 @@ namespace DeclarationManager.School
         }
 
         /// <summary>
-        /// One form instance per process, created on first access and shared by every Run call.
+        /// One live form instance, created on first access or after the previous one was closed, and shared by Run calls.
         /// </summary>
         public static frmArea Instance
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmArea();
 
                 return _instance;
@@ -217,6 +217,12 @@ namespace DeclarationManager.School
             {
                 MessageManager.Warning("Bạn phải nhập tên dãy nhà!");
                 txtAreaName.Focus();
+                return false;
+            }
+            if (lookupOfficeID.EditValue == null)
+            {
+                MessageManager.Warning("Bạn phải chọn cơ sở!");
+                lookupOfficeID.Focus();
                 return false;
             }
             return true;
