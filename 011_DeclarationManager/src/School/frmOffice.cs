@@ -111,8 +111,8 @@ namespace DeclarationManager.School
                     txtOfficeID.Text = item.OfficeID.ToString();
                     txtOfficeName.Text = item.OfficeName;
                     txtDescription.Text = item.Description;
-                    // IsMainOffice is nullable, and .Value requires it to hold a value.
-                    ChkIsMainOffice.Checked = item.IsMainOffice.Value;
+                    // IsMainOffice is nullable; a null flag shows as unchecked.
+                    ChkIsMainOffice.Checked = item.IsMainOffice.GetValueOrDefault();
 
                     btnSaveEdit.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT);
                     itemOfficeEditing = item;
