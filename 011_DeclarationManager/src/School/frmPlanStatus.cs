@@ -220,10 +220,12 @@ namespace DeclarationManager.School
                             {
                                 //Gan gia tri cho BO  
                                 //Thực hiện gán giá trị lần lượt 
+                                bo = new BO.SIM_PlanStatus();
                                 bo.PlanStatusName = dr["PlanStatusName"].ToString();
                                 // The colour is stored as a signed ARGB integer. An empty value
-                                // makes Convert throw, and the whole save is rolled back.
-                                bo.BackColor = Convert.ToInt32(dr["BackColor"].ToString());
+                                // keeps the object's default colour.
+                                if (dr["BackColor"].ToString() != "")
+                                    bo.BackColor = Convert.ToInt32(dr["BackColor"].ToString());
                                 bo.PlanStatusShortName = dr["PlanStatusShortName"].ToString();
                                 // A DBNull IsSystem gives an empty string here and is stored as
                                 // false.
