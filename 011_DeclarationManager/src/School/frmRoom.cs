@@ -234,8 +234,14 @@ namespace DeclarationManager.School
                     txtRoomID.Text = "";
                     txtRoomName.Text = "";
                     txtDescription.Text = "";
+                    lookupAreaID.EditValue = null;
+                    lookupDepartmentID.EditValue = null;
                     calcSizeForLearning.EditValue = null;
                     calcSizeForTesting.EditValue = null;
+                    chkIsPracticeRoom.Checked = false;
+                    chkAllowScheduling.Checked = false;
+                    chkAllowTestScheduling.Checked = false;
+                    chkAllowDuplicateScheduling.Checked = false;
                     // The subject grid is still bound to a table for a new room, because
                     // mnuItemAddSubject adds rows to the DataView's table.
                     gcSubject.DataSource = new SIM_Subject_RoomDAO().Search("@RoomID", "-1");
@@ -384,6 +390,10 @@ namespace DeclarationManager.School
                 ErrorManager.Error(ex);
                 Service.SYS_ErrorLogService.Write(ActionType.Edit, "frmRoom->SaveEditForm", ex);
                 return false;
+            }
+            finally
+            {
+                objDb.Disconnect();
             }
         }
         private void WriteLog(SIM_Room itemOld, SIM_Room itemNew)
