@@ -146,9 +146,9 @@ namespace DeclarationManager.Training
         /// </summary>
         public bool IsValidData()
         {
-            // Null or empty text means no choice. On failure it warns, focuses the lookup and
+            // Null, empty text or 0 means no choice. On failure it warns, focuses the lookup and
             // returns false.
-            if (lookupValue.EditValue == null || lookupValue.EditValue.ToString() == "")
+            if (lookupValue.EditValue == null || lookupValue.EditValue.ToString() == "" || lookupValue.EditValue.ToString() == "0")
             {
                 Libs.MessageManager.Warning("Bạn phải chọn đặc trưng môn!");
                 lookupValue.Focus();
