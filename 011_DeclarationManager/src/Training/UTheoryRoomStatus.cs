@@ -45,6 +45,7 @@ namespace DeclarationManager.Training
             this.uTheoryRoom.Size = new System.Drawing.Size(300, 21);
             this.uTheoryRoom.TabIndex = 0;
             this.uTheoryRoom.Load += new System.EventHandler(this.uTheoryRoom_Load);
+            this.uTheoryRoom.EditValueChanged += this.lookup_EditValueChanged;
             // 
             // UTheoryRoomStatus
             // 
