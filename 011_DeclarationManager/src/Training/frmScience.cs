@@ -76,7 +76,7 @@ namespace DeclarationManager.Training
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmScience();
                 return _instance;
             }
@@ -363,7 +363,7 @@ namespace DeclarationManager.Training
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 mnuItemEdit.Enabled = btnEdit.Enabled = gvData.GetFocusedDataRow() != null;
