@@ -173,7 +173,7 @@ namespace ExamManager.Declaration.Exam
             uExamSchema.SubjectEditor.SubjectGroupEditor.ScienceFilter = UserSession.GetScienceOfSubjectGroupFilter(PERMISSION_VIEW);
             uExamSchema.SubjectGroupFilter = UserSession.GetSubjectGroupFilter(PERMISSION_VIEW);
             gbxReview.Enabled = UserSession.HasPermission(PERMISSION_REVIEW);
-            if (!ExamID.HasValue)
+            if (!ExamID.HasValue || ExamID < 1)
             {
                 mnuItemSave.Enabled = btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
                 mnuItemModifyMarkForSameExam.Enabled = false;
@@ -264,6 +264,7 @@ namespace ExamManager.Declaration.Exam
         bool SaveData()
         {
             EXM_ExamDetail objExamDetail = new EXM_ExamDetail();
+            long? lngExamIDBefore = ExamID;
             itemExamEditing.BeginTransaction();
             objExamDetail.IDB = itemExamEditing.IDB;
             itemExamEditing.ExamCode = txtExamCode.TextTrim;
@@ -296,6 +297,7 @@ namespace ExamManager.Declaration.Exam
                         ErrorManager.Error("Trùng lắp dữ liệu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemExamEditing.RollBackTransaction();
                     return false;
                 }
                 // ExamID must be set before the details are saved, because SaveDetail stamps it
@@ -312,6 +314,7 @@ namespace ExamManager.Declaration.Exam
                         ErrorManager.Error("Trùng lắp dữ liệu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemExamEditing.RollBackTransaction();
                     return false;
                 }
             }
@@ -323,18 +326,27 @@ namespace ExamManager.Declaration.Exam
                 if (dtbData.Rows.Count <= 0)
                 {
                     if (!AutoCreateDetail(itemExamEditing.IDB))
+                    {
+                        ExamID = lngExamIDBefore;
                         return false;
+                    }
                 }
                 else
                 {
                     if (!SaveDetail(itemExamEditing.IDB))
+                    {
+                        ExamID = lngExamIDBefore;
                         return false;
+                    }
                 }
             }
             else
             {
                 if (!SaveDetail(itemExamEditing.IDB))
+                {
+                    ExamID = lngExamIDBefore;
                     return false;
+                }
             }
             //Kết thúc lưu chi tiết
 
@@ -350,6 +362,7 @@ namespace ExamManager.Declaration.Exam
         /// </summary>
         bool SaveDetail(IData objIDB)
         {
+            System.Collections.Generic.Dictionary<DataRow, long?> dicAddedIDs = new System.Collections.Generic.Dictionary<DataRow, long?>();
             if (dtbData != null)
             {
                 foreach (DataRow drw in dtbData.Rows)
@@ -370,11 +383,13 @@ namespace ExamManager.Declaration.Exam
                                     if (!objExamDetail.Add())
                                     {
                                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                                        objExamDetail.RollBackTransaction();
                                         return false;
                                     }
-                                    // Writing the new ID back means a later save of the same table
-                                    // updates the row instead of adding it a second time.
-                                    drw["ExamDetailID"] = objExamDetail.ExamDetailID;
+                                    // The new ID is written back once every row is saved, so a later
+                                    // save of the same table updates the row instead of adding it a
+                                    // second time, and a failed save leaves no rolled-back ID behind.
+                                    dicAddedIDs[drw] = objExamDetail.ExamDetailID;
                                 }
                             }
                             else
@@ -384,6 +399,7 @@ namespace ExamManager.Declaration.Exam
                                     if (!objExamDetail.Delete())
                                     {
                                         ErrorManager.Error("Việc xoá thông tin bị lỗi!");
+                                        objExamDetail.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -392,6 +408,7 @@ namespace ExamManager.Declaration.Exam
                                     if (!objExamDetail.Update())
                                     {
                                         ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
+                                        objExamDetail.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -405,6 +422,8 @@ namespace ExamManager.Declaration.Exam
                         }
                     }
                 }
+                foreach (System.Collections.Generic.KeyValuePair<DataRow, long?> item in dicAddedIDs)
+                    item.Key["ExamDetailID"] = item.Value;
             }
             return true;
         }
@@ -589,7 +608,8 @@ namespace ExamManager.Declaration.Exam
         void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
         void btnSave_Click(object sender, EventArgs e)
         {
@@ -602,6 +622,14 @@ namespace ExamManager.Declaration.Exam
                     if (chkAddMore.Checked == true)
                     {
                         lblCmdResult.Visible = true;
+                        if (dtbData != null)
+                        {
+                            foreach (DataRow drw in dtbData.Rows)
+                            {
+                                if (drw.RowState != DataRowState.Deleted)
+                                    drw["ExamDetailID"] = DBNull.Value;
+                            }
+                        }
                         ResetData();
                         new Thread(HideCmdResult).Start();
                     }
@@ -852,22 +880,29 @@ namespace ExamManager.Declaration.Exam
                     markOfEachQuestion = 0;
             int countQuestionNotCommon = 0;
             int countCommon = 0;
+            int countDeleted = 0;
             decimal markFinal = 0;
             if (dtbData != null && dtbData.Rows.Count > 0)
             {
                 foreach (DataRow item in dtbData.Rows)
                 {
+                    if (item["IsDeleted"].ToString() == "1")
+                    {
+                        countDeleted++;
+                        continue;
+                    }
                     if (Convert.ToInt32(item["QuestionTypeID"]) == 5)
                     {
                         markOfEachQuestion += Convert.ToDecimal(item["Mark"]);
                         countCommon++;
                     }
                 }
-                countQuestionNotCommon = dtbData.Rows.Count - countCommon;
+                countQuestionNotCommon = dtbData.Rows.Count - countCommon - countDeleted;
+                if (countQuestionNotCommon == 0) return;
                 markFinal = Math.Round((markMax - markOfEachQuestion) / countQuestionNotCommon, 2);
                 foreach (DataRow item in dtbData.Rows)
                 {
-                    if (Convert.ToInt32(item["QuestionTypeID"]) != 5)
+                    if (item["IsDeleted"].ToString() != "1" && Convert.ToInt32(item["QuestionTypeID"]) != 5)
                     {
                         item["Mark"] = markFinal;
                     }
@@ -877,7 +912,7 @@ namespace ExamManager.Declaration.Exam
                 {
                     foreach (DataRow item in dtbData.Rows)
                     {
-                        if (Convert.ToInt32(item["QuestionTypeID"]) != 5)
+                        if (item["IsDeleted"].ToString() != "1" && Convert.ToInt32(item["QuestionTypeID"]) != 5)
                         {
                             item["Mark"] = markFinal + markRemain;
                             break;
@@ -914,7 +949,10 @@ namespace ExamManager.Declaration.Exam
                     MessageManager.Info("Đã cập nhật thành công!");
                 }
                 else
+                {
+                    itemExamEditing.RollBackTransaction();
                     ErrorManager.Error("Việc cập nhật điểm cho đề tương đương và bài thi bị lỗi!");
+                }
             }else
                 MessageManager.Warning("Chỉ thực hiện lệnh này khi sửa đề thi gốc!");
         }
