@@ -113,7 +113,8 @@ namespace ExamManager.Declaration.ExamSchema
         {
             // This runs on its own thread so the 4-second wait does not block the form.
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
         public void LoadReferenceData()
@@ -139,8 +140,9 @@ namespace ExamManager.Declaration.ExamSchema
                 }
                 EXM_RatingMarkService.InitLookUpEdit(lookupRatingMarkID);
                 txtExamSchemaCode.Focus();
-                // The rating mark defaults to ID 1. LoadData sets the stored value afterwards.
-                lookupRatingMarkID.EditValue = 1;
+                // The rating mark defaults to ID 1 unless a refresh finds a value already set.
+                // LoadData sets the stored value afterwards.
+                if (!bolIsRefresh || lookupRatingMarkID.EditValue == null) lookupRatingMarkID.EditValue = 1;
             }
         }
 
@@ -182,6 +184,7 @@ namespace ExamManager.Declaration.ExamSchema
                 txtRequestMark.EditValue = itemExamSchemaEditing.RequestMark;
                 txtDescription.Text = itemExamSchemaEditing.Description;
                 chkIsActive.Checked = itemExamSchemaEditing.IsActived;
+                chkIsChangePositionOfSingleDetail.Checked = itemExamSchemaEditing.IsChangePositionOfSingleDetail == true;
                 //thongtinphu
                 LoadExamSchemaDetail();
                 LoadExamSchemaDetail_LoreMatrix();
@@ -296,7 +299,7 @@ namespace ExamManager.Declaration.ExamSchema
                 return false;
             }
             // A new schema needs add permission on the chosen subject group.
-            if ((lngExamSchemaID < 1) && !UserSession.HasPermissionForSubjectGroup(PERMISSION_ADD, uSubject.SubjectGroupEditor.SubjectGroupEditValue))
+            if ((!lngExamSchemaID.HasValue || lngExamSchemaID < 1) && !UserSession.HasPermissionForSubjectGroup(PERMISSION_ADD, uSubject.SubjectGroupEditor.SubjectGroupEditValue))
             {
                 MessageManager.Warning("Bạn không có quyền thêm cho tổ bộ môn này!");
                 uSubject.Focus();
@@ -335,7 +338,7 @@ namespace ExamManager.Declaration.ExamSchema
             // Convert.ToDecimal turns a null value into 0.
             itemExamSchemaEditing.RequestMark = Convert.ToDecimal(txtRequestMark.EditValueDouble);
 
-            if (lngExamSchemaID < 1)
+            if (!lngExamSchemaID.HasValue || lngExamSchemaID < 1)
             {
                 itemExamSchemaEditing.CreatedUser = Libs.UserSession.Username;
                 if (!itemExamSchemaEditing.Add())
@@ -713,7 +716,7 @@ namespace ExamManager.Declaration.ExamSchema
                 e.Valid = false;
             }
             else
-                btnSave.Enabled = true;
+                btnSave.Enabled = Libs.UserSession.HasPermission(lngExamSchemaID > 0 ? PERMISSION_EDIT : PERMISSION_ADD);
         }
 
         private long RandomExamSchemaDetailTempID()
@@ -789,6 +792,7 @@ namespace ExamManager.Declaration.ExamSchema
                             // Entries are attached to the focused part, so a part row must be
                             // focused when the picker closes.
                             DataRow drw = gvExamSchemaDetail.GetFocusedDataRow();
+                            if (drw == null) return;
                             string strExamSchemaDetailID = drw["ExamSchemaDetailTempID"].ToString();
                             // If a pair already exists, even one flagged as removed, it is
                             // reactivated by setting IsDeleted back to 0 instead of being added a
