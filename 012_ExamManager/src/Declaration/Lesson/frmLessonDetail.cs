@@ -92,7 +92,7 @@ namespace ExamManager.Declaration.Lesson
             uSubject.SubjectGroupEditor.ScienceFilter = Libs.UserSession.GetScienceOfSubjectGroupFilter(PERMISSION_VIEW);
             uSubject.SubjectGroupFilter = Libs.UserSession.GetSubjectGroupFilter(PERMISSION_VIEW);
 
-            if (lngLessonID == null)
+            if (lngLessonID == null || lngLessonID < 1)
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT);
@@ -252,7 +252,8 @@ namespace ExamManager.Declaration.Lesson
         {
             // The "saved" label stays visible for 4000 ms, which is 4 seconds.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
