@@ -155,8 +155,8 @@ namespace ExamManager.Declaration.LoreMatrix
             this.uQuestionBank.SubjectEditor.SubjectGroupEditor.ScienceFilter = UserSession.GetScienceOfSubjectGroupFilter(PERMISSION_VIEW);
             this.uQuestionBank.SubjectFilter = this.uQuestionBank.SubjectEditor.SubjectGroupFilter = this.gvData.RowFilter = UserSession.GetSubjectGroupFilter(PERMISSION_VIEW);
             
-            // Save starts out allowed only with edit permission.
-            this.btnSave.Enabled = this.mnuItemSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
+            // Save is allowed only with edit permission once the matrix has been loaded.
+            this.btnSave.Enabled = this.mnuItemSave.Enabled = dtbData != null && dtbLoreLevel != null && UserSession.HasPermission(PERMISSION_EDIT);
 
 
         }
@@ -257,13 +257,14 @@ namespace ExamManager.Declaration.LoreMatrix
             // writes stay inside the caller's transaction.
             foreach (DataRow drData in dtbData.Rows)
             {
+                if (drData["LessonID"] == DBNull.Value) continue;
                 objLoreMatrix.LessonID = Convert.ToInt64(drData["LessonID"]);
                 foreach (DataRow drLore in dtbLoreLevel.Rows)
                 {                    
                     objLoreMatrix.LoreLevelID = Convert.ToInt32(drLore["LoreLevelID"]);                    
                     // Count_ plus the level's Index gives the grid column for that level, the same
                     // name InitLoreMatrix gave it.
-                    objLoreMatrix.RequestQuestionCount = Convert.ToInt32(drData["Count_" + drLore["Index"].ToString()]);
+                    objLoreMatrix.RequestQuestionCount = drData["Count_" + drLore["Index"].ToString()] == DBNull.Value ? 0 : Convert.ToInt32(drData["Count_" + drLore["Index"].ToString()]);
                     if (!objLoreMatrix.AddOrEdit())
                     {
                         MessageManager.Error("Lỗi khi cập nhật ma trận tri thức!");
