@@ -134,6 +134,7 @@ namespace ExamManager.Declaration.LoreMatrix
                 itemQuestionBankEditing.CommitTransaction();
                 return true;
             }
+            itemQuestionBankEditing.RollBackTransaction();
             return false;
         }
 
@@ -312,7 +313,14 @@ namespace ExamManager.Declaration.LoreMatrix
                     idbStatistic.Connect();
 
                     // This read uses its own connection, separate from the save transaction.
-                    dtbData = idbStatistic.ExecQueryToDataTable(strSQL);
+                    try
+                    {
+                        dtbData = idbStatistic.ExecQueryToDataTable(strSQL);
+                    }
+                    finally
+                    {
+                        idbStatistic.Disconnect();
+                    }
                     if (dtbData != null)
                     {                       
                         // DataSource
@@ -354,7 +362,16 @@ namespace ExamManager.Declaration.LoreMatrix
         private void HideCmdResult()
         {
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsDisposed || !this.IsHandleCreated) return;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (!lblCmdResult.IsDisposed) lblCmdResult.Visible = false;
+                }));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
