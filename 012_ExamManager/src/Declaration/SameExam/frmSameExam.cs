@@ -184,7 +184,7 @@ namespace ExamManager.Declaration.SameExam
         {
             get
             {
-                if (_instance == null) _instance = new frmSameExam();
+                if (_instance == null || _instance.IsDisposed) _instance = new frmSameExam();
                 return _instance;
             }
         }
@@ -210,7 +210,13 @@ namespace ExamManager.Declaration.SameExam
             // This runs on the thread started after a successful create, so the four-second wait
             // does not block the form.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsDisposed || !this.IsHandleCreated) return;
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { if (!lblCmdResult.IsDisposed) lblCmdResult.Visible = false; }));
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -295,7 +301,8 @@ namespace ExamManager.Declaration.SameExam
         {
             // The button is enabled only for a count above zero with the add permission; an empty
             // value counts as not above zero.
-            if (txtSameExamQuantity.EditValueInt32 > 0 && Libs.UserSession.HasPermission(PERMISSION_ADD))
+            if (txtSameExamQuantity.EditValueInt32 > 0 && Libs.UserSession.HasPermission(PERMISSION_ADD)
+                && dtbData != null && dtbData.Select("IsSelected = 1").Length > 0)
                 btnCreate.Enabled = true; 
             else
                 btnCreate.Enabled = false;
