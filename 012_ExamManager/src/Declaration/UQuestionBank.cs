@@ -120,6 +120,7 @@ namespace ExamManager.Declaration
         {
             uSubject.RefrehData();
             EXM_QuestionBankService.HaveNewData = true;
+            EXM_QuestionBankService.InitLookUpEdit(lookupQuestionBankID);
             // This rebuilds the row filter after the reload. The sender and args passed on to
             // EditValueChanged are null.
             uSubject_EditValueChanged(null, null);
