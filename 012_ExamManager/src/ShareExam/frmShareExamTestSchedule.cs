@@ -141,7 +141,7 @@ namespace ExamManager.ShareExam
                     {
                         gcExam.DataSource = dtbExam;
                         SystemService.SYS_GridColumnService.InitGridColumn(gvExam, "EXM_Exam_List_ForShared", bolIsRefresh);
-                        mnuItemAddExam.Enabled = true;
+                        mnuItemAddExam.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                         mnuItemDeleteExam.Enabled = dtbExam.Rows.Count > 0 && UserSession.HasPermission(PERMISSION_EDIT);
                         // Data has just come from the database, so there is nothing to save yet.
                         btnSave.Enabled = mnuItemSaveExam.Enabled = false;
@@ -195,6 +195,7 @@ namespace ExamManager.ShareExam
             if (dtbExam != null && dtbExam.Rows.Count > 0)
             {
                 EXM_TestSchedule_Exam objTestSchedule_Exam = new EXM_TestSchedule_Exam();
+                Dictionary<DataRow, object> dicAddedIDs = new Dictionary<DataRow, object>();
                 //Begin transaction
                 objTestSchedule_Exam.BeginTransaction();
                 foreach (DataRow dr in dtbExam.Rows)
@@ -221,7 +222,7 @@ namespace ExamManager.ShareExam
                                         return false;
                                     }
                                     else
-                                        dr["TestSchedule_ExamID"] = objItem.TestSchedule_ExamID;
+                                        dicAddedIDs[dr] = objItem.TestSchedule_ExamID;
                                 }
                             }
                             else//Delete
@@ -249,6 +250,8 @@ namespace ExamManager.ShareExam
                     }
                 }
                 objTestSchedule_Exam.CommitTransaction();
+                foreach (KeyValuePair<DataRow, object> item in dicAddedIDs)
+                    item.Key["TestSchedule_ExamID"] = item.Value;
             }
             return true;
         }
@@ -386,7 +389,7 @@ namespace ExamManager.ShareExam
         {
             DeleteExam();
             // Counts rows not deleted across all schedules, not only the visible schedule.
-            mnuItemDeleteExam.Enabled = dtbExam.Select("IsDeleted = 0").Length > 0 && UserSession.HasPermission(PERMISSION_EDIT);
+            mnuItemDeleteExam.Enabled = dtbExam != null && dtbExam.Select("IsDeleted = 0").Length > 0 && UserSession.HasPermission(PERMISSION_EDIT);
             btnSave.Enabled = mnuItemSaveExam.Enabled = true; 
         }
 
@@ -447,7 +450,8 @@ namespace ExamManager.ShareExam
         private void lookupSubjectID_EditValueChanged(object sender, EventArgs arg)
         {
             // Keeps the department control in step with the department of the chosen subject.
-            DataRow[] drSubject = (lookupSubjectID.DataSource as DataTable).Select("SubjectID='" + lookupSubjectID.EditValueString + "'");
+            DataTable dtbSubjectSource = lookupSubjectID.DataSource as DataTable;
+            DataRow[] drSubject = dtbSubjectSource != null ? dtbSubjectSource.Select("SubjectID='" + lookupSubjectID.EditValueString + "'") : new DataRow[0];
             if (drSubject.Length > 0)
             {
                 uSubjectGroup.SubjectGroupEditValue = drSubject[0]["SubjectGroupID"].ToString();
@@ -584,7 +588,7 @@ namespace ExamManager.ShareExam
                 lookupSubjectID.EditValue = dr["SubjectID"];
                 bolIsEditing = true;
                 tcData.SelectedTabPage = tpDetail;
-                bolHavePermissionEdit = true;
+                bolHavePermissionEdit = UserSession.HasPermissionForSubjectGroup(PERMISSION_EDIT, dr["SubjectGroupID"].ToString());
             }
         }
 
