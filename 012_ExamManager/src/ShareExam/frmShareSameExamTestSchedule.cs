@@ -90,8 +90,8 @@ namespace ExamManager.ShareExam
                 Service.SIM_RoomService.InitRepositoryLookUpEdit(repositoryRoomID2);
                 SimsService.SIM_TestSessionService.InitRepositoryLookUpEdit(repositoryTestSessionID);
                 SimsService.SIM_ExamDateService.InitLookUpEdit(lookupExamDateID);
+                lookupExamDateID.EditValue = 27;
             }
-            lookupExamDateID.EditValue = 27;
         }
 
         private void RefreshReferenceData()
@@ -195,7 +195,7 @@ namespace ExamManager.ShareExam
                         gcSameExam.DataSource = dtbSameExam;
                         SystemService.SYS_GridColumnService.InitGridColumn(gvSameExam, "EXM_SameExam_List_ForShared", bolIsRefresh);
 
-                        mnuItemAddSameExam.Enabled = true;
+                        mnuItemAddSameExam.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                         mnuItemDeleteSameExam.Enabled = dtbSameExam.Rows.Count > 0 && UserSession.HasPermission(PERMISSION_EDIT);
                         // A fresh load has nothing to save. This also keeps ConfirmCommitEdit from
                         // prompting right after a load.
@@ -280,6 +280,7 @@ namespace ExamManager.ShareExam
                                     if (!param.Add())
                                     {
                                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                                        objSample.RollBackTransaction();
                                         return false;
                                     }
                                     // Copies the ID returned by Add back into the row, so the row
@@ -294,6 +295,7 @@ namespace ExamManager.ShareExam
                                     if (!param.Delete())
                                     {
                                         ErrorManager.Error("Việc xoá thông tin bị lỗi!");
+                                        objSample.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -338,6 +340,7 @@ namespace ExamManager.ShareExam
                     if (!objSample.DeleteForExamSchedule())
                     {
                         ErrorManager.Error("Việc xoá lịch thi bị lỗi!");
+                        objSample.RollBackTransaction();
                         return false;
                     }
                 }
@@ -655,7 +658,7 @@ namespace ExamManager.ShareExam
                 // Set before the tab switch for the same reason as in btnAdd_Click.
                 bolIsEditing = true;
                 tcData.SelectedTabPage = tpDetail;
-                bolHavePermissionEdit = true;
+                bolHavePermissionEdit = UserSession.HasPermissionForSubjectGroup(PERMISSION_EDIT, rowCurrent["SubjectGroupID"].ToString());
             }
         }
 
