@@ -41,8 +41,8 @@ namespace ExamManager.Statistic
         private static frmDeGocChuaThi _instance = null;
         public static frmDeGocChuaThi Instance
         {
-            // Created on first access. Every call to Run shows this shared instance.
-            get { if (_instance == null) _instance = new frmDeGocChuaThi(); return frmDeGocChuaThi._instance; }
+            // Created on first access and again after it is disposed. Every call to Run shows this shared instance.
+            get { if (_instance == null || _instance.IsDisposed) _instance = new frmDeGocChuaThi(); return frmDeGocChuaThi._instance; }
         }
         private bool bolIsOk = false;
         public bool IsOk
