@@ -410,7 +410,8 @@ namespace FamManager.Device
         public void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
         public Boolean SaveDetail(JalvoZo.IData objIDB)
@@ -441,7 +442,7 @@ namespace FamManager.Device
                         // rows. Any row whose ParentID has no matching ID is made a root so the
                         // tree list still shows it. For example, if row 5 has ParentID 2 and 2 is
                         // not returned, row 5 shows at top level.
-                        if (dtbData.Select("ID = " + dr["ParentID"].ToString()).Length == 0)
+                        if (!dr.IsNull("ParentID") && dtbData.Select("ID = " + dr["ParentID"].ToString()).Length == 0)
                             dr["ParentID"] = DBNull.Value;
                     }
                     tvData.DataSource = dtbData;
