@@ -111,9 +111,9 @@ namespace FamManager.Device
         }
         private void CheckPermission()
         {
-            // The add permission is asked for only when the id is null. Any number, including -1,
+            // The add permission is asked for when the id is null or below 1. Any other number
             // asks for the edit permission.
-            if (!lngDeviceID.HasValue)
+            if (!lngDeviceID.HasValue || lngDeviceID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -162,7 +162,7 @@ namespace FamManager.Device
                 {
                     uUsingRoom.InitData();
                 }
-                TelmeNix.HRS_ContractTypeService.InitLookUpEdit(lookupUnitID);
+                GeneralService.GEN_UnitService.InitLookUpEdit(lookupUnitID);
                 FamService.FAM_DeviceStatusService.InitLookUpEdit(lookupDeviceStatusID);
                 TelmeNix.HRS_EmployeeService.InitLookUpEdit(lookupUsingEmployeeID);
             }
@@ -197,6 +197,7 @@ namespace FamManager.Device
             itemDeviceEditing.UsingDate = dtmUsingDate.EditValueDate;
             itemDeviceEditing.WarrantyExpired = dtmWarrantyExpired.EditValueDate;
             itemDeviceEditing.UnitID = lookupUnitID.EditValueInt32; 
+            itemDeviceEditing.DeviceStatusID = lookupDeviceStatusID.EditValueInt32;
             itemDeviceEditing.UsingDepartmentID = uUsingRoom.DepartmentID;
             itemDeviceEditing.UsingRoomID = uUsingRoom.RoomID;
             itemDeviceEditing.UsingEmployeeID = lookupUsingEmployeeID.EditValueInt32;
@@ -302,7 +303,8 @@ namespace FamManager.Device
             // This runs on its own thread, started in btnSave_Click, so the 4-second wait does not
             // freeze the form.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
         /// <summary>
