@@ -959,6 +959,7 @@ namespace FamManager.Voucher.Remove
                         ErrorManager.Error("Trùng lắp số phiếu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemRemoveVoucherDetailEditing.RollBackTransaction();
                     return false;
                 }
                 bolIsEdit = false;
@@ -969,6 +970,7 @@ namespace FamManager.Voucher.Remove
                 if (!itemRemoveVoucherDetailEditing.Update())
                 {
                     ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
+                    itemRemoveVoucherDetailEditing.RollBackTransaction();
                     return false;
                 }
                 bolIsEdit = true;
@@ -980,6 +982,7 @@ namespace FamManager.Voucher.Remove
             if (!itemDevice.UpdateStatus())
             {
                 MessageManager.Error("Cập nhật thông tin Hồ sơ tài sản thất bại");
+                itemRemoveVoucherDetailEditing.RollBackTransaction();
                 return false;
             }
 
@@ -1050,7 +1053,8 @@ namespace FamManager.Voucher.Remove
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
 		private void btnSave_Click(object sender, System.EventArgs e)
@@ -1136,8 +1140,10 @@ namespace FamManager.Voucher.Remove
 
         public void LoaddeviceInfo(FAM_Device obj, string fullName, System.Nullable<long> deviceID, bool isSearching)
         {
-            // Reset to 0 before any lookup, so an early return leaves no earlier device selected.
+            // Reset to 0 before any lookup, so an early return leaves no earlier device selected,
+            // except a cancelled selection dialog, which keeps the earlier device.
             // A saved DeviceID of 0 is skipped by the "> 0" check in LoadData.
+            System.Nullable<long> lngOldDeviceID = lngDeviceID;
             lngDeviceID = 0;
             if (obj == null)
             {
@@ -1164,6 +1170,11 @@ namespace FamManager.Voucher.Remove
                         if (f.IsOk)
                         {
                             obj = f.ItemSelected;
+                        }
+                        else
+                        {
+                            lngDeviceID = lngOldDeviceID;
+                            return;
                         }
                     }
                 }
