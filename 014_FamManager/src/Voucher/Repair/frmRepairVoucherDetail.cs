@@ -252,6 +252,7 @@ namespace FamManager.Voucher.Repair
                         ErrorManager.Error("Trùng lắp số quyết định của sinh viên!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemRepairVoucherDetailEditing.RollBackTransaction();
                     return false;
                 }
                 bolIsEdit = false;
@@ -262,6 +263,7 @@ namespace FamManager.Voucher.Repair
                 if (!itemRepairVoucherDetailEditing.Update())
                 {
                     ErrorManager.Error("Việc cập nhật thông tin bị lỗi!");
+                    itemRepairVoucherDetailEditing.RollBackTransaction();
                     return false;
                 }
                 bolIsEdit = true;
@@ -339,7 +341,8 @@ namespace FamManager.Voucher.Repair
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            if (lblCmdResult.IsHandleCreated && !lblCmdResult.IsDisposed)
+                lblCmdResult.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
         }
 
 
