@@ -781,9 +781,9 @@ namespace FamObject
   public FAM_Device Get(Int64? lngDeviceID)
   {
    // Builds a separate object so this instance's fields are not overwritten. It shares this
-   // instance's IData, so the lookup joins any open transaction.
+   // instance's IData when one is supplied or a transaction is open, so the lookup joins it.
    FAM_Device objFAM_Device = new FAM_Device();
-   if(this.objIData != null)
+   if(this.bolIsExistIData)
        objFAM_Device.IDB = this.objIData;
    objFAM_Device.DeviceID = lngDeviceID;
    if(objFAM_Device.Get())
