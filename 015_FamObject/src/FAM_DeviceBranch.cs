@@ -333,16 +333,17 @@ namespace FamObject
 		public FAM_DeviceBranch Get(int? intDeviceBranchID)
 		{
 			FAM_DeviceBranch objFAM_DeviceBranch = new FAM_DeviceBranch();
-			// The new object shares this object's connection whenever one is set, even if no
-			// transaction is running. On failure its ErrorException is copied here; when the
+			// The new object shares this object's connection only when one is supplied or a
+			// transaction is open. On failure its ErrorException is copied here; when the
 			// record is simply not found that copy may be null.
-			if (objIData != null) objFAM_DeviceBranch.IDB = objIData;
+			if (bolIsExistIData) objFAM_DeviceBranch.IDB = objIData;
 			objFAM_DeviceBranch.DeviceBranchID = intDeviceBranchID;
 			
 			if (objFAM_DeviceBranch.Get()) return objFAM_DeviceBranch;
 			else
 			{
 				objErrorException = objFAM_DeviceBranch.ErrorException;
+				bolIsExistIData = objFAM_DeviceBranch.bolIsExistIData;
 				return null;
 			}
 		}
