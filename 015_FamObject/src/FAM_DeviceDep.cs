@@ -270,13 +270,13 @@ namespace FamObject
 			}
 		}
 		/// <summary>
-		/// Returns a new instance sharing this object's connection when one is set; on failure
+		/// Returns a new instance sharing this object's connection when one is shared; on failure
 		/// returns null and copies the inner error here.
 		/// </summary>
 		public FAM_DeviceDep Get(Nullable<long> lngDeviceDepID)
 		{
 			FAM_DeviceDep objFAM_DeviceDep = new FAM_DeviceDep();
-			if(objIData != null) objFAM_DeviceDep.IDB = objIData;
+			if(bolIsExistIData) objFAM_DeviceDep.IDB = objIData;
 			objFAM_DeviceDep.DeviceDepID = lngDeviceDepID;
 			if(objFAM_DeviceDep.Get()) 
 				return objFAM_DeviceDep;
