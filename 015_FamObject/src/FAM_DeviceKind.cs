@@ -274,18 +274,19 @@ namespace FamObject
 
 		/// <summary>
 		/// Returns a new object rather than filling this one. The new object reuses this object's
-		/// connection when one is held. On a missing row or an error it returns null and copies the
+		/// connection when one is shared. On a missing row or an error it returns null and copies the
 		/// other object's ErrorException here, which is null when no row matched.
 		/// </summary>
 		public FAM_DeviceKind Get(int? intDeviceKindID)
 		{
 			FAM_DeviceKind objFAM_DeviceKind = new FAM_DeviceKind();
-			if (objIData != null) objFAM_DeviceKind.IDB = objIData;
+			if (bolIsExistIData) objFAM_DeviceKind.IDB = objIData;
 			objFAM_DeviceKind.DeviceKindID = intDeviceKindID;
 			if (objFAM_DeviceKind.Get()) return objFAM_DeviceKind;
 			else
 			{
 				objErrorException = objFAM_DeviceKind.ErrorException;
+				if (bolIsExistIData && objErrorException != null) bolIsExistIData = false;
 				return null;
 			}
 		}
