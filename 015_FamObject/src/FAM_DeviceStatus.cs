@@ -259,7 +259,7 @@ namespace FamObject
 		public FAM_DeviceStatus Get(int? intDeviceStatusID)
 		{
 			FAM_DeviceStatus objFAM_DeviceStatus = new FAM_DeviceStatus();
-			if (objIData != null) objFAM_DeviceStatus.IDB = objIData;
+			if (bolIsExistIData) objFAM_DeviceStatus.IDB = objIData;
 			objFAM_DeviceStatus.DeviceStatusID = intDeviceStatusID;
 			if (objFAM_DeviceStatus.Get()) return objFAM_DeviceStatus; else
 			{
