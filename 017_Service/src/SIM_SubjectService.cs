@@ -154,11 +154,11 @@ namespace Service
         }
         public static int QuantityToLession(int quantity, int minuteOfLession)
         {
-            // The inverse of the conversion above, rounding up: adding 0.5 before Round. Example:
-            // 9 units at 50 minutes gives 9*50/45 + 0.5 = 10.5, and Round gives 10 under banker's
-            // rounding. An exact result x.0 becomes x.5, which rounds to the even neighbour.
+            // The inverse of the conversion above, rounding up with Ceiling. Example:
+            // 9 units at 50 minutes gives 9*50/45 = 10, and Ceiling gives 10. An exact result
+            // x.0 stays x.
             if (minuteOfLession != 45)
-                return Convert.ToInt32(Math.Round((double)quantity * (double)minuteOfLession / (double)45 + (double)0.5));
+                return Convert.ToInt32(Math.Ceiling((double)quantity * (double)minuteOfLession / (double)45));
             return quantity;
         }
         public static int QuantityToLession(int quantity, string subjectID)
