@@ -121,8 +121,8 @@ namespace Service
                             col.VisibleIndex = objInfo.VisibleIndex.Value;
 
                         // Only a format string containing "#" is applied, and always as Numeric. A
-                        // null FormatString throws here.
-                        if (objInfo.FormatString.Contains("#"))
+                        // null FormatString is skipped.
+                        if (objInfo.FormatString != null && objInfo.FormatString.Contains("#"))
                         {
                             col.DisplayFormat.FormatString = objInfo.FormatString;
                             col.DisplayFormat.FormatType = FormatType.Numeric;
