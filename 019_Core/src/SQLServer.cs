@@ -32,7 +32,7 @@ namespace Core
         #region IDataBase Members
 
         /// <summary>
-        /// Leaves existing parameters in place; they are cleared only after a successful Exec.
+        /// Leaves existing parameters in place; they are cleared after each Exec, whether or not it succeeds.
         /// </summary>
         public void PrepairSP(string storedProcName)
         {
@@ -120,13 +120,13 @@ namespace Core
                 if (_trans != null)
                     _command.Transaction = _trans;
                 _adapter.Fill(dt);
-                // Runs only on success; after a failure the parameters remain and the next call
-                // would add to them.
+                // Runs on success here and on failure in the catch block below.
                 ClearParameter();
                 return dt;
             }
             catch (Exception)
             {
+                ClearParameter();
                 throw;
             }
         }
@@ -145,6 +145,7 @@ namespace Core
             }
             catch (Exception)
             {
+                ClearParameter();
                 throw;
             }
 
@@ -164,6 +165,7 @@ namespace Core
             }
             catch (Exception)
             {
+                ClearParameter();
                 throw;
             }
 
@@ -187,6 +189,7 @@ namespace Core
             }
             catch (Exception)
             {
+                ClearParameter();
                 throw;
             }
         }
