@@ -119,10 +119,10 @@ namespace General
                 // Skips the lookup when the value is an empty string as well as when it is null.
                 if (lookupVillageID.EditValue.ToString() != "")
                 {
-                    // Looks up the village's row in the ward service table and copies its WardID
+                    // Looks up the village's row in the village service table and copies its WardID
                     // into the ward picker, so choosing a village fills in its ward. When no row
                     // matches, the ward is left as it is.
-                    DataRow[] r = GEN_WardService.Table.Select("VillageID = '" + lookupVillageID.EditValue.ToString() + "'");
+                    DataRow[] r = GEN_VillageService.Table.Select("VillageID = '" + lookupVillageID.EditValue.ToString() + "'");
                     if (r != null && r.Length > 0)
                         uWard.WardEditValue = r[0]["WardID"];
                 }
