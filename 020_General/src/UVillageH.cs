@@ -245,8 +245,12 @@ namespace General
                             GeneralObject.GEN_Village objVillage = new GeneralObject.GEN_Village();
                             objVillage.WardID = this.uWard.WardEditValueString;
                             // The new ID is the ward ID followed by the lookup table's row count
-                            // plus one. With ward ID "W1" and 42 rows, the ID is "W143".
-                            objVillage.VillageID = this.uWard.WardEditValueString + (GEN_VillageService.Table.Rows.Count+1).ToString();
+                            // plus one, raised until no village has that ID. With ward ID "W1" and
+                            // 42 rows, the ID is "W143" if unused.
+                            int intIndex = GEN_VillageService.Table.Rows.Count + 1;
+                            while (GEN_VillageService.Table.Select("VillageID = '" + (this.uWard.WardEditValueString + intIndex.ToString()).Replace("'", "''") + "'").Length > 0)
+                                intIndex++;
+                            objVillage.VillageID = this.uWard.WardEditValueString + intIndex.ToString();
                             objVillage.OrderIndex = 0;
                             objVillage.IsActived = true;
                             objVillage.IsDefault = false;
