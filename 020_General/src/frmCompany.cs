@@ -118,6 +118,7 @@ namespace General
         bool DeleteData()
         {
             int[] selectedRows = gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Walk the selected handles from last to first so that deleting a row does not shift
             // the handles of rows still waiting to be deleted.
             for (int i = selectedRows.Length - 1; i >= 0; i--)
