@@ -61,7 +61,10 @@ namespace General
         # region IForm Members
         public void LoadReferenceData()
         {
-            GEN_ProvinceService.InitLookUpEdit(lookupProviceID);
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(LoadReferenceData));
+            else
+                GEN_ProvinceService.InitLookUpEdit(lookupProviceID);
         }
 
         public void RefreshReferenceData()
