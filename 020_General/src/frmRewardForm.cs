@@ -49,7 +49,7 @@ namespace General
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                 {
                     frmRewardForm form1 = new frmRewardForm();
                     _instance = form1;
