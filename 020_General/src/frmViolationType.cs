@@ -106,6 +106,7 @@ namespace General
         private bool DeleteData()
         {
             var selRows = gvData.GetSelectedRows();
+            Array.Sort(selRows);
             // Walk the selected handles from last to first, so deleting a row does not shift the
             // handles of rows not yet deleted. The first failure stops the loop, and rows already
             // deleted stay deleted.
