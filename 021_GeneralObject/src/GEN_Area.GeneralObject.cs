@@ -265,8 +265,8 @@ namespace GeneralObject
         public GEN_Area Get(string strAreaID)
 		{
             GEN_Area objGEN_Area = new GEN_Area();
-            // The new object joins this object's connection, and its transaction if there is one.
-            if (objIData != null) objGEN_Area.IDB = objIData;
+            // The new object joins this object's shared connection and transaction, if there is one.
+            if (bolIsExistIData) objGEN_Area.IDB = objIData;
 			objGEN_Area.AreaID = strAreaID;
 			if (objGEN_Area.Get())
 				return objGEN_Area;
