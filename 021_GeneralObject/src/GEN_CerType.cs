@@ -360,10 +360,10 @@ namespace GeneralObject
         public GEN_CerType Get(int? intCerTypeID)
         {
             GEN_CerType objGEN_CerType = new GEN_CerType();
-            // objIData can be non-null after an earlier private call that has since disconnected.
-            // Passing it on marks it as shared in the new object, which then neither opens nor
+            // objIData can be non-null after an earlier private call that has since disconnected,
+            // so it is passed on only while it is shared. The new object then neither opens nor
             // closes it.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objGEN_CerType.IDB = objIData;
             objGEN_CerType.CerTypeID = intCerTypeID;
             if (objGEN_CerType.Get())
