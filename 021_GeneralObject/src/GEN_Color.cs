@@ -380,7 +380,7 @@ namespace GeneralObject
 		public GEN_Color Get(int? intColorID)
 		{
 			GEN_Color objGEN_Color = new GEN_Color();
-			if (this.objIData != null)
+			if (bolIsExistIData)
 				objGEN_Color.IDB = this.objIData;
 			objGEN_Color.ColorID = intColorID;
 			if (objGEN_Color.Get()) return objGEN_Color;
