@@ -441,7 +441,7 @@ namespace GeneralObject
             GEN_Company obj = new GEN_Company();
             // The returned object shares this object's connection and transaction when one is set.
             // A failure inside it can therefore roll back the shared transaction.
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             obj.CompanyID = intCompanyID;
             if (obj.Get()) return obj;
             else 
