@@ -320,7 +320,7 @@ namespace GeneralObject
 			GEN_ComponentFamily objGEN_ComponentFamily = new GEN_ComponentFamily();
 			// The new object joins this object's connection so that a lookup inside a transaction
 			// reads uncommitted changes made in it.
-			if (objIData != null) objGEN_ComponentFamily.IDB = objIData;
+			if (bolIsExistIData) objGEN_ComponentFamily.IDB = objIData;
 			objGEN_ComponentFamily.ComponentFamilyID = strComponentFamilyID;
 			if (objGEN_ComponentFamily.Get()) return objGEN_ComponentFamily;
 			// A null return covers both "not found" and a failure; in the not-found case
