@@ -265,7 +265,7 @@ namespace GeneralObject
         public GEN_CostSource Get(System.Nullable<System.Int32> intCostSourceID)
         {
             GEN_CostSource tmpGEN_CostSource = new GEN_CostSource();
-            if (this.objIData != null) tmpGEN_CostSource.IDB = this.objIData;
+            if (this.bolIsExistIData) tmpGEN_CostSource.IDB = this.objIData;
             tmpGEN_CostSource.CostSourceID = intCostSourceID;
             if (tmpGEN_CostSource.Get())
                 return tmpGEN_CostSource;
