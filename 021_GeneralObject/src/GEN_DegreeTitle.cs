@@ -376,7 +376,7 @@ namespace GeneralObject
             GEN_DegreeTitle objResult = new GEN_DegreeTitle();
             // The new instance joins this object's connection or transaction, so the lookup sees
             // uncommitted changes made through it.
-            if (objIData != null) objResult.IDB = objIData;
+            if (bolIsExistIData) objResult.IDB = objIData;
             
             objResult.DegreeTitleID = intDegreeTitleID;
             if (objResult.Get()) return objResult;
