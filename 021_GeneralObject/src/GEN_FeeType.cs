@@ -322,9 +322,9 @@ namespace GeneralObject
         public GEN_FeeType Get(int? intFeeTypeID)
         { 
             GEN_FeeType GEN_FeeType = new GEN_FeeType();
-            // The new object shares this object's IData so the lookup runs on the same connection
-            // and, if one is open, the same transaction.
-            if(this.objIData != null) GEN_FeeType.IDB = this.objIData;
+            // When a shared IData is set, the new object uses it so the lookup runs on the same
+            // connection and, if one is open, the same transaction.
+            if(this.bolIsExistIData) GEN_FeeType.IDB = this.objIData;
             GEN_FeeType.FeeTypeID = intFeeTypeID;
             if (GEN_FeeType.Get()) return GEN_FeeType;
             // On a miss with no error, for example no matching row, the copied ErrorException is
