@@ -299,7 +299,7 @@ namespace GeneralObject
             GEN_ForeignLanguage obj = new GEN_ForeignLanguage();
             // The new object shares this object's connection, so the load runs inside any open
             // transaction. A failure there rolls back that shared transaction.
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
 
             obj.ForeignLanguageID = intForeignLanguageID;
 
