@@ -306,7 +306,7 @@ namespace GeneralObject
 		public GEN_Material Get(int? intMaterialID)
 		{	
 			GEN_Material objGEN_Aud = new GEN_Material();
-			if (objIData != null) objGEN_Aud.IDB = objIData;
+			if (bolIsExistIData) objGEN_Aud.IDB = objIData;
 			
 			objGEN_Aud.MaterialID = intMaterialID;
 			if (objGEN_Aud.Get())
@@ -316,6 +316,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = objGEN_Aud.ErrorException;
+				if (bolIsExistIData && !objGEN_Aud.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
