@@ -353,6 +353,7 @@ namespace GeneralObject
 			// Copies the inner error so the caller can inspect it here; null is returned both when
 			// the title is not found and when loading fails.
 			objErrorException = objGEN_PersonTitle.ErrorException;
+			if (bolIsExistIData && !objGEN_PersonTitle.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
