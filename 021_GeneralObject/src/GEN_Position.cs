@@ -249,9 +249,9 @@ namespace GeneralObject
 			// The result is a new instance; this instance's fields are not changed, only
 			// ErrorException on failure.
 			GEN_Position res=new GEN_Position();
-			// Passes on this instance's data object, so the load runs on the same connection and
-			// transaction.
-			if(objIData!=null)res.IDB=objIData;
+			// Passes on this instance's shared data object, if any, so the load runs on the same
+			// connection and transaction.
+			if(bolIsExistIData)res.IDB=objIData;
 			res.PositionID=strPositionID;
 			if(res.Get())return res;
 			else
