@@ -430,7 +430,7 @@ namespace GeneralObject
             // A fresh instance is filled so this object's own fields stay unchanged. It is given
             // the same data object, so the read runs inside the caller's open transaction.
             GEN_PositionGroup obj = new GEN_PositionGroup();
-            if(objIData != null)
+            if(bolIsExistIData)
                 obj.IDB = objIData;
             obj.PositionGroupID = intPositionGroupID;
             if(obj.Get())
