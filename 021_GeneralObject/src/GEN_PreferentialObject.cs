@@ -289,7 +289,7 @@ namespace GeneralObject
 			// The lookup runs on a new instance, so this object's fields stay unchanged. Passing
 			// objIData keeps the read on the same connection and transaction as this object.
 			GEN_PreferentialObject objGEN_PreferentialObject = new GEN_PreferentialObject();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objGEN_PreferentialObject.IDB = objIData;
 			objGEN_PreferentialObject.PreferentialObjectID = strPreferentialObjectID;
 			if (objGEN_PreferentialObject.Get())
