@@ -265,7 +265,7 @@ namespace GeneralObject
 			GEN_Province objGEN_Province = new GEN_Province();
 			// Passes the shared connection on, so a lookup inside a transaction sees uncommitted
 			// rows and a failure there rolls that transaction back.
-			if (objIData != null) objGEN_Province.IDB = objIData;
+			if (bolIsExistIData) objGEN_Province.IDB = objIData;
 			objGEN_Province.ProvinceID = strProvinceID;
 			if(objGEN_Province.Get()) return objGEN_Province;
 			// When no row is found, this copies null over any earlier error, so a null result with
