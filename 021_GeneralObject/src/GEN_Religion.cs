@@ -285,10 +285,10 @@ namespace GeneralObject{
 		/// <param name="strReligionID">Tôn giáo ID</param>
 		/// <returns>Đối tượng cần lấy</returns>
 		public GEN_Religion Get(string strReligionID) {
-			// The new object shares this object's data object, so the lookup runs inside any open
-			// transaction. On failure its error is copied to this object and null is returned.
+			// The new object shares this object's data object when it is shared, so the lookup runs
+			// inside any open transaction. On failure its error is copied to this object and null is returned.
 			GEN_Religion genObject = new GEN_Religion();
-			if (objIData != null) genObject.IDB = objIData;
+			if (this.bolIsExistIData) genObject.IDB = objIData;
 			genObject.ReligionID = strReligionID;
 			// When Get fails inside a shared transaction, the rollback happens in genObject. This
 			// object still holds the same data object, but its own shared flag stays true.
