@@ -311,7 +311,7 @@ namespace GeneralObject
             GEN_RewardForm objResult = new GEN_RewardForm();
             // The new instance shares this object's connection or transaction, so it sees
             // uncommitted changes.
-            if (objIData != null) objResult.IDB = objIData;
+            if (bolIsExistIData) objResult.IDB = objIData;
             
             objResult.RewardFormID = strRewardFormID;
             if (objResult.Get()) return objResult;
