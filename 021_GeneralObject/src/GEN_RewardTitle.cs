@@ -329,7 +329,7 @@ namespace GeneralObject
 			// A new object is filled and returned; this instance's own properties are left as they
 			// were. It shares this instance's connection, so it joins any open transaction.
 			GEN_RewardTitle objGEN_RewardTitle = new GEN_RewardTitle();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objGEN_RewardTitle.IDB = objIData;
 			objGEN_RewardTitle.RewardTitleID = intRewardTitleID;
 			if (objGEN_RewardTitle.Get())
