@@ -287,6 +287,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
