@@ -478,7 +478,7 @@ namespace GeneralObject
         public GEN_StudentCerType Get(System.Nullable<int> intCerTypeID)
         {
             GEN_StudentCerType gen_StudentCerType = new GEN_StudentCerType();
-            if ((objIData != null))
+            if ((bolIsExistIData == true))
             {
                 gen_StudentCerType.IDB = objIData;
             }
