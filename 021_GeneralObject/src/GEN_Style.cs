@@ -362,7 +362,7 @@ namespace GeneralObject
 			GEN_Style obj = new GEN_Style();
 			// The shared connection is handed to the new object so the lookup runs inside the same
 			// transaction.
-			if (objIData != null) obj.IDB = objIData;
+			if (bolIsExistIData) obj.IDB = objIData;
 			obj.StyleID = intStyleID;
 			if (obj.Get()) return obj;
 			else
