@@ -303,9 +303,10 @@ namespace GeneralObject
         public GEN_UnitRewar Get(int? intUnitRewarID)
         {
             GEN_UnitRewar objGEN_UnitRewar = new GEN_UnitRewar();
-            if (objIData != null) objGEN_UnitRewar.IDB = objIData;
+            if (bolIsExistIData) objGEN_UnitRewar.IDB = objIData;
             objGEN_UnitRewar.UnitRewarID = intUnitRewarID;
             if (objGEN_UnitRewar.Get()) return objGEN_UnitRewar;
+            bolIsExistIData = objGEN_UnitRewar.bolIsExistIData;
 
             // Null here when the row simply did not exist.
             objErrorException = objGEN_UnitRewar.ErrorException;
