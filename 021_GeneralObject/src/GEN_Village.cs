@@ -318,6 +318,8 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = objGEN_Village.ErrorException;
+				if (objIData != null && objGEN_Village.ErrorException != null)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
