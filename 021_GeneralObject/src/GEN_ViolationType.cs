@@ -286,13 +286,13 @@ namespace GeneralObject
         }
 
         /// <summary>
-        /// Result goes into a new object that inherits this connection. A stale private objIData
-        /// gets passed on too and will be treated as shared.
+        /// Result goes into a new object that inherits this connection. A private objIData left
+        /// by an earlier call is not passed on.
         /// </summary>
         public GEN_ViolationType Get(string strViolationTypeID)
         {
             GEN_ViolationType objGEN_ViolationType = new GEN_ViolationType();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objGEN_ViolationType.IDB = objIData;
             objGEN_ViolationType.ViolationTypeID = strViolationTypeID;
             if (objGEN_ViolationType.Get())
