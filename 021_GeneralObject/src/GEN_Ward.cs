@@ -313,7 +313,7 @@ namespace GeneralObject
         public GEN_Ward Get(string strWardID)
         {
             GEN_Ward obj=new GEN_Ward();
-            if(objIData!=null) obj.IDB=objIData;
+            if(bolIsExistIData) obj.IDB=objIData;
             obj.WardID=strWardID;
             if(obj.Get()) return obj;
             else
