@@ -63,10 +63,10 @@ namespace Global
             i = 0;
             while (i <= lengthS)
             {
-                // The char is cast to byte, so only its low 8 bits are matched. Each case below is
+                // A char above 255 is matched as 0, otherwise it is cast to byte. Each case below is
                 // keyed on that single-byte code, and any code not listed falls to the default
                 // branch and is copied unchanged.
-                switch ((byte)s[i])
+                switch (s[i] < 256 ? (byte)s[i] : (byte)0)
                 {
                     case 97: //a
                         {
