@@ -289,8 +289,8 @@ namespace Libs
 
         /// <summary>
         /// Builds an HTML table that Excel opens as a spreadsheet. Only columns in hstColumns are
-        /// written, in DataTable order, with the hashtable value as the header. Cell values are not
-        /// HTML-encoded. Every other row gets a background color, starting with the second data
+        /// written, in DataTable order, with the hashtable value as the header. Headers and cell
+        /// values are HTML-encoded. Every other row gets a background color, starting with the second data
         /// row.
         /// </summary>
         public static void ExportToExcel(DataTable dtbData, string strFileName, Hashtable hstColumns)
@@ -309,7 +309,7 @@ namespace Libs
             foreach (DataColumn dtc in dtbData.Columns)
             {
                 if (hstColumns.ContainsKey(dtc.ColumnName))
-                    strExportString += "<td>" + hstColumns[dtc.ColumnName].ToString() + "</td>";
+                    strExportString += "<td>" + HttpUtility.HtmlEncode(hstColumns[dtc.ColumnName].ToString()) + "</td>";
             }
 
             strExportString += "</tr>";
@@ -325,7 +325,7 @@ namespace Libs
                 foreach (DataColumn dtc in dtbData.Columns)
                 {
                     if (hstColumns.ContainsKey(dtc.ColumnName))
-                        strExportString += "<td>" + dr[dtc.ColumnName].ToString() + "</td>";
+                        strExportString += "<td>" + HttpUtility.HtmlEncode(dr[dtc.ColumnName].ToString()) + "</td>";
                 }
 
                 strExportString += "</tr>";
