@@ -209,6 +209,8 @@ namespace Libs
         public static bool ResizeImage(string strResourceFile, int intHeight, int intWidth)
         {
             System.Drawing.Image img = System.Drawing.Image.FromFile(strResourceFile);
+            try
+            {
             if (img.Height > intHeight || img.Width > intWidth)
             {
                 float hRat = (float)img.Height / (float)intHeight;
@@ -229,9 +231,15 @@ namespace Libs
                 Graphics.FromImage(bmp).DrawImage(img, 0, 0, wVal, hVal);
                 // The source is disposed before saving because Image.FromFile keeps the file
                 // locked. Saving to the same path while it is still open would fail.
+                System.Drawing.Imaging.ImageFormat fmt = img.RawFormat;
                 img.Dispose();
-                bmp.Save(strResourceFile);
+                bmp.Save(strResourceFile, fmt);
                 bmp.Dispose();
+            }
+            }
+            finally
+            {
+                img.Dispose();
             }
 
             return true;
