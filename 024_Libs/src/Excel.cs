@@ -200,6 +200,8 @@ namespace Libs
             columnCaptionForSearch = columnCaptionForSearch.ToUpper();
             String strCaption = "";
             ExcelObject excel = new ExcelObject(fileName);
+            try
+            {
 
             // Range.Value returns a 1-based two-dimensional array, so arrValue.GetValue(row,
             // column) uses the same numbers as the sheet. Only A1:BN30 is read, so every later
@@ -297,7 +299,7 @@ namespace Libs
                 {
                     strKey = key;
                     // dtr[strKey] needs strKey to be a column of dtbData, or it throws. When the
-                    // workbook is still open on failure, it is not closed here.
+                    // workbook is still open on failure, it is closed before the exception goes on.
                     excel.WorkSheet.Cells[iRow, Convert.ToInt32(hstColumnIndex[strKey])] = dtr[strKey];
                 }
 
@@ -320,12 +322,20 @@ namespace Libs
             excel.Close(false);
 
             return true;
+            }
+            catch
+            {
+                excel.Close(false);
+                throw;
+            }
         }
         public static bool ExportTemplateExcel2(DataTable dtbData, string fileName, string columnCaptionForSearch, Hashtable hstColumns, Hashtable hstReplaceValues, string fileNameSaveAs)
         {
             columnCaptionForSearch = columnCaptionForSearch.ToUpper();
             String strCaption = "";
             ExcelObject excel = new ExcelObject(fileName);
+            try
+            {
 
             Microsoft.Office.Interop.Excel.Range rngExcel = excel.WorkSheet.get_Range("A1", "BN30");
             System.Array arrValue = (System.Array)rngExcel.Cells.Value;
@@ -441,6 +451,12 @@ namespace Libs
             excel.Close(false);
 
             return true;
+            }
+            catch
+            {
+                excel.Close(false);
+                throw;
+            }
         }
 
         public static void ExportToExcel(DataTable dtbData)
