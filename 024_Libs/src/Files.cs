@@ -29,6 +29,10 @@ namespace Libs
 			{
 				return false;
 			}
+			catch(DirectoryNotFoundException)
+			{
+				return false;
+			}
 			return true;
 		}
 
