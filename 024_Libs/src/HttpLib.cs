@@ -23,11 +23,11 @@ namespace Libs
 			objRequest.Timeout = 10000;
 			objRequest.UserAgent = "Code Sample Web Client";
 			HttpWebResponse objResponse = (HttpWebResponse) objRequest.GetResponse();
-			// Code page 1252 is used when the response has no Content-Encoding header.
+			// Code page 1252 is used when the response has no charset.
 			Encoding enc = Encoding.GetEncoding(1252);
-			if (objResponse.ContentEncoding.Length > 0)
+			if (!string.IsNullOrEmpty(objResponse.CharacterSet))
 			{
-				enc = Encoding.GetEncoding(objResponse.ContentEncoding);
+				enc = Encoding.GetEncoding(objResponse.CharacterSet);
 			}
 			StreamReader objStream = new StreamReader(objResponse.GetResponseStream(), enc);
 			string strResult=objStream.ReadToEnd();
