@@ -533,7 +533,7 @@ namespace Libs
                 for (int i = 0; i < drReader.FieldCount; i++)
                     if (!ht.Contains(drReader.GetName(i)))
                         if (drReader[i] == null || drReader.IsDBNull(i))
-                            ht.Add(drReader.GetName(i).ToUpper(),"");
+                            ht.Add(drReader.GetName(i),"");
                         else
                             ht.Add(drReader.GetName(i), drReader[i]);
             }
@@ -554,7 +554,7 @@ namespace Libs
                 for (int i = 0; i < drReader.FieldCount; i++)
                     if (!ht.Contains(drReader.GetName(i)))
                         if (drReader.IsDBNull(i)||drReader[i] == null || drReader[i].ToString() == "")
-                            ht.Add(drReader.GetName(i).ToUpper(), "");
+                            ht.Add(drReader.GetName(i), "");
                         else
                             ht.Add(drReader.GetName(i), drReader[i]);
 
