@@ -539,9 +539,9 @@ namespace Libs
                 strSpecialBranchListID = "''";
                 foreach (DataRow r in rArr)
                 {
-                    strSpecialBranchListID = strSpecialBranchListID + ",'" + r["SpecialBranchListID"].ToString() + "'";
+                    strSpecialBranchListID = strSpecialBranchListID + ",'" + r["SpecialBranchID"].ToString() + "'";
                 }
-                strSpecialBranchFilter = "SpecialBranchListID is null or SpecialBranchListID in (" + strSpecialBranchListID + ")";
+                strSpecialBranchFilter = "SpecialBranchID is null or SpecialBranchID in (" + strSpecialBranchListID + ")";
             }
         }
 
