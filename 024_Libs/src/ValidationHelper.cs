@@ -19,7 +19,7 @@ namespace Libs
 
 		public static bool Validate(bool p, string p_2, ref string p_3)
         {
-            p_3 = p ? p_2 : "";
+            p_3 = p ? "" : p_2;
             return p;
         }
 
