@@ -1906,8 +1906,9 @@ namespace MainManager
         }
         /// <summary>
         /// Restores the remembered account when the decrypted flag equals "True". It takes the user
-        /// name and password stored in the configuration, loads permissions and system variables,
-        /// and hides the login window. It does not call LibConnection.GetConnection. Any exception
+        /// name and password stored in the configuration, checks them with
+        /// LibConnection.GetConnection, loads permissions and system variables, and hides the
+        /// login window. A failed check leaves the login window up with its message. Any exception
         /// leaves the login window up, shows the message and moves focus to the password box.
         /// </summary>
         private void ReadInfo()
@@ -1923,6 +1924,13 @@ namespace MainManager
                 {
                     // The stored credentials must be set before ReadUserPermission, which reads
                     // SystemTables.USER_NAME.
+                    var rel = LibConnection.GetConnection(root.USER_NAME, EnCrypt.Encrypt(root.USER_PASS.Trim()));
+                    if (rel.ResultCode != 0)
+                    {
+                        radLoginStation.lblMessage.Text = rel.ResultCode == 2 ? "Tên truy cập không đúng." : rel.ResultCode == 3 ? "Mật khẩu không đúng" : rel.ResultMessage;
+                        radLoginStation.lblMessage.ForeColor = System.Drawing.Color.Red;
+                        return;
+                    }
                     SystemTables.USER_NAME = root.USER_NAME;
                     SystemTables.USER_PASSWORD = root.USER_PASS;
                     // gInstallPath is taken from the current directory and ReadIcon builds the
