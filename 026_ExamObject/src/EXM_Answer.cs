@@ -250,13 +250,13 @@ namespace ExamObject
 
         /// <summary>
         /// Returns a new instance and leaves this one's fields untouched. The new instance shares
-        /// this instance's connection, if there is one. On failure it returns null and copies the
+        /// this instance's connection while it is shared. On failure it returns null and copies the
         /// error here.
         /// </summary>
         public EXM_Answer Get(long? lngAnswerID)
         {
             EXM_Answer obj = new EXM_Answer();
-            if (objIData != null)
+            if (bolIsExistIData)
                 obj.IDB = objIData;
             obj.AnswerID = lngAnswerID;
             if (obj.Get())
