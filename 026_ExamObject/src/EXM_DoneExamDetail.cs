@@ -374,7 +374,7 @@ namespace ExamObject
             EXM_DoneExamDetail objEXM_DoneExamDetail = new EXM_DoneExamDetail();
             // The new object shares this object's IData, so the load runs inside any transaction
             // already open here.
-            if (objIData != null)
+            if (bolIsExistIData)
             {
                 objEXM_DoneExamDetail.IDB = objIData;
             }
