@@ -418,14 +418,14 @@ namespace ExamObject
 		
         }
         /// <summary>
-        /// Builds a new instance that shares this object's IData when one is set, so the load takes
+        /// Builds a new instance that shares this object's IData while it is shared, so the load takes
         /// part in the same transaction. Returns null when nothing is found, and copies the inner
         /// error, which is null if there was simply no row.
         /// </summary>
         public EXM_Exam Get( long? lngExamID )
         {
 			EXM_Exam res = new EXM_Exam();
-			if (objIData != null)
+			if (bolIsExistIData)
 				res.IDB = objIData;
 			res.ExamID = lngExamID;  
             if(res.Get())
