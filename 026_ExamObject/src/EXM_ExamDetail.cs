@@ -281,10 +281,10 @@ namespace ExamObject
         /// <returns>Type EXM_ExamDetail</returns>
         public EXM_ExamDetail Get(Nullable<Int64> lngExamDetailID)
         {
-            // Returns a new object rather than filling this one. A connection already on this
-            // instance is shared with it, even after a commit or rollback cleared the flag.
+            // Returns a new object rather than filling this one. The connection on this instance
+            // is shared with it only while the shared flag is set.
             EXM_ExamDetail objInstance = new EXM_ExamDetail();
-            if (this.objIData != null) objInstance.IDB = this.objIData;
+            if (this.bolIsExistIData) objInstance.IDB = this.objIData;
             objInstance.ExamDetailID = lngExamDetailID;
             if (objInstance.Get())
                 return objInstance;
