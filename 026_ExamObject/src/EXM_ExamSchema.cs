@@ -428,9 +428,9 @@ if (bolIsExistIData) RollBackTransaction();
 		public EXM_ExamSchema Get(Int64? lngExamSchemaID)
 		{
 			EXM_ExamSchema EXM_ExamSchemaTemp = new EXM_ExamSchema();
-			// Any non-null objIData is passed on, even one left from an earlier non-shared call,
-			// and the temporary instance then treats it as shared.
-			if (!(objIData == null)) EXM_ExamSchemaTemp.IDB = objIData;
+			// Only a shared objIData is passed on, so the temporary instance joins the same
+			// connection and transaction.
+			if (bolIsExistIData) EXM_ExamSchemaTemp.IDB = objIData;
 			EXM_ExamSchemaTemp.ExamSchemaID = lngExamSchemaID;
 			if (EXM_ExamSchemaTemp.Get())
 				return EXM_ExamSchemaTemp;
@@ -720,8 +720,8 @@ if (bolIsExistIData) RollBackTransaction();
 			objIData.CommitTransaction();
 			objIData.Disconnect();
 			// After commit, objIData still points to the disconnected object, but the flag is
-			// false. Later calls therefore create a fresh connection, while Get(Int64?) still
-			// hands this old object to its temporary instance.
+			// false. Later calls, including the temporary instance in Get(Int64?), therefore
+			// create a fresh connection.
 			bolIsExistIData = false;
 		}
 		/// <summary>
