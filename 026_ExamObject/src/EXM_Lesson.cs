@@ -321,14 +321,14 @@ namespace ExamObject
 		}
 		
 		/// <summary>
-		/// The new instance shares this object's IData, so it joins any open transaction. It
+		/// The new instance shares this object's IData when that is shared or transactional, so it joins any open transaction. It
 		/// returns null both when no row exists and on error; ErrorException is set only in the
 		/// error case.
 		/// </summary>
 		public EXM_Lesson Get(System.Nullable<long> lngLessonID)
 		{
 			EXM_Lesson obj = new EXM_Lesson();
-			if (this.objIData != null)
+			if (this.bolIsExistIData)
 				obj.IDB = this.objIData;
 			obj.LessonID = lngLessonID;
 			if (obj.Get())
