@@ -378,10 +378,10 @@ namespace ExamObject
         /// <returns>Type EXM_LoreLevel</returns>
         public EXM_LoreLevel Get(Nullable<int> intLoreLevelID)
         {
-            // Builds a separate instance and passes on any connection this one holds. Returns null
+            // Builds a separate instance and passes on any shared connection this one holds. Returns null
             // both when the row is missing and on error.
             EXM_LoreLevel objInstance = new EXM_LoreLevel();
-            if (this.objIData != null) objInstance.IDB = this.objIData;
+            if (this.bolIsExistIData) objInstance.IDB = this.objIData;
             objInstance.LoreLevelID = intLoreLevelID;
             if (objInstance.Get())
                 return objInstance;
