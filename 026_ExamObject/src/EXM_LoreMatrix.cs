@@ -329,7 +329,7 @@ namespace ExamObject
 			EXM_LoreMatrix obj = new EXM_LoreMatrix();
 			// The shared IData is handed over so the lookup runs inside the same transaction. A
 			// failed lookup there rolls back that transaction through the child object.
-			if (objIData != null) 	obj.IDB = objIData;
+			if (bolIsExistIData) 	obj.IDB = objIData;
 			obj.LoreMatrixID = lngLoreMatrixID;
 			if (obj.Get()) return obj;
 			else
