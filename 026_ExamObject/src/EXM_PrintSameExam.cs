@@ -335,14 +335,14 @@ namespace ExamObject
         }
 
         /// <summary>
-        /// Builds and returns a separate instance that shares this object's connection, if one is
-        /// set, so it can read inside the current transaction. On failure it copies that instance's
+        /// Builds and returns a separate instance that shares this object's connection, while it is
+        /// shared, so it can read inside the current transaction. On failure it copies that instance's
         /// error here and returns null.
         /// </summary>
         public EXM_PrintSameExam Get(Nullable<Int64> lngPrintSameExamID)
         {
             EXM_PrintSameExam objExam_PrintSameExam = new EXM_PrintSameExam();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objExam_PrintSameExam.IDB = objIData;
             objExam_PrintSameExam.PrintSameExamID = lngPrintSameExamID;
             if (objExam_PrintSameExam.Get())
