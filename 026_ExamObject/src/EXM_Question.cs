@@ -852,7 +852,7 @@ namespace ExamObject
             EXM_Question objItem = new EXM_Question();
             // The IDB setter also sets the shared flag, so the inner Get will not disconnect this
             // object's connection.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objItem.IDB = objIData;
             objItem.QuestionID = lngQuestionID;
             if (objItem.Get())
