@@ -557,7 +557,7 @@ namespace ExamObject
           public EXM_QuestionBank Get(long? lngQuestionBankID)
           {
               EXM_QuestionBank cltEXM_QuestionBank = new EXM_QuestionBank();
-              if (objIData != null)
+              if (bolIsExistIData)
                   cltEXM_QuestionBank.IDB = objIData;
               cltEXM_QuestionBank.QuestionBankID = lngQuestionBankID;
               if (cltEXM_QuestionBank.Get()) return cltEXM_QuestionBank;
