@@ -332,7 +332,7 @@ namespace ExamObject
 		public EXM_QuestionGroup Get(int? intQuestionGroupID)
 		{
 			EXM_QuestionGroup clsEXM_QuestionGroup = new EXM_QuestionGroup();
-			if (objIData != null)
+			if (bolIsExistIData)
 			    clsEXM_QuestionGroup.IDB = objIData;
 			clsEXM_QuestionGroup.QuestionGroupID = intQuestionGroupID;
 			if (clsEXM_QuestionGroup.Get())
