@@ -370,7 +370,7 @@ namespace ExamObject
 						// passed on so the lookup runs inside this object's transaction.
 						EXM_QuestionLevel objEXM_QuestionLevel = new EXM_QuestionLevel();
 
-						if (objIData != null)
+						if (bolIsExistIData)
 						   objEXM_QuestionLevel.IDB = objIData;
 
 						objEXM_QuestionLevel.QuestionLevelID = intQuestionLevelID;
