@@ -347,7 +347,7 @@ namespace ExamObject
 			// connection, so a lookup inside an open transaction stays in it. Returns null on
 			// failure and copies the error to this instance.
 			EXM_QuestionType objEXM_QuestionType = new EXM_QuestionType();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objEXM_QuestionType.IDB = objIData;
 			objEXM_QuestionType.QuestionTypeID = intQuestionTypeID;
 			if (objEXM_QuestionType.Get())
