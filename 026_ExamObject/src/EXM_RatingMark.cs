@@ -395,7 +395,7 @@ namespace ExamObject
             // The lookup uses a new object so this instance's fields stay untouched. It reuses
             // this instance's connection, so it runs inside any open transaction.
             EXM_RatingMark objEXM_RatingMark = new EXM_RatingMark();
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
                 objEXM_RatingMark.IDB = this.objIData;
 
             objEXM_RatingMark.RatingMarkID = intRatingMarkID;
@@ -405,6 +405,8 @@ namespace ExamObject
             {
                 // Copies the inner error. It stays null when the ID simply matched no row.
                 objErrorException = objEXM_RatingMark.ErrorException;
+                if (bolIsExistIData && !objEXM_RatingMark.bolIsExistIData)
+                    bolIsExistIData = false;
                 return null;
             }
             
