@@ -440,7 +440,7 @@ namespace ExamObject
             EXM_SameExam objEXM_SameExam = new EXM_SameExam();
             // The new instance inherits the shared IData, so the load runs inside the same
             // transaction. On failure its error is copied here and null is returned.
-            if (objIData != null) objEXM_SameExam.IDB = objIData;
+            if (bolIsExistIData) objEXM_SameExam.IDB = objIData;
             objEXM_SameExam.SameExamID = lngSameExamID;
             if (objEXM_SameExam.Get()) return objEXM_SameExam;
             // The error is copied only when loading fails. A row that is simply absent leaves it
