@@ -273,7 +273,7 @@ namespace ExamObject
                 objIData.AddParameter(P_Mark, decMark);
                 // The stored procedure returns the new key as text, and it is stored back here so
                 // the object can be updated or deleted right after adding.
-                lngSameExamDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngSameExamDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
