@@ -255,7 +255,7 @@ namespace ExamObject
         {
             EXM_SameExamDetail_Answer intem = new EXM_SameExamDetail_Answer();
             // Shares the open connection so the lookup runs inside any current transaction.
-            if (this.objIData != null) intem.IDB = this.objIData;
+            if (bolIsExistIData) intem.IDB = this.objIData;
             intem.SameExamID = lngSameExamID;
 			intem.QuestionID = lngQuestionID;
 			intem.AnswerID = lngAnswerID;
