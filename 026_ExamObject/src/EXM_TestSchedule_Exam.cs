@@ -229,10 +229,10 @@ namespace ExamObject
 		public EXM_TestSchedule_Exam Get(long? lngTestSchedule_ExamID)
 		{ 			
 			// The lookup runs on a new instance, so this object's fields are not changed. The new
-			// instance shares this object's connection, if one is set, so the lookup takes part in
+			// instance shares this object's connection while it is shared, so the lookup takes part in
 			// the same transaction.
 			EXM_TestSchedule_Exam objEXM_TestSchedule_Exam = new EXM_TestSchedule_Exam();
-            if (objIData != null) objEXM_TestSchedule_Exam.IDB = objIData;
+            if (bolIsExistIData) objEXM_TestSchedule_Exam.IDB = objIData;
 			objEXM_TestSchedule_Exam.TestSchedule_ExamID = lngTestSchedule_ExamID;
 			if(objEXM_TestSchedule_Exam.Get())
 				return objEXM_TestSchedule_Exam;
