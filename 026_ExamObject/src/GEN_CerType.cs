@@ -353,10 +353,10 @@ namespace ExamObject
         /// <returns>The GEN_CerType</returns>
         public GEN_CerType Get(int? intCerTypeID)
         {
-            // The new object shares this object's connection, so a lookup made during a
-            // transaction sees that transaction's uncommitted changes.
+            // When this object holds a shared connection the new object uses it too, so a lookup
+            // made during a transaction sees that transaction's uncommitted changes.
             GEN_CerType intem = new GEN_CerType();
-            if (this.objIData != null) intem.IDB = this.objIData;
+            if (bolIsExistIData) intem.IDB = this.objIData;
             intem.CerTypeID = intCerTypeID;
             if(intem.Get()) return intem;
             // Null means not found or failed; the copied exception is null in the not-found case.
