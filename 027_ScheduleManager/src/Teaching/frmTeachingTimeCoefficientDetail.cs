@@ -52,7 +52,7 @@ namespace ScheduleManager.Teaching
         private int intSemester = 0;
         private string strScienceName = "";
 
-        private static Boolean bolIsFirstModifyGrid = true;
+        private Boolean bolIsFirstModifyGrid = true;
 
         private string strTeacherID = null;
         private Nullable<int> intYearIDFilter;
@@ -226,8 +226,8 @@ namespace ScheduleManager.Teaching
                     // DataSource is set. ModifyGrid must run after this, once the columns exist.
                     SYS_GridColumnService.InitGridColumn(gvData, "SIM_TeachingTimeCoefficient_TeachingTimeDetail");
                     gvData.SetOrder("Order");
-                    // The flag is static, so formatting is applied on the first successful load
-                    // only and is shared by every instance of this form.
+                    // The flag belongs to each instance, so formatting is applied on the first
+                    // successful load of each form.
                     if (bolIsFirstModifyGrid)
                     {                        
                         this.ModifyGrid();
@@ -250,6 +250,7 @@ namespace ScheduleManager.Teaching
                 {
                     ErrorManager.Error(ex);
                     SYS_ErrorLogService.Write(ActionType.Error, "frmTeachingTimeCoefficientDetail->LoadData", ex);
+                    btnSearch.Enabled = true;
                 }
             }
         }
@@ -342,12 +343,16 @@ namespace ScheduleManager.Teaching
                             return false;
                         }                        
                     }
-                    // The flag is cleared as soon as the row's own write succeeds, before the
-                    // whole batch is committed.
-                    row["IsEdit"] = 0;
                 }
             }
             objNew.CommitTransaction();
+            // The flags are cleared only after the whole batch is committed.
+            for (int i = 0; i < gvData.RowCount; i++)
+            {
+                DataRow row = gvData.GetDataRow(i);
+                if (row["IsEdit"].ToString() == "1")
+                    row["IsEdit"] = 0;
+            }
             return true;
             
         }
@@ -495,7 +500,7 @@ namespace ScheduleManager.Teaching
                             return;
                 }
                 // Disabled until LoadData finishes, so repeated clicks cannot start overlapping
-                // loads. Only a successful load enables it again.
+                // loads. LoadData enables it again when it finishes, even if it fails.
                 this.btnSearch.Enabled = false;
                 new Thread(this.LoadData).Start();
             }
