@@ -899,7 +899,7 @@ namespace ScheduleManager.TestScheduling
                 rs = dtbOldTestSchedule.Select("RoomID2='" + rsRoom["RoomID"].ToString() + "'");
                 foreach (DataRow dr in rs) dr["RoomIndex2"] = Index;
                 // Class exams with a fixed room get its index here. FindRoomForClass treats
-                // RoomIndex > 0 as a fixed room.
+                // a RoomIndex set here as a fixed room.
                 rs = dtbClassSubjectBase.Select("TestAtRoom ='" + rsRoom["RoomID"].ToString() + "'");
                 foreach (DataRow dr in rs) dr["RoomIndex"] = Index;
                 rs = dtbClassSubjectBase.Select("TestAtRoom2 ='" + rsRoom["RoomID"].ToString() + "'");
@@ -1586,7 +1586,8 @@ namespace ScheduleManager.TestScheduling
             if (chkIsOnlyUseThoeryRoom.Checked) classSubject.RoomType = 4;
 
             //Neu yeu cau phong=> lay phong do
-            if (classSubject.RoomIndex > 0)
+            if (classSubject.RoomIndex > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom) && dtbRoomList.Rows.Count > 0
+                && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom))
             {
                 if (!IsFreeRoom(classSubject.RoomIndex + t1, classSubject.RoomIndex + t2, j)) return null;
                 else
