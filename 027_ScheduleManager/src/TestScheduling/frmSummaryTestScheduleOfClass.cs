@@ -433,7 +433,7 @@ namespace ScheduleManager.TestScheduling
             DateTime tmpDate = dtmFromDate;
             DataTable dtbSchoolFreeDate = new SIM_SchoolFreeDateDAO().GetAll();
             for (int w = 0; w < 54; w++)
-                for (int c = 0; c < 6; c++)
+                for (int c = 0; c < 7; c++)
                 {
                     foreach (DataRow peSchoolFreeDate in dtbSchoolFreeDate.Rows)
                     {
