@@ -1237,9 +1237,10 @@ namespace ScheduleManager.TestScheduling
                     {
                         if (obj.ToString().Length > 3)
                         {
-                            // Delete and remove-room depend on the edit permission. Edit stays
+                            // Delete depends on the delete permission and remove-room on the edit permission. Edit stays
                             // enabled for any entry, and CheckPermission only changes its caption.
-                            mnuItemDelete.Enabled = mnuItemRemoveRoom.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
+                            mnuItemDelete.Enabled = UserSession.HasPermission(PERMISSION_DELETE);
+                            mnuItemRemoveRoom.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                             mnuItemEdit.Enabled = true;
                             return;
                         }
