@@ -153,8 +153,18 @@ namespace ScheduleManager
                 Invoke(new MethodInvoker(LoadData));
             else
             {
-                ReadData();
-                EndProcess();
+                try
+                {
+                    ReadData();
+                }
+                catch (Exception ex)
+                {
+                    ErrorManager.Error(ex);
+                }
+                finally
+                {
+                    EndProcess();
+                }
             }
         }
 
@@ -289,8 +299,10 @@ namespace ScheduleManager
                         }
                         s.ScheduleID = ScheduleID;
                         s = d.Get(ScheduleID.Value);
-                        s.TeacherID = lookupNewTeacherID.EditValueString;
-                        s.RoomID = lookupNewRoomID.EditValueString;
+                        if (lookupNewTeacherID.EditValue != null)
+                            s.TeacherID = lookupNewTeacherID.EditValueString;
+                        if (lookupNewRoomID.EditValue != null)
+                            s.RoomID = lookupNewRoomID.EditValueString;
                         /// ,1002, là biểu thức để kiểm tra có dấu phẩy trước sau và 1002 giữa
                         string boundaryScheduleID = @"," + s.ScheduleID.ToString() + @",";
                         string strCheckResult = "";
@@ -403,7 +415,7 @@ namespace ScheduleManager
             btnSearch.Enabled = btnClose.Enabled = true;
             // Save needs the edit permission and at least one loaded row. Delete is left disabled
             // here; only a selection change re-enables it.
-            btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT) && dtbData.Rows.Count > 0;
+            btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT) && dtbData != null && dtbData.Rows.Count > 0;
         }
         #endregion
 
@@ -449,7 +461,7 @@ namespace ScheduleManager
             if (uYearSemester.YearIDEditValue != null)
             {
                 SIM_Year currentIDEditedSIM_Year = new SIM_YearDAO().Get(uYearSemester.YearIDEditValueInt32.Value);
-                if (currentIDEditedSIM_Year != null)
+                if (currentIDEditedSIM_Year != null && currentIDEditedSIM_Year.StartAt.HasValue)
                 {
                     dtmFromDateOfYear = currentIDEditedSIM_Year.StartAt.Value;
                 }
@@ -470,10 +482,13 @@ namespace ScheduleManager
 
         private void frmSummaryPlanEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form. This keeps the shared Instance alive so it can be shown
+            // Closing by the user only hides the form. This keeps the shared Instance alive so it can be shown
             // again with its filters and results.
-            e.Cancel = true;
-            Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
