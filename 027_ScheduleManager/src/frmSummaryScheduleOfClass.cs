@@ -938,6 +938,14 @@ namespace ScheduleManager
                     // a new block.
                     if (id == "")
                     {
+                        for (; intAdd > 0; intAdd--)
+                        {
+                            intIndex++;
+                            if (dtbData.Rows[intIndex][curr_Week].ToString().Length > 3)
+                                dtbData.Rows[intIndex][curr_Week] = dtbData.Rows[intIndex][curr_Week] + "\r\n" + strData;
+                            else
+                                dtbData.Rows[intIndex][curr_Week] = strData;
+                        }
                         intIndex = day * 18 + lession;
                         dtbData.Rows[intIndex][week] = drow["ScheduleContent"].ToString();
 
@@ -1491,7 +1499,7 @@ namespace ScheduleManager
         {
             DataRow row = gvData.GetFocusedDataRow();
             if (row != null)
-                if (row[gvData.FocusedColumn.FieldName].ToString().Contains("[")) return;
+                if (row[gvData.FocusedColumn.FieldName].ToString().IndexOf("[") == 0) return;
             frmEdit.ClassReadOnly = true;
             int from = 0;
             int to = 0;
@@ -1637,7 +1645,7 @@ namespace ScheduleManager
         private void  UnCheckClipboardInGrid()
         {
             //bỏ đánh dấu chép
-            for (int i = 0; i < dtbData.Rows.Count; i++)
+            for (int i = 0; dtbData != null && i < dtbData.Rows.Count; i++)
             {
                 DataRow row = dtbData.Rows[i];
                 for (int j = 0; j < 54; j++)
@@ -1655,7 +1663,7 @@ namespace ScheduleManager
         {
             DataRow row = gvData.GetFocusedDataRow();
             if (row != null)
-                if (row[gvData.FocusedColumn.FieldName].ToString().Contains("[")) return false;
+                if (row[gvData.FocusedColumn.FieldName].ToString().IndexOf("[") == 0) return false;
 
             int from = 0;
             int to = 0;
@@ -1775,7 +1783,7 @@ namespace ScheduleManager
                     //Kiểm tra thời khóa biểu trùng khi dán
                     if (schedule.TeacherID != null && schedule.TeacherID != "")
                     {
-                        strData = new DataAccess.SIM_TeacherDAO().CheckFreeTime(schedule.TeacherID, new DataAccess.SIM_TeacherDAO().Get(schedule.TeacherID).TeacherShortName, dtmDate, from, to, listPaste, null);
+                        strData = new DataAccess.SIM_TeacherDAO().CheckFreeTime(schedule.TeacherID, new DataAccess.SIM_TeacherDAO().Get(schedule.TeacherID).TeacherShortName, dtmDate, lession, lession + arrList.Length - 3, listPaste, null);
                         if (strData != "")
                         {
                             Libs.MessageManager.Warning(strData);
@@ -1786,7 +1794,7 @@ namespace ScheduleManager
                     if (schedule.RoomID != null && schedule.RoomID != "")
                     {
 
-                        strData = new DataAccess.SIM_RoomDAO().CheckFreeTime(schedule.RoomID, schedule.RoomID, dtmDate, from, to, listPaste, null);
+                        strData = new DataAccess.SIM_RoomDAO().CheckFreeTime(schedule.RoomID, schedule.RoomID, dtmDate, lession, lession + arrList.Length - 3, listPaste, null);
                         if (strData != "")
                         {
                             Libs.MessageManager.Warning(strData);
@@ -1802,7 +1810,7 @@ namespace ScheduleManager
                         }
                     }
 
-                    strData = new DataAccess.SIM_ClassDAO().CheckFreeTime(schedule.ClassID, schedule.ClassID, dtmDate, from, to, listPaste, null);
+                    strData = new DataAccess.SIM_ClassDAO().CheckFreeTime(schedule.ClassID, schedule.ClassID, dtmDate, lession, lession + arrList.Length - 3, listPaste, null);
                     if (strData != "")
                     {
                         Libs.MessageManager.Warning(strData);
