@@ -236,7 +236,7 @@ namespace ScheduleManager
                     strData = strClass + "\r\n" + strSubject + strQuantity + "\r\n" + strRoom;
                     if ((dr["StartTime"].ToString() != "" && dr["FinishTime"].ToString() != ""))
                     {
-                        string strTime = Convert.ToDateTime(dr["StartTime"]).ToString("hh:mm") + "-" + Convert.ToDateTime(dr["FinishTime"]).ToString("hh:mm");
+                        string strTime = Convert.ToDateTime(dr["StartTime"]).ToString("HH:mm") + "-" + Convert.ToDateTime(dr["FinishTime"]).ToString("HH:mm");
                         strData += "\r\n" + strTime;
                     }
                 }
