@@ -469,8 +469,8 @@ namespace ScheduleManager
                 int intWeek = Convert.ToInt32(this.dtbWeekList.Rows[0]["Week"]);
                 int intMonthBandIndex = 0;
                 // Dates are counted from the year's start date, moving 7 days for each week,
-                // whatever the first week number is.
-                DateTime dtmTo = this.dtmStartOfYear;
+                // starting at the first week number in the list.
+                DateTime dtmTo = this.dtmStartOfYear.AddDays(7 * intWeek);
                 // Each pass adds one month band and fills it with the weeks that start in that
                 // month.
                 while (intWeek <= intLast)
@@ -578,6 +578,8 @@ namespace ScheduleManager
 
             this.LoadReferenceData();
             this.LoadData();
+            if (strQueryName == "SIM_Schedule_TongHopLich_Mau2")
+                this.ModifyGrid_Mau2();
         }
 
         /// <summary>
