@@ -233,11 +233,11 @@ namespace ScheduleManager
                     dtmStartDate = new SIM_YearDAO().Get(intCurrentYear).StartAt.Value;
                 }
                 DateTime? dtmDate = dtmFromDate.EditValueDate;
-                if (!dtmDate.HasValue && txtToWeek.EditValue != null)
+                if (!dtmDate.HasValue && txtFromWeek.EditValue != null)
                 {
                     // With no from-date, the title date is counted from the year start using the
-                    // to-week box. Week 3 gives StartAt plus 3 * 7 - 7 = 14 days.
-                    dtmDate = dtmStartDate.AddDays(txtToWeek.EditValueInt32.Value * 7 - 7);
+                    // from-week box. Week 3 gives StartAt plus 3 * 7 - 7 = 14 days.
+                    dtmDate = dtmStartDate.AddDays(txtFromWeek.EditValueInt32.Value * 7 - 7);
                 }
                 else if (!dtmDate.HasValue)
                     dtmDate = dtmStartDate;
