@@ -347,7 +347,7 @@ namespace SimsObject
 			// connection, if there is one, is passed along so the read sees uncommitted changes
 			// made in the same transaction.
 			SIM_Area objSIM_Area = new SIM_Area();
-			if (this.objIData != null)
+			if (bolIsExistIData)
 				objSIM_Area.IDB = this.objIData;
 			objSIM_Area.AreaID = intAreaID;
 
