@@ -211,13 +211,14 @@ namespace SimsObject
 		public SIM_Branch Get(string strBranchID)
 		{
 			SIM_Branch objSIM_Branch = new SIM_Branch();
-			if (objIData != null) objSIM_Branch.IDB = objIData;
+			if (bolIsExistIData) objSIM_Branch.IDB = objIData;
 
 			objSIM_Branch.BranchID = strBranchID;
 			if (objSIM_Branch.Get()) return objSIM_Branch;
 			else
 			{
 				this.objErrorException = objSIM_Branch.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_Branch.bolIsExistIData;
 				return null;
 			}
 		}
