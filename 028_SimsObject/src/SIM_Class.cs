@@ -608,7 +608,7 @@ namespace SimsObject
 		public SIM_Class Get(String strClassID)
 		{
 			SIM_Class objSIM_Class = new SIM_Class();
-			if(objIData != null) objSIM_Class.IDB = objIData;
+			if(isExistIData) objSIM_Class.IDB = objIData;
 			objSIM_Class.ClassID = strClassID;
 			if(objSIM_Class.Get())
 				return objSIM_Class;
