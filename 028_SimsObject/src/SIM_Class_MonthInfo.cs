@@ -340,7 +340,7 @@ namespace SimsObject
             SIM_Class_MonthInfo objSIM_Class_MonthInfo = new SIM_Class_MonthInfo();
             // The new instance shares this object's connection, so the lookup runs inside any open
             // transaction. A failure there ends that transaction for both objects.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_Class_MonthInfo.IDB = objIData;
             objSIM_Class_MonthInfo.ClassID = strClassID; objSIM_Class_MonthInfo.Month = dtmMonth;
 
