@@ -877,10 +877,9 @@ namespace SimsObject
 			// shares this object's IData, even one assigned through IDB without a transaction, so
 			// the lookup runs on the same connection.
 			SIM_Class_Subject obj = new SIM_Class_Subject();
-			// The test is objIData != null, not bolIsExistIData. After a call that made its own
-			// connection, objIData still holds that disconnected object and is handed to the new
-			// instance.
-			if (objIData != null)
+			// The test is bolIsExistIData, so an IData left over from a call that made its own
+			// connection is not handed to the new instance.
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.ClassSubjectID = lngClassSubjectID;
 			if (obj.Get())
