@@ -200,9 +200,9 @@ namespace SimsObject
 		public SIM_Class_Subject_BeforeSubject Get(long? lngClassSubjectID, string strSubjectID)
 		{
 			SIM_Class_Subject_BeforeSubject objSIM_Class_Subject_BeforeSubject = new SIM_Class_Subject_BeforeSubject();
-			// Reuses any data object this instance holds so the lookup runs inside the same
+			// Reuses the shared data object, if one is set, so the lookup runs inside the same
 			// transaction.
-			if(this.objIData != null) objSIM_Class_Subject_BeforeSubject.IDB = objIData;
+			if(bolIsExistIData) objSIM_Class_Subject_BeforeSubject.IDB = objIData;
 			objSIM_Class_Subject_BeforeSubject.ClassSubjectID = lngClassSubjectID;
 			objSIM_Class_Subject_BeforeSubject.SubjectID = strSubjectID;
 			if(objSIM_Class_Subject_BeforeSubject.Get())	return objSIM_Class_Subject_BeforeSubject;
