@@ -869,7 +869,7 @@ public class SIM_Class_Subject_Charge
 
 		// Passes on this object's IData so the load runs inside the same connection or
 		// transaction.
-		if(objIData != null)
+		if(bolIsExistIData == true)
 			SIM_Class_Subject_ChargeObject.IDB = objIData;
 		
 		SIM_Class_Subject_ChargeObject.ClassSubjectID = lngClassSubjectID;
