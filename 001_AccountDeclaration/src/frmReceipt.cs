@@ -884,9 +884,9 @@ namespace Account.Declaration
                 itemReceiptEditing.ReceiptSegmentGroupID = 2;
                 //======================================
                 string sDesc;
-                // A null lngReceiptID compares false here and takes the update branch; only a
-                // value below 1, such as the -1 from ResetData, adds a new receipt.
-                if (lngReceiptID < 1)
+                // A null lngReceiptID or a value below 1, such as the -1 from ResetData, adds a
+                // new receipt.
+                if (!lngReceiptID.HasValue || lngReceiptID < 1)
                 {                    
                     //nhung dong du lieu khong nam o Control
                     itemReceiptEditing.CreatedUser = UserSession.Username;
