@@ -235,8 +235,8 @@ namespace Account.Declaration
             // This group ID is fixed for every receipt saved from this form.
             itemReceiptEditing.ReceiptSegmentGroupID = 6;
 
-            // Any ID below 1 takes the insert path, which is why ResetData sets -1.
-            if (lngReceiptID < 1)
+            // A null ID or any ID below 1 takes the insert path, which is why ResetData sets -1.
+            if (!lngReceiptID.HasValue || lngReceiptID < 1)
             {
                 itemReceiptEditing.CreatedUser = UserSession.Username;
                 if (!itemReceiptEditing.Add())
