@@ -250,9 +250,9 @@ namespace Account.Declaration
 
             #region Thêm/sửa phiếu thu
 
-            // A lifted comparison with a null ReceiptID is false, so only a value below 1 (the -1
-            // set by ResetData) takes the add path; null and positive ids go to Update.
-            if (this.lngReceiptID < 1)
+            // A null ReceiptID or a value below 1 (the -1 set by ResetData) takes the add path;
+            // positive ids go to Update.
+            if (!this.lngReceiptID.HasValue || this.lngReceiptID < 1)
             {
                 this.itemReceiptEditing.CreatedUser = UserSession.Username;
                 if (!this.itemReceiptEditing.Add())
