@@ -290,6 +290,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -303,6 +304,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -325,6 +327,7 @@ namespace Account.Declaration
                     if (!itemReceiptDetail.Add())
                     {
                         ErrorManager.Error("Việc cập nhật thông tin phiếu thu bị lỗi!");
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
@@ -334,6 +337,7 @@ namespace Account.Declaration
             if(!itemReceiptEditing.SetStatusOfStudent())
             {
                 ErrorManager.Error("Việc cập nhật thông tin trạng thái sinh viên bị lỗi!");
+                itemReceiptEditing.RollBackTransaction();
                 return false;
             }
 
