@@ -899,6 +899,7 @@ namespace Account.Declaration
                         else
                             ErrorManager.Error("Việc thêm thông tin bị lỗi!");
 
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                     itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -919,6 +920,7 @@ namespace Account.Declaration
                         else
                             ErrorManager.Error("Việc thêm thông tin bị lỗi!");
 
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                     itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -953,6 +955,7 @@ namespace Account.Declaration
                         if (!itemStudentReceiptPlan.Update())
                         {
                             ErrorManager.Error("Việc cập nhật thông tin dự kiến thu bị lỗi!");
+                            itemReceiptEditing.RollBackTransaction();
                             return false;
                         }
                     }
@@ -964,6 +967,7 @@ namespace Account.Declaration
                         if (!itemReceiptDetail.Add())
                         {
                             ErrorManager.Error("Việc cập nhật thông tin chi tiết phiếu thu bị lỗi!");
+                            itemReceiptEditing.RollBackTransaction();
                             return false;
                         }
                     }
@@ -973,6 +977,7 @@ namespace Account.Declaration
                 if (!itemReceiptEditing.SetStatusOfStudent())
                 {
                     ErrorManager.Error("Việc cập nhật thông tin trạng thái sinh viên bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptEditing.CommitTransaction();
