@@ -239,6 +239,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -256,6 +257,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -280,6 +282,7 @@ namespace Account.Declaration
                     if (!itemReceiptDetailEditing.Add())
                     {
                         ErrorManager.Error("Việc cập nhật thông tin dự kiến thu bị lỗi!");
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
