@@ -208,6 +208,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else 
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -224,6 +225,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else 
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 //xoa detail cu
@@ -241,6 +243,7 @@ namespace Account.Declaration
                     if (!bResult)
                     {
                         ErrorManager.Error("Việc cập nhật thông tin thu bị lỗi!");
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
