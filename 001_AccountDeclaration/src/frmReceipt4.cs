@@ -247,6 +247,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptDetailEditing.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -260,6 +261,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 itemReceiptDetailEditing.ReceiptID = itemReceiptEditing.ReceiptID;
@@ -281,6 +283,7 @@ namespace Account.Declaration
                     if (!itemReceiptDetailEditing.Add())
                     {
                         ErrorManager.Error("Việc cập nhật thông tin thu bị lỗi!");
+                        itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
