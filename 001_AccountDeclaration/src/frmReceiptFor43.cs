@@ -263,6 +263,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    this.itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -282,6 +283,7 @@ namespace Account.Declaration
                         ErrorManager.Error("Trùng lắp số phiếu thu!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    this.itemReceiptEditing.RollBackTransaction();
                     return false;
                 }
                 // On edit, all existing detail and credit rows of the receipt are deleted and the
@@ -312,6 +314,7 @@ namespace Account.Declaration
                     if (!itemReceiptDetail.Add())
                     {
                         ErrorManager.Error("Việc cập nhật thông tin chi tiết phiếu thu bị lỗi!");
+                        this.itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
@@ -328,6 +331,7 @@ namespace Account.Declaration
                     if (!itemSubjectMark.Add())
                     {
                         ErrorManager.Error("Việc cập nhật thông tin chi tiết tín chỉ của phiếu thu bị lỗi!");
+                        this.itemReceiptEditing.RollBackTransaction();
                         return false;
                     }
                 }
@@ -341,6 +345,7 @@ namespace Account.Declaration
             if (!this.itemReceiptEditing.SetStatusOfStudent())
             {
                 ErrorManager.Error("Việc cập nhật thông tin trạng thái sinh viên bị lỗi!");
+                this.itemReceiptEditing.RollBackTransaction();
                 return false;
             }
             #endregion
