@@ -378,7 +378,7 @@ namespace AccountObject
         }
 
         /// <summary>
-        /// Builds a separate instance that shares this object's IData, if one is set, so the load
+        /// Builds a separate instance that shares this object's IData, if one is shared, so the load
         /// takes part in the same transaction. It returns null when nothing is found or loading
         /// fails. In that case this object's ErrorException copies the inner one, which may be null
         /// for "not found".
@@ -386,7 +386,7 @@ namespace AccountObject
         public ACC_PaymentMethod Get(int? intPaymentMethodID)
         {
             ACC_PaymentMethod objACC_PaymentMethod = new ACC_PaymentMethod();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objACC_PaymentMethod.IDB = objIData;
             objACC_PaymentMethod.PaymentMethodID = intPaymentMethodID;
             if (objACC_PaymentMethod.Get())
