@@ -307,7 +307,7 @@ namespace AccountObject
         public ACC_ReceiptDetail4 Get(long? lngReceiptID, long? lngRegisterGraduationPracticeID)
         {
             ACC_ReceiptDetail4 objACC_ReceiptDetail = new ACC_ReceiptDetail4();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objACC_ReceiptDetail.IDB = objIData;
             objACC_ReceiptDetail.ReceiptID = lngReceiptID;
             objACC_ReceiptDetail.RegisterGraduationPracticeID = lngRegisterGraduationPracticeID;
