@@ -346,7 +346,7 @@ namespace AccountObject
             ACC_ReceiptSegment objACC_ReceiptSegment = new ACC_ReceiptSegment();
             // The new object gets this object's connection, so the lookup runs inside the caller's
             // open transaction. A failure there also rolls back that shared transaction.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objACC_ReceiptSegment.IDB = objIData;
             objACC_ReceiptSegment.ReceiptSegmentID = strReceiptSegmentID;
             if (objACC_ReceiptSegment.Get())
