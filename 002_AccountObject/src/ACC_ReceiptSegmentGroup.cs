@@ -317,10 +317,9 @@ namespace AccountObject
         public ACC_ReceiptSegmentGroup Get(Int32? intReceiptSegmentGroupID)
         {
             ACC_ReceiptSegmentGroup obj = new ACC_ReceiptSegmentGroup();
-            // The test is on objIData, not bolIsExistIData, so an object left over from an earlier
-            // private call is also handed on. The new object then treats it as shared and does not
-            // disconnect it.
-            if (objIData != null)
+            // Only a shared connection is handed on; without one the new object opens and closes
+            // its own.
+            if (bolIsExistIData)
                 obj.IDB = objIData;
             obj.ReceiptSegmentGroupID = intReceiptSegmentGroupID;
             if (obj.Get()) return obj;
