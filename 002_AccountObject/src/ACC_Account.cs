@@ -272,6 +272,7 @@ namespace AccountObject
 			else
 			{
 				objErrorException = acc_Account.ErrorException;
+				if(bolIsExistIData) bolIsExistIData = acc_Account.bolIsExistIData;
 				return null;
 			}
 		}
