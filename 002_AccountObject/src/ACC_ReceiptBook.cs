@@ -353,6 +353,7 @@ namespace AccountObject
                 // Copies the inner error up so the caller can read it from this object after
                 // getting null.
                 objErrorException = objInstance.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objInstance.bolIsExistIData;
                 return null;
             }
         }
