@@ -191,6 +191,7 @@ namespace AccountObject
             else
             {
                 objErrorException = objACC_ReceiptDetail2.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objACC_ReceiptDetail2.bolIsExistIData;
                 return null;
             }
         }
