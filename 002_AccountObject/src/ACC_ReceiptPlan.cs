@@ -370,6 +370,7 @@ namespace AccountObject
             else
             {
                 objErrorException = objObject.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objObject.bolIsExistIData;
                 return null;
             }
         }
