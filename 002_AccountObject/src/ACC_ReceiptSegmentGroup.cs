@@ -325,6 +325,7 @@ namespace AccountObject
             if (obj.Get()) return obj;
             
             objErrorException = obj.ErrorException;
+            if (bolIsExistIData) bolIsExistIData = obj.bolIsExistIData;
             
             return null;
         }
