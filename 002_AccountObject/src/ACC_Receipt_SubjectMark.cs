@@ -229,6 +229,7 @@ namespace AccountObject
                 // Returns null both when no row matches and when an error occurs. ErrorException
                 // tells the two apart only in the error case.
                 objErrorException = objACC_Receipt_SubjectMark.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objACC_Receipt_SubjectMark.bolIsExistIData;
                 return null;
             }
         }
