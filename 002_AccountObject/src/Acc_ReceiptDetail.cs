@@ -197,6 +197,7 @@ namespace AccountObject
             else
             {
                 objErrorException = objACC_ReceiptDetail.ErrorException;
+                if (bolIsExistIData) bolIsExistIData = objACC_ReceiptDetail.bolIsExistIData;
                 return null;
             }
         }
