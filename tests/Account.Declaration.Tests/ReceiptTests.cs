@@ -229,6 +229,20 @@ namespace Account.Declaration.Tests
             }
         }
 
+        /// <summary>Phiếu thu thi lại printed before any registration is ticked prints a total of 0.</summary>
+        [Fact]
+        public void ReExamReceiptWithNothingTickedIsPrinted()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.ThiLai))
+            {
+                frmReceipt2.Instance.ReceiptSegmentGroupID = 4;
+                Form form = OpenReceipt("Account.Declaration.frmReceipt2", f);
+                Screen.Click(form, "btnPrint_Click");
+                Assert.Equal(0m, Printed().Parameters["pTotalMoney"].Value);
+                if (!form.IsDisposed) form.Close();
+            }
+        }
+
         /// <summary>Phiếu thu khác: an item of a group marked as other receipts is ticked and saved.</summary>
         [Fact]
         public void OtherReceiptIsSavedWithTheTickedItem()
@@ -446,6 +460,24 @@ namespace Account.Declaration.Tests
                 Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnMakeStudentReceiptPlan_Click"));
                 if (!form.IsDisposed) form.Close();
                 Assert.Equal(1500000m, Convert.ToDecimal(f.Value("SELECT TotalMoney FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
+            }
+        }
+
+        /// <summary>A plan whose ID is set on the screen before it opens is shown with its money.</summary>
+        [Fact]
+        public void ReceiptPlanSetBeforeOpeningIsShown()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                int plan = Convert.ToInt32(Screen.Sql("INSERT INTO ACC_ReceiptPlan (ReceiptSegmentID, CourseID, TrainingLevelID, TrainingType, SpecialBranchID, Money) " +
+                    "VALUES (@p0, @p1, @p2, 'Chính quy', @p3, 1200000); SELECT LAST_INSERT_ID()", f.Segment, f.P + "K", f.P + "B", f.P + "N"));
+                if (frmReceiptPlanEdit.Instance.IsDisposed)
+                    typeof(frmReceiptPlanEdit).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                frmReceiptPlanEdit.Instance.ReceiptPlanID = plan;
+                Form form = Open("Account.Declaration.frmReceiptPlanEdit");
+                string money = Screen.Get<Control.UCalcEdit>(form, "txtMoney").Text.Replace(",", "");
+                form.Close();
+                Assert.Equal(1200000m, Convert.ToDecimal(money == "" ? "0" : money, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
