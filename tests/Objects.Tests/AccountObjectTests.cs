@@ -40,6 +40,20 @@ namespace Objects.Tests
             Assert.False(Rows.Has(receipt.Search("@Keyword", receipt.ReceiptNo), ACC_Receipt.C_ReceiptID, receipt.ReceiptID));
         }
 
+        /// <summary>A keyed Get after a call that used its own connection leaves no connection open.</summary>
+        [Fact]
+        public void Receipt_KeyedGetAfterOwnConnectionCall_LeavesNoConnectionOpen()
+        {
+            ACC_Receipt receipt = NewReceipt();
+            Assert.True(receipt.Add(), Convert.ToString(receipt.ErrorException));
+            try
+            {
+                Assert.NotNull(receipt.Get(receipt.ReceiptID));
+                Assert.Equal(System.Data.ConnectionState.Closed, receipt.IDB.IConnection.State);
+            }
+            finally { receipt.Delete(receipt.ReceiptID, "test"); }
+        }
+
         /// <summary>frmReceipt2.SaveData: the detail shares the receipt's transaction, so a failing
         /// detail undoes the receipt written before it.</summary>
         [Fact]
