@@ -168,6 +168,7 @@ namespace DeclarationManager.Education
         private bool DeleteData()
         {
             int[] selectedRowsHandle = gvData.GetSelectedRows();
+            Array.Sort(selectedRowsHandle);
             // Walk the selected handles from last to first, so deleting a row does not shift the
             // handles of rows still waiting to be deleted. The first failure stops the loop, and
             // rows deleted before it stay deleted.
@@ -336,7 +337,7 @@ namespace DeclarationManager.Education
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 // After deleting, the focused row may be gone, so the edit state is recomputed.
