@@ -138,6 +138,7 @@ namespace DeclarationManager.Education
         private bool DeleteData()
         {
             int[] iSelectedRows = gvData.GetSelectedRows();
+            Array.Sort(iSelectedRows);
             // The selected rows are walked from last to first, so deleting a row does not shift
             // the handles still to be processed. The loop stops at the first failed delete, and
             // rows already removed stay removed.
@@ -332,7 +333,7 @@ namespace DeclarationManager.Education
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Libs.MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (Libs.UserSession.HasPermission(PERMISSION_DELETE) && Libs.MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 // The focused row may have been deleted, so whether edit is available is checked
