@@ -117,6 +117,7 @@ namespace DeclarationManager.Education
 				SIM_YearDAO itemBranchDAO = new SIM_YearDAO();
 				
 				int[] intSelectedRows = this.gvData.GetSelectedRows();
+				Array.Sort(intSelectedRows);
 				// Walks the selected handles from last to first so that removing a grid row does
 				// not shift the handles still to be processed.
 				for (int intIndex = intSelectedRows.Length - 1; intIndex >= 0; intIndex--)
@@ -378,7 +379,7 @@ namespace DeclarationManager.Education
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+			if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
 			{
 				this.DeleteData();
 				// kiem tra lại selected tren grid 
