@@ -96,6 +96,7 @@ namespace DeclarationManager.Education
                 SIM_CourseDAO dao = new SIM_CourseDAO();
 
                 int[] rowSels = gvData.GetSelectedRows();
+                Array.Sort(rowSels);
                 // Goes from the last selected row to the first, so deleting a row does not shift
                 // the handles of rows still to be processed.
                 for (int j = rowSels.Length - 1; j >= 0; j--)
@@ -132,7 +133,7 @@ namespace DeclarationManager.Education
                     txtCourseName.Text = item.CourseName;
                     calcStartYear.EditValue = item.StartYear;
                     calcFinishYear.EditValue = item.FinishYear;
-                    chkIsActived.Checked = item.IsActived.Value;
+                    chkIsActived.Checked = item.IsActived.GetValueOrDefault();
                     btnSaveEdit.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                     itemBranchEditing = item;
                     // CourseID is the key passed to Update, so it cannot be changed while editing.
@@ -144,6 +145,7 @@ namespace DeclarationManager.Education
                     txtCourseName.Text = "";
                     calcStartYear.EditValue = null;
                     calcFinishYear.EditValue = null;
+                    chkIsActived.Checked = false;
                     btnSaveEdit.Enabled = UserSession.HasPermission(PERMISSION_ADD);
                     itemBranchEditing = new BO.SIM_Course();
                     this.txtCourseID.ReadOnly = false;
@@ -358,7 +360,7 @@ namespace DeclarationManager.Education
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // Confirm lại thao tác
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 // Xóa những dòng đang được chọn
                 DeleteData();
