@@ -131,6 +131,7 @@ namespace DeclarationManager.Education
                 DataAccess.SIM_SpecialBranchDAO dao = new DataAccess.SIM_SpecialBranchDAO();
 
                 int[] selectedRows = gvData.GetSelectedRows();
+                Array.Sort(selectedRows);
                 // Rows are deleted from the last selected handle back to the first, so removing a
                 // row never shifts the handles of rows still waiting to be deleted.
                 for (int i = selectedRows.Length - 1; i >= 0; i--)
@@ -318,7 +319,7 @@ namespace DeclarationManager.Education
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (Libs.MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && Libs.MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 mnuItemEdit.Enabled = btnEdit.Enabled = (gvData.GetFocusedDataRow() != null);
