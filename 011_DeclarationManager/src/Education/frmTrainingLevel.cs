@@ -94,6 +94,7 @@ namespace DeclarationManager.Education
                 string strGiaTri = "";
                 SIM_TrainingLevelDAO objDAO = new SIM_TrainingLevelDAO();
                 int[] arrRowHandles = gvData.GetSelectedRows();
+                Array.Sort(arrRowHandles);
                 // Walks the selected handles from last to first, so removing a row from the grid
                 // does not shift the handles still waiting to be processed.
                 for (int i = arrRowHandles.Length - 1; i >= 0; i--)
@@ -316,7 +317,7 @@ namespace DeclarationManager.Education
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 mnuItemEdit.Enabled = btnEdit.Enabled = gvData.GetFocusedDataRow() != null;
