@@ -88,6 +88,7 @@ namespace DeclarationManager.Training
         private bool DeleteData()
         {
             int[] selectedRows = gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Rows are removed from the highest handle down, so deleting one row does not shift
             // the handles still to be processed.
             for (int i = selectedRows.Length - 1; i >= 0; i--)
@@ -220,7 +221,7 @@ namespace DeclarationManager.Training
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
             {
                 DeleteData();
                 // Deleting may remove the focused row, so Edit is re-evaluated.
