@@ -129,6 +129,7 @@ namespace DeclarationManager.Training
                 string strLog = "";
                 SIM_SubjectGroupDAO daoSubjectGroup = new SIM_SubjectGroupDAO();
                 int[] rows = gvData.GetSelectedRows();
+                System.Array.Sort(rows);
                 #region Xóa
                 // Walks the selected rows from last to first. Each DeleteRow removes a row from
                 // the view, and handles after it would shift if we went forward.
@@ -315,7 +316,7 @@ namespace DeclarationManager.Training
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 // Deleting can leave no focused row, so the edit button's state is checked again.
