@@ -137,6 +137,7 @@ namespace DeclarationManager.Training
                 String IDDelete = "";
                 var dao = new SIM_ScienceDAO();
                 int[] arrIndex = gvData.GetSelectedRows();
+                Array.Sort(arrIndex);
                 // Rows are removed from last to first because deleting a grid row shifts the
                 // handles of the rows after it; going forward would skip or misdelete rows once
                 // the first one is gone.
