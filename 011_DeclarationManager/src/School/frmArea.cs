@@ -128,6 +128,7 @@ namespace DeclarationManager.School
                 SIM_AreaDAO dao = new SIM_AreaDAO();
 
                 int[] idx = gvData.GetSelectedRows();
+                Array.Sort(idx);
                 // Walk the selection from the last index down, so removing a grid row does not
                 // shift the handles still to be processed. For example, selected rows 2, 5, 7 are
                 // deleted as 7, 5, 2.
@@ -352,7 +353,7 @@ namespace DeclarationManager.School
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 // The focused row may have been deleted, so Edit is re-evaluated.
