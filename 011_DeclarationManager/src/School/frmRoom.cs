@@ -152,6 +152,7 @@ namespace DeclarationManager.School
             SIM_Subject_RoomDAO subjectRoomDAO = new SIM_Subject_RoomDAO(objDb);
             // Xóa các dòng được chọn
             int[] arrIndex = gvData.GetSelectedRows();
+            Array.Sort(arrIndex);
             // Rows are deleted from the view as they go, so walking the selected indexes from last
             // to first keeps the indexes still to come pointing at the same rows.
             for (int i = arrIndex.Length - 1; i >= 0; i--)
@@ -211,10 +212,10 @@ namespace DeclarationManager.School
                     lookupDepartmentID.EditValue = item.DepartmentID;
                     calcSizeForLearning.EditValue = item.SizeForLearning;
                     calcSizeForTesting.EditValue = item.SizeForTesting;
-                    chkIsPracticeRoom.Checked = item.IsPracticeRoom.Value;
-                    chkAllowScheduling.Checked = item.AllowScheduling.Value;
-                    chkAllowTestScheduling.Checked = item.AllowTestScheduling.Value;
-                    chkAllowDuplicateScheduling.Checked = item.AllowDuplicateScheduling.Value;
+                    chkIsPracticeRoom.Checked = item.IsPracticeRoom.GetValueOrDefault();
+                    chkAllowScheduling.Checked = item.AllowScheduling.GetValueOrDefault();
+                    chkAllowTestScheduling.Checked = item.AllowTestScheduling.GetValueOrDefault();
+                    chkAllowDuplicateScheduling.Checked = item.AllowDuplicateScheduling.GetValueOrDefault();
                     gcSubject.DataSource = new SIM_Subject_RoomDAO().Search("@RoomID", item.RoomID);
                     Service.SYS_GridColumnService.InitGridColumn(gvSubject, "SIM_Room_Subject");
 
@@ -463,7 +464,7 @@ namespace DeclarationManager.School
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == DialogResult.Yes)
             {
                 DeleteData();
                 mnuItemEdit.Enabled = btnEdit.Enabled = gvData.GetFocusedDataRow() != null;
