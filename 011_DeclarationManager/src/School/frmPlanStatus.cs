@@ -161,6 +161,7 @@ namespace DeclarationManager.School
                 db.BeginTransaction();
 
                 int[] rows = gvData.GetSelectedRows();
+                Array.Sort(rows);
 
                 // Walking backwards keeps the handles of rows still to be processed valid after
                 // DeleteRow removes a row.
@@ -189,6 +190,10 @@ namespace DeclarationManager.School
                 ErrorManager.Error(ex);
                 SYS_ErrorLogService.Write(ActionType.DELETE, "frmArea->SaveEditForm", ex);
                 return false;
+            }
+            finally
+            {
+                db.Disconnect();
             }
         }
         /// <summary>
@@ -260,6 +265,10 @@ namespace DeclarationManager.School
                 SYS_ErrorLogService.Write(ActionType.DELETE, "frmArea->SaveEditForm", ex);
                 return false;
             }
+            finally
+            {
+                db.Disconnect();
+            }
         }
 
         #endregion
@@ -310,7 +319,7 @@ namespace DeclarationManager.School
         /// <param name="e">An EventArgs that contains the event data</param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
+            if (UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
             {
                 DeleteData();
                 SIM_PlanStatusService.HaveNewData = true;
