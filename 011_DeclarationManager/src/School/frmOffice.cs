@@ -67,6 +67,7 @@ namespace DeclarationManager.School
                 string str = "";
                 SIM_OfficeDAO dao = new SIM_OfficeDAO();
                 int[] lst = gvData.GetSelectedRows();
+                Array.Sort(lst);
                 // Walk the selection from last to first so that removing a row from the grid does
                 // not shift the handles of rows still waiting to be deleted.
                 for (int i = lst.Length - 1; i >= 0; i--)
@@ -253,7 +254,7 @@ namespace DeclarationManager.School
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
+            if (Libs.UserSession.HasPermission(PERMISSION_DELETE) && MessageManager.Confirm("Bạn thực sự muốn xóa những dữ liệu này?") == System.Windows.Forms.DialogResult.Yes)
             {
                 DeleteData();
                 // After deleting, the focused row may be gone, and an empty list disables Edit.
