@@ -109,7 +109,12 @@ namespace DeclarationManager.School
             if (lookupOfficeID.EditValue != null)
             {
                 if (lookupOfficeID.EditValue.ToString() != "")
+                {
                     strFilter = "OfficeID = '" + lookupOfficeID.EditValue.ToString() + "'";
+                    if (lookupAreaID.EditValue != null
+                        && SIM_AreaService.Table.Select("AreaID = '" + lookupAreaID.EditValue.ToString() + "' AND " + strFilter).Length == 0)
+                        lookupAreaID.EditValue = null;
+                }
             }
             // An empty filter shows every area, so clearing the office lifts the restriction
             // instead of hiding all areas.
