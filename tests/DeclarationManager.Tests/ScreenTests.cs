@@ -176,6 +176,29 @@ namespace DeclarationManager.Tests
             }
         }
 
+        /// <summary>Thêm after a room was opened and left starts from an empty area and unticked boxes.</summary>
+        [Fact]
+        public void Room_AddAfterAnEdit_StartsWithoutTheEditedRoomsValues()
+        {
+            string id = Screen.Unique("P");
+            Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, AreaID, SizeForLearning, SizeForTesting, IsPracticeRoom, AllowScheduling, AllowTestScheduling, AllowDuplicateScheduling) VALUES (@p0, @p0, @p1, 40, 30, 1, 1, 1, 1)", id, refs.Area);
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.School.frmRoom");
+                Screen.Click(form, "mnuItemRefresh_Click");
+                Screen.WaitForRow(form, "RoomID", id);
+                Screen.Get<Control.DgGridView>(form, "gvData").SearchAndSelectRow("RoomID", id);
+                Screen.Click(form, "btnEdit_Click");
+                Screen.Click(form, "btnCancel_Click");
+                Screen.Click(form, "btnAdd_Click");
+                Assert.Null(Screen.Get<Control.ULookUpEdit>(form, "lookupAreaID").EditValue);
+                Assert.False(Screen.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsPracticeRoom").Checked);
+                Assert.False(Screen.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkAllowScheduling").Checked);
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally { Screen.Sql("DELETE FROM SIM_Room WHERE RoomID = @p0", id); }
+        }
+
         [Fact]
         public void Room_PrintsItsListInAPreview()
         {
@@ -205,6 +228,30 @@ namespace DeclarationManager.Tests
             new SIM_PlanStatusDAO().Delete(Convert.ToInt32(saved["PlanStatusID"]));
         }
 
+        /// <summary>A new row saved without a colour keeps no colour, beside one saved with a colour.</summary>
+        [Fact]
+        public void PlanStatus_SavesNewRowsWithAndWithoutAColour()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmPlanStatus");
+            string coloured = Screen.Unique("TT"), plain = Screen.Unique("TT");
+            DataTable table = Screen.Table(form);
+            foreach (string name in new[] { coloured, plain })
+            {
+                DataRow row = table.NewRow();
+                row["PlanStatusShortName"] = name.Substring(2);
+                row["PlanStatusName"] = name;
+                if (name == coloured) row["BackColor"] = -65536;
+                table.Rows.Add(row);
+            }
+            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+            Screen.Pump(() => Screen.Table(form) != table);
+            DataRow savedColoured = Screen.WaitForRow(form, "PlanStatusName", coloured), savedPlain = Screen.WaitForRow(form, "PlanStatusName", plain);
+            Assert.Equal(-65536, Convert.ToInt32(savedColoured["BackColor"]));
+            Assert.Equal(DBNull.Value, savedPlain["BackColor"]);
+            new SIM_PlanStatusDAO().Delete(Convert.ToInt32(savedColoured["PlanStatusID"]));
+            new SIM_PlanStatusDAO().Delete(Convert.ToInt32(savedPlain["PlanStatusID"]));
+        }
+
         [Fact]
         public void Area_RefusesAnEmptyCode_WithItsOwnMessage()
         {
@@ -212,6 +259,17 @@ namespace DeclarationManager.Tests
             Screen.Click(form, "btnAdd_Click");
             Screen.Set(form, "txtAreaName", "Tên");
             Assert.Equal(new[] { "Bạn phải nhập mã dãy nhà!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+            Screen.Click(form, "btnCancel_Click");
+        }
+
+        [Fact]
+        public void Area_RefusesAMissingOffice_WithItsOwnMessage()
+        {
+            Form form = Screen.Open("DeclarationManager.School.frmArea");
+            Screen.Click(form, "btnAdd_Click");
+            Screen.Set(form, "txtAreaID", Screen.Unique("T"));
+            Screen.Set(form, "txtAreaName", "Tên");
+            Assert.Equal(new[] { "Bạn phải chọn cơ sở!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
             Screen.Click(form, "btnCancel_Click");
         }
 
@@ -261,6 +319,60 @@ namespace DeclarationManager.Tests
                 Screen.Click(area, "btnCancel_Click");
             }
             finally { new SIM_OfficeDAO().Delete(id); }
+        }
+
+        /// <summary>An office whose main-office flag is empty opens on Sửa, with the box unticked.</summary>
+        [Fact]
+        public void Office_WithoutAMainOfficeFlag_OpensForEditing()
+        {
+            string id = Screen.Unique("O");
+            Screen.Sql("INSERT INTO SIM_Office (OfficeID, OfficeName) VALUES (@p0, @p0)", id);
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.School.frmOffice");
+                Screen.Click(form, "mnuItemRefresh_Click");
+                Screen.WaitForRow(form, "OfficeID", id);
+                Screen.Get<Control.DgGridView>(form, "gvData").SearchAndSelectRow("OfficeID", id);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnEdit_Click")));
+                Assert.Equal(id, Screen.Get<Control.UTextEdit>(form, "txtOfficeID").Text);
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally { new SIM_OfficeDAO().Delete(id); }
+        }
+
+        /// <summary>Thêm after a major was opened and left asks for the faculty again.</summary>
+        [Fact]
+        public void Branch_AddAfterAnEdit_AsksForTheFaculty()
+        {
+            string id = Screen.Unique("T");
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.Education.frmBranch");
+                Screen.WaitForRow(form, "BranchID", refs.Branch);
+                Screen.Get<Control.DgGridView>(form, "gvData").SearchAndSelectRow("BranchID", refs.Branch);
+                Screen.Click(form, "btnEdit_Click");
+                Screen.Click(form, "btnCancel_Click");
+                Screen.Click(form, "btnAdd_Click");
+                Fill(form, "txtBrachID={id};txtBrachName={name}", id, 0);
+                Assert.Equal(new[] { "Bạn phải chọn khoa!" }, Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally { new SIM_BranchDAO().Delete(id); }
+        }
+
+        [Fact]
+        public void TrainingLevel_SavesTheChosenLearningLevel()
+        {
+            Form form = Screen.Open("DeclarationManager.Education.frmTrainingLevel");
+            string id = Screen.Unique("T");
+            Screen.Click(form, "btnAdd_Click");
+            Fill(form, "txtTrainingLevelID={id};txtTrainingLevelName={name}", id, 0);
+            try
+            {
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSaveEdit_Click")));
+                Assert.Equal(1, Convert.ToInt32(Screen.Sql("SELECT LearningLevel FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", id)));
+            }
+            finally { Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", id); }
         }
 
         [Fact]
