@@ -97,6 +97,7 @@ namespace General
         private bool DeleteData()
         {
             int[] intSelRows = gvData.GetSelectedRows();
+            Array.Sort(intSelRows);
             // Walks the selection from last to first so removing a row doesn't shift the handles
             // of selected rows not yet processed.
             for (int i = intSelRows.Length - 1; i >= 0; i--)
