@@ -93,6 +93,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRows = this.gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Goes from the last selected handle down, so removing a row never shifts the handles
             // still to be deleted.
             for (int i = selectedRows.Length - 1; i >= 0; i--)
