@@ -107,6 +107,7 @@ namespace General
         {
             // Xoa cac dong duoc chon
             int[] selectedRows = gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Walk the selection from last to first so that deleting a row does not shift the
             // handles of the rows still to be deleted. The loop stops at the first failure, and
             // rows already deleted stay deleted.
