@@ -137,6 +137,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRows = this.gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Goes from the last selected handle to the first so that removing a row does not
             // shift the handles still to be visited. It stops at the first failed delete, and rows
             // already removed stay removed.
