@@ -100,6 +100,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRowHandle = gvData.GetSelectedRows();
+            Array.Sort(selectedRowHandle);
             // Rows are removed from the last selected handle backwards so that the handles still
             // to be processed stay valid after each DeleteRow. The loop stops at the first failed
             // delete, and rows already deleted stay deleted.
