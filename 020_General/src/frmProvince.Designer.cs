@@ -517,6 +517,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRows = this.gvData.GetSelectedRows();
+            System.Array.Sort(selectedRows);
             for (int index = selectedRows.Length - 1; index >= 0; index--)
             {
                 System.Data.DataRow drProvince = this.gvData.GetDataRow(selectedRows[index]);
