@@ -103,6 +103,7 @@ namespace General
         private bool DeleteData()
         {
             int[] rowHandles = gvData.GetSelectedRows();
+            Array.Sort(rowHandles);
             // Walks the selection from the last handle back, so deleting a row does not shift the
             // handles still to be visited. The first failed delete stops the loop; rows already
             // deleted stay deleted.
