@@ -140,6 +140,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRows = this.gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             for (int i = selectedRows.Length - 1; i >= 0; i--)
             {
                 DataRow dataRow = this.gvData.GetDataRow(selectedRows[i]);
