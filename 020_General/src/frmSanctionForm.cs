@@ -85,6 +85,7 @@ namespace General
         {
             //Nếu nhiều mẫu tin được chọn
             int[] selectedRowHandles = gvData.GetSelectedRows();
+            Array.Sort(selectedRowHandles);
             // Walk the selected handles from last to first, so deleting a row does not shift the
             // handles of rows still waiting to be deleted. The first failed delete stops the loop,
             // and rows already removed stay removed.
