@@ -117,6 +117,7 @@ namespace General
         private bool DeleteData()
         {
             int[] intRows = gvData.GetSelectedRows();
+            Array.Sort(intRows);
             // Walks the selected rows from last to first so that removing a row does not shift the
             // handles of the rows still to be deleted. It stops at the first failed delete, and
             // rows already deleted stay deleted.
