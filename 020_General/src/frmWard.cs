@@ -97,6 +97,7 @@ namespace General
         private bool DeleteData()
         {
             int[] selectedRows = gvData.GetSelectedRows();
+            Array.Sort(selectedRows);
             // Walks the selection from last to first so removing a row does not shift the handles
             // of rows still to be processed. Stops at the first failed delete; rows already
             // deleted stay removed.
