@@ -76,7 +76,10 @@ namespace General
 
         public void LoadReferenceData()
         {
-            SIM_TeacherService.InitLookUpEdit(lookupContactTeacherID);
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(LoadReferenceData));
+            else
+                SIM_TeacherService.InitLookUpEdit(lookupContactTeacherID);
         }
 
         public void RefreshReferenceData()
