@@ -74,7 +74,10 @@ namespace General
         /// </summary>
         public void LoadReferenceData()
         {
-            uWard.InitData();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(LoadReferenceData));
+            else
+                uWard.InitData();
         }
 
         /// <summary>
