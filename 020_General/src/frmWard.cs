@@ -57,7 +57,10 @@ namespace General
         }
         public void LoadReferenceData()
         {
-            uDistrict.InitData();
+            if (this.InvokeRequired)
+                this.Invoke(new System.Windows.Forms.MethodInvoker(LoadReferenceData));
+            else
+                uDistrict.InitData();
         }
         public void RefreshReferenceData()
         {
