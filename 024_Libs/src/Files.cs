@@ -53,6 +53,10 @@ namespace Libs
                 // apart.
                 strResult = "";
 			}
+			catch(DirectoryNotFoundException)
+			{
+				strResult = "";
+			}
 			return strResult;
 		}
 
