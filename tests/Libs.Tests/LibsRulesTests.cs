@@ -1,4 +1,9 @@
 using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using Libs;
 using Xunit;
 
@@ -52,6 +57,74 @@ namespace Libs.Tests
             Assert.Equal("Hai mươi mốt", reader.Convert("21", '.', " "));
             Assert.Equal("Mười lăm", reader.Convert("15", '.', " "));
             Assert.Equal("Hai tỷ không trăm mười bốn", reader.Convert("2000000014", '.', " "));
+        }
+
+        [Fact]
+        public void Helpers_ReportFailuresAndKeepColumnNames()
+        {
+            string message = "x";
+            Assert.False(ValidationHelper.Validate(false, "Sai", ref message));
+            Assert.Equal("Sai", message);
+            Assert.True(ValidationHelper.Validate(true, "Sai", ref message));
+            Assert.Equal("", message);
+
+            Assert.False(Files.WriteFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "a.html"), "x"));
+
+            DataTable table = new DataTable();
+            table.Columns.Add("FullName");
+            table.Rows.Add(DBNull.Value);
+            table.Rows.Add("An");
+            Assert.True(MyConvert.ConvertHashTable(table.CreateDataReader()).ContainsKey("FullName"));
+            foreach (Hashtable row in MyConvert.ConvertArrayList(table.CreateDataReader()))
+                Assert.True(row.ContainsKey("FullName"));
+        }
+
+        [Fact]
+        public void LoadSpecialBranchListIDAndFilter_ListsTheGroupsBranches()
+        {
+            string username = UserSession.Username;
+            DataTable permissions = UserSession.PermissionForSpecialBranch;
+            try
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("PermissionGroupID");
+                table.Columns.Add("PermissionID");
+                table.Columns.Add("SpecialBranchID");
+                table.Rows.Add("G1", "P1", "SB1");
+                UserSession.Username = "giaovien";
+                UserSession.PermissionForSpecialBranch = table;
+
+                UserSession.LoadSpecialBranchListIDAndFilter("G1");
+
+                Assert.Equal("'','SB1'", UserSession.SpecialBranchListID);
+                Assert.Equal("SpecialBranchID is null or SpecialBranchID in ('','SB1')", UserSession.SpecialBranchFilter);
+            }
+            finally
+            {
+                UserSession.Username = username;
+                UserSession.PermissionForSpecialBranch = permissions;
+            }
+        }
+
+        [Fact]
+        public void ResizeImage_ShrinksAJpegAndKeepsItAJpeg()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (Bitmap bmp = new Bitmap(40, 20))
+                bmp.Save(file, ImageFormat.Jpeg);
+            try
+            {
+                Assert.True(Common.ResizeImage(file, 10, 10));
+                using (Image img = Image.FromFile(file))
+                {
+                    Assert.Equal(ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
+                    Assert.Equal(new Size(10, 5), img.Size);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
