@@ -181,6 +181,38 @@ namespace General.Tests
             }
         }
 
+        /// <summary>Choosing a village in UVillage fills in its ward, and through it the district.</summary>
+        [Fact]
+        public void UVillage_ChoosingAVillage_FillsItsWard()
+        {
+            string province = Screen.Unique("P"), district = Screen.Unique("D"), ward = Screen.Unique("W"), village = Screen.Unique("V");
+            Assert.True(new GEN_Province { ProvinceID = province, ProvinceName = "Tỉnh " + province, IsActived = true }.Add());
+            Assert.True(new GEN_District { DistrictID = district, DistrictName = "Quận " + district, ProvinceID = province, IsActived = true }.Add());
+            Assert.True(new GEN_Ward { WardID = ward, WardName = "Phường " + ward, DistrictID = district, IsActived = true }.Add());
+            Assert.True(new GEN_Village { VillageID = village, VillageName = "Thôn " + village, WardID = ward, IsActived = true }.Add());
+            GeneralService.GEN_ProvinceService.HaveNewData = GeneralService.GEN_DistrictService.HaveNewData = true;
+            GeneralService.GEN_WardService.HaveNewData = GeneralService.GEN_VillageService.HaveNewData = true;
+            Form host = new Form();
+            try
+            {
+                UVillage uVillage = new UVillage();
+                host.Controls.Add(uVillage);
+                host.Show();
+                uVillage.InitData();
+                uVillage.VillageEditValue = village;
+                Assert.Equal(ward, uVillage.WardEditValue);
+                Assert.Equal(district, uVillage.DistrictEditValue);
+            }
+            finally
+            {
+                host.Close();
+                new GEN_Village { VillageID = village }.Delete();
+                new GEN_Ward { WardID = ward }.Delete();
+                new GEN_District { DistrictID = district }.Delete();
+                new GEN_Province { ProvinceID = province }.Delete();
+            }
+        }
+
         /// <summary>The numbered lists number their rows again in the order shown after a sort.</summary>
         [Fact]
         public void NumberedScreen_NumbersItsRowsAgain_AfterASort()
