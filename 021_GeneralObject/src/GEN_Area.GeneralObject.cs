@@ -275,6 +275,7 @@ namespace GeneralObject
 				// Null is returned both when no row exists and on error. ErrorException
 				// distinguishes them only when the load failed.
 				objErrorException = objGEN_Area.ErrorException;
+				if (!objGEN_Area.bolIsExistIData) bolIsExistIData = false;
                 return null;
 			}
 		}
