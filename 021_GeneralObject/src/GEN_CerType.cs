@@ -371,6 +371,7 @@ namespace GeneralObject
             else
             {
                 objErrorException = objGEN_CerType.ErrorException;
+                if (!objGEN_CerType.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
