@@ -386,6 +386,7 @@ namespace GeneralObject
 			if (objGEN_Color.Get()) return objGEN_Color;
 			else {
 				this.objErrorException = objGEN_Color.ErrorException;
+				if (!objGEN_Color.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
