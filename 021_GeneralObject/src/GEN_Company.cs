@@ -449,6 +449,7 @@ namespace GeneralObject
                 // Copying the error lets the caller inspect it on this object, since the method
                 // returns null in both the not-found and the failed case.
                 objErrorException = obj.ErrorException;
+                if (!obj.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
