@@ -326,6 +326,7 @@ namespace GeneralObject
 			// A null return covers both "not found" and a failure; in the not-found case
 			// ErrorException is null.
 			objErrorException = objGEN_ComponentFamily.ErrorException;
+			if (!objGEN_ComponentFamily.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		
