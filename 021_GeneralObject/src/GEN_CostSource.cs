@@ -272,6 +272,7 @@ namespace GeneralObject
             else
             {
                 this.objErrorException = tmpGEN_CostSource.ErrorException;
+                if (!tmpGEN_CostSource.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
