@@ -188,7 +188,7 @@ namespace GeneralObject
 			GEN_Country objResult = new GEN_Country();
 			// The new object shares this instance's data object, so the lookup runs inside any
 			// open transaction. If the lookup fails, it may roll back that shared transaction.
-			if (objIData != null) objResult.IDB = objIData;
+			if (bolIsExistIData) objResult.IDB = objIData;
 			objResult.CountryID = strCountryID;
 			if (objResult.Get())
 				return objResult;
@@ -196,6 +196,7 @@ namespace GeneralObject
 				// On failure, the child's error is copied here so that callers can inspect this
 				// instance. If no row was found, this copies null.
 				objErrorException = objResult.ErrorException;
+				if (!objResult.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
