@@ -443,10 +443,11 @@ namespace GeneralObject
 		public GEN_Degree Get(int? intDegreeID)
 		{
 			var objGEN_Degree = new GEN_Degree();
-			if (objIData != null) objGEN_Degree.IDB = objIData;
+			if (bolIsExistIData) objGEN_Degree.IDB = objIData;
 			objGEN_Degree.DegreeID = intDegreeID;
 			if (objGEN_Degree.Get()) return objGEN_Degree;
 			objErrorException = objGEN_Degree.ErrorException;
+			if (!objGEN_Degree.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
