@@ -382,6 +382,7 @@ namespace GeneralObject
             if (objResult.Get()) return objResult;
 
             objErrorException = objResult.ErrorException;
+            if (!objResult.bolIsExistIData) bolIsExistIData = false;
             // Null covers both "no such ID" and an error. Only the error case sets ErrorException,
             // and in the no-such-ID case ErrorException keeps whatever earlier value it held.
             return null;
