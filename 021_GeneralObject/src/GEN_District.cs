@@ -331,12 +331,13 @@ namespace GeneralObject
 		public GEN_District Get(string strDistrictID)
 		{
 			GEN_District obj = new GEN_District();
-			if(objIData!=null) obj.IDB = objIData;
+			if(bolIsExistIData) obj.IDB = objIData;
 			obj.DistrictID = strDistrictID;
 			if(obj.Get()) return obj;
 			else
 			{
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
