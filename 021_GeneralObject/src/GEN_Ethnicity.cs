@@ -335,12 +335,13 @@ namespace GeneralObject
         public GEN_Ethnicity Get(string strEthnicityID)
         {
             GEN_Ethnicity objEntityDetail = new GEN_Ethnicity();
-            if (objIData != null) objEntityDetail.IDB = objIData;
+            if (bolIsExistIData) objEntityDetail.IDB = objIData;
             objEntityDetail.EthnicityID = strEthnicityID;
             if (objEntityDetail.Get()) return objEntityDetail;
             else
             {
                 objErrorException = objEntityDetail.ErrorException;
+                if (!objEntityDetail.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
