@@ -330,6 +330,7 @@ namespace GeneralObject
             // On a miss with no error, for example no matching row, the copied ErrorException is
             // null, so null here does not always mean a failure.
             objErrorException = GEN_FeeType.ErrorException;
+            if (!GEN_FeeType.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
