@@ -309,6 +309,7 @@ namespace GeneralObject
             // Copies the inner error out so the caller can inspect it here. After a plain
             // not-found it may be null.
             objErrorException = obj.ErrorException;
+            if (!obj.bolIsExistIData) bolIsExistIData = false;
             return null;
 
         }
