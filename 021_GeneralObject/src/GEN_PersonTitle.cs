@@ -346,7 +346,7 @@ namespace GeneralObject
 		public GEN_PersonTitle Get(int? intPersonTitleID)
 		{
 			GEN_PersonTitle objGEN_PersonTitle = new GEN_PersonTitle();
-			if (objIData != null) objGEN_PersonTitle.IDB = objIData;
+			if (bolIsExistIData) objGEN_PersonTitle.IDB = objIData;
 			objGEN_PersonTitle.PersonTitleID = intPersonTitleID;
 
 			if (objGEN_PersonTitle.Get()) return objGEN_PersonTitle;
