@@ -257,6 +257,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException=res.ErrorException;
+				if(!res.bolIsExistIData)bolIsExistIData=false;
 				return null;
 			}
 		}
