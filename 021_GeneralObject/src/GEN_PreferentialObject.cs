@@ -299,6 +299,7 @@ namespace GeneralObject
 				// On failure the child's error is copied here. It is null when the row simply was
 				// not found.
 				objErrorException = objGEN_PreferentialObject.ErrorException;
+				if (!objGEN_PreferentialObject.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
