@@ -271,6 +271,7 @@ namespace GeneralObject
 			// When no row is found, this copies null over any earlier error, so a null result with
 			// a null ErrorException means "not found".
 			objErrorException = objGEN_Province.ErrorException;
+			if (!objGEN_Province.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
