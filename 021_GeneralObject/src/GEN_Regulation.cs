@@ -256,7 +256,7 @@ namespace GeneralObject{
 			try
 			{
 				GEN_Regulation objGEN_Regulation = new GEN_Regulation();
-				if (objIData != null) objGEN_Regulation.IDB = objIData;
+				if (bolIsExistIData) objGEN_Regulation.IDB = objIData;
 				objGEN_Regulation.RegulationID = strRegulationID;
 				if (objGEN_Regulation.Get()) return objGEN_Regulation;
 				else return null;
@@ -418,7 +418,7 @@ namespace GeneralObject{
 			try
 			{
 				GEN_Regulation objGEN_Regulation = new GEN_Regulation();
-				if (objIData != null) objGEN_Regulation.IDB = objIData;
+				if (bolIsExistIData) objGEN_Regulation.IDB = objIData;
 				objGEN_Regulation.RegulationID = strRegulationID;
 				return objGEN_Regulation.Delete();
 			}
