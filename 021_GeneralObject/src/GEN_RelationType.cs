@@ -338,7 +338,7 @@ namespace GeneralObject
 			// connection if there is one. Only the error, not the data, is copied back to this
 			// object.
 			GEN_RelationType objObject = new GEN_RelationType();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objObject.IDB = objIData;
 			objObject.RelationTypeID = intRelationTypeID;
 			if (objObject.Get())
@@ -346,6 +346,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = objObject.ErrorException;
+				if (!objObject.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
