@@ -290,10 +290,11 @@ namespace GeneralObject{
 			GEN_Religion genObject = new GEN_Religion();
 			if (this.bolIsExistIData) genObject.IDB = objIData;
 			genObject.ReligionID = strReligionID;
-			// When Get fails inside a shared transaction, the rollback happens in genObject. This
-			// object still holds the same data object, but its own shared flag stays true.
+			// When Get fails inside a shared transaction, the rollback happens in genObject, and
+			// this object's shared flag is then cleared as well.
 			if (genObject.Get()) return genObject;
 			objErrorException = genObject.ErrorException;
+			if (!genObject.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		/// <summary>
