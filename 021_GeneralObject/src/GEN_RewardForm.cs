@@ -317,6 +317,7 @@ namespace GeneralObject
             if (objResult.Get()) return objResult;
 
             objErrorException = objResult.ErrorException;
+            if (!objResult.bolIsExistIData) bolIsExistIData = false;
             // Null means either not found or an error. Only an error sets ErrorException.
             return null;
         }
