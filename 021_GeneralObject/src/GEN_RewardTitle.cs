@@ -338,6 +338,7 @@ namespace GeneralObject
 			{
 				// The failure cause is copied back here because the caller only sees null.
 				objErrorException = objGEN_RewardTitle.ErrorException;
+				if (!objGEN_RewardTitle.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
