@@ -239,7 +239,7 @@ namespace GeneralObject
 		public  GEN_SanctionForm Get(string strSanctionFormID)
 		{
 			GEN_SanctionForm obj = new GEN_SanctionForm();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.SanctionFormID = strSanctionFormID;
 			if (obj.Get())
@@ -247,6 +247,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
