@@ -279,7 +279,7 @@ namespace GeneralObject
 		public  GEN_Size Get(int? intSizeID)
 		{
 			GEN_Size obj = new GEN_Size();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.SizeID = intSizeID;
 			if (obj.Get())
