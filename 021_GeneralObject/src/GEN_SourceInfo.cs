@@ -278,7 +278,7 @@ namespace GeneralObject{
 		public GEN_SourceInfo Get(int? intSourceInfoID)
 		{
 			GEN_SourceInfo objGEN_SourceInfo = new GEN_SourceInfo();
-			if (objIData != null) objGEN_SourceInfo.IDB = objIData;
+			if (bolIsExistIData) objGEN_SourceInfo.IDB = objIData;
 			objGEN_SourceInfo.SourceInfoID = intSourceInfoID;
 			if (objGEN_SourceInfo.Get()) return objGEN_SourceInfo;
 			else
