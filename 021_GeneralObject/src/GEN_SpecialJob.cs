@@ -567,7 +567,7 @@ namespace GeneralObject
             // The new object shares this object's connection, and therefore its transaction, when
             // one is assigned. A failure inside it rolls back and disconnects that shared
             // connection.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objGEN_SpecialJob.IDB = objIData;
             objGEN_SpecialJob.SpecialJobID = intSpecialJobID;
             if (objGEN_SpecialJob.Get())
@@ -577,6 +577,7 @@ namespace GeneralObject
                 // The failure is copied to this object so callers can read it here. On a not-found
                 // result this copies null, or a stale error from the child object.
                 objErrorException = objGEN_SpecialJob.ErrorException;
+                if (!objGEN_SpecialJob.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
