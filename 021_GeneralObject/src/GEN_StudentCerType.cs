@@ -490,6 +490,7 @@ namespace GeneralObject
             else
             {
                 objErrorException = gen_StudentCerType.ErrorException;
+                if (!gen_StudentCerType.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
