@@ -370,6 +370,7 @@ namespace GeneralObject
 				// On failure this returns null, and the cause is copied here so the caller can
 				// tell an error from a missing record.
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
