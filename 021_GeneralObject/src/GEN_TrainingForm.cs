@@ -487,7 +487,7 @@ namespace GeneralObject
 		public GEN_TrainingForm Get(int? intTrainingFormID)
 		{
 			GEN_TrainingForm GEN_TrainingFormObject = new GEN_TrainingForm();
-			if (objIData != null)
+			if (bolIsExistIData)
 				GEN_TrainingFormObject.IDB = objIData;
 			GEN_TrainingFormObject.TrainingFormID = intTrainingFormID;
 			if (GEN_TrainingFormObject.Get())
@@ -495,6 +495,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = GEN_TrainingFormObject.ErrorException;
+				if (!GEN_TrainingFormObject.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
