@@ -388,7 +388,7 @@ namespace GeneralObject
             // lookup.
             GEN_Unit objGEN_Unit = new GEN_Unit();
             // Gán chuyển giao phiên làm việc
-            if (objIData != null) objGEN_Unit.IDB = objIData;
+            if (bolIsExistIData) objGEN_Unit.IDB = objIData;
             objGEN_Unit.UnitID = intUnitID;
             if (objGEN_Unit.Get())
                 return objGEN_Unit;
@@ -397,6 +397,7 @@ namespace GeneralObject
                 // The inner object's error is copied here because the inner object itself is
                 // discarded when null is returned.
                 objErrorException = objGEN_Unit.ErrorException;
+                if (!objGEN_Unit.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
