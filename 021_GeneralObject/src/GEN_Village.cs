@@ -310,7 +310,7 @@ namespace GeneralObject
 		public GEN_Village Get(string strVillageID)
 		{
 			GEN_Village objGEN_Village = new GEN_Village();
-			if (objIData!=null)
+			if (bolIsExistIData)
 				objGEN_Village.IDB = objIData;
 			objGEN_Village.VillageID = strVillageID;
 			if (objGEN_Village.Get())
