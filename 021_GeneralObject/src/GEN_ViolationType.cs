@@ -300,6 +300,7 @@ namespace GeneralObject
             else
             {
                 objErrorException = objGEN_ViolationType.ErrorException;
+                if (!objGEN_ViolationType.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
