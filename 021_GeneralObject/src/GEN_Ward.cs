@@ -319,6 +319,7 @@ namespace GeneralObject
             else
             {
                 objErrorException=obj.ErrorException;
+                if(!obj.bolIsExistIData)bolIsExistIData=false;
                 return null;
             }
         }
