@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using GeneralObject;
 using Xunit;
 
@@ -29,6 +30,20 @@ namespace Objects.Tests
 
             Assert.True(company.Delete(), Convert.ToString(company.ErrorException));
             Assert.Null(new GEN_Company().Get(company.CompanyID));
+        }
+
+        /// <summary>Get by ID after an own-connection call leaves no connection open.</summary>
+        [Fact]
+        public void Company_GetByIdAfterAdd_ClosesConnection()
+        {
+            GEN_Company company = new GEN_Company();
+            company.CompanyName = Rows.Unique("Công ty ");
+            company.CreatedUser = "test";
+            Assert.True(company.Add(), Convert.ToString(company.ErrorException));
+            GEN_Company read = company.Get(company.CompanyID);
+            Assert.NotNull(read);
+            Assert.Equal(ConnectionState.Closed, read.IDB.IConnection.State);
+            Assert.True(company.Delete(), Convert.ToString(company.ErrorException));
         }
     }
 }
