@@ -430,7 +430,7 @@ namespace ExamObject
 		public EXM_DoneExam Get(long? lngDoneExamID)
 		{
 			EXM_DoneExam objEXM_DoneExam = new EXM_DoneExam();
-			if (objIData != null) objEXM_DoneExam.IDB = objIData;
+			if (bolIsExistIData) objEXM_DoneExam.IDB = objIData;
 			objEXM_DoneExam.DoneExamID = lngDoneExamID;
 			if (objEXM_DoneExam.Get()) return objEXM_DoneExam;
 			objErrorException = objEXM_DoneExam.ErrorException;
