@@ -535,11 +535,9 @@ namespace ExamObject
 			 // The lookup runs on a separate instance, so this object's own fields are not
 			 // touched. Only ErrorException is copied back on failure.
 			 EXM_ExamSchemaDetail objResult = new EXM_ExamSchemaDetail();
-            // The new instance reuses this object's connection, so a lookup inside an open
-            // transaction sees its uncommitted changes. Note that the shared flag follows the
-            // assignment itself: after a commit, objIData is still set, so the new instance treats
-            // the disconnected connection as shared.
-            if (objIData != null)
+            // The new instance reuses this object's shared connection, so a lookup inside an open
+            // transaction sees its uncommitted changes.
+            if (bolIsExistIData)
                 objResult.IDB = objIData;			 
 			objResult.ExamSchemaDetailID = lngExamSchemaDetailID;
             if (objResult.Get()) return objResult;
