@@ -207,7 +207,7 @@ namespace ExamObject
             EXM_ExamSchemaDetail_LoreMatrix objEXM_ExamSchemaDetail_LoreMatrix = new EXM_ExamSchemaDetail_LoreMatrix();
             // The shared IData is passed on so the lookup runs on the same connection and
             // transaction as this object.
-            if (objIData != null) objEXM_ExamSchemaDetail_LoreMatrix.IDB = objIData;
+            if (bolIsExistIData) objEXM_ExamSchemaDetail_LoreMatrix.IDB = objIData;
             objEXM_ExamSchemaDetail_LoreMatrix.ExamSchemaDetail_LoreMatrixID = lngExamSchemaDetail_LoreMatrixID;
             if (objEXM_ExamSchemaDetail_LoreMatrix.Get())
                 return objEXM_ExamSchemaDetail_LoreMatrix;
