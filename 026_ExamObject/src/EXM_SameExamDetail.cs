@@ -194,7 +194,7 @@ namespace ExamObject
             // Passing the connection on makes the new object join this object's open connection
             // and transaction instead of opening its own. A failure inside it then rolls back that
             // shared transaction.
-            if (objIData != null) objEXM_SameExamDetail.IDB = objIData;
+            if (bolIsExistIData) objEXM_SameExamDetail.IDB = objIData;
             objEXM_SameExamDetail.SameExamDetailID = lngSameExamDetailID;
             if (objEXM_SameExamDetail.Get()) return objEXM_SameExamDetail;
 
