@@ -169,13 +169,13 @@ if(!Convert.IsDBNull(drw[C_CreatedUser]))
 		}
 
 		/// <summary>
-		/// The result is a new instance that uses this instance's connection, if one is set. On
+		/// The result is a new instance that uses this instance's connection while it is shared. On
 		/// failure this instance takes the inner error and null is returned.
 		/// </summary>
 		public EXM_TestSchedule_SameExam Get(long? lngTestSchedule_SameExamID)
 		{
 			EXM_TestSchedule_SameExam objEXM_TestSchedule_SameExam = new EXM_TestSchedule_SameExam();
-			if (objIData != null) objEXM_TestSchedule_SameExam.IDB = objIData;
+			if (bolIsExistIData) objEXM_TestSchedule_SameExam.IDB = objIData;
 			objEXM_TestSchedule_SameExam.TestSchedule_SameExamID = lngTestSchedule_SameExamID;
 			if (objEXM_TestSchedule_SameExam.Get())
 				return objEXM_TestSchedule_SameExam;
