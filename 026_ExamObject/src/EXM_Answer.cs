@@ -354,10 +354,7 @@ namespace ExamObject
                 objIData.AddParameter(P_IsCorrect, bolIsCorrect);
                 objIData.AddParameter(P_IsFixed, bolIsFixed);
                 objIData.AddParameter(P_OrderIndex, intOrderIndex);
-                // Convert.ToInt32 throws if the returned id exceeds the int range, even though
-                // AnswerID is a long. The insert may already have run, so the failure is reported
-                // after the row exists, unless a transaction rolls it back.
-                lngAnswerID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngAnswerID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objException1)
