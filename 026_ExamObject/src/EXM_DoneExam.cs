@@ -524,7 +524,7 @@ namespace ExamObject
 				objIData.AddParameter(P_ClientConfirmKey, strClientConfirmKey);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
 				objIData.AddParameter(P_AddTime, intAddTime);
-				lngDoneExamID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngDoneExamID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objException) 
