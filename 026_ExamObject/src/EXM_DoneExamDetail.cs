@@ -529,7 +529,7 @@ namespace ExamObject
                 objIData.AddParameter(P_DoMark, decDoMark);
                 // The returned text must parse as a whole number, otherwise the catch block runs
                 // and Add returns false, even though the row may already be written.
-                lngDoneExamDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngDoneExamDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
