@@ -531,10 +531,7 @@ namespace ExamObject
 				// Only CreatedUser is sent; the created date and the deleted fields are left to
 				// the procedure.
 				objIData.AddParameter( P_CreatedUser , strCreatedUser ); 
-                // The returned key is converted with ToInt32 although ExamID is a long, so a key
-                // above Int32.MaxValue, for example 2147483648, throws here and the add is
-                // reported as failed.
-                lngExamID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngExamID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
             }
             catch(Exception x)
