@@ -394,10 +394,8 @@ namespace ExamObject
                 objIData.AddParameter(P_ExamSchemaDetailID, this.lngExamSchemaDetailID);
                 objIData.AddParameter(P_OrderIndex, this.intOrderIndex);
                 objIData.AddParameter(P_Mark, this.decMark);
-                // The procedure's single returned value becomes the new key. It is parsed as
-                // Int32, so a key beyond Int32 range makes Add fail even though the field is
-                // Int64.
-                lngExamDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The procedure's single returned value becomes the new key.
+                lngExamDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
@@ -576,9 +574,9 @@ namespace ExamObject
             {
                 objIData.CreateNewStoredProcedure("EXM_Exam_AutoCreateDetail");
                 objIData.AddParameter(P_ExamID, examID);
-                // The procedure's returned value overwrites this object's ExamID, parsed as Int32.
+                // The procedure's returned value overwrites this object's ExamID.
                 // A non-numeric result makes the call fail and roll back any shared transaction.
-                lngExamID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngExamID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
