@@ -561,10 +561,8 @@ if (bolIsExistIData) RollBackTransaction();
 				objIData.AddParameter(P_IsActived, bolIsActived);
 				objIData.AddParameter(P_OrderIndex, intOrderIndex);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				// The procedure returns the new key as text, which is read as Int32 and then
-				// widened to Int64. A key above Int32.MaxValue, for example 3000000000, throws
-				// here, so the call returns false even though the row may already be inserted.
-				lngExamSchemaID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The procedure returns the new key as text, which is read as Int64.
+				lngExamSchemaID = Convert.ToInt64(objIData.ExecStoreToString());
 				
 				return true;
 			}
