@@ -675,7 +675,7 @@ namespace ExamObject
 							
                 // The object's ID is set only when the procedure succeeds. On failure the previous
                 // value stays in place.
-                lngExamSchemaDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngExamSchemaDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception exc)
