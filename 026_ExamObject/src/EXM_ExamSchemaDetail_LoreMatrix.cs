@@ -306,10 +306,8 @@ namespace ExamObject
                 objIData.CreateNewStoredProcedure("EXM_ExamSchemaDetail_LoreMatrix_ADD");
                 objIData.AddParameter(P_ExamSchemaDetailID, lngExamSchemaDetailID);
                 objIData.AddParameter(P_LoreMatrixID, lngLoreMatrixID);
-                // The generated key comes back as text and is converted with ToInt32, so a key
-                // above Int32.MaxValue (2147483647) throws here and Add returns false even though
-                // the row may already be inserted.
-                lngExamSchemaDetail_LoreMatrixID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The generated key comes back as text and is converted with ToInt64.
+                lngExamSchemaDetail_LoreMatrixID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
