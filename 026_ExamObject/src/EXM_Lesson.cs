@@ -437,7 +437,7 @@ namespace ExamObject
 
 				// The stored procedure returns the new key as text, and it is stored back so the
 				// object can be edited or deleted right after adding.
-				lngLessonID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngLessonID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
