@@ -460,7 +460,7 @@ namespace ExamObject
 				objIData.AddParameter(P_RequestQuestionCount, this.intRequestQuestionCount);
 				objIData.AddParameter(P_CreatedUser, this.strCreatedUser);
 				// Thực thi LoreMatrix_Add
-				this.lngLoreMatrixID = Convert.ToInt32(objIData.ExecStoreToString());
+				this.lngLoreMatrixID = Convert.ToInt64(objIData.ExecStoreToString());
 				
 				return true;
 			}
