@@ -439,11 +439,10 @@ namespace ExamObject
                 objIData.AddParameter(P_FromExamNo, this.lngFromExamNo);
                 objIData.AddParameter(P_ToExamNo, this.lngToExamNo);
                 objIData.AddParameter(P_CreatedUser, this.strCreatedUser);
-                // The new key comes back as text from ExecStoreToString and is narrowed through
-                // Convert.ToInt32 before widening to Int64, so an empty or non-numeric result
-                // throws and lands in the catch, returning false with PrintSameExamID left
-                // unchanged.
-                this.lngPrintSameExamID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The new key comes back as text from ExecStoreToString, so an empty or
+                // non-numeric result throws and lands in the catch, returning false with
+                // PrintSameExamID left unchanged.
+                this.lngPrintSameExamID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
