@@ -672,7 +672,7 @@ namespace ExamObject
                   objIData.AddParameter(P_CreatedUser, strCreatedUser);
                   // The key is set only after the insert succeeds. If anything throws,
                   // QuestionBankID keeps its previous value.
-                  lngQuestionBankID =(long)Convert.ToInt32(objIData.ExecStoreToString());
+                  lngQuestionBankID =Convert.ToInt64(objIData.ExecStoreToString());
                   return true;
               }
               catch (Exception ex)
