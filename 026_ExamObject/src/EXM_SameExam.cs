@@ -179,7 +179,7 @@ namespace ExamObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The stored procedure returns the new set's id as text, which is stored in
                 // SameExamID.
-                this.lngSameExamID = Convert.ToInt32(objIData.ExecStoreToString());
+                this.lngSameExamID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
@@ -551,7 +551,7 @@ namespace ExamObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The new id comes back from the stored procedure as text and is written into
                 // SameExamID. SameExamID is not sent; the database assigns it.
-                this.lngSameExamID = Convert.ToInt32(objIData.ExecStoreToString());
+                this.lngSameExamID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
