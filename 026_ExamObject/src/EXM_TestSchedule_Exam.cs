@@ -341,7 +341,7 @@ namespace ExamObject
 				objIData.AddParameter(P_ExamID, lngExamID); 
 				objIData.AddParameter(P_CreatedUser, strCreatedUser); 
                 //Thực hiện Add
-				lngTestSchedule_ExamID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngTestSchedule_ExamID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
                 
             }
