@@ -263,10 +263,9 @@ if(!Convert.IsDBNull(drw[C_CreatedUser]))
 objIData.AddParameter(P_TestScheduleID,lngTestScheduleID);
 objIData.AddParameter(P_SameExamID,lngSameExamID);
         objIData.AddParameter(P_CreatedUser,strCreatedUser);
-				// The procedure returns the new key as text. Convert.ToInt32 throws
-				// OverflowException for a key beyond Int32 range, and Add then returns false.
+				// The procedure returns the new key as text.
 				string strNewID = objIData.ExecStoreToString();
-				lngTestSchedule_SameExamID = Convert.ToInt32(strNewID);
+				lngTestSchedule_SameExamID = Convert.ToInt64(strNewID);
 				return true;
 			}
 			catch (Exception exc)
