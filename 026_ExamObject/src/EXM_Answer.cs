@@ -264,6 +264,8 @@ namespace ExamObject
             else
             {
                 objErrorException = obj.ErrorException;
+                if (bolIsExistIData && !obj.bolIsExistIData)
+                    bolIsExistIData = false;
                 return null;
             }
         }
