@@ -434,6 +434,8 @@ namespace ExamObject
 			objEXM_DoneExam.DoneExamID = lngDoneExamID;
 			if (objEXM_DoneExam.Get()) return objEXM_DoneExam;
 			objErrorException = objEXM_DoneExam.ErrorException;
+			if (bolIsExistIData && !objEXM_DoneExam.bolIsExistIData)
+				bolIsExistIData = false;
 			return null;
 		}
 		
