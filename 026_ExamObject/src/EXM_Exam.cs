@@ -431,6 +431,8 @@ namespace ExamObject
             if(res.Get())
                 return res;
 			objErrorException = res.ErrorException;
+			if (bolIsExistIData && !res.bolIsExistIData)
+				bolIsExistIData = false;
 			return null;
 		}
 		
