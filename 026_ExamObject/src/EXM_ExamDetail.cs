@@ -293,6 +293,8 @@ namespace ExamObject
                 // Copies the inner error up. When the row was simply not found this copies
                 // whatever the new object held, which is null.
                 this.objErrorException = objInstance.ErrorException;
+                if (bolIsExistIData && !objInstance.bolIsExistIData)
+                    bolIsExistIData = false;
                 return null;
             }
         }
