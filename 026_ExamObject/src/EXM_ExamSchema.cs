@@ -437,6 +437,8 @@ if (bolIsExistIData) RollBackTransaction();
 			// The error of the temporary instance is copied here so the caller can read it from
 			// this object after a null result.
 			objErrorException = EXM_ExamSchemaTemp.ErrorException;
+			if (bolIsExistIData && !EXM_ExamSchemaTemp.bolIsExistIData)
+				bolIsExistIData = false;
 			return null;
 		}
 		#endregion
