@@ -542,6 +542,8 @@ namespace ExamObject
 			objResult.ExamSchemaDetailID = lngExamSchemaDetailID;
             if (objResult.Get()) return objResult;
             objErrorException = objResult.ErrorException;
+            if (bolIsExistIData && !objResult.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
 
