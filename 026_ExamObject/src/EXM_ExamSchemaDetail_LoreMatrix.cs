@@ -216,6 +216,8 @@ namespace ExamObject
                 // Returns null both when no row matches and when an error occurs; only in the
                 // error case is ErrorException set from the inner object.
                 objErrorException = objEXM_ExamSchemaDetail_LoreMatrix.ErrorException;
+                if (bolIsExistIData && !objEXM_ExamSchemaDetail_LoreMatrix.bolIsExistIData)
+                    bolIsExistIData = false;
                  return null;
              }
         }
