@@ -336,6 +336,8 @@ namespace ExamObject
 			else
 			{
 				this.objErrorException = obj.ErrorException;
+				if (bolIsExistIData && !obj.bolIsExistIData)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
