@@ -390,6 +390,8 @@ namespace ExamObject
                 // When the row is just missing this copies null, which erases any earlier error
                 // stored here.
                 this.objErrorException = objInstance.ErrorException;
+                if (bolIsExistIData && !objInstance.bolIsExistIData)
+                    bolIsExistIData = false;
                 return null;
             }
         }
