@@ -337,6 +337,8 @@ namespace ExamObject
 				// On failure the child's error is copied here, because the caller only holds this
 				// instance.
 				this.objErrorException = obj.ErrorException;
+				if (bolIsExistIData && !obj.bolIsExistIData)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
