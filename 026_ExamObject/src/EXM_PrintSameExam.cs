@@ -348,6 +348,8 @@ namespace ExamObject
             if (objExam_PrintSameExam.Get())
                 return objExam_PrintSameExam;
             this.objErrorException = objExam_PrintSameExam.ErrorException;
+            if (bolIsExistIData && !objExam_PrintSameExam.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
 
