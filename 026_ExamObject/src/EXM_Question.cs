@@ -862,6 +862,8 @@ namespace ExamObject
             else
             {
                 objErrorException = objItem.ErrorException;
+                if (bolIsExistIData && !objItem.bolIsExistIData)
+                    bolIsExistIData = false;
                 return null;
             }
         }
