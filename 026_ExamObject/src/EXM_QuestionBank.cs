@@ -564,6 +564,8 @@ namespace ExamObject
               else
               {
                   objErrorException = cltEXM_QuestionBank.ErrorException;
+                  if (bolIsExistIData && !cltEXM_QuestionBank.bolIsExistIData)
+                      bolIsExistIData = false;
                   return null;
               }
            }
