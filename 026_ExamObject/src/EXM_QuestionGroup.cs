@@ -338,6 +338,8 @@ namespace ExamObject
 			if (clsEXM_QuestionGroup.Get())
 				return (clsEXM_QuestionGroup);
 			objErrorException = clsEXM_QuestionGroup.ErrorException;
+			if (bolIsExistIData && !clsEXM_QuestionGroup.bolIsExistIData)
+				bolIsExistIData = false;
 			 return null;
 		}
 
