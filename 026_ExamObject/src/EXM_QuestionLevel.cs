@@ -382,6 +382,8 @@ namespace ExamObject
 						   // On failure the inner object's error is copied up so the caller can
 						   // read it from this object.
 						   objErrorException = objEXM_QuestionLevel.ErrorException;
+						   if (bolIsExistIData && !objEXM_QuestionLevel.bolIsExistIData)
+						       bolIsExistIData = false;
 						   return null;
 						}
 					}
