@@ -355,6 +355,8 @@ namespace ExamObject
 			else
 			{
 				objErrorException = objEXM_QuestionType.ErrorException;
+				if (bolIsExistIData && !objEXM_QuestionType.bolIsExistIData)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
