@@ -446,6 +446,8 @@ namespace ExamObject
             // The error is copied only when loading fails. A row that is simply absent leaves it
             // null, as in Get().
             objErrorException = objEXM_SameExam.ErrorException;
+            if (bolIsExistIData && !objEXM_SameExam.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
         #endregion
