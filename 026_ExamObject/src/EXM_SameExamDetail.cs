@@ -201,6 +201,8 @@ namespace ExamObject
             // The error is copied back so the caller can read it from this object, since the
             // returned value is null.
             objErrorException = objEXM_SameExamDetail.ErrorException;
+            if (bolIsExistIData && !objEXM_SameExamDetail.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
         /// <summary>
