@@ -261,6 +261,8 @@ namespace ExamObject
 			intem.AnswerID = lngAnswerID;
             if(intem.Get()) return intem;
             objErrorException = intem.ErrorException;
+            if (bolIsExistIData && !intem.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
 		#endregion
