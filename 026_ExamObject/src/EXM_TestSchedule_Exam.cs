@@ -241,6 +241,8 @@ namespace ExamObject
 				// The error is copied back so the caller can read it from this object. It stays
 				// null when the row simply does not exist.
 				objErrorException = objEXM_TestSchedule_Exam.ErrorException;
+				if (bolIsExistIData && !objEXM_TestSchedule_Exam.bolIsExistIData)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
