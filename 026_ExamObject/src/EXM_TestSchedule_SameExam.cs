@@ -182,6 +182,8 @@ if(!Convert.IsDBNull(drw[C_CreatedUser]))
 			else
 			{
 				objErrorException = objEXM_TestSchedule_SameExam.ErrorException;
+				if (bolIsExistIData && !objEXM_TestSchedule_SameExam.bolIsExistIData)
+					bolIsExistIData = false;
 				return null;
 			}
 		}
