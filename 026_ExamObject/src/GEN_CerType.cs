@@ -361,6 +361,8 @@ namespace ExamObject
             if(intem.Get()) return intem;
             // Null means not found or failed; the copied exception is null in the not-found case.
             objErrorException = intem.ErrorException;
+            if (bolIsExistIData && !intem.bolIsExistIData)
+                bolIsExistIData = false;
             return null;
         }
 		#endregion
