@@ -77,9 +77,8 @@ namespace ExamManager.Declaration.ExamSchema
         {
             uSubject.SubjectGroupEditor.ScienceFilter = Libs.UserSession.GetScienceOfSubjectGroupFilter(PERMISSION_VIEW);
             uSubject.SubjectGroupFilter = Libs.UserSession.GetSubjectGroupFilter(PERMISSION_VIEW);
-            // Only a null ID takes the add branch. The value -1, set by ResetData, has a value, so
-            // PERMISSION_EDIT decides the button in that case.
-            if (!lngExamSchemaID.HasValue)
+            // A null ID or the value -1, set by ResetData, takes the add branch.
+            if (!lngExamSchemaID.HasValue || lngExamSchemaID < 1)
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT);
