@@ -254,6 +254,7 @@ namespace ExamManager.ShareExam
             if (dtbSameExam != null && dtbSameExam.Rows.Count > 0)
             {
                 EXM_TestSchedule_SameExam objSample = new EXM_TestSchedule_SameExam();
+                System.Collections.Generic.Dictionary<DataRow, object> dicAddedIDs = new System.Collections.Generic.Dictionary<DataRow, object>();
                 objSample.BeginTransaction();
 
                 foreach (DataRow row in dtbSameExam.Rows)
@@ -283,9 +284,9 @@ namespace ExamManager.ShareExam
                                         objSample.RollBackTransaction();
                                         return false;
                                     }
-                                    // Copies the ID returned by Add back into the row, so the row
-                                    // now matches its database record.
-                                    row["TestSchedule_SameExamID"] = param.TestSchedule_SameExamID;
+                                    // The ID returned by Add is copied back into the row after the
+                                    // commit, so the row then matches its database record.
+                                    dicAddedIDs[row] = param.TestSchedule_SameExamID;
                                 }
                             }
                             else
@@ -310,6 +311,8 @@ namespace ExamManager.ShareExam
                     }
                 }
                 objSample.CommitTransaction();
+                foreach (System.Collections.Generic.KeyValuePair<DataRow, object> item in dicAddedIDs)
+                    item.Key["TestSchedule_SameExamID"] = item.Value;
             }
             return true;
         }
