@@ -291,13 +291,13 @@ namespace FamObject
 		}
 		
 		/// <summary>
-		/// The new instance shares this object's IDB, so the load runs inside any open transaction.
-		/// On failure its error is copied here and null is returned.
+		/// The new instance shares this object's IDB when one is shared, so the load runs inside any
+		/// open transaction. On failure its error is copied here and null is returned.
 		/// </summary>
 		public FAM_DeviceCategory Get(int? intDeviceCategoryID)
 		{
 			FAM_DeviceCategory objFAM_DeviceCategory = new FAM_DeviceCategory();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objFAM_DeviceCategory.IDB = objIData;
 			objFAM_DeviceCategory.DeviceCategoryID = intDeviceCategoryID;
 			if (objFAM_DeviceCategory.Get())
@@ -305,6 +305,7 @@ namespace FamObject
 			else
 			{
 				objErrorException = objFAM_DeviceCategory.ErrorException;
+				bolIsExistIData = objFAM_DeviceCategory.bolIsExistIData;
 				return null;
 			}
 		}
