@@ -320,10 +320,9 @@ namespace FamObject
         public FAM_DeviceGroup Get(int? intDeviceGroupID)
         {
             // A new object is loaded, so this instance keeps its own fields. It shares this
-            // object's IData when one is set, even one that only exists because a transaction is
-            // open.
+            // object's IData only when one is supplied or a transaction is open.
             FAM_DeviceGroup o = new FAM_DeviceGroup();
-            if (objIData != null)
+            if (bolIsExistIData)
                 o.IDB = objIData;
             o.DeviceGroupID = intDeviceGroupID;
             if (o.Get())
@@ -333,6 +332,7 @@ namespace FamObject
                 // On failure the error moves to this instance, and the return is null. A missing
                 // row gives null with ErrorException left as it was.
                 objErrorException = o.ErrorException;
+                bolIsExistIData = o.bolIsExistIData;
                 return null;
             }
         }
