@@ -415,7 +415,7 @@ namespace FamObject
             FAM_RemoveVoucherDetail celDetail = new FAM_RemoveVoucherDetail();
             // When this object has a shared connection, the child's IDB setter marks it as
             // existing, so the child neither opens nor closes its own connection.
-            if (objIData != null)
+            if (bolIsExistIData)
                 celDetail.IDB = objIData;
             celDetail.RemoveVoucherDetailID = lngRemoveVoucherDetailID;
             if (celDetail.Get())
@@ -425,6 +425,7 @@ namespace FamObject
                 // On failure the child's error is copied here, since the child instance itself is
                 // discarded and the caller only gets null.
                 objErrorException = celDetail.ErrorException;
+                bolIsExistIData = celDetail.bolIsExistIData;
                 return null;
             }
         }
