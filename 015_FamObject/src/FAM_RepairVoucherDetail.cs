@@ -286,16 +286,17 @@ namespace FamObject
         public FAM_RepairVoucherDetail Get(Nullable<Int64> lngRepairVoucherDetailID)
         {
             FAM_RepairVoucherDetail objFAM_RepairVoucherDetail = new FAM_RepairVoucherDetail();
-            // The new object is handed this object's IData whenever one exists, not only during a
-            // transaction. Through the IDB setter it then treats that connection as shared: it
-            // does not disconnect it, and it rolls it back on error.
-            if (objIData != null) objFAM_RepairVoucherDetail.IDB = objIData;
+            // The new object is handed this object's IData only when one is supplied or a
+            // transaction is open. Through the IDB setter it then treats that connection as
+            // shared: it does not disconnect it, and it rolls it back on error.
+            if (bolIsExistIData) objFAM_RepairVoucherDetail.IDB = objIData;
             objFAM_RepairVoucherDetail.RepairVoucherDetailID = lngRepairVoucherDetailID;
             if (objFAM_RepairVoucherDetail.Get()) return objFAM_RepairVoucherDetail;
             // A null return covers both "no row found" and "error". Only the error case sets an
             // exception here; for a missing row ErrorException keeps whatever the child had, which
             // is null.
             objErrorException = objFAM_RepairVoucherDetail.ErrorException;
+            bolIsExistIData = objFAM_RepairVoucherDetail.bolIsExistIData;
             return null;
         }
 
