@@ -283,6 +283,7 @@ namespace FamObject
 			else
 			{
 				objErrorException = objFAM_DeviceDep.ErrorException;
+				bolIsExistIData = objFAM_DeviceDep.bolIsExistIData;
 				return null;
 			}
 		}
