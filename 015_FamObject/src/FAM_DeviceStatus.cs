@@ -264,6 +264,7 @@ namespace FamObject
 			if (objFAM_DeviceStatus.Get()) return objFAM_DeviceStatus; else
 			{
 				objErrorException = objFAM_DeviceStatus.ErrorException;
+				bolIsExistIData = objFAM_DeviceStatus.bolIsExistIData;
 				return null;
 			}
 		}
