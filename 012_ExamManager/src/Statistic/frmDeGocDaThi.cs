@@ -53,7 +53,7 @@ namespace ExamManager.Statistic
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmDeGocDaThi();
 
                 return _instance;
