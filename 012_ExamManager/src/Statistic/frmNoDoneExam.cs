@@ -56,13 +56,13 @@ namespace ExamManager.Statistic
         private static frmNoDoneExam _instance = null;
 
         /// <summary>
-        /// Created on first access, and every later caller gets the same window.
+        /// Created on first access and again after it is disposed; every later caller gets the same window.
         /// </summary>
         public static frmNoDoneExam Instance
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmNoDoneExam();
                 return _instance;
 
