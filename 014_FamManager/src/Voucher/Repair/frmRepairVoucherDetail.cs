@@ -437,7 +437,9 @@ namespace FamManager.Voucher.Repair
         {
             
             // Starts at 0 so any early return below leaves no device from an earlier lookup
-            // attached. It is set again only when a device is shown.
+            // attached, except a cancelled selection dialog, which keeps the earlier device. It is
+            // set again only when a device is shown.
+            long? lngOldDeviceID = lngDeviceID;
             lngDeviceID = 0;
             DataTable dt;
             if (obj == null)
@@ -466,6 +468,11 @@ namespace FamManager.Voucher.Repair
                         if (frm.IsOk)
                         {
                             obj = frm.ItemSelected;
+                        }
+                        else
+                        {
+                            lngDeviceID = lngOldDeviceID;
+                            return;
                         }
                     }
                 }
