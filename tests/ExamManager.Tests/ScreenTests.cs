@@ -148,6 +148,63 @@ namespace ExamManager.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM EXM_Exam WHERE ExamName = @p0", name));
         }
 
+        private static DataRow AddQuestion(DataTable rows, long question, long part, int deleted)
+        {
+            DataRow row = rows.NewRow();
+            row["QuestionID"] = question;
+            row["ExamSchemaDetailID"] = part;
+            row["QuestionTypeID"] = 1;
+            row["Mark"] = 0m;
+            row["IsDeleted"] = deleted;
+            rows.Rows.Add(row);
+            return row;
+        }
+
+        /// <summary>
+        /// Đề thi gốc, "add more": the questions kept on screen are saved again under the next
+        /// exam, and the first exam keeps its own.
+        /// </summary>
+        [Fact]
+        public void ExamDetailAddMoreSavesTheNextExamWithoutTakingTheFirstExamsQuestions()
+        {
+            Seed seed = new Seed();
+            try
+            {
+                Form form = OpenExamDetail();
+                Screen.Get<Control.DgCheckEdit>(form, "chkAddMore").Checked = true;
+                DataTable rows = Screen.Get<DataTable>(form, "dtbData");
+                AddQuestion(rows, seed.Questions[0], seed.Part, 0);
+                AddQuestion(rows, seed.Questions[1], seed.Part, 0);
+                foreach (string exam in new[] { "E1", "E2" })
+                {
+                    Screen.Set(form, "txtExamCode", seed.P + exam);
+                    Screen.Set(form, "txtExamName", "Đề thử");
+                    Screen.Get<ExamManager.Declaration.ExamSchema.UExamSchema>(form, "uExamSchema").ExamSchemaID = seed.Schema;
+                    Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                }
+                form.Close();
+
+                foreach (string exam in new[] { "E1", "E2" })
+                    Assert.Equal(2, Count("SELECT COUNT(*) FROM EXM_ExamDetail d JOIN EXM_Exam e ON e.ExamID = d.ExamID WHERE e.ExamCode = @p0", seed.P + exam));
+            }
+            finally { seed.Clean(); }
+        }
+
+        /// <summary>Đề thi gốc: the maximum mark is spread over the questions still shown, not the removed ones.</summary>
+        [Fact]
+        public void ExamDetailSpreadsTheMaximumMarkOverTheQuestionsNotRemoved()
+        {
+            Form form = OpenExamDetail();
+            DataTable rows = Screen.Get<DataTable>(form, "dtbData");
+            AddQuestion(rows, 1, 1, 1);
+            DataRow first = AddQuestion(rows, 2, 1, 0), second = AddQuestion(rows, 3, 1, 0);
+            Screen.Set(form, "txtMaxMark", 10m);
+            Screen.Click(form, "mnuPopup_SetMark_Click");
+            decimal[] marks = { Convert.ToDecimal(first["Mark"]), Convert.ToDecimal(second["Mark"]) };
+            form.Close();
+            Assert.Equal(new[] { 5m, 5m }, marks);
+        }
+
         /// <summary>A part that names lore matrix entries draws its questions from those entries only.</summary>
         [Fact]
         public void AutoCreatedExamDrawsOnlyFromThePartsLoreMatrixEntries()
@@ -209,6 +266,23 @@ namespace ExamManager.Tests
                 long schema = Convert.ToInt64(Screen.Sql("SELECT ExamSchemaID FROM EXM_ExamSchema WHERE ExamSchemaCode = @p0", seed.P + "C"));
                 long saved = Convert.ToInt64(Screen.Sql("SELECT ExamSchemaDetailID FROM EXM_ExamSchemaDetail WHERE ExamSchemaID = @p0 AND ExamSchemaDetailName = 'Phần mới'", schema));
                 Assert.Equal(seed.Matrix, Convert.ToInt64(Screen.Sql("SELECT LoreMatrixID FROM EXM_ExamSchemaDetail_LoreMatrix WHERE ExamSchemaDetailID = @p0", saved)));
+            }
+            finally { seed.Clean(); }
+        }
+
+        /// <summary>Cấu trúc đề thi: a stored schema opened and saved again keeps its flag that lets single parts change place, here off.</summary>
+        [Fact]
+        public void ExamSchemaDetailKeepsTheStoredPositionFlagWhenSavedAgain()
+        {
+            Seed seed = new Seed();
+            try
+            {
+                Screen.Sql("UPDATE EXM_ExamSchema SET IsChangePositionOfSingleDetail = 0, RequestTrueQuestionCount = 1, RequestMark = 5 WHERE ExamSchemaID = @p0", seed.Schema);
+                Form form = Screen.Open("ExamManager.Declaration.ExamSchema.frmExamSchemaDetail");
+                Screen.Pump(() => Screen.Get<ExamManager.Declaration.USubject>(form, "uSubject").IsInit && Screen.Get(form, "dtbExamSchemaDetail_LoreMatrix") != null);
+                Screen.Call(form, "LoadData", (int?)seed.Schema);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Assert.Equal(0, Count("SELECT IsChangePositionOfSingleDetail FROM EXM_ExamSchema WHERE ExamSchemaID = @p0", seed.Schema));
             }
             finally { seed.Clean(); }
         }
