@@ -143,6 +143,41 @@ namespace FamManager.Tests
             Assert.Equal(4, Convert.ToInt32(Field("FAM_Device", "DeviceStatusID", "DeviceID", device)));
         }
 
+        /// <summary>Both vouchers keep the device already picked when the device selection is opened and cancelled.</summary>
+        [Fact]
+        public void Vouchers_KeepTheirDevice_WhenTheDeviceSelectionIsCancelled()
+        {
+            long device = SaveDevice(code);
+            try
+            {
+                Form repair = Screen.Open("FamManager.Voucher.Repair.frmRepairVoucherDetail");
+                Form remove = Screen.Open("FamManager.Voucher.Remove.frmRemoveVoucherDetail");
+                foreach (Form voucher in new[] { repair, remove })
+                {
+                    PickDevice(voucher, code);
+                    List<string> texts = null;
+                    Driving<FamManager.Device.frmSelectDevice>(select => select.Close(), () => texts = Screen.Answering(DialogResult.OK, () => Screen.Click(voucher, "btSearch_Click")));
+                    Assert.Empty(texts);
+                    Screen.Set(voucher, "lookupRequestEmployeeID", employee.ID);
+                }
+                Screen.Set(repair, "txtRepairVoucherCode", code + "-SC");
+                Screen.Set(repair, "lookRepairEmployeeID", employee.ID);
+                Screen.Set(repair, "txtRepairContent", "Thay bóng đèn");
+                Screen.Set(remove, "txtRemoveVoucherCode", code + "-TL");
+                Screen.Set(remove, "lookRemoveEmployeeID", employee.ID);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(repair, "btnSave_Click")));
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(remove, "btnSave_Click")));
+
+                Assert.Equal(device, Convert.ToInt64(Screen.Sql("SELECT DeviceID FROM FAM_RepairVoucherDetail WHERE RepairVoucherCode = @p0", code + "-SC")));
+                Assert.Equal(device, Convert.ToInt64(Screen.Sql("SELECT DeviceID FROM FAM_RemoveVoucherDetail WHERE RemoveVoucherCode = @p0", code + "-TL")));
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM FAM_RepairVoucherDetail WHERE RepairVoucherCode = @p0", code + "-SC");
+                Screen.Sql("DELETE FROM FAM_RemoveVoucherDetail WHERE RemoveVoucherCode = @p0", code + "-TL");
+            }
+        }
+
         [Fact]
         public void DeviceTree_AddsAPartUnderTheDevice_CopiesIt_AndDeletesACopy()
         {
