@@ -37,6 +37,22 @@ namespace Objects.Tests
             Assert.False(Rows.Has(device.Search("@Keyword", device.DeviceCode), FAM_Device.C_DeviceID, device.DeviceID));
         }
 
+        /// <summary>Get by key on an object whose earlier call ran on its own connection leaves no connection open.</summary>
+        [Fact]
+        public void Device_GetByKeyAfterAnAdd_ClosesItsConnection()
+        {
+            FAM_Device device = NewDevice();
+            try
+            {
+                Assert.NotNull(device.Get(device.DeviceID));
+                Assert.Equal(System.Data.ConnectionState.Closed, device.IDB.IConnection.State);
+            }
+            finally
+            {
+                device.Delete(device.DeviceID, "test");
+            }
+        }
+
         /// <summary>frmRemoveVoucherDetail: removing a device sets its status and nothing else.</summary>
         [Fact]
         public void Device_UpdateStatus_ChangesOnlyStatus()
