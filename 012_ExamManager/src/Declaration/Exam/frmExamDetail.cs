@@ -240,7 +240,7 @@ namespace ExamManager.Declaration.Exam
             }
             if (uExamSchema.IsValidData() == false) return false;
             // A new exam needs add permission on the subject group of the chosen schema.
-            if (ExamID < 1 && !UserSession.HasPermissionForSubjectGroup(PERMISSION_ADD, uExamSchema.SubjectEditor.SubjectGroupEditor.SubjectGroupEditValue))
+            if ((!ExamID.HasValue || ExamID < 1) && !UserSession.HasPermissionForSubjectGroup(PERMISSION_ADD, uExamSchema.SubjectEditor.SubjectGroupEditor.SubjectGroupEditValue))
             {
                 MessageManager.Warning("Bạn không có quyền thêm cho tổ bộ môn này!");
                 uExamSchema.Focus();
@@ -285,7 +285,7 @@ namespace ExamManager.Declaration.Exam
                 itemExamEditing.IsReviewed = chkIsReviewed.Checked;
                 itemExamEditing.ReviewComment = txtReviewComment.Text;
             }
-            if (ExamID < 1)
+            if (!ExamID.HasValue || ExamID < 1)
             {
                 itemExamEditing.CreatedUser = UserSession.Username;
 
