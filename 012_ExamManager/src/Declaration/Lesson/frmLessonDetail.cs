@@ -138,7 +138,7 @@ namespace ExamManager.Declaration.Lesson
             }
 
             // A new lesson needs the add right for the chosen subject group.
-            if ((lngLessonID < 1)
+            if ((lngLessonID == null || lngLessonID < 1)
                 && (!Libs.UserSession.HasPermissionForSubjectGroup(PERMISSION_ADD,uSubject.SubjectGroupEditor.SubjectGroupEditValue)))
             {
                 MessageManager.Warning("Bạn không có quyền thêm cho tổ bộ môn này!");
@@ -169,8 +169,8 @@ namespace ExamManager.Declaration.Lesson
             itemLessonEditing.SubjectID = uSubject.SubjectID;
             itemLessonEditing.IsActived = chkIsActive.Checked;
           
-            // A null ID fails this test and goes to Update.
-            if (lngLessonID < 1)
+            // A null ID is a new lesson too and goes to Add.
+            if (lngLessonID == null || lngLessonID < 1)
             {
                 itemLessonEditing.CreatedUser = Libs.UserSession.Username;
                 if (!itemLessonEditing.Add())
