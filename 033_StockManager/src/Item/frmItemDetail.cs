@@ -385,7 +385,13 @@ namespace StockManager.Item
         {
             // This runs on its own thread, so the 4000 ms wait does not block the UI.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         /// <summary>
         /// Save detail
