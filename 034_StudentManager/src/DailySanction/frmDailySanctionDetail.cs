@@ -335,7 +335,13 @@ namespace StudentManager.DailySanction
         {
             // Runs on its own thread so the four-second wait does not block the form.
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
