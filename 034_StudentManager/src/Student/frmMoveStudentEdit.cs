@@ -289,7 +289,13 @@ namespace StudentManager.Student
             // Runs on its own thread so the 4000 ms wait does not block the form; btnSave_Click
             // starts it after an "add more" save.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
