@@ -635,10 +635,16 @@ namespace StudentManager.StudentCollection
         #region HideCmdResult
         private void HideCmdResult()
         {
-            // This runs on a worker thread started by btnSave_Click, so the label is hidden from
-            // outside the UI thread after a 4 second wait.
+            // This runs on a worker thread started by btnSave_Click, so after a 4 second wait the
+            // label is hidden through BeginInvoke on the UI thread.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         #endregion
 
