@@ -449,7 +449,13 @@ namespace ValneFen.HR.Contract
             // Runs on the worker thread started after a save, so the "saved" label hides 4 seconds
             // later without blocking the form.
             System.Threading.Thread.Sleep(4000);
-            this.lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { this.lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
