@@ -427,7 +427,13 @@ namespace ValneFen.HR.Employee
             // Thread.Sleep blocks the thread that calls this method for four seconds before the
             // label is hidden.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
