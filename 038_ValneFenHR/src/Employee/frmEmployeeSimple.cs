@@ -323,7 +323,13 @@ namespace ValneFen.HR.Employee
             // This runs on its own thread, so the 4000 ms (4 s) wait that keeps the saved label
             // visible does not block the form.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         #endregion
