@@ -679,7 +679,13 @@ namespace ValneFen.HR.PersonalRelation
         {
             // The 4000 ms wait runs on its own thread so the dialog stays usable meanwhile.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, System.EventArgs e)
