@@ -259,7 +259,13 @@ namespace ValneFen.HR.Reward
         {
             // Runs on its own thread, so the 4-second wait does not block the form.
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
