@@ -270,7 +270,13 @@ namespace ValneFen.HR.Training
             // This sleep runs on its own thread, so the form stays responsive while the label is
             // shown.
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
