@@ -480,6 +480,7 @@ namespace SimsSystem
 
                 DataAccess.SIM_SchoolFreeDateDAO daoSchoolFreeDate = new DataAccess.SIM_SchoolFreeDateDAO();
                 int[] selectedRows = gvData.GetSelectedRows();
+                System.Array.Sort(selectedRows);
                 for (int i = selectedRows.Length - 1; i >= 0; i--)
                 {
                     System.Data.DataRow row = gvData.GetDataRow(selectedRows[i]);
