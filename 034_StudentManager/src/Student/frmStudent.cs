@@ -379,6 +379,7 @@ namespace StudentManager.Student
             itemStudentEditing.BeginTransaction();
             itemStudentEditing.DeletedUser = UserSession.Username;
             int[] arrIndex = gvData.GetSelectedRows();
+            Array.Sort(arrIndex);
             // Walk the selected handles from last to first: removing a grid row shifts the handles
             // after it, so going backwards keeps the handles still to be processed valid.
             for (int i = arrIndex.Length - 1; i >= 0; i--)
