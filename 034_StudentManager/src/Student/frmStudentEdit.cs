@@ -339,6 +339,7 @@ namespace StudentManager.Student
             itemStudentEditing.BeginTransaction();
             itemStudentEditing.DeletedUser = UserSession.Username;
             int[] rows = gvData.GetSelectedRows();
+            Array.Sort(rows);
             // Walks the selected rows from last to first so that deleting a grid row does not
             // shift the handles of rows still to be processed.
             for (int i = rows.Length - 1; i >= 0; i--)
