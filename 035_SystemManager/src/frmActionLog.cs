@@ -99,6 +99,7 @@ namespace SystemManager
         private bool DeleteData()
         {
             int[] intRowHandle = gvData.GetSelectedRows();
+            Array.Sort(intRowHandle);
             // Walk the selection from last to first so that removing a row does not shift the
             // handles of rows still waiting to be deleted.
             for (int i = intRowHandle.Length - 1; i >= 0; i--)
