@@ -186,6 +186,7 @@ namespace SystemManager
         {
             SYS_Role objRole = new SYS_Role();
             int[] intSelectedRows = gvData.GetSelectedRows();
+            Array.Sort(intSelectedRows);
             // The loop runs from the last selected handle to the first so that deleting a grid row
             // does not shift the handles still to be processed. Rows still in the Added state were
             // never stored, so they are only removed from the grid. The first server refusal stops
