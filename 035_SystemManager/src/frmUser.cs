@@ -163,6 +163,7 @@ namespace SystemManager
         private bool DeleteData()
         {
             int[] intSelectedRows = gvData.GetSelectedRows();
+            Array.Sort(intSelectedRows);
             // Rows are walked from the last selected handle to the first, so deleting a row does
             // not shift the handles of rows still to be processed. The loop stops at the first
             // failed delete, and rows already removed stay removed.
