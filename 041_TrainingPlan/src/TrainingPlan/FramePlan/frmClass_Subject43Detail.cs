@@ -972,6 +972,7 @@ namespace TrainingPlan.FramePlan
             if (gvData.RowCount > 0)
             {
                 int[] arrInt = gvData.GetSelectedRows();
+                Array.Sort(arrInt);
                 DataRow dataRow; ;
                 // With no selection, the last row in the grid is removed.
                 if (arrInt.Length == 0)
