@@ -2905,6 +2905,7 @@ namespace StudentManager.Graduation
         private void mnuItemDeleteTestSchedule_Click(object sender, System.EventArgs e)
         {
             int[] intRowList = gvTestSchedule.GetSelectedRows();
+            Array.Sort(intRowList);
             if (intRowList.Length > 0)
             {
                 for (int i = intRowList.Length - 1; i >= 0; i--)
