@@ -1505,6 +1505,7 @@ namespace StudentManager.Learning
         private void mnuItemDeleteTestSchedule_Click(object sender, EventArgs e)
         {
             int[] index = gvTestSchedule.GetSelectedRows();
+            Array.Sort(index);
             if (index.Length > 0)
             {
                 for (int j = index.Length - 1; j >= 0; j--)
