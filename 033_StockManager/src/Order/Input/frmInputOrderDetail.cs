@@ -1506,6 +1506,7 @@ namespace StockManager.Order.Input
         private bool DeleteDetail()
         {
             int[] intSelectedRows = gvData.GetSelectedRows();
+            Array.Sort(intSelectedRows);
             if (intSelectedRows.Length > 0)
             {
                 // This walks the selection backwards. Setting IsDeleted hides the row through the
@@ -1738,7 +1739,13 @@ namespace StockManager.Order.Input
         private void HideCmdResult()
         {
             System.Threading.Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
