@@ -623,6 +623,7 @@ namespace StockManager.Order.Output
         private bool DeleteDetail()
         {
             int[] intSelectedRow = gvData.GetSelectedRows();
+            Array.Sort(intSelectedRow);
             if (intSelectedRow.Length > 0)
             {
                 // Walks the selected handles from last to first.
@@ -827,7 +828,13 @@ namespace StockManager.Order.Output
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
