@@ -840,6 +840,7 @@ namespace StockManager.Voucher.Input
         private bool DeleteDetail()
         {
             int[] rows = gvData.GetSelectedRows();
+            Array.Sort(rows);
             if (rows.Length > 0)
             {
                 // Walks backwards because each flagged row drops out of the filtered view, which
@@ -1151,7 +1152,13 @@ namespace StockManager.Voucher.Input
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, System.EventArgs e)
