@@ -811,6 +811,7 @@ namespace StockManager.Voucher.Output
             // Lines are not removed but flagged with Quantity 0 and IsDeleted 1. SaveDetail then
             // deletes the stored ones, and the row filter hides them.
             int[] index = gvData.GetSelectedRows();
+            Array.Sort(index);
 
             if (index.Length > 0)
             {
@@ -1295,7 +1296,13 @@ namespace StockManager.Voucher.Output
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
