@@ -359,6 +359,7 @@ namespace ExamManager.ShareExam
         private bool DeleteExam()
         {
             int[] selectedRows = gvExam.GetSelectedRows();
+            Array.Sort(selectedRows);
             if (selectedRows.Length > 0)
             {
                 // Backwards, because a row flagged IsDeleted = 1 drops out of the view filter.
