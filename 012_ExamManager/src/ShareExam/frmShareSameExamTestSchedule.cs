@@ -423,6 +423,7 @@ namespace ExamManager.ShareExam
         private bool DeleteSameExam()
         {
             int[] arrSelectRow = gvSameExam.GetSelectedRows();
+            Array.Sort(arrSelectRow);
             if (arrSelectRow.Length > 0)
             {
                 // Handles are visited from last to first. A row that drops out of the IsDeleted =
