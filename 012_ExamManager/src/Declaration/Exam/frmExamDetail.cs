@@ -571,6 +571,7 @@ namespace ExamManager.Declaration.Exam
         bool DeleteDetail()
         {
             int[] selected = gvData.GetSelectedRows();
+            Array.Sort(selected);
             if (selected.Length > 0)
             {
                 for (int i = selected.Length - 1; i >= 0; i--)
