@@ -849,6 +849,7 @@ namespace ExamManager.Declaration.ExamSchema
         private bool DeleteExamSchemaDetail()
         {
             int[] selectedRows = gvExamSchemaDetail.GetSelectedRows();
+            Array.Sort(selectedRows);
             if (selectedRows.Length > 0)
             {
                 for (int i = selectedRows.Length - 1; i >= 0; i--)
