@@ -383,7 +383,7 @@ namespace Account.Declaration.Tests
         /// <summary>
         /// Phiếu thu học phí tín chỉ: a credit (subject mark) fee and a tuition item are ticked;
         /// the receipt is saved as a credit receipt with both kinds of detail rows (its total is
-        /// the tuition items'; the subjects name what they pay for).
+        /// the tuition items' and the subjects' money).
         /// </summary>
         [Fact]
         public void CreditReceiptIsSavedWithItemAndSubjectRows()
@@ -400,7 +400,7 @@ namespace Account.Declaration.Tests
                 if (!form.IsDisposed) form.Close();
 
                 Assert.Equal(250000m, Convert.ToDecimal(Screen.Sql("SELECT d.Money FROM ACC_Receipt_SubjectMark d JOIN ACC_Receipt r ON r.ReceiptID = d.ReceiptID " +
-                    "WHERE d.SubjectMarkID = @p0 AND r.IsReceiptFor43 = 1 AND r.TotalMoney = 100000", mark)));
+                    "WHERE d.SubjectMarkID = @p0 AND r.IsReceiptFor43 = 1 AND r.TotalMoney = 350000", mark)));
                 Assert.Equal(100000m, Convert.ToDecimal(f.Value("SELECT d.Money FROM ACC_Receipt r JOIN ACC_ReceiptDetail d ON d.ReceiptID = r.ReceiptID WHERE r.StudentID = @p0 AND d.ReceiptSegmentID = @p1")));
             }
         }
