@@ -321,10 +321,11 @@ namespace SMSObject
         public SMS_Area Get(Int32? intAreaID)
         {
             SMS_Area objSMS_Area = new SMS_Area();
-            if (this.objIData != null) objSMS_Area.IDB = this.objIData;
+            if (this.bolIsExistIData) objSMS_Area.IDB = this.objIData;
             objSMS_Area.AreaID = intAreaID;
             if (objSMS_Area.Get()) return objSMS_Area;
             this.objErrorException = objSMS_Area.ErrorException;
+            if (!objSMS_Area.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
