@@ -168,10 +168,11 @@ namespace SMSObject
         public SMS_BarcodeTemp Get(string strBarcode)
         {
             SMS_BarcodeTemp objBarcodeTemp = new SMS_BarcodeTemp();
-            if (this.objIData != null) objBarcodeTemp.IDB = this.objIData;
+            if (this.bolIsExistIData) objBarcodeTemp.IDB = this.objIData;
             objBarcodeTemp.Barcode = strBarcode;
             if (objBarcodeTemp.Get()) return objBarcodeTemp;
             objErrorException = objBarcodeTemp.ErrorException;
+            if (!objBarcodeTemp.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         public Boolean ExecNonQuery(string storeName, params object[] pars)
