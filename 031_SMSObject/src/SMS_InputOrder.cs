@@ -691,9 +691,9 @@ namespace SMSObject
 		public SMS_InputOrder Get(Nullable<long> lngInputOrderID)
 		{
              SMS_InputOrder objSMS_InputOrder = new SMS_InputOrder();
-             // The check is on objIData, not the flag. An IData left over after Commit or Rollback
-             // is still handed on, and the new instance then treats it as a shared connection.
-             if (this.objIData != null)
+             // The check is on the flag, not objIData. An IData left over after Commit or Rollback
+             // is not handed on; only a shared connection is.
+             if (this.bolIsExistIData)
                           objSMS_InputOrder.IDB = this.objIData;
              objSMS_InputOrder.InputOrderID = lngInputOrderID;
              if (objSMS_InputOrder.Get())
@@ -701,6 +701,7 @@ namespace SMSObject
              else
              {
                          this.objErrorException = objSMS_InputOrder.ErrorException;
+                         if (!objSMS_InputOrder.bolIsExistIData) bolIsExistIData = false;
                          return null;
              }
 
