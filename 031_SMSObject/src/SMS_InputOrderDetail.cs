@@ -577,7 +577,7 @@ namespace SMSObject
 		// Loads into a new object and leaves this one's fields untouched. The shared IData is
 		// handed over so the read runs inside the same transaction as this object.
 		SMS_InputOrderDetail objSMS_InputOrderDetail = new SMS_InputOrderDetail();
-		if (objIData != null)
+		if (bolIsExistIData)
 			objSMS_InputOrderDetail.IDB = objIData;
 		objSMS_InputOrderDetail.InputOrderDetailID = lngInputOrderDetailID;
 		if (objSMS_InputOrderDetail.Get())
@@ -587,6 +587,7 @@ namespace SMSObject
 			// On "not found" the copied exception can be null, replacing any earlier error held
 			// here.
 			objErrorException = objSMS_InputOrderDetail.ErrorException;
+			if (!objSMS_InputOrderDetail.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 	}
