@@ -435,7 +435,7 @@ namespace SMSObject
 		)
 		{
 			SMS_InputType obj = new SMS_InputType();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.InputTypeID = intInputTypeID;
 
@@ -445,6 +445,7 @@ namespace SMSObject
 			{
 				// Passes the inner failure up, so the caller sees it through this instance.
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
