@@ -919,7 +919,7 @@ namespace SMSObject{
         public SMS_InputVoucher Get(System.Nullable<System.Int64> lngInputVoucherID)
         {
             SMS_InputVoucher obj =new SMS_InputVoucher();
-            if(objIData!=null)
+            if(bolIsExistIData)
                 obj.IDB = objIData;
             obj.InputVoucherID=lngInputVoucherID;
             if(obj.Get())
@@ -927,6 +927,7 @@ namespace SMSObject{
             else
             {
                 objErrorException=obj.ErrorException;
+                if(!obj.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
