@@ -461,7 +461,7 @@ namespace SMSObject
         public SMS_InputVoucherDetail Get(long? lngInputVoucherDetailID)
         {
             SMS_InputVoucherDetail objSMS_InputVoucherDetail = new SMS_InputVoucherDetail();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSMS_InputVoucherDetail.IDB = objIData;
             objSMS_InputVoucherDetail.InputVoucherDetailID = lngInputVoucherDetailID;
             if (objSMS_InputVoucherDetail.Get())
@@ -469,6 +469,7 @@ namespace SMSObject
             else
             {
                 this.objErrorException = objSMS_InputVoucherDetail.ErrorException;
+                if (!objSMS_InputVoucherDetail.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
