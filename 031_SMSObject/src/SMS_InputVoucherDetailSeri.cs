@@ -323,7 +323,7 @@ namespace SMSObject
 		public SMS_InputVoucherDetailSeri Get(Nullable<long> lngIVDSeriID)
 		{
 			SMS_InputVoucherDetailSeri objInstance = new SMS_InputVoucherDetailSeri();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objInstance.IDB = objIData;
 			objInstance.IVDSeriID = lngIVDSeriID;
 			if (objInstance.Get())
@@ -331,6 +331,7 @@ namespace SMSObject
 			else
 			{
 				objErrorException = objInstance.ErrorException;
+				if (!objInstance.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
