@@ -857,10 +857,11 @@ namespace SMSObject
 		public SMS_Item Get(Int64? lngItemID)
 		{
 			SMS_Item obj = new SMS_Item();
-			if (objIData != null) obj.IDB = objIData;
+			if (bolIsExistIData) obj.IDB = objIData;
 			obj.ItemID = lngItemID;
 			if (obj.Get()) return obj;
 			objErrorException = obj.ErrorException;
+			if (!obj.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
