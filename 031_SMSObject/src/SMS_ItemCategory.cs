@@ -285,7 +285,7 @@ namespace SMSObject
 			SMS_ItemCategory objSMS_ItemCategory = new SMS_ItemCategory();
 			// The new instance shares this object's IData, so the lookup runs on the same
 			// connection and transaction when one is open.
-			if (objIData != null) objSMS_ItemCategory.IDB = objIData;
+			if (bolIsExistIData) objSMS_ItemCategory.IDB = objIData;
 			objSMS_ItemCategory.ItemCategoryID = intItemCategoryID;
 			if (objSMS_ItemCategory.Get())
 				return objSMS_ItemCategory;
@@ -294,6 +294,7 @@ namespace SMSObject
 				// On failure the inner instance's error is copied up so callers can read it from
 				// this object.
 				this.objErrorException = objSMS_ItemCategory.ErrorException;
+				if (!objSMS_ItemCategory.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
