@@ -330,11 +330,12 @@ namespace SMSObject
             // The result shares this object's connection, so it joins any open transaction. On
             // failure, its error is copied here and null is returned, and this object's own fields
             // stay unchanged.
-            if (objIData != null) objItemGroup.IDB = objIData;
+            if (bolIsExistIData) objItemGroup.IDB = objIData;
             objItemGroup.ItemGroupID  = intItemGroupID ;
             if (objItemGroup.Get()) return objItemGroup;
             else {
                 objErrorException = objItemGroup.ErrorException ;
+                if (!objItemGroup.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }        
