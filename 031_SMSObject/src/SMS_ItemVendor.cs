@@ -394,9 +394,9 @@ namespace SMSObject
 		public SMS_ItemVendor Get(Nullable<long> lngItemVendorID)
 		{
 			// A new object is filled in, so this instance's own fields stay untouched. It shares
-			// this instance's IData, if any, so the load can run inside the same transaction.
+			// this instance's shared IData, if any, so the load can run inside the same transaction.
 			SMS_ItemVendor objSMS_ItemVendor = new SMS_ItemVendor();
-			if(objIData != null) objSMS_ItemVendor.IDB = objIData;
+			if(bolIsExistIData) objSMS_ItemVendor.IDB = objIData;
 			objSMS_ItemVendor.ItemVendorID = lngItemVendorID;
 			if(objSMS_ItemVendor.Get()) return objSMS_ItemVendor;
 			else
@@ -404,6 +404,7 @@ namespace SMSObject
 				// On failure the loader's error is copied here so that the caller of this instance
 				// can read it. Null is returned for both a missing row and an error.
 				objErrorException = objSMS_ItemVendor.ErrorException;
+				if(!objSMS_ItemVendor.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			} 
 		}
