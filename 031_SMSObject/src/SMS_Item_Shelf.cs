@@ -233,10 +233,10 @@ namespace SMSObject
 		/// <returns>Đối tượng kết quả</returns>
 		public SMS_Item_Shelf Get(long? lngItemAreaID)
 		{
-			// The result is a new object that shares this object's IData, if any. On failure the
+			// The result is a new object that shares this object's shared IData, if any. On failure the
 			// error is copied here and null is returned; this object's own fields are not changed.
 			SMS_Item_Shelf objResultObject = new SMS_Item_Shelf();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objResultObject.IDB = objIData;
 			objResultObject.ItemAreaID = lngItemAreaID;
 			if(objResultObject.Get())
@@ -244,6 +244,7 @@ namespace SMSObject
 			else
 			{
 				objErrorException = objResultObject.ErrorException;
+				if (!objResultObject.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
