@@ -279,10 +279,11 @@ namespace SMSObject
         public SMS_Line Get(Nullable<int> intLineID)
         {
             SMS_Line objLine = new SMS_Line();
-            if (this.objIData != null) objLine.IDB = this.objIData;
+            if (this.bolIsExistIData) objLine.IDB = this.objIData;
             objLine.LineID = intLineID;
             if (objLine.Get()) return objLine;
             objErrorException = objLine.ErrorException;
+            if (!objLine.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         /// <summary>
