@@ -250,14 +250,15 @@ namespace SMSObject
 		public SMS_MaterialItem Get(Nullable<long> lngMaterialItemID)
 		{
 			SMS_MaterialItem obj = new SMS_MaterialItem();
-			// objIData is tested rather than the shared flag, so a connection left over from an
-			// earlier call is also passed on and treated as shared.
-			if(objIData!=null)
+			// The shared flag is tested rather than objIData, so a connection left over from an
+			// earlier call is not passed on.
+			if(bolIsExistIData)
 				obj.IDB = objIData;
 			obj.MaterialItemID = lngMaterialItemID;
 			if(obj.Get())
 				return obj;
 			objErrorException = obj.ErrorException;
+			if(!obj.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		/// <summary>
