@@ -524,12 +524,13 @@ namespace SMSObject
             // The new object is handed this connection so that the load runs inside the same
             // transaction. Through the IDB setter, a non-null objIData also marks it as shared
             // there.
-            if (objIData != null) objObject.IDB = objIData;
+            if (bolIsExistIData) objObject.IDB = objIData;
             objObject.OutputOrderID = lngOutputOrderID;
             if (objObject.Get()) return objObject;
             // The child's error is copied so the caller can read it from this object. On null, a
             // null error means no row was found.
             objErrorException = objObject.ErrorException;
+            if (!objObject.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         #endregion
