@@ -647,7 +647,7 @@ namespace SMSObject
             SMS_OutputOrderDetail objObject = new SMS_OutputOrderDetail();
             // Passes the shared connection on, so the lookup runs inside the caller's transaction
             // when there is one. The new object's own flag is set through IDB.
-            if (objIData != null)
+            if (bolIsExistIData)
                 objObject.IDB = objIData;
             objObject.OutputOrderDetailID = lngOutputOrderDetailID;
             if (objObject.Get())
