@@ -417,13 +417,14 @@ namespace SMSObject
 		public SMS_OutputType Get(int? intOutputTypeID)
 		{
 			SMS_OutputType objSMS_OutputType = new SMS_OutputType();
-			if (objIData != null) objSMS_OutputType.IDB = objIData;
+			if (bolIsExistIData) objSMS_OutputType.IDB = objIData;
 			objSMS_OutputType.OutputTypeID = intOutputTypeID;
 			if (objSMS_OutputType.Get())
 				return objSMS_OutputType;
 			else
 			{
 				objErrorException = objSMS_OutputType.ErrorException;
+				if (!objSMS_OutputType.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
