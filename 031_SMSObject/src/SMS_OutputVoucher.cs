@@ -1364,7 +1364,7 @@ namespace SMSObject
 			// Passing the shared IData lets the lookup run inside the caller's transaction and see
 			// its uncommitted changes. The child then also shares the rollback-on-failure
 			// behaviour.
-			if (objIData != null) objResult.IDB = objIData;
+			if (bolIsExistIData) objResult.IDB = objIData;
 			objResult.OutputVoucherID = lngOutputVoucherID;
 			if (objResult.Get()) return objResult;
 			else
@@ -1372,6 +1372,7 @@ namespace SMSObject
 				// The child's error is copied here, so the caller can inspect it on this instance
 				// after a null return.
 				objErrorException = objResult.ErrorException;
+				if (!objResult.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
