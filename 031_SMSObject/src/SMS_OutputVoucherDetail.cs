@@ -474,10 +474,11 @@ namespace SMSObject
 			SMS_OutputVoucherDetail objSMS_OutputVoucherDetail = new SMS_OutputVoucherDetail();
 			// The new object shares this object's IData, so the lookup runs inside any open
 			// transaction. When the load fails, its error is copied here and null is returned.
-			if(this.objIData != null) objSMS_OutputVoucherDetail.IDB = this.objIData;
+			if(this.bolIsExistIData) objSMS_OutputVoucherDetail.IDB = this.objIData;
 			objSMS_OutputVoucherDetail.OutputVoucherDetailID = lngOutputVoucherDetailID;
 			if(objSMS_OutputVoucherDetail.Get()) return objSMS_OutputVoucherDetail;
 			this.objErrorException = objSMS_OutputVoucherDetail.ErrorException;
+			if(!objSMS_OutputVoucherDetail.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
