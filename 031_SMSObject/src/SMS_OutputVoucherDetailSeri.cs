@@ -361,10 +361,11 @@ namespace SMSObject
         public SMS_OutputVoucherDetailSeri Get(long? lngOVDSeriID)
         {
             SMS_OutputVoucherDetailSeri objSMS_OutputVoucherDetailSeri = new SMS_OutputVoucherDetailSeri();
-            if (objIData != null) objSMS_OutputVoucherDetailSeri.IDB = objIData;
+            if (bolIsExistIData) objSMS_OutputVoucherDetailSeri.IDB = objIData;
             objSMS_OutputVoucherDetailSeri.OVDSeriID = lngOVDSeriID;
             if (objSMS_OutputVoucherDetailSeri.Get()) return objSMS_OutputVoucherDetailSeri;
             objErrorException = objSMS_OutputVoucherDetailSeri.ErrorException;
+            if (!objSMS_OutputVoucherDetailSeri.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         /// <summary>
