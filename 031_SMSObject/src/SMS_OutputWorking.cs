@@ -306,15 +306,15 @@ namespace SMSObject
         public SMS_OutputWorking Get(int? intOutputWorkingID)
         {
             SMS_OutputWorking SMS_OutputWorking = new SMS_OutputWorking();
-            // Checks objIData rather than the shared flag. After a per-call operation objIData
-            // still holds that disconnected connection, so the child treats it as shared and never
-            // disconnects it.
-            if (objIData != null) SMS_OutputWorking.IDB = objIData;
+            // Checks the shared flag rather than objIData. After a per-call operation objIData
+            // still holds that disconnected connection, which is therefore not handed to the child.
+            if (bolIsExistIData) SMS_OutputWorking.IDB = objIData;
             SMS_OutputWorking.OutputWorkingID = intOutputWorkingID;
             if (SMS_OutputWorking.Get()) return SMS_OutputWorking;
             else
             {
                 objErrorException = SMS_OutputWorking.ErrorException;
+                if (!SMS_OutputWorking.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
