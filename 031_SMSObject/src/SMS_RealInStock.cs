@@ -286,13 +286,14 @@ namespace SMSObject
         public SMS_RealInStock Get(long? lngRealInStockID)
         {
             SMS_RealInStock objReturn = new SMS_RealInStock();
-            if (objIData != null) objReturn.IDB = objIData;
+            if (bolIsExistIData) objReturn.IDB = objIData;
             objReturn.RealInStockID = lngRealInStockID;
             if (objReturn.Get())
                 return objReturn;
             else
             {
                 objErrorException = objReturn.ErrorException;
+                if (!objReturn.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
