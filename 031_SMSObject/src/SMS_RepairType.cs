@@ -289,13 +289,14 @@ namespace SMSObject
 			// The new object reuses this object's IData, so the lookup runs inside any transaction
 			// open here. Failure copies the error onto this object and returns null.
 			SMS_RepairType objRepairType = new SMS_RepairType();
-			if(objIData != null)
+			if(bolIsExistIData)
 				objRepairType.IDB = objIData;
 			objRepairType.RepairTypeID = intRepairTypeID;
 			if (objRepairType.Get()) return objRepairType;
 			else 
 			{
 				this.objErrorException = objRepairType.ErrorException;
+				if(!objRepairType.bolIsExistIData) bolIsExistIData = false;
 				return null;	
 			}
 		}
