@@ -1338,7 +1338,7 @@ namespace SMSObject
             // A fresh object is used so this instance's fields are not overwritten. It shares this
             // instance's IData, so it runs inside the same transaction when one is open.
             SMS_RepairVoucher objSMS_RepairVoucher = new SMS_RepairVoucher();
-            if (objIData != null) objSMS_RepairVoucher.IDB = objIData;
+            if (bolIsExistIData) objSMS_RepairVoucher.IDB = objIData;
             objSMS_RepairVoucher.RepairVoucherID = lngRepairVoucherID;
             if (objSMS_RepairVoucher.Get())
                 return objSMS_RepairVoucher;
@@ -1348,6 +1348,7 @@ namespace SMSObject
                 // ticket that does not exist gives null with whatever error the inner object held,
                 // possibly none.
                 objErrorException = objSMS_RepairVoucher.ErrorException;
+                if (!objSMS_RepairVoucher.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
