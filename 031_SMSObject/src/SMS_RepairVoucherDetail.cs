@@ -607,7 +607,7 @@ namespace SMSObject {
             // Passing IDB on makes the read run on the same connection and transaction as this
             // object.
             SMS_RepairVoucherDetail objSMS_RepairVoucherDetail = new SMS_RepairVoucherDetail();
-            if (objIData != null) objSMS_RepairVoucherDetail.IDB = objIData;
+            if (bolIsExistIData) objSMS_RepairVoucherDetail.IDB = objIData;
             objSMS_RepairVoucherDetail.RepairVoucherDetailID = lngRepairVoucherDetailID;
             if (objSMS_RepairVoucherDetail.Get()) return objSMS_RepairVoucherDetail;
             else {
@@ -615,6 +615,7 @@ namespace SMSObject {
                 // non-null ErrorException, so a null ErrorException together with a null result
                 // means the row was not found.
                 objErrorException = objSMS_RepairVoucherDetail.ErrorException;
+                if (!objSMS_RepairVoucherDetail.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
