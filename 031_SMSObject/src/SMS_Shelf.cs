@@ -387,12 +387,13 @@ namespace SMSObject
 		public SMS_Shelf Get(int? intShelfID)
 		{
 			SMS_Shelf objSMS_Shelf = new SMS_Shelf();
-			if(objIData != null) objSMS_Shelf.IDB = objIData;
+			if(bolIsExistIData) objSMS_Shelf.IDB = objIData;
 			objSMS_Shelf.ShelfID = intShelfID;
 			if(objSMS_Shelf.Get()) return objSMS_Shelf;
 			else 
 			{
 				objErrorException = objSMS_Shelf.ErrorException;
+				if(!objSMS_Shelf.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
