@@ -274,13 +274,14 @@ namespace SMSObject
 			SMS_Store objSMS_Store = new SMS_Store();
 			// The new instance shares this object's IData, so a lookup made inside an open
 			// transaction runs on the same connection.
-			if (objIData != null) objSMS_Store.IDB = objIData;
+			if (bolIsExistIData) objSMS_Store.IDB = objIData;
 			objSMS_Store.StoreID = intStoreID;
 			if (objSMS_Store.Get())
 				return objSMS_Store;
 			// On failure the inner error is copied here so the caller can read it from this
 			// object.
 			objErrorException = objSMS_Store.ErrorException;
+			if (!objSMS_Store.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		#endregion
