@@ -273,10 +273,11 @@ namespace SMSObject
 		public SMS_TransferType Get(int? intTransferTypeID)
 		{
 			SMS_TransferType objSMS_TransferType = new SMS_TransferType();
-			if (objIData != null) objSMS_TransferType.IDB = objIData;
+			if (bolIsExistIData) objSMS_TransferType.IDB = objIData;
 			objSMS_TransferType.TransferTypeID = intTransferTypeID;
 			if (objSMS_TransferType.Get()) return objSMS_TransferType;
 			objErrorException = objSMS_TransferType.ErrorException;
+			if (!objSMS_TransferType.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		/// <summary>
