@@ -835,9 +835,9 @@ namespace SMSObject
             // Returns a new object rather than filling this one. The new object inherits this
             // object's data object, and with it any open transaction.
             SMS_TransferVoucher objSMS_TransferVoucher = new SMS_TransferVoucher();
-            // Checks objIData rather than the flag. A data object left over from an earlier
-            // non-shared call is therefore handed on too, and the new object treats it as shared.
-            if (objIData != null)
+            // Checks the flag rather than objIData. A data object left over from an earlier
+            // non-shared call is therefore not handed on.
+            if (bolIsExistIData)
                 objSMS_TransferVoucher.IDB = objIData;
             objSMS_TransferVoucher.TransferVoucherID = lngTransferVoucherID;
             if (objSMS_TransferVoucher.Get())
@@ -847,6 +847,7 @@ namespace SMSObject
                 // Copies the child's error so the caller can read it from this object. A null
                 // result covers both "not found" and "failed".
                 objErrorException = objSMS_TransferVoucher.ErrorException;
+                if (!objSMS_TransferVoucher.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
