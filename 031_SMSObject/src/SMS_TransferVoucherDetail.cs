@@ -371,13 +371,14 @@ namespace SMSObject
             // The new object reuses this instance's IData. Setting IDB marks the IData as
             // external, so the lookup runs on the caller's connection and transaction and does not
             // close it.
-            if (objIData != null) objSMS_TransferVoucherDetail.IDB = objIData;
+            if (bolIsExistIData) objSMS_TransferVoucherDetail.IDB = objIData;
             objSMS_TransferVoucherDetail.TransferVoucherDetailID = lngTransferVoucherDetailID;
             if (objSMS_TransferVoucherDetail.Get())
                 return objSMS_TransferVoucherDetail;
             // On failure this returns null and copies the child's exception here, so the caller
             // checks ErrorException on this object rather than on the discarded one.
             objErrorException = objSMS_TransferVoucherDetail.ErrorException;
+            if (!objSMS_TransferVoucherDetail.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         /// <summary>
