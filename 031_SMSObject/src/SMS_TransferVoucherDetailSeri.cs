@@ -388,7 +388,7 @@ namespace SMSObject
         {
             SMS_TransferVoucherDetailSeri objSMS_TransferVoucherDetailSeri =
                 new SMS_TransferVoucherDetailSeri();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSMS_TransferVoucherDetailSeri.IDB = objIData;
             objSMS_TransferVoucherDetailSeri.TVDSeriID = lngTVDSeriID;
             if (objSMS_TransferVoucherDetailSeri.Get())
@@ -396,6 +396,7 @@ namespace SMSObject
             else
             {
                 objErrorException = objSMS_TransferVoucherDetailSeri.ErrorException;
+                if (!objSMS_TransferVoucherDetailSeri.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
