@@ -243,7 +243,7 @@ namespace SystemObject
         public SYS_ActionLog Get(int? intActionLogID)
         {
             SYS_ActionLog taget = new SYS_ActionLog();
-            if (objIData != null)
+            if (bolIsExistIData)
                 taget.IDB = objIData;
             taget.ActionLogID = intActionLogID;
             if (taget.Get())
@@ -253,6 +253,7 @@ namespace SystemObject
             else
             {
                 objErrorException = taget.ErrorException;
+                if (!taget.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
