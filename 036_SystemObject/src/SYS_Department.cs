@@ -209,11 +209,12 @@ namespace SystemObject
         public SYS_Department Get(System.Nullable<int> intDepartmentID)
 		{
 			SYS_Department SYS_Department = new SYS_Department();
-            if (objIData != null) SYS_Department.IDB = this.objIData;
+            if (bolIsExistIData) SYS_Department.IDB = this.objIData;
             SYS_Department.DepartmentID = intDepartmentID;
             if (SYS_Department.Get()) return SYS_Department;
 			// On "not found" the inner error is null, so this clears any earlier error held here.
 			objErrorException = SYS_Department.ErrorException;
+			if (!SYS_Department.bolIsExistIData) bolIsExistIData = false;
 			return null;
         }
         /// <summary>
