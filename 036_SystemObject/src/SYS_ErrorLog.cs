@@ -214,12 +214,13 @@ namespace SystemObject
             SYS_ErrorLog objTmp = new SYS_ErrorLog();
 
             // Passes on the shared connection so the lookup runs inside any open transaction.
-            if (objIData != null) objTmp.IDB = objIData;
+            if (bolIsExistIData) objTmp.IDB = objIData;
 
             objTmp.ErrorLogID = intErrorLogID;
             if (objTmp.Get()) return objTmp;
 
             objErrorException = objTmp.ErrorException;
+            if (!objTmp.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
