@@ -460,7 +460,7 @@ namespace SystemObject
 			// A fresh object is filled, so this instance's own fields are untouched; it joins this
 			// instance's connection when one is set.
 			SYS_GridColumn obj = new SYS_GridColumn();
-			if(objIData != null)
+			if(bolIsExistIData)
 				obj.IDB = objIData;
 			
 			obj.GridColumnID = lngGridColumnID;
@@ -469,6 +469,7 @@ namespace SystemObject
 			// On failure only the error is copied back; null is returned both for a missing row
 			// and for an error.
 			objErrorException = obj.ErrorException;
+			if(!obj.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		#endregion
