@@ -367,7 +367,7 @@ namespace SystemObject
         public SYS_ImageData Get(Nullable<long> lngImageDataID)
         {
             SYS_ImageData obj = new SYS_ImageData();
-            if (objIData != null)
+            if (bolIsExistIData)
                 obj.IDB = objIData;
             obj.ImageDataID = lngImageDataID;
             if (obj.Get())
@@ -377,6 +377,7 @@ namespace SystemObject
                 // On failure the child's error is copied here so the caller can read it from this
                 // object.
                 this.objErrorException = obj.ErrorException;
+                if (!obj.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
