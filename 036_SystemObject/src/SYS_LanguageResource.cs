@@ -172,7 +172,7 @@ namespace SystemObject
 			SYS_LanguageResource objSYS_LanguageResource = new SYS_LanguageResource();
 			// The new instance shares this connection so a lookup inside an open transaction sees
 			// uncommitted changes; without a connection it opens and closes its own.
-			if (this.objIData != null)
+			if (this.bolIsExistIData)
 				objSYS_LanguageResource.IDB = this.objIData;
 			
 			objSYS_LanguageResource.LanguageResourceID = lngLanguageResourceID;
@@ -182,6 +182,7 @@ namespace SystemObject
 			// Null means either not found or an error; ErrorException is copied from the inner
 			// instance and is null when the key simply did not match.
 			objErrorException = objSYS_LanguageResource.ErrorException;
+			if (!objSYS_LanguageResource.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
