@@ -234,7 +234,7 @@ namespace SystemObject
         public SYS_MonthLock Get(DateTime? dtmMonth, int? intOfficeID, int? intType)
         {
             SYS_MonthLock objSYS_MonthLock = new SYS_MonthLock();
-            if (objIData != null) objSYS_MonthLock.IDB = objIData;
+            if (bolIsExistIData) objSYS_MonthLock.IDB = objIData;
             objSYS_MonthLock.Month = dtmMonth;
             objSYS_MonthLock.OfficeID = intOfficeID;
             objSYS_MonthLock.Type = intType;
@@ -243,6 +243,7 @@ namespace SystemObject
             else
             {
                 objErrorException = objSYS_MonthLock.ErrorException;
+                if (!objSYS_MonthLock.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
