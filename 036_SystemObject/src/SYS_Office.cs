@@ -475,7 +475,7 @@ namespace SystemObject
             SYS_Office
  objObject = new SYS_Office
 ();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objObject.IDB = objIData;
             objObject.OfficeID = intOfficeID;
             if (objObject.Get())
@@ -485,6 +485,7 @@ namespace SystemObject
                 // The inner object's error is copied here so the caller sees it; when no row was
                 // found this stays whatever the inner object had, usually null.
                 objErrorException = objObject.ErrorException;
+                if (!objObject.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
