@@ -395,7 +395,7 @@ namespace SystemObject
 			SYS_ParentCourse_Office obj = new SYS_ParentCourse_Office();
 			// The new object shares this instance's IData, so the lookup runs inside the same
 			// connection or transaction.
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.ParentCourseOfficeID = intParentCourseOfficeID;
 			if(obj.Get())
