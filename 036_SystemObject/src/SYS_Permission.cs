@@ -233,7 +233,7 @@ namespace SystemObject
             SYS_Permission obj = new SYS_Permission();
             // Passing the IData on lets the lookup run on the same connection and transaction as
             // this object.
-            if(objIData != null) obj.IDB = objIData;
+            if(bolIsExistIData) obj.IDB = objIData;
 
             obj.PermissionID = strPermissionID;
             // When the load fails, the new object is dropped, and its error is copied here so the
@@ -242,6 +242,7 @@ namespace SystemObject
             else
             {
                 objErrorException = obj.ErrorException;
+                if(!obj.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
