@@ -170,13 +170,14 @@ namespace SystemObject{
 		public SYS_PermissionCategory Get(string strPermissionCategoryID)
 		{
 	      		SYS_PermissionCategory objSYS_PermissionCategory = new SYS_PermissionCategory();
-	      		if(objIData != null) objSYS_PermissionCategory.IDB = objIData;
+	      		if(bolIsExistIData) objSYS_PermissionCategory.IDB = objIData;
 	      		objSYS_PermissionCategory.PermissionCategoryID = strPermissionCategoryID;
 	      		if (objSYS_PermissionCategory.Get())
 		       		return objSYS_PermissionCategory;
 		  	else
 		  	{
 				objErrorException = objSYS_PermissionCategory.ErrorException;
+				if(!objSYS_PermissionCategory.bolIsExistIData) bolIsExistIData = false;
 		       		return null;
 		       	}
 		}
