@@ -186,13 +186,14 @@ namespace SystemObject{
 		public SYS_PermissionGroup Get(string strPermissionGroupID)
 		{
 	      		SYS_PermissionGroup objSYS_PermissionGroup = new SYS_PermissionGroup();
-	      		if(objIData != null) objSYS_PermissionGroup.IDB = objIData;
+	      		if(bolIsExistIData) objSYS_PermissionGroup.IDB = objIData;
 	      		objSYS_PermissionGroup.PermissionGroupID = strPermissionGroupID;
 	      		if (objSYS_PermissionGroup.Get())
 		       		return objSYS_PermissionGroup;
 		  	else
 		  	{
 				objErrorException = objSYS_PermissionGroup.ErrorException;
+				if(!objSYS_PermissionGroup.bolIsExistIData) bolIsExistIData = false;
 		       		return null;
 		       	}
 		}
