@@ -174,10 +174,11 @@ namespace SystemObject
         public SYS_Role Get(System.Nullable<int> intRoleID)
 		{
 			SYS_Role SYS_Role = new SYS_Role();
-            if (objIData != null) SYS_Role.IDB = this.objIData;
+            if (bolIsExistIData) SYS_Role.IDB = this.objIData;
             SYS_Role.RoleID = intRoleID;
             if (SYS_Role.Get()) return SYS_Role;
 			objErrorException = SYS_Role.ErrorException;
+			if (!SYS_Role.bolIsExistIData) bolIsExistIData = false;
 			return null;
         }
         public bool ExecNonQuery(String storeName, params object[] pars)
