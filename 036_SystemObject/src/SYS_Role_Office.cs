@@ -200,7 +200,7 @@ namespace SystemObject
         public SYS_Role_Office Get(int? intRoleID, int? intOfficeID)
         {
             SYS_Role_Office objSYS_Role_Office = new SYS_Role_Office();
-            if (objIData != null) objSYS_Role_Office.IDB = objIData;
+            if (bolIsExistIData) objSYS_Role_Office.IDB = objIData;
             objSYS_Role_Office.RoleID = intRoleID;
             objSYS_Role_Office.OfficeID = intOfficeID;
             if (objSYS_Role_Office.Get()) return objSYS_Role_Office;
@@ -209,6 +209,7 @@ namespace SystemObject
                 // The error is copied across so the caller can inspect it on this object after
                 // getting null.
                 objErrorException = objSYS_Role_Office.ErrorException;
+                if (!objSYS_Role_Office.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
