@@ -169,7 +169,7 @@ namespace SystemObject
         public SYS_Role_Science Get(int? intRoleID, String strScienceID)
         {
             SYS_Role_Science taget = new SYS_Role_Science();
-            if (objIData != null)
+            if (bolIsExistIData)
                 taget.IDB = objIData;
             taget.RoleID = intRoleID;
             taget.ScienceID = strScienceID;
@@ -180,6 +180,7 @@ namespace SystemObject
             else
             {
                 objErrorException = taget.ErrorException;
+                if (!taget.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
