@@ -193,7 +193,7 @@ namespace SystemObject
         {
             SYS_Role_SpecialBranch obj = new SYS_Role_SpecialBranch();
             // Passes on the shared IData so the lookup joins the caller's transaction.
-            if (objIData != null)
+            if (bolIsExistIData)
                 obj.IDB = objIData;
             obj.RoleID = intRoleID;
             obj.SpecialBranchID = strSpecialBranchID;
