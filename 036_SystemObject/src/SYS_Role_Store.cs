@@ -180,13 +180,14 @@ namespace SystemObject
 
             // Carries over the shared connection so the read sees uncommitted rows of the current
             // transaction.
-            if (objIData != null) objTmp.IDB = objIData;
+            if (bolIsExistIData) objTmp.IDB = objIData;
 
             objTmp.RoleID = intRoleID;
             objTmp.StoreID = intStoreID;
             if (objTmp.Get()) return objTmp;
 
             objErrorException = objTmp.ErrorException;
+            if (!objTmp.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
