@@ -229,13 +229,14 @@ namespace SystemObject
         public SYS_Setting Get(string strKeyData)
         {
             SYS_Setting objSYS_Setting = new SYS_Setting();
-            if (objIData != null) objSYS_Setting.IDB = objIData;
+            if (bolIsExistIData) objSYS_Setting.IDB = objIData;
             objSYS_Setting.KeyData = strKeyData;
             if (objSYS_Setting.Get())
                 return objSYS_Setting;
             else
             {
                 objErrorException = objSYS_Setting.ErrorException;
+                if (!objSYS_Setting.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
