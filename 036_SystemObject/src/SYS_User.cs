@@ -659,13 +659,14 @@ namespace SystemObject
         /// <param name="strUsername"></param>    
         public SYS_User Get(string strUsername) {
             SYS_User info = new SYS_User();
-            if (objIData != null)
+            if (bolIsExistIData)
                 info.IDB = objIData;
             info.Username = strUsername;
             if (info.Get())
                 return info;
             else {
                 objErrorException = info.ErrorException;
+                if (!info.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
