@@ -211,7 +211,7 @@ namespace SystemObject
 			// The result is a separate object that reuses this instance's connection when one is
 			// set.
 			SYS_User_Role obj = new SYS_User_Role();
-			if(objIData != null)
+			if(bolIsExistIData)
 				obj.IDB = objIData;
 			
 			obj.Username = strUsername;
@@ -221,6 +221,7 @@ namespace SystemObject
 			// Null is returned for both a missing pair and an error; only ErrorException tells
 			// them apart.
 			objErrorException = obj.ErrorException;
+			if(!obj.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		#endregion
