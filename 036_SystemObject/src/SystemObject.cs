@@ -164,7 +164,7 @@ namespace SystemObject
         public SYS_Role_SubjectGroup Get(int? intRoleID, string strSubjectGroupID)
         {
             SYS_Role_SubjectGroup SYS_Role_SubjectGroup = new SYS_Role_SubjectGroup();
-            if (objIData != null)
+            if (bolIsExistIData)
                 SYS_Role_SubjectGroup.IDB = objIData;
             SYS_Role_SubjectGroup.RoleID = intRoleID;
             SYS_Role_SubjectGroup.SubjectGroupID = strSubjectGroupID;
@@ -173,6 +173,7 @@ namespace SystemObject
             else
             {
                 objErrorException = SYS_Role_SubjectGroup.ErrorException;
+                if (!SYS_Role_SubjectGroup.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
@@ -573,7 +574,7 @@ namespace SystemObject
         public SYS_Role_Permission Get(int? intRoleID, string strPermissionID)
         {
             SYS_Role_Permission SYS_Role_Permission = new SYS_Role_Permission();
-            if (objIData != null)
+            if (bolIsExistIData)
                 SYS_Role_Permission.IDB = objIData;
             SYS_Role_Permission.RoleID = intRoleID;
             SYS_Role_Permission.PermissionID = strPermissionID;
@@ -582,6 +583,7 @@ namespace SystemObject
             else
             {
                 objErrorException = SYS_Role_Permission.ErrorException;
+                if (!SYS_Role_Permission.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
