@@ -1299,7 +1299,7 @@ namespace TalmeMex
 			HRS_Contract objHRS_Contract = new HRS_Contract();
 			// Sharing objIData carries over the caller's transaction state through the IDB setter,
 			// so the lookup runs inside the same transaction when one is open.
-			if (objIData != null) objHRS_Contract.IDB = objIData;
+			if (bolIsExistIData) objHRS_Contract.IDB = objIData;
 			objHRS_Contract.ContractID = lngContractID;
 			if (objHRS_Contract.Get())
 				return objHRS_Contract;
@@ -1308,6 +1308,7 @@ namespace TalmeMex
 			// ErrorException on this object. A missing row returns null with no exception
 			// recorded.
 			objErrorException = objHRS_Contract.ErrorException;
+			if (!objHRS_Contract.bolIsExistIData) bolIsExistIData = false;
 
 			return null;			
 		}
