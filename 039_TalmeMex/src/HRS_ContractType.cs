@@ -270,7 +270,7 @@ namespace TalmeMex
             HRS_ContractType objHRS_ContractType = new HRS_ContractType();
             // The new object joins the same connection and transaction as this one, so the load
             // runs inside any open transaction.
-            if ((object)objIData != null) objHRS_ContractType.IDB = objIData;
+            if (bolIsExistIData) objHRS_ContractType.IDB = objIData;
             objHRS_ContractType.ContractTypeID = intContractTypeID;
             if (objHRS_ContractType.Get()) return objHRS_ContractType;
             else
@@ -279,6 +279,7 @@ namespace TalmeMex
                 // Get recorded it; the result is null whether the row was missing or an error
                 // occurred.
                 objErrorException = objHRS_ContractType.ErrorException;
+                if (!objHRS_ContractType.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
