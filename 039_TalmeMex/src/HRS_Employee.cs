@@ -1013,11 +1013,12 @@ public class HRS_Employee
 		HRS_Employee res = new HRS_Employee();
 		// Assigning through IDB also marks the child as using an external data object, so the
 		// child never disconnects it.
-		if (objIData != null) res.IDB = objIData;
+		if (bolIsExistIData) res.IDB = objIData;
 		res.EmployeeID = lngEmployeeID;
 		if (res.Get()) return res; 
 		else { 
 			objErrorException = res.ErrorException; 
+			if (!res.bolIsExistIData) bolIsExistIData = false;
 			return null; 
 		}
 	}
