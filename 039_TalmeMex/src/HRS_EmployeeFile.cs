@@ -335,15 +335,16 @@ namespace TalmeMex
         public HRS_EmployeeFile Get(long? lngFileID)
         {
             HRS_EmployeeFile objHRS_EmployeeFile = new HRS_EmployeeFile();
-            // The new object shares this object's connection, so a load failure there rolls back
-            // this object's shared transaction too, while this object's flag stays set.
-            if (objIData != null) objHRS_EmployeeFile.IDB = objIData;
+            // The new object shares this object's shared connection, so a load failure there rolls
+            // back this object's shared transaction too, and this object's flag is then cleared.
+            if (bolIsExistIData) objHRS_EmployeeFile.IDB = objIData;
             objHRS_EmployeeFile.FileID = lngFileID;
             if(objHRS_EmployeeFile.Get())
                 return objHRS_EmployeeFile;
             // On a missing row ErrorException is null here, so null from this method with no error
             // means not found.
             this.objErrorException = objHRS_EmployeeFile.ErrorException;
+            if (!objHRS_EmployeeFile.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
