@@ -428,7 +428,7 @@ namespace TalmeMex
 			// Passes on this object's data object so the load joins the same transaction; the
 			// current object's fields are left untouched.
 			HRS_EmployeeObject obj = new HRS_EmployeeObject();
-			if (objIData != null) 
+			if (bolIsExistIData) 
 				obj.IDB = objIData;
 			obj.EmployeeObjectID = intEmployeeObjectID;
 			if (obj.Get())
@@ -440,6 +440,7 @@ namespace TalmeMex
 				// On failure the child's exception is copied here so the caller can read it from
 				// this instance.
 				this.objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
