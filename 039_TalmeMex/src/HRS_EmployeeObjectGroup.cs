@@ -319,15 +319,16 @@ namespace TalmeMex
 		public HRS_EmployeeObjectGroup Get(int? intEmployeeObjectGroupID)
 		{
 			HRS_EmployeeObjectGroup objHRS_EmployeeObjectGroup = new HRS_EmployeeObjectGroup();
-			// The loaded group is a new object. It shares this object's connection when one
-			// exists, and this object's own fields are left as they were.
-			if (objIData != null) objHRS_EmployeeObjectGroup.IDB = objIData;
+			// The loaded group is a new object. It shares this object's connection when it
+			// is shared, and this object's own fields are left as they were.
+			if (bolIsExistIData) objHRS_EmployeeObjectGroup.IDB = objIData;
 			objHRS_EmployeeObjectGroup.EmployeeObjectGroupID = intEmployeeObjectGroupID;
 			if (objHRS_EmployeeObjectGroup.Get())
 				return objHRS_EmployeeObjectGroup;
 			// The inner object's error is copied here so the caller can read it from this
 			// instance. It may be null when the row was simply not found.
 			objErrorException = objHRS_EmployeeObjectGroup.ErrorException;
+			if (!objHRS_EmployeeObjectGroup.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
