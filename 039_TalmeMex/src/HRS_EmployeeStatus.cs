@@ -273,12 +273,13 @@ public class HRS_EmployeeStatus
 	public HRS_EmployeeStatus Get(int? intEmployeeStatusID)
 	{
 		HRS_EmployeeStatus tclsHRS_EmployeeStatus = new HRS_EmployeeStatus();
-		if(this.objIData!=null)tclsHRS_EmployeeStatus.IDB = this.objIData;
+		if(this.bolIsExistIData)tclsHRS_EmployeeStatus.IDB = this.objIData;
 		tclsHRS_EmployeeStatus.EmployeeStatusID = intEmployeeStatusID;
 		if(tclsHRS_EmployeeStatus.Get()) return tclsHRS_EmployeeStatus;
 		else
 		{
 			this.objErrorException = tclsHRS_EmployeeStatus.ErrorException;
+			if(!tclsHRS_EmployeeStatus.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 	}
