@@ -219,7 +219,7 @@ namespace TalmeMex
 			// The new object inherits this object's data object so the lookup runs inside the same
 			// transaction.
 			HRS_MonthLevel obj = new HRS_MonthLevel();
-			if (objIData != null) 
+			if (bolIsExistIData) 
 				obj.IDB = objIData;
 			obj.MonthLevelID = intMonthLevelID;
 			if (obj.Get())
@@ -229,6 +229,7 @@ namespace TalmeMex
 			else
 			{
 				this.objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
