@@ -483,7 +483,7 @@ namespace TalmeMex
 		public HRS_PersonalRelation Get(System.Nullable<long> lngPersonalRelationID)
 		{
 			HRS_PersonalRelation objHRS_PersonalRelation = new HRS_PersonalRelation();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objHRS_PersonalRelation.IDB = objIData;
 			objHRS_PersonalRelation.PersonalRelationID = lngPersonalRelationID;
 			if (objHRS_PersonalRelation.Get())
@@ -493,6 +493,7 @@ namespace TalmeMex
 				// On failure the inner object's error is copied here so the caller can inspect it
 				// on this instance.
 				objErrorException = objHRS_PersonalRelation.ErrorException;
+				if (!objHRS_PersonalRelation.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
