@@ -571,7 +571,7 @@ namespace TalmeMex
 			// The lookup runs on a fresh object, so this instance's fields are left untouched. A
 			// shared connection is passed on, so the read takes part in the open transaction.
 			HRS_Reward obj = new HRS_Reward();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.RewardID = lngRewardID;
 			if (obj.Get())
@@ -581,6 +581,7 @@ namespace TalmeMex
 				// On failure this instance gets the inner error, which is null when the row simply
 				// does not exist.
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
