@@ -573,12 +573,13 @@ namespace TalmeMex{
         public HRS_SalaryQuota Get(int? intSalaryQuotaID)
         {
             HRS_SalaryQuota objHRS_SalaryQuota = new HRS_SalaryQuota();
-            if (objIData != null) objHRS_SalaryQuota.IDB = objIData;
+            if (bolIsExistIData) objHRS_SalaryQuota.IDB = objIData;
             objHRS_SalaryQuota.SalaryQuotaID = intSalaryQuotaID;
             if (objHRS_SalaryQuota.Get()) return objHRS_SalaryQuota;
             else
             {
                 objErrorException = objHRS_SalaryQuota.ErrorException;
+                if (!objHRS_SalaryQuota.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         } 
