@@ -257,12 +257,13 @@ namespace TalmeMex
 			HRS_SalaryQuotaGroup obj = new HRS_SalaryQuotaGroup();
 			// The new record joins this one's connection, so a lookup made inside an open
 			// transaction reads through that same transaction.
-			if (objIData != null) obj.IDB = objIData;
+			if (bolIsExistIData) obj.IDB = objIData;
 			obj.SalaryQuotaGroupID = intSalaryQuotaGroupID;
 			// On failure the error is copied back here so callers can inspect it on this instance
 			// after getting null.
 			if (obj.Get()) return obj;
 			objErrorException = obj.ErrorException;
+			if (!obj.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 
