@@ -683,12 +683,13 @@ namespace TalmeMex
             public HRS_Sanction Get(long? lngSanctionID)
             {
                 HRS_Sanction objHRS_Sanction = new HRS_Sanction();
-                if (this.objIData != null) objHRS_Sanction.IDB = this.objIData;
+                if (this.bolIsExistIData) objHRS_Sanction.IDB = this.objIData;
                 objHRS_Sanction.SanctionID = lngSanctionID;
                 if (objHRS_Sanction.Get()) return objHRS_Sanction;
                 else
                 {
                     objErrorException = objHRS_Sanction.ErrorException;
+                    if (!objHRS_Sanction.bolIsExistIData) bolIsExistIData = false;
                     return null;
                 }
             }
