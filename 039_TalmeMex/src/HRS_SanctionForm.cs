@@ -296,7 +296,7 @@ namespace TalmeMex {
       /// </summary>
       public HRS_SanctionForm Get(int? intSanctionFormID) {
          HRS_SanctionForm objEntryPosition =  new HRS_SanctionForm();
-         if (objIData != null)
+         if (bolIsExistIData)
             objEntryPosition.IDB = objIData;
          objEntryPosition.SanctionFormID = intSanctionFormID;
          // A null result means either that the row is missing or that loading failed; check
@@ -305,6 +305,7 @@ namespace TalmeMex {
             return objEntryPosition;
          else {
             objErrorException = objEntryPosition.ErrorException;
+            if (!objEntryPosition.bolIsExistIData) bolIsExistIData = false;
             return null;
          }
       }
