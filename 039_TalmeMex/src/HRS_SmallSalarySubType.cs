@@ -224,10 +224,11 @@ namespace TalmeMex
 		public HRS_SmallSalarySubType Get(Int32? intSmallSalarySubTypeID)
 		{
 			HRS_SmallSalarySubType objHRS_SmallSalarySubType = new HRS_SmallSalarySubType();
-			if (objIData != null) objHRS_SmallSalarySubType.IDB = objIData;
+			if (bolIsExistIData) objHRS_SmallSalarySubType.IDB = objIData;
 			objHRS_SmallSalarySubType.SmallSalarySubTypeID = intSmallSalarySubTypeID;
 			if (objHRS_SmallSalarySubType.Get()) return objHRS_SmallSalarySubType;
 			objErrorException = objHRS_SmallSalarySubType.ErrorException;
+			if (!objHRS_SmallSalarySubType.bolIsExistIData) bolIsExistIData = false;
 			return null;
 		}
 		/// <summary>
