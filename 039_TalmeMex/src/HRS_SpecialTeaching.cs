@@ -269,13 +269,14 @@ namespace TalmeMex
             HRS_SpecialTeaching obj = new HRS_SpecialTeaching();
             // The new object reuses this object's connection, so the read joins any open
             // transaction. On failure, the error is copied here and null is returned.
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             
             obj.SpecialTeachingID = intSpecialTeachingID;
             if (obj.Get()) return obj;
             else
             {
                 objErrorException = obj.ErrorException;
+                if (!obj.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
