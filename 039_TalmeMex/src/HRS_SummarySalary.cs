@@ -481,16 +481,16 @@ namespace TalmeMex {
             // A fresh object is used, so a failed load does not disturb this object's fields. Its
             // error is copied back on failure.
             HRS_SummarySalary objHRS_SummarySalary = new HRS_SummarySalary();
-            // Any non-null objIData is handed to the new object, including one left over from an
-            // earlier standalone call on this object. The new object then treats it as an outer
-            // connection and does not disconnect it.
-            if (objIData!=null)
+            // Only a shared objIData is handed to the new object, not one left over from an
+            // earlier standalone call on this object.
+            if (bolIsExistIData)
                 objHRS_SummarySalary.IDB = objIData;
             objHRS_SummarySalary.SummarySalaryID = lngSummarySalaryID;
             if (objHRS_SummarySalary.Get())
                 return objHRS_SummarySalary;
             else {
                 objErrorException = objHRS_SummarySalary.ErrorException;
+                if (!objHRS_SummarySalary.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
