@@ -656,7 +656,7 @@ namespace TalmeMex
 		public HRS_Task Get(long? lngTaskID)
 		{
 			HRS_Task obj = new HRS_Task();
-			if (this.objIData != null)
+			if (this.bolIsExistIData)
 			    obj.IDB = this.objIData;			
 
 			obj.TaskID = lngTaskID;
@@ -666,6 +666,7 @@ namespace TalmeMex
 			else
 			{
 				objErrorException = obj.ErrorException;
+				if (!obj.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
