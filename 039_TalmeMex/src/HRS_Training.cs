@@ -467,12 +467,13 @@ namespace TalmeMex
         public HRS_Training Get(Nullable<long> lngTrainingID)
         {
             HRS_Training objHRS_Training = new HRS_Training();
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
                 objHRS_Training.IDB = this.objIData;
             objHRS_Training.TrainingID = lngTrainingID;
             if (objHRS_Training.Get())
                 return objHRS_Training;
             this.objErrorException = objHRS_Training.ErrorException;
+            if (!objHRS_Training.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         /// <summary>
