@@ -405,7 +405,7 @@ namespace TalmeMex
             // current IData, so the call joins any open transaction.
             HRS_TrainingLevel objHRS_TrainingLevel = new HRS_TrainingLevel();
 
-            if(objIData!=null)
+            if(bolIsExistIData)
                 objHRS_TrainingLevel.IDB = this.objIData;
             objHRS_TrainingLevel.TrainingLevelID = intTrainingLevelID;
 
@@ -416,6 +416,7 @@ namespace TalmeMex
             // ErrorException is copied so the caller can tell why null was returned. It stays null
             // when the key simply matched no row.
             this.objErrorException = objHRS_TrainingLevel.ErrorException;
+            if(!objHRS_TrainingLevel.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
 
