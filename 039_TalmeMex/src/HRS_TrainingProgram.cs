@@ -283,16 +283,16 @@ namespace TalmeMex {
         /// <returns>HRS_TrainingProgram if success or NULL if fails.</returns>
         public HRS_TrainingProgram Get(int? intTrainingProgramID) {
             HRS_TrainingProgram objHRS_TrainingProgram = new HRS_TrainingProgram();
-            // The new instance joins this object's connection whenever one is held. That includes
-            // an IData left over from an earlier own-connection call, even after it was
-            // disconnected.
-            if(objIData != null) objHRS_TrainingProgram.IDB = objIData;
+            // The new instance joins this object's connection only while it is shared, not an
+            // IData left over from an earlier own-connection call.
+            if(bolIsExistIData) objHRS_TrainingProgram.IDB = objIData;
             objHRS_TrainingProgram.TrainingProgramID = intTrainingProgramID;
             if(objHRS_TrainingProgram.Get()) return objHRS_TrainingProgram;
             else {
                 // The error is copied across because the caller only sees this object, not the
                 // temporary instance that ran the query.
                 objErrorException = objHRS_TrainingProgram.ErrorException;
+                if(!objHRS_TrainingProgram.bolIsExistIData) bolIsExistIData = false;
                 return null;
             }
         }
