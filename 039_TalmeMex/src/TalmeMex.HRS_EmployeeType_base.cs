@@ -379,7 +379,7 @@ namespace TalmeMex
 			HRS_EmployeeType recordHRS_EmployeeType = new HRS_EmployeeType();
 			// Passing the shared IData lets the new record read inside the same open transaction.
 			// Without it, the read runs on a separate connection.
-			if ( objIData != null )
+			if ( bolIsExistIData )
 				recordHRS_EmployeeType.IDB = objIData;
 			recordHRS_EmployeeType.EmployeeTypeID = intEmployeeTypeID;
 			if ( recordHRS_EmployeeType.Get( ))
@@ -389,6 +389,7 @@ namespace TalmeMex
 				// On a miss, or on a failure, the cause is copied here so the caller can tell why
 				// null came back. A row that is simply not found leaves the exception null.
 				objErrorException = recordHRS_EmployeeType.ErrorException;
+				if ( !recordHRS_EmployeeType.bolIsExistIData ) bolIsExistIData = false;
 				return null;
 			}
 		}
