@@ -29,9 +29,9 @@ namespace TalmeMex
         #region .Convert
         /// <summary>
         /// Reads only the first row into a table of column name to value. Null columns are stored
-        /// under the upper-cased name with an empty string, and other columns keep the name as the
-        /// reader gives it. A duplicate column name keeps the first value. When there are no rows,
-        /// the result is an empty table.
+        /// with an empty string, and every column keeps the name as the reader gives it. A
+        /// duplicate column name keeps the first value. When there are no rows, the result is an
+        /// empty table.
         /// </summary>
         public static Hashtable ConvertHashTable(IDataReader drReader)
         {
@@ -43,7 +43,7 @@ namespace TalmeMex
                     if (!ht.Contains(drReader.GetName(i)))
                     {
                         if (drReader[i] == null || drReader.IsDBNull(i))
-                            ht.Add(drReader.GetName(i).ToUpper(), "");
+                            ht.Add(drReader.GetName(i), "");
                         else
                             ht.Add(drReader.GetName(i), drReader[i]);
                     }
@@ -66,7 +66,7 @@ namespace TalmeMex
                     if (!ht.Contains(drReader.GetName(i)))
                     {
                         if (drReader.IsDBNull(i) || drReader[i] == null || drReader[i].ToString() == "")
-                            ht.Add(drReader.GetName(i).ToUpper(), "");
+                            ht.Add(drReader.GetName(i), "");
                         else
                             ht.Add(drReader.GetName(i), drReader[i]);
                     }
