@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using TalmeMex;
 using Xunit;
 
@@ -44,6 +45,23 @@ namespace Objects.Tests
             read = Read(contract.ContractID);
             Assert.True(read == null || read.IsDeleted);
             Assert.False(Rows.Has(contract.Search("@EmployeeID", 900001), HRS_Contract.C_ContractID, contract.ContractID));
+        }
+
+        /// <summary>Get by ID after an own-connection call leaves no connection open.</summary>
+        [Fact]
+        public void Contract_GetByIdAfterAdd_ClosesConnection()
+        {
+            HRS_Contract contract = NewContract(900004);
+            try
+            {
+                HRS_Contract read = contract.Get(contract.ContractID);
+                Assert.NotNull(read);
+                Assert.Equal(ConnectionState.Closed, read.IDB.IConnection.State);
+            }
+            finally
+            {
+                contract.Delete(contract.ContractID, "test");
+            }
         }
 
         /// <summary>frmContractDetail: saving an active contract deactivates the employee's other
