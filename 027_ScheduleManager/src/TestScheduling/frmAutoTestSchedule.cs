@@ -1592,7 +1592,8 @@ namespace ScheduleManager.TestScheduling
                 if (!IsFreeRoom(classSubject.RoomIndex + t1, classSubject.RoomIndex + t2, j)) return null;
                 else
                 {
-                    if (classSubject.RoomIndex2 > 0)
+                    if (classSubject.RoomIndex2 > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom2) && dtbRoomList.Rows.Count > 0
+                        && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom2))
                         if (!IsFreeRoom(classSubject.RoomIndex2 + t1, classSubject.RoomIndex2 + t2, j)) return null;
 
                     roomIndex=classSubject.RoomIndex;
@@ -1879,7 +1880,8 @@ namespace ScheduleManager.TestScheduling
                 dtbRoom.Rows[i][j] = "OK";
             }
             // The second fixed room is marked as well when set.
-            if (classSubject.RoomIndex2 > 0)
+            if (classSubject.RoomIndex2 > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom2) && dtbRoomList.Rows.Count > 0
+                && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom2))
             {
                 for (int i = classSubject.RoomIndex2 + t1; i <= classSubject.RoomIndex2 + t2; i++)
                 {
