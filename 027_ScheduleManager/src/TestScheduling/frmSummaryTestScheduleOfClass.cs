@@ -1893,9 +1893,10 @@ namespace ScheduleManager.TestScheduling
                     if (objValue != null)
                         if (objValue.ToString().Length > 2)
                         {
-                            // Delete and room removal need edit permission; cut and copy need add
-                            // permission.
-                            mnuItemDelete.Enabled = mnuItemRemoveRoom.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
+                            // Delete needs delete permission, room removal edit permission; cut and
+                            // copy need add permission.
+                            mnuItemDelete.Enabled = UserSession.HasPermission(PERMISSION_DELETE);
+                            mnuItemRemoveRoom.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                             mnuItemCut.Enabled = mnuItemCopy.Enabled = UserSession.HasPermission(PERMISSION_ADD);
 							mnuItemEdit.Enabled = true;
                             return;
