@@ -2131,7 +2131,7 @@ namespace ScheduleManager
                     //Kiểm tra thời khóa biểu trùng khi dán
                     if (schedule.TeacherID != null && schedule.TeacherID != "")
                     {
-                        strData = new DataAccess.SIM_TeacherDAO().CheckFreeTime(schedule.TeacherID, new DataAccess.SIM_TeacherDAO().Get(schedule.TeacherID).TeacherShortName, dtmDate, from, to, strListScheduleClipboardOfDrag, null);
+                        strData = new DataAccess.SIM_TeacherDAO().CheckFreeTime(schedule.TeacherID, new DataAccess.SIM_TeacherDAO().Get(schedule.TeacherID).TeacherShortName, dtmDate, lession, lession + arrList.Length - 3, strListScheduleClipboardOfDrag, null);
                         if (strData != "")
                         {
                             Libs.MessageManager.Warning(strData);
@@ -2142,7 +2142,7 @@ namespace ScheduleManager
                     if (schedule.RoomID != null && schedule.RoomID != "")
                     {
 
-                        strData = new DataAccess.SIM_RoomDAO().CheckFreeTime(schedule.RoomID, schedule.RoomID, dtmDate, from, to, strListScheduleClipboardOfDrag, null);
+                        strData = new DataAccess.SIM_RoomDAO().CheckFreeTime(schedule.RoomID, schedule.RoomID, dtmDate, lession, lession + arrList.Length - 3, strListScheduleClipboardOfDrag, null);
                         if (strData != "")
                         {
                             Libs.MessageManager.Warning(strData);
@@ -2156,7 +2156,7 @@ namespace ScheduleManager
                         }
                     }
 
-                    strData = new DataAccess.SIM_ClassDAO().CheckFreeTime(schedule.ClassID, schedule.ClassID, dtmDate, from, to, strListScheduleClipboardOfDrag, null);
+                    strData = new DataAccess.SIM_ClassDAO().CheckFreeTime(schedule.ClassID, schedule.ClassID, dtmDate, lession, lession + arrList.Length - 3, strListScheduleClipboardOfDrag, null);
                     if (strData != "")
                     {
                         Libs.MessageManager.Warning(strData);
