@@ -2046,7 +2046,7 @@ namespace ScheduleManager
             string strColumn = "Week" + intWeek.ToString();
             DataRow row = gvData.GetDataRow(intRow);
             if (row != null)
-                if (row[strColumn].ToString().Contains("[")) return false;
+                if (row[strColumn].ToString().IndexOf("[") == 0) return false;
 
             int from = 0;
             int to = 0;
@@ -2257,7 +2257,7 @@ namespace ScheduleManager
             string strColumn = "Week" + intWeek.ToString();
             DataRow row = gvData.GetDataRow(intRow);
             if (row != null)
-                if (row[strColumn].ToString().Contains("[")) return false;
+                if (row[strColumn].ToString().IndexOf("[") == 0) return false;
 
             int from = 0;
             int to = 0;
