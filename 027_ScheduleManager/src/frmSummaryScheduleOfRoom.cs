@@ -293,8 +293,7 @@ namespace ScheduleManager
                     strSchedule = strClassShortName + "\r\n" + strSubjectShortName + sLassionLenght + "\r\n" + strTeacherShortName;
                     if (row["StartTime"].ToString() != "" && row["FinishTime"].ToString() != "")
                     {
-                        // "hh" is the 12-hour clock, so afternoon times show without AM/PM.
-                        string strTime = Convert.ToDateTime(row["StartTime"]).ToString("hh:mm") + "-" + Convert.ToDateTime(row["FinishTime"]).ToString("hh:mm");
+                        string strTime = Convert.ToDateTime(row["StartTime"]).ToString("HH:mm") + "-" + Convert.ToDateTime(row["FinishTime"]).ToString("HH:mm");
                         strSchedule = strSchedule + "\r\n" + strTime;
                     }
 
