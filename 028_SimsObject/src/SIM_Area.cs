@@ -358,6 +358,7 @@ namespace SimsObject
 				// On a miss or failure the cause is copied here; for a plain not-found it is
 				// whatever the new instance held, which is null.
 				this.objErrorException = objSIM_Area.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && objSIM_Area.bolIsExistIData;
 				return null;
 			}
 		}
