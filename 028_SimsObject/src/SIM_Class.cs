@@ -615,6 +615,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = objSIM_Class.ErrorException;
+				isExistIData = isExistIData && objSIM_Class.isExistIData;
 				return null;
 			}
 		}
