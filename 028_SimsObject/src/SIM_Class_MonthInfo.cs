@@ -351,6 +351,7 @@ namespace SimsObject
                 // Null means either no row or a failure; the copied exception is non-null only in
                 // the second case.
                 objErrorException = objSIM_Class_MonthInfo.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_Class_MonthInfo.bolIsExistIData;
                 return null;
             }
         }
