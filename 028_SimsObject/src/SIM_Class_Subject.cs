@@ -889,6 +889,7 @@ namespace SimsObject
 				// On failure the inner instance's error is copied here so callers can read it from
 				// this object, and null is returned.
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
