@@ -209,6 +209,7 @@ namespace SimsObject
 			else
 			{
 				this.objErrorException=objSIM_Class_Subject_BeforeSubject.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && objSIM_Class_Subject_BeforeSubject.bolIsExistIData;
 				return null ;
 			}
 		}
