@@ -881,6 +881,7 @@ public class SIM_Class_Subject_Charge
 			// Returns null both for a missing row and for an error. An error can be told apart
 			// because ErrorException is then non-null, if it was cleared beforehand.
 			objErrorException = SIM_Class_Subject_ChargeObject.ErrorException;
+			bolIsExistIData = bolIsExistIData && SIM_Class_Subject_ChargeObject.bolIsExistIData;
 			return null;
 		}
 	}
