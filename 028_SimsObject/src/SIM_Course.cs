@@ -444,7 +444,7 @@ namespace SimsObject
 			// copied here and null is returned.
 			SIM_Course objSIM_Course = new SIM_Course();
 			// Passes the shared connection on so the load runs inside the same transaction.
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_Course.IDB = objIData;
 			objSIM_Course.CourseID = intCourseID;
 			if (objSIM_Course.Get())
@@ -452,6 +452,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = objSIM_Course.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_Course.bolIsExistIData;
 				return null;
 			}
 		}
