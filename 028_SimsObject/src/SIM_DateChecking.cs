@@ -413,12 +413,13 @@ namespace SimsObject
     public SIM_DateChecking Get(long? lngDateCheckingID)
     {
       SIM_DateChecking objDateChecking = new SIM_DateChecking();
-      if (objIData != null)
+      if (bolIsExistIData)
         objDateChecking.IDB = objIData;
       objDateChecking.DateCheckingID = lngDateCheckingID;
       if (objDateChecking.Get())
         return objDateChecking;
       objErrorException = objDateChecking.ErrorException;
+      bolIsExistIData = bolIsExistIData && objDateChecking.bolIsExistIData;
       return null;
     }
 
