@@ -271,13 +271,14 @@ namespace	SimsObject
 			// A new object is loaded so this one is not changed; it reuses the shared IData when
 			// there is one.
 			SIM_Dorm objSIM_Dorm = new SIM_Dorm();
-			if(objIData != null)
+			if(bolIsExistIData)
 				objSIM_Dorm.IDB = objIData;
 			objSIM_Dorm.DormID = strDormID;
 			if(objSIM_Dorm.Get()) return objSIM_Dorm;
 			else
 			{
 				objErrorException = objSIM_Dorm.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_Dorm.bolIsExistIData;
 				return null;
 			}
 		}
