@@ -335,7 +335,7 @@ namespace SimsObject
             SIM_DormBed obj = new SIM_DormBed();
             // The new object reuses this object's IData, so its Get runs inside the same
             // connection or transaction. A failure there rolls back that shared transaction.
-            if (objIData != null)
+            if (bolIsExistIData)
                 obj.IDB = this.objIData;
             obj.DormBedID = strDormBedID;
             if (obj.Get())
@@ -345,6 +345,7 @@ namespace SimsObject
                 // A missing row also returns null here, with ErrorException left as whatever the
                 // inner object held, which is null if no exception occurred.
                 objErrorException = obj.ErrorException;
+                bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
                 return null;
             }
 
