@@ -348,7 +348,7 @@ namespace SimsObject
             // Loads into a fresh instance so this object's fields are not overwritten. The shared
             // IData is passed along so the read joins any open transaction.
             SIM_ExamDate objSIM_ExamDate = new SIM_ExamDate();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_ExamDate.IDB = objIData;
             objSIM_ExamDate.ExamDateID = intExamDateID;
             if (objSIM_ExamDate.Get())
@@ -358,6 +358,7 @@ namespace SimsObject
                 // Copies the inner error so callers can inspect it on this object. It is null when
                 // the row simply did not exist.
                 objErrorException = objSIM_ExamDate.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ExamDate.bolIsExistIData;
                 return null;
             }
         }
