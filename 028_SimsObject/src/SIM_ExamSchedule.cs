@@ -290,7 +290,7 @@ namespace SimsObject
         public SIM_ExamSchedule Get(long? lngExamScheduleID)
         {
             SIM_ExamSchedule objSIM_ExamSchedule = new SIM_ExamSchedule();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_ExamSchedule.IDB = objIData;
             objSIM_ExamSchedule.ExamScheduleID = lngExamScheduleID;
             if (objSIM_ExamSchedule.Get())
@@ -298,6 +298,7 @@ namespace SimsObject
             else
             {
                 objErrorException = objSIM_ExamSchedule.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ExamSchedule.bolIsExistIData;
                 return null;
             }
         }
