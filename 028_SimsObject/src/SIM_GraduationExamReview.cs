@@ -346,7 +346,7 @@ namespace SimsObject
 			// The lookup runs on a new instance, leaving this one untouched; it shares this
 			// instance's connection, so a failure inside rolls back that shared transaction.
 			SIM_GraduationExamReview objSIM_GraduationExamReview = new SIM_GraduationExamReview();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_GraduationExamReview.IDB = objIData;
 			objSIM_GraduationExamReview.StudentID = lngStudentID;
 			if (objSIM_GraduationExamReview.Get())
@@ -356,6 +356,7 @@ namespace SimsObject
 				// Returns null both when the record is missing and when loading fails; only a
 				// failure sets ErrorException.
 				objErrorException = objSIM_GraduationExamReview.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_GraduationExamReview.bolIsExistIData;
 				return null;
 			}
 		}
