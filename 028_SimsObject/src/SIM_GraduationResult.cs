@@ -861,7 +861,7 @@ namespace SimsObject
         public SIM_GraduationResult Get(System.Nullable<long> lngGraduationResultID)
         {
             SIM_GraduationResult objSIM_GraduationResult = new SIM_GraduationResult();
-            if (objIData != null) objSIM_GraduationResult.IDB = objIData;
+            if (bolIsExistIData) objSIM_GraduationResult.IDB = objIData;
             objSIM_GraduationResult.GraduationResultID = lngGraduationResultID;
             // Null is returned both when no row matches and when an error occurs.
             if (objSIM_GraduationResult.Get()) return objSIM_GraduationResult;
@@ -870,6 +870,7 @@ namespace SimsObject
                 // When the row is simply missing, the child's ErrorException is null. Copying it
                 // then clears any earlier error stored here.
                 this.objErrorException = objSIM_GraduationResult.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && objSIM_GraduationResult.bolIsExistIData;
                 return null;
             }
         }
