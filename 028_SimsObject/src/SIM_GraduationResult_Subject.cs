@@ -163,7 +163,7 @@ namespace SimsObject
 		public SIM_GraduationResult_Subject Get(long? lngStudentID, int? intExamDateID, string strSubjectID)
 		{
 			SIM_GraduationResult_Subject objSIM_GraduationResult_Subject = new SIM_GraduationResult_Subject();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_GraduationResult_Subject.IDB = objIData;
 			objSIM_GraduationResult_Subject.StudentID = lngStudentID;
 			objSIM_GraduationResult_Subject.ExamDateID = intExamDateID;
@@ -173,6 +173,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = objSIM_GraduationResult_Subject.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_GraduationResult_Subject.bolIsExistIData;
 				return null;
 			}
 		}
