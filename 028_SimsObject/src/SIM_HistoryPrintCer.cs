@@ -273,7 +273,7 @@ namespace SimsObject
         public SIM_HistoryPrintCer Get(Int64? lngHistoryPrintCerID)
         {
             SIM_HistoryPrintCer objSIM_HistoryPrintCer = new SIM_HistoryPrintCer();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_HistoryPrintCer.IDB = objIData;
             objSIM_HistoryPrintCer.HistoryPrintCerID = lngHistoryPrintCerID;
             if (objSIM_HistoryPrintCer.Get())
@@ -283,6 +283,7 @@ namespace SimsObject
                 // After a failed load inside a shared transaction, the loader has already rolled
                 // back and disconnected the shared connection.
                 objErrorException = objSIM_HistoryPrintCer.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_HistoryPrintCer.bolIsExistIData;
                 return null;
             }
         }
