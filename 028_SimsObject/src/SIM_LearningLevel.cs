@@ -262,7 +262,7 @@ namespace SimsObject
         public SIM_LearningLevel Get(int? intLearningLevelID)
         {
             SIM_LearningLevel objSIM_LearningLevel = new SIM_LearningLevel();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_LearningLevel.IDB = objIData;
             objSIM_LearningLevel.LearningLevelID = intLearningLevelID;
             if (objSIM_LearningLevel.Get())
@@ -270,6 +270,7 @@ namespace SimsObject
             else
             {
                 objErrorException = objSIM_LearningLevel.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_LearningLevel.bolIsExistIData;
                 return null;
             }
         }
