@@ -197,7 +197,7 @@ namespace SimsObject
 		public SIM_LearningLevel_TraininigLevel Get(int? intLearningLevel_TrainingLevelID)
 		{
 			SIM_LearningLevel_TraininigLevel objSIM_LearningLevel_TraininigLevel = new SIM_LearningLevel_TraininigLevel();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_LearningLevel_TraininigLevel.IDB = objIData;
 			objSIM_LearningLevel_TraininigLevel.LearningLevel_TrainingLevelID = intLearningLevel_TrainingLevelID;
 			if (objSIM_LearningLevel_TraininigLevel.Get())
@@ -205,6 +205,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = objSIM_LearningLevel_TraininigLevel.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_LearningLevel_TraininigLevel.bolIsExistIData;
 				return null;
 			}
 		}
