@@ -287,12 +287,13 @@ namespace SimsObject
 		public SIM_LearningSession Get(int? intLearningSessionID)
 		{
 			SIM_LearningSession objSIM_LearningSession = new SIM_LearningSession();
-            if (objIData != null) objSIM_LearningSession.IDB = objIData;
+            if (bolIsExistIData) objSIM_LearningSession.IDB = objIData;
 			objSIM_LearningSession.LearningSessionID = intLearningSessionID;
 			if(objSIM_LearningSession.Get()) return objSIM_LearningSession;
 			else
 			{
 				objErrorException = objSIM_LearningSession.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_LearningSession.bolIsExistIData;
 				return null;
 			}
 		}
