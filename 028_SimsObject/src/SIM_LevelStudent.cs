@@ -254,12 +254,13 @@ namespace SimsObject
 			SIM_LevelStudent objSIM_LevelStudent = new SIM_LevelStudent();
 			// The new object joins this object's IData, so the lookup runs inside the same open
 			// transaction when there is one.
-			if (objIData != null) objSIM_LevelStudent.IDB = objIData;
+			if (bolIsExistIData) objSIM_LevelStudent.IDB = objIData;
 			objSIM_LevelStudent.LevelStudentID = intLevelStudentID; 
 	        if (objSIM_LevelStudent.Get())
     			return objSIM_LevelStudent;
 	        else
 				objErrorException = objSIM_LevelStudent.ErrorException;
+			bolIsExistIData = bolIsExistIData && objSIM_LevelStudent.bolIsExistIData;
 				
 			// Null means not found or failed; ErrorException is only copied when the inner Get
 			// recorded one.
