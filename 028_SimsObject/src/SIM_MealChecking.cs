@@ -1036,7 +1036,7 @@ namespace SimsObject
 			// The new object joins this object's adapter, and through it any open transaction.
 			// Without that, the read would run on a separate connection and might not see
 			// uncommitted changes.
-			if(objIData!=null) objECTSample.IDB = objIData;
+			if(bolIsExistIData) objECTSample.IDB = objIData;
 		  objECTSample.MealCheckingID = lngMealCheckingID;
 			
 			if(objECTSample.Get())
@@ -1046,6 +1046,7 @@ namespace SimsObject
 				// Null is returned both when the record is not found and when an error occurs. The
 				// two cases differ only in whether ErrorException was set by this call.
 				objErrorException = objECTSample.ErrorException;
+				bolIsExistIData = bolIsExistIData && objECTSample.bolIsExistIData;
 				return null;
 			}
 		}
