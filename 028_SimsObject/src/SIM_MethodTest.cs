@@ -331,12 +331,13 @@ namespace SimsObject
 			// The new object shares this object's IData, so the lookup runs inside any open
 			// transaction. On failure its error is copied here and null is returned.
 			SIM_MethodTest obj = new SIM_MethodTest();
-			if (this.objIData != null) obj.IDB = this.objIData;
+			if (this.bolIsExistIData) obj.IDB = this.objIData;
 			obj.MethodTestID = intMethodTestID;
 			if(obj.Get()) return obj;
 			else
 			{
 				this.objErrorException = obj.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
