@@ -443,7 +443,7 @@ namespace SimsObject
         public SIM_MonthEthicMark Get(long? lngStudentID, DateTime? dtmMonth)
         {
             SIM_MonthEthicMark objSIM_MonthEthicMark = new SIM_MonthEthicMark();
-            if (objIData != null)
+            if (bolIsExistIData)
                objSIM_MonthEthicMark.IDB = objIData;
             objSIM_MonthEthicMark.StudentID = lngStudentID;
             objSIM_MonthEthicMark.Month = dtmMonth;
@@ -452,6 +452,7 @@ namespace SimsObject
             else
             {
                 objErrorException = objSIM_MonthEthicMark.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_MonthEthicMark.bolIsExistIData;
                 return null;
             }
         }
