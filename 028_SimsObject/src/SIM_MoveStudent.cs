@@ -371,7 +371,7 @@ namespace SimsObject
 		public SIM_MoveStudent Get(int? intMoveStudentID)
 		{
 			SIM_MoveStudent obj = new SIM_MoveStudent();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.MoveStudentID = intMoveStudentID;
 			if (obj.Get())
@@ -379,6 +379,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
