@@ -326,7 +326,7 @@ namespace SimsObject
             SIM_Office office = new SIM_Office();
             // The new instance shares this object's IData only when one has been set. In that case
             // it runs inside the same open transaction instead of opening its own connection.
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
             {
                 office.IDB = this.objIData;
             }
@@ -339,6 +339,7 @@ namespace SimsObject
             // here so it can be read through this object's ErrorException. When no row is found,
             // that error may be null.
             this.objErrorException = office.ErrorException;
+            this.bolIsExistIData = this.bolIsExistIData && office.bolIsExistIData;
             return null;
         }
 
