@@ -330,10 +330,9 @@ namespace SimsObject
             // A new instance is loaded so this object's own fields stay untouched. It joins the
             // shared IData when one is set, so the read runs inside the caller's transaction.
             SIM_Promotion objSIM_Promotion = new SIM_Promotion();
-            // This tests objIData rather than the ownership flag. After a per-call operation
-            // objIData still holds the disconnected object, and passing it on makes the new
-            // instance treat it as a shared connection that it will never disconnect.
-            if(objIData != null) objSIM_Promotion.IDB = objIData;
+            // This tests the ownership flag, so an IData left over from a per-call operation is
+            // not passed on.
+            if(bolIsExistIData) objSIM_Promotion.IDB = objIData;
             objSIM_Promotion.PromotionID = intPromotionID;
             if(objSIM_Promotion.Get())
                 return objSIM_Promotion;
@@ -342,6 +341,7 @@ namespace SimsObject
                 // The error is copied so that callers of this overload can read it from the object
                 // they called.
                 objErrorException = objSIM_Promotion.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_Promotion.bolIsExistIData;
                 return null;
             }
         }
