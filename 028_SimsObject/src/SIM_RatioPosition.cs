@@ -201,13 +201,14 @@ namespace SimsObject
 		{
 			SIM_RatioPosition objSIM_RatioPosition = new SIM_RatioPosition();
 			// The result shares this object's connection and sees its uncommitted changes.
-			if(objIData != null) objSIM_RatioPosition.IDB = objIData;
+			if(bolIsExistIData) objSIM_RatioPosition.IDB = objIData;
 			objSIM_RatioPosition.RatioPositionID = intRatioPositionID;
 
 			if(objSIM_RatioPosition.Get())
 				return objSIM_RatioPosition;
 
 			objErrorException = objSIM_RatioPosition.ErrorException;
+			bolIsExistIData = bolIsExistIData && objSIM_RatioPosition.bolIsExistIData;
 			return null;
 		}
 
