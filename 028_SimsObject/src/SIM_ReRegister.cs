@@ -303,7 +303,7 @@ namespace SimsObject {
             // The new instance shares this object's IData when one is set, so the lookup joins the
             // current transaction.
             SIM_ReRegister objSIM_ReRegister = new SIM_ReRegister ();
-            if(objIData != null)
+            if(bolIsExistIData)
                 objSIM_ReRegister.IDB=objIData;
             objSIM_ReRegister.ReRegisterID =lngReRegisterID;	
             if(objSIM_ReRegister.Get()){
@@ -312,6 +312,7 @@ namespace SimsObject {
                 // On failure the inner object's error is copied here; a missing record returns
                 // null with ErrorException unchanged, possibly still holding an earlier error.
                 objErrorException=objSIM_ReRegister.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ReRegister.bolIsExistIData;
                 return null;
             }	
         }
