@@ -272,9 +272,9 @@ namespace SimsObject
         public SIM_ReferenceClass Get(Nullable<int> intYearID, Nullable<int> intSemester, string strClassID, string strReferenceClassID)
         {
             SIM_ReferenceClass objSIM_ReferenceClass = new SIM_ReferenceClass();
-            // The child shares this object's connection if one exists. A rollback inside the child
-            // does not clear this object's own bolIsExistIData.
-            if (objIData != null)
+            // The child shares this object's connection if it is shared. A rollback inside the
+            // child also clears this object's own bolIsExistIData.
+            if (bolIsExistIData)
                 objSIM_ReferenceClass.IDB = objIData;
 
             objSIM_ReferenceClass.YearID = intYearID;
@@ -286,6 +286,7 @@ namespace SimsObject
                 return objSIM_ReferenceClass;
             
             objErrorException = objSIM_ReferenceClass.ErrorException;
+            bolIsExistIData = bolIsExistIData && objSIM_ReferenceClass.bolIsExistIData;
             return null;
         }
 
