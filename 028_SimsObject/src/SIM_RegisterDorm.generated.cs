@@ -286,7 +286,7 @@ namespace SimsObject {
 			// The new object shares this object's IData, so the load runs inside an open
 			// transaction when there is one. A failure there also rolls back that shared
 			// transaction.
-			if (objIData != null) objSIM_RegisterDorm.IDB = objIData;
+			if (bolIsExistIData) objSIM_RegisterDorm.IDB = objIData;
 			objSIM_RegisterDorm.RegisterDormID = lngRegisterDormID;
 			if (objSIM_RegisterDorm.Get()) return objSIM_RegisterDorm;
 			else
@@ -294,6 +294,7 @@ namespace SimsObject {
 				// On a not-found result this copies the inner object's ErrorException, which may
 				// be null.
 				objErrorException = objSIM_RegisterDorm.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_RegisterDorm.bolIsExistIData;
 				return null;
 			}
 		}
