@@ -417,14 +417,15 @@ namespace SimsObject
 		public SIM_RegisterGraduationPractice Get(long? lngRegisterGraduationPracticeID)
 		{
 			SIM_RegisterGraduationPractice objSIM_RegisterGraduationPractice = new SIM_RegisterGraduationPractice();
-			// The new object joins this instance's connection whenever one exists, even one left
+			// The new object joins this instance's connection only when it is shared, not one left
 			// over from an earlier call when no transaction is active.
-			if(this.objIData != null) objSIM_RegisterGraduationPractice.IDB = objIData;
+			if(this.bolIsExistIData) objSIM_RegisterGraduationPractice.IDB = objIData;
 			objSIM_RegisterGraduationPractice.RegisterGraduationPracticeID = lngRegisterGraduationPracticeID;
 			if(objSIM_RegisterGraduationPractice.Get())	return objSIM_RegisterGraduationPractice;
 			else
 			{
 				this.objErrorException=objSIM_RegisterGraduationPractice.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && objSIM_RegisterGraduationPractice.bolIsExistIData;
 				// On a lookup that finds no row, ErrorException is copied from the new object and
 				// may be null.
 				return null ;
