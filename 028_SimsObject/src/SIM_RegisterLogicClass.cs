@@ -196,12 +196,13 @@ namespace SimsObject
         public SIM_RegisterLogicClass Get(Nullable<long> lngRegisterLogicClassID)
         {
             SIM_RegisterLogicClass obj = new SIM_RegisterLogicClass();
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             obj.RegisterLogicClassID = lngRegisterLogicClassID;
             if (obj.Get()) return obj;
             else
             {
                 objErrorException = obj.ErrorException;
+                bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
                 return null;
             }
         }
