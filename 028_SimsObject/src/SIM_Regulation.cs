@@ -220,12 +220,13 @@ namespace SimsObject
 		public SIM_Regulation Get(string strRegulationName)
 		{
 			SIM_Regulation objSIM_Regulation = new SIM_Regulation();
-            if (objIData != null) objSIM_Regulation.IDB = objIData;
+            if (bolIsExistIData) objSIM_Regulation.IDB = objIData;
 			objSIM_Regulation.RegulationName = strRegulationName;
 			if(objSIM_Regulation.Get()) return objSIM_Regulation;
 			else
 			{
 				objErrorException = objSIM_Regulation.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_Regulation.bolIsExistIData;
 				return null;
 			}
 		}
