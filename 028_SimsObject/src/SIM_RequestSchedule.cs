@@ -634,9 +634,9 @@ namespace SimsObject
 		public SIM_RequestSchedule Get(long? lngRequestScheduleID) 
 		{
 			SIM_RequestSchedule objSIM_RequestSchedule = new SIM_RequestSchedule();
-			// When this object holds a data object, the new object uses it too, so the load can
+			// When this object shares a data object, the new object uses it too, so the load can
 			// see this object's uncommitted transaction.
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_RequestSchedule.IDB = objIData;
 
 			objSIM_RequestSchedule.RequestScheduleID = lngRequestScheduleID;
@@ -645,6 +645,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = objSIM_RequestSchedule.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_RequestSchedule.bolIsExistIData;
 				return null;
 			}
 		}
