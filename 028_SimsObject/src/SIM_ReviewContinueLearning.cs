@@ -555,7 +555,7 @@ namespace SimsObject
         {
             SIM_ReviewContinueLearning objSIM_ReviewContinueLearning = new SIM_ReviewContinueLearning();
 
-            if (objIData != null) objSIM_ReviewContinueLearning.IDB = objIData;
+            if (bolIsExistIData) objSIM_ReviewContinueLearning.IDB = objIData;
 
             objSIM_ReviewContinueLearning.ReviewContinueID = lngReviewContinueID;
 
@@ -565,6 +565,7 @@ namespace SimsObject
             else
             {
                 objErrorException = objSIM_ReviewContinueLearning.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ReviewContinueLearning.bolIsExistIData;
                 return null;
             }
         }
