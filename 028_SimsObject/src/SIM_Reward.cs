@@ -369,7 +369,7 @@ namespace SimsObject
         public SIM_Reward Get(Nullable<long> lngStudentID, string strDecisionNo)
         {
             SIM_Reward objSIM_Reward = new SIM_Reward();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_Reward.IDB = objIData;
 
             objSIM_Reward.StudentID = lngStudentID;
@@ -381,6 +381,7 @@ namespace SimsObject
                 return objSIM_Reward;
             
             objErrorException = objSIM_Reward.ErrorException;
+            bolIsExistIData = bolIsExistIData && objSIM_Reward.bolIsExistIData;
             return null;
         }
 
