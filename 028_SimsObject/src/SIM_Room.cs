@@ -253,13 +253,14 @@ namespace SimsObject
         public SIM_Room Get(int? intRoomID)
         {
             SIM_Room objSIM_Room = new SIM_Room();
-            if (objIData != null) objSIM_Room.IDB = this.objIData;
+            if (bolIsExistIData) objSIM_Room.IDB = this.objIData;
             objSIM_Room.RoomID = intRoomID;
             if (objSIM_Room.Get())
                 return objSIM_Room;
             else
             {
                 objErrorException = objSIM_Room.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_Room.bolIsExistIData;
                 return null;
             }
         }
