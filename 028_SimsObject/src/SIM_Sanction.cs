@@ -393,7 +393,7 @@ namespace SimsObject
         public SIM_Sanction Get(Int64? lngSanctionID)
         {
             SIM_Sanction obj = new SIM_Sanction();
-            if (objIData != null)
+            if (bolIsExistIData)
                 obj.IDB = objIData;
             obj.SanctionID = lngSanctionID;
             if (obj.Get())
@@ -401,6 +401,7 @@ namespace SimsObject
             else
             {
                 objErrorException = obj.ErrorException;
+                bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
                 return null;
             }
         }
