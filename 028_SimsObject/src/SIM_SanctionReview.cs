@@ -298,10 +298,10 @@ namespace SimsObject
         public SIM_SanctionReview Get(long? lngSanctionReviewID)
         {
             SIM_SanctionReview objSIM_SanctionReview = new SIM_SanctionReview();
-            if (objIData != null) objSIM_SanctionReview.IDB = objIData;
+            if (bolIsExistIData) objSIM_SanctionReview.IDB = objIData;
             objSIM_SanctionReview.SanctionReviewID = lngSanctionReviewID;
             if (objSIM_SanctionReview.Get()) return objSIM_SanctionReview;
-            else { objErrorException = objSIM_SanctionReview.ErrorException; return null; }
+            else { objErrorException = objSIM_SanctionReview.ErrorException; bolIsExistIData = bolIsExistIData && objSIM_SanctionReview.bolIsExistIData; return null; }
         }
 
         /// <summary>
