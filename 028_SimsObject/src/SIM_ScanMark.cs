@@ -251,7 +251,7 @@ namespace SimsObject
         public SIM_ScanMark Get(long? lngScanMarkID)
         {
             SIM_ScanMark objSIM_ScanMark = new SIM_ScanMark();
-            if (objIData != null)
+            if (bolIsExistIData)
                 objSIM_ScanMark.IDB = objIData;
             objSIM_ScanMark.ScanMarkID = lngScanMarkID;
             if (objSIM_ScanMark.Get())
@@ -259,6 +259,7 @@ namespace SimsObject
             else
             {
                 objErrorException = objSIM_ScanMark.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ScanMark.bolIsExistIData;
                 return null;
             }
         }
