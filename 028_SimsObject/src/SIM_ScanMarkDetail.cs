@@ -319,13 +319,14 @@ namespace SimsObject
         public SIM_ScanMarkDetail Get(System.Nullable<System.Int64> lngScanMarkDataID)
         {
             SIM_ScanMarkDetail objSIM_ScanMarkDetail = new SIM_ScanMarkDetail();
-            if (objIData != null) objSIM_ScanMarkDetail.IDB = this.objIData;
+            if (bolIsExistIData) objSIM_ScanMarkDetail.IDB = this.objIData;
             objSIM_ScanMarkDetail.ScanMarkDataID = lngScanMarkDataID;
             if (objSIM_ScanMarkDetail.Get()) return objSIM_ScanMarkDetail;
             else
             {
                 // On failure the error is copied here, because the new instance is discarded.
                 objErrorException = objSIM_ScanMarkDetail.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_ScanMarkDetail.bolIsExistIData;
                 return null;
             }
         }
