@@ -275,7 +275,7 @@ namespace SimsObject
             SIM_ScanMarkFile objSIM_ScanMarkFile = new SIM_ScanMarkFile();
             // Hands on the shared connection so the read sees uncommitted changes made in the same
             // transaction.
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
                 objSIM_ScanMarkFile.IDB = this.objIData;
             objSIM_ScanMarkFile.ScanMarkFileID = lngScanMarkFileID;
             if (objSIM_ScanMarkFile.Get())
@@ -283,6 +283,7 @@ namespace SimsObject
             else
             {
                 this.objErrorException = objSIM_ScanMarkFile.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && objSIM_ScanMarkFile.bolIsExistIData;
                 return null;
             }
         }
