@@ -690,7 +690,7 @@ namespace SimsObject
         public SIM_Schedule Get(Nullable<long> lngScheduleID)
         {
             SIM_Schedule objSIM_Schedule = new SIM_Schedule();
-            if (objIData != null) objSIM_Schedule.IDB = objIData;
+            if (bolIsExistIData) objSIM_Schedule.IDB = objIData;
             objSIM_Schedule.ScheduleID = lngScheduleID;
             if (objSIM_Schedule.Get())
                 return objSIM_Schedule;
@@ -698,6 +698,7 @@ namespace SimsObject
             {
                 // Copies the error up so the caller can inspect it on this object.
                 objErrorException = objSIM_Schedule.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_Schedule.bolIsExistIData;
                 return null;
             }
         }
