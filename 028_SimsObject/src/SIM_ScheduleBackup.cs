@@ -340,7 +340,7 @@ namespace SimsObject
 			// Builds a separate object so this instance's fields are not overwritten. It passes on
 			// the shared connection when one is set, so the read joins the open transaction.
 			SIM_ScheduleBackup obj = new SIM_ScheduleBackup();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.BackupID = lngBackupID;
 			if (obj.Get()) return obj;
@@ -349,6 +349,7 @@ namespace SimsObject
 				// Returns null on both no-row and error. The error is copied here so the caller
 				// can check it on this instance.
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
