@@ -470,7 +470,7 @@ namespace SimsObject
             // The new instance reuses this instance's IData when one is present, so it works
             // inside the same connection or transaction.
             SIM_ScheduleBackupDetail obj = new SIM_ScheduleBackupDetail();
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             obj.BackupDetailID = lngBackupDetailID;
 
             if (obj.Get())
@@ -480,6 +480,7 @@ namespace SimsObject
                 // The error is copied back so the caller can read it from this instance after a
                 // null result.
                 objErrorException = obj.ErrorException;
+                bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
                 return (SIM_ScheduleBackupDetail)null;
             }
         }
