@@ -468,7 +468,7 @@ namespace SimsObject
 			// Returns a new object rather than filling this one. It shares this object's IData, so
 			// it runs inside the same transaction if one is open.
 			SIM_ScheduleChecking clsSIM_ScheduleChecking = new SIM_ScheduleChecking();
-			if (objIData != null)
+			if (bolIsExistIData)
 				clsSIM_ScheduleChecking.IDB = objIData;
 				
 			clsSIM_ScheduleChecking.ScheduleCheckingID = lngScheduleCheckingID;
@@ -480,6 +480,7 @@ namespace SimsObject
 				// Copies the child's error so the caller can inspect it on this object. A null
 				// return with a null error means no row matched.
 				objErrorException = clsSIM_ScheduleChecking.ErrorException;
+				bolIsExistIData = bolIsExistIData && clsSIM_ScheduleChecking.bolIsExistIData;
 				return null;
 			}
 		}
