@@ -376,7 +376,7 @@ namespace SimsObject
             SIM_Scholarship result = new SIM_Scholarship();
             // Passing the shared IData on lets the lookup run inside the caller's open transaction
             // and see its uncommitted changes.
-            if (this.objIData != null) result.IDB = this.objIData;
+            if (this.bolIsExistIData) result.IDB = this.objIData;
             result.ScholarshipID = lngScholarshipID;
             if (result.Get()) return result;
             else
@@ -385,6 +385,7 @@ namespace SimsObject
                 // the second case does ErrorException hold an exception; in the first it is copied
                 // as null.
                 this.objErrorException = result.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && result.bolIsExistIData;
                 return null;
             }
         }
