@@ -377,12 +377,13 @@ namespace SimsObject
             // unchanged. It shares this instance's IData when present, so the lookup runs inside
             // the same transaction.
             SIM_School obj = new SIM_School();
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             obj.SchoolID = intSchoolID;
             if (obj.Get()) return obj;
             // On failure the loaded object's error is copied here, and null is returned for both
             // not-found and exceptions.
             objErrorException = obj.ErrorException;
+            bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
             return null;
         }
         #endregion
