@@ -332,7 +332,7 @@ namespace SimsObject
 			// A new object is filled, so this object's fields stay unchanged. It shares this
 			// object's connection, so a lookup runs inside an open transaction.
 			SIM_SemesterEthicMark obj = new SIM_SemesterEthicMark();
-			if (objIData != null)
+			if (bolIsExistIData)
 				obj.IDB = objIData;
 			obj.SemesterEthicMarkID = lngSemesterEthicMarkID;
 			if (obj.Get())
@@ -342,6 +342,7 @@ namespace SimsObject
 				// On failure the inner object's exception is copied here and null is returned.
 				// This covers both an error and an ID that matches no row.
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
