@@ -283,12 +283,13 @@ namespace SimsObject
 			SIM_SpecialBranch objSIM_SpecialBranch = new SIM_SpecialBranch();
 			// The new object joins this object's connection and transaction, so a failure inside
 			// it also rolls back the shared transaction.
-			if (this.objIData != null) objSIM_SpecialBranch.IDB = this.objIData;
+			if (this.bolIsExistIData) objSIM_SpecialBranch.IDB = this.objIData;
 			objSIM_SpecialBranch.SpecialBranchID = strSpecialBranchID;
 			if (objSIM_SpecialBranch.Get()) return objSIM_SpecialBranch;
 			// On failure this returns null and copies the inner error, which is null when the key
 			// simply did not match a row.
 			this.objErrorException = objSIM_SpecialBranch.ErrorException;
+			this.bolIsExistIData = this.bolIsExistIData && objSIM_SpecialBranch.bolIsExistIData;
 			return null;
 		}
 
