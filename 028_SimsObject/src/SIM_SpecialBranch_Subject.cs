@@ -296,12 +296,13 @@ namespace SimsObject
 		public SIM_SpecialBranch_Subject Get(int? intSpecialBranchSubjectID) 
 		{
 			SIM_SpecialBranch_Subject objUpdate = new SIM_SpecialBranch_Subject();
-			if(objIData != null) objUpdate.IDB = objIData;
+			if(bolIsExistIData) objUpdate.IDB = objIData;
 			objUpdate.SpecialBranchSubjectID = intSpecialBranchSubjectID;
 			if(objUpdate.Get()) return objUpdate;
 			else
 			{
 				objErrorException = objUpdate.ErrorException;
+				bolIsExistIData = bolIsExistIData && objUpdate.bolIsExistIData;
 				return null;
 			}
 		}
