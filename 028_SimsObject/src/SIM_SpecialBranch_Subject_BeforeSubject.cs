@@ -143,7 +143,7 @@ namespace SimsObject
 			SIM_SpecialBranch_Subject_BeforeSubject objSIM_SpecialBranch_Subject_BeforeSubject = new SIM_SpecialBranch_Subject_BeforeSubject();
 			// The new object joins this object's connection or transaction, so the lookup sees
 			// uncommitted work made through it.
-			if(objIData != null) objSIM_SpecialBranch_Subject_BeforeSubject.IDB = objIData;
+			if(bolIsExistIData) objSIM_SpecialBranch_Subject_BeforeSubject.IDB = objIData;
 			objSIM_SpecialBranch_Subject_BeforeSubject.SpecialBranchSubjectID = intSpecialBranchSubjectID;
 			objSIM_SpecialBranch_Subject_BeforeSubject.SubjectID = strSubjectID;
 
@@ -153,6 +153,7 @@ namespace SimsObject
 			// On failure the inner error is copied up. When the row is simply missing this becomes
 			// null.
 			objErrorException = objSIM_SpecialBranch_Subject_BeforeSubject.ErrorException;
+			bolIsExistIData = bolIsExistIData && objSIM_SpecialBranch_Subject_BeforeSubject.bolIsExistIData;
 			return null;
 		}
 
