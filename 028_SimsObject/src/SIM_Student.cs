@@ -2071,9 +2071,9 @@ namespace SimsObject
         {
             SIM_Student objSIM_Student = new SIM_Student();
             // The new object joins this object's connection or transaction, so the load sees
-            // uncommitted changes made through it. The child is given objIData whenever it is not
-            // null, even if bolIsExistIData is false.
-            if (objIData != null)
+            // uncommitted changes made through it. The child is given objIData only while
+            // bolIsExistIData is true.
+            if (bolIsExistIData)
                 objSIM_Student.IDB = objIData;
             objSIM_Student.StudentID = lngStudentID;
             // On failure the child's error is copied here so callers can read it from this object.
@@ -2082,6 +2082,7 @@ namespace SimsObject
             if (objSIM_Student.Get())
                 return objSIM_Student;
             objErrorException = objSIM_Student.ErrorException;
+            bolIsExistIData = bolIsExistIData && objSIM_Student.bolIsExistIData;
             return null;
         }
 
