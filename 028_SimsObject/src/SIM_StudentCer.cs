@@ -374,13 +374,14 @@ namespace SimsObject
             SIM_StudentCer objSIM_StudentCerInfo = new SIM_StudentCer();
             // Passing on the current IData lets the load run on the same connection and inside the
             // same transaction as this object.
-            if (objIData != null) objSIM_StudentCerInfo.IDB = objIData;
+            if (bolIsExistIData) objSIM_StudentCerInfo.IDB = objIData;
             objSIM_StudentCerInfo.StudentCerID = lngStudentCerID;
             if (objSIM_StudentCerInfo.Get())
                 return objSIM_StudentCerInfo;
             else
             {
                 objErrorException = objSIM_StudentCerInfo.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_StudentCerInfo.bolIsExistIData;
                 return null;
             }
         }
