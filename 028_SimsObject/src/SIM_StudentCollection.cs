@@ -2946,15 +2946,15 @@ namespace SimsObject
         public SIM_StudentCollection Get(Nullable<Int64> lngStudentCollectionID)
         {
             SIM_StudentCollection objObject = new SIM_StudentCollection();
-            // Passes on the connection only when one exists. Because the condition tests objIData
-            // rather than the shared flag, an IData left over from an earlier per-call operation
-            // is also handed over, and the new instance then treats it as shared.
-            if(objIData != null) objObject.IDB = objIData;
+            // Passes on the connection only when it is shared, so an IData left over from an
+            // earlier per-call operation is not handed over.
+            if(bolIsExistIData) objObject.IDB = objIData;
             objObject.StudentCollectionID = lngStudentCollectionID;
             if(objObject.Get()) return objObject;
             else
             {
                 objErrorException = objObject.ErrorException;
+                bolIsExistIData = bolIsExistIData && objObject.bolIsExistIData;
                 return null;
             }
         }
