@@ -368,7 +368,7 @@ namespace SimsObject
 			// shares this object's connection when one has been set, so it joins any open
 			// transaction.
 			SIM_StudentCollectionPeriod objSIM_StudentCollectionPeriod = new SIM_StudentCollectionPeriod();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_StudentCollectionPeriod.IDB = objIData;
 			objSIM_StudentCollectionPeriod.StudentCollectionPeriodID = strStudentCollectionPeriodID;
 			if (objSIM_StudentCollectionPeriod.Get())
@@ -378,6 +378,7 @@ namespace SimsObject
 				// On failure the inner object's error is copied here. It is null when the period
 				// simply was not found.
 				objErrorException = objSIM_StudentCollectionPeriod.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_StudentCollectionPeriod.bolIsExistIData;
 				return null;
 			}
 		}
