@@ -295,9 +295,9 @@ namespace SimsObject
         public SIM_StudentCollectionQuota Get(string strSpecialBranchID, Nullable<int> intYearID) 
         { 
             SIM_StudentCollectionQuota objSIM_StudentCollectionQuota = new SIM_StudentCollectionQuota(); 
-            // The new object joins this object's connection whenever one is held, even one left
+            // The new object joins this object's connection only when it is shared, not one left
             // over from an earlier per-call operation.
-            if (objIData != null) objSIM_StudentCollectionQuota.IDB = objIData; 
+            if (bolIsExistIData) objSIM_StudentCollectionQuota.IDB = objIData; 
             objSIM_StudentCollectionQuota.SpecialBranchID = strSpecialBranchID; 
             objSIM_StudentCollectionQuota.YearID = intYearID; 
             if (objSIM_StudentCollectionQuota.Get()) 
@@ -307,6 +307,7 @@ namespace SimsObject
                 // Stays null when the row simply was not found, so a null return with no error
                 // means "no such row".
                 objErrorException = objSIM_StudentCollectionQuota.ErrorException; 
+                bolIsExistIData = bolIsExistIData && objSIM_StudentCollectionQuota.bolIsExistIData;
                 return null; 
             } 
         } 
