@@ -888,10 +888,11 @@ if (!this.bolIsExistIData) this.objIData.Disconnect();
 public SIM_StudentExpand Get(Nullable<long> lngStudentID)
 {
 SIM_StudentExpand objAccess = new SIM_StudentExpand();
-if (this.objIData != null) objAccess.IDB = this.objIData;
+if (this.bolIsExistIData) objAccess.IDB = this.objIData;
 objAccess.StudentID = lngStudentID;
 if (objAccess.Get()) return objAccess;
 this.objErrorException = objAccess.ErrorException;
+this.bolIsExistIData = this.bolIsExistIData && objAccess.bolIsExistIData;
 return null;
 }
 /// <summary>
