@@ -341,12 +341,13 @@ namespace SimsObject
 		public SIM_StudentHistoryWorking Get(long? lngHistoryWorkingID)
 		{
 			SIM_StudentHistoryWorking objSIM_StudentHistoryWorking = new SIM_StudentHistoryWorking();
-			if (objIData != null) objSIM_StudentHistoryWorking.IDB = objIData;
+			if (bolIsExistIData) objSIM_StudentHistoryWorking.IDB = objIData;
 			objSIM_StudentHistoryWorking.HistoryWorkingID = lngHistoryWorkingID;
 			if(objSIM_StudentHistoryWorking.Get()) return objSIM_StudentHistoryWorking;
 			else
 			{
 				objErrorException = objSIM_StudentHistoryWorking.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_StudentHistoryWorking.bolIsExistIData;
 				return null;
 			}
 		}
