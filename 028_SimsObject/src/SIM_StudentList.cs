@@ -227,7 +227,7 @@ namespace SimsObject
 		public SIM_StudentList Get(Nullable<long> lngStudentID)
 		{
 			SIM_StudentList objSIM_StudentList1 = new SIM_StudentList();
-			if (this.objIData != null)
+			if (this.bolIsExistIData)
 				objSIM_StudentList1.IDB = this.objIData;
 			objSIM_StudentList1.StudentID = lngStudentID;
 			if (objSIM_StudentList1.Get())
@@ -237,6 +237,7 @@ namespace SimsObject
 				// On failure the child's error is copied here so the caller can read it from this
 				// object.
 				this.objErrorException = objSIM_StudentList1.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && objSIM_StudentList1.bolIsExistIData;
 				return null;
 			}
 		} 
