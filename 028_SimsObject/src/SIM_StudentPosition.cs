@@ -343,7 +343,7 @@ namespace	SimsObject
 			// unchanged; a shared IData is passed on so the load takes part in the same
 			// transaction.
 			SIM_StudentPosition objSIM_StudentPosition = new SIM_StudentPosition();
-			if(objIData != null)
+			if(bolIsExistIData)
 				objSIM_StudentPosition.IDB = objIData;
 			objSIM_StudentPosition.StudentPositionID = intStudentPositionID;
 			if(objSIM_StudentPosition.Get()) return objSIM_StudentPosition;
@@ -352,6 +352,7 @@ namespace	SimsObject
 				// Copies the failure up so the caller can inspect it on this object; it stays null
 				// when the ID simply was not found.
 				objErrorException = objSIM_StudentPosition.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_StudentPosition.bolIsExistIData;
 				return null;
 			}
 		}
