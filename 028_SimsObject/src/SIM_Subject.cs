@@ -629,12 +629,13 @@ namespace SimsObject
 		public SIM_Subject Get(string strSubjectID)
 		{
 			SIM_Subject objSIM_Subject = new SIM_Subject();
-			if (objIData != null) objSIM_Subject.IDB = this.objIData;
+			if (bolIsExistIData) objSIM_Subject.IDB = this.objIData;
 			objSIM_Subject.SubjectID = strSubjectID;
 
 			if (objSIM_Subject.Get()) return objSIM_Subject; else
 			{
 				this.objErrorException = objSIM_Subject.ErrorException;
+				this.bolIsExistIData = this.bolIsExistIData && objSIM_Subject.bolIsExistIData;
 				return null;
 			}
 		}
