@@ -426,7 +426,7 @@ namespace SimsObject
 
             // Passing on the current connection lets the lookup take part in this object's open
             // transaction.
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
                 objSIM_SubjectChecking.IDB = this.objIData;
 
             objSIM_SubjectChecking.SubjectCheckingID = lngSubjectCheckingID;
@@ -440,6 +440,7 @@ namespace SimsObject
                 // Null means not found or failed. ErrorException tells the two apart, because it
                 // stays null when no row exists.
                 this.objErrorException = objSIM_SubjectChecking.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && objSIM_SubjectChecking.bolIsExistIData;
                 return null;
             }
         }
