@@ -1313,7 +1313,7 @@ namespace SimsObject
 			// A new object is filled and returned, leaving this instance's fields unchanged. The
 			// shared IData is handed on so the read runs inside the caller's transaction.
 			SIM_SubjectMark objSIM_SubjectMark = new SIM_SubjectMark();
-			if (objIData != null)
+			if (bolIsExistIData)
 				objSIM_SubjectMark.IDB = objIData;
 			objSIM_SubjectMark.SubjectMarkID = lngSubjectMarkID;
 			if (objSIM_SubjectMark.Get())
@@ -1323,6 +1323,7 @@ namespace SimsObject
 				// On failure the inner object's error is copied here, because the inner object is
 				// discarded.
 				objErrorException = objSIM_SubjectMark.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_SubjectMark.bolIsExistIData;
 				return null;
 			}
 		}
