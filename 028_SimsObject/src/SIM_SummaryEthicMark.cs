@@ -767,7 +767,7 @@ namespace SimsObject
 			// The new object shares this object's connection, so the lookup runs inside any
 			// transaction already open here. If it fails, its error is copied back so the caller
 			// can read it from this object.
-			if (objIData != null)
+			if (bolIsExistIData)
 				SIM_SummaryEthicMarkObject.IDB = objIData;
 			SIM_SummaryEthicMarkObject.StudentID = lngStudentID;
 			SIM_SummaryEthicMarkObject.YearID = intYearID;
@@ -776,6 +776,7 @@ namespace SimsObject
 			if (SIM_SummaryEthicMarkObject.Get())
 				return SIM_SummaryEthicMarkObject;
 			objErrorException = SIM_SummaryEthicMarkObject.ErrorException;
+			bolIsExistIData = bolIsExistIData && SIM_SummaryEthicMarkObject.bolIsExistIData;
 			return null;
 		}
 		/// <summary>
