@@ -572,9 +572,9 @@ namespace SimsObject {
         public SIM_SummaryLearningMark Get(long? lngStudentID, int? intYearID)
         {
             SIM_SummaryLearningMark obj = new SIM_SummaryLearningMark();
-            // If this object holds a data object, the new instance treats it as shared. A failure
+            // If this object shares a data object, the new instance shares it too. A failure
             // while loading then rolls back this object's connection.
-            if (objIData != null) obj.IDB = objIData;
+            if (bolIsExistIData) obj.IDB = objIData;
             obj.StudentID = lngStudentID;
             obj.YearID = intYearID;
             if (obj.Get() == true)
@@ -583,6 +583,7 @@ namespace SimsObject {
             {
                 // Copies the inner error, which stays null when no row was found.
                 objErrorException = obj.ErrorException;
+                bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
                 return null;
             }
         }
