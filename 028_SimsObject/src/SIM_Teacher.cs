@@ -660,12 +660,13 @@ namespace SimsObject
 		public SIM_Teacher Get(string strTeacherID)
 		{
 			SIM_Teacher clsSIM_Teacher = new SIM_Teacher();
-			if (objIData != null) clsSIM_Teacher.IDB = objIData;
+			if (bolIsExistIData) clsSIM_Teacher.IDB = objIData;
 			clsSIM_Teacher.TeacherID= strTeacherID;
 			if (clsSIM_Teacher.Get()) return clsSIM_Teacher;
 			else
 			{
 				objErrorException = clsSIM_Teacher.ErrorException;
+				bolIsExistIData = bolIsExistIData && clsSIM_Teacher.bolIsExistIData;
 				return null;
 			}
 		}
