@@ -356,7 +356,7 @@ namespace SimsObject
       SIM_TeachingPlan objSIM_TeachingPlan = new SIM_TeachingPlan();
       // Assigning IDB marks the new object as sharing, so its Get leaves the connection open for
       // this object.
-      if (objIData != null) objSIM_TeachingPlan.IDB = objIData;
+      if (bolIsExistIData) objSIM_TeachingPlan.IDB = objIData;
       objSIM_TeachingPlan.YearID = intYearID;
       objSIM_TeachingPlan.Semester = intSemester;
       objSIM_TeachingPlan.TeacherID = strTeacherID;
@@ -365,6 +365,7 @@ namespace SimsObject
       {
         // On a plain not-found result this is null, which clears any earlier error held here.
         objErrorException = objSIM_TeachingPlan.ErrorException;
+        bolIsExistIData = bolIsExistIData && objSIM_TeachingPlan.bolIsExistIData;
         return null;
       }
     }
