@@ -650,7 +650,7 @@ namespace SimsObject
 			SIM_TeachingTimeAdded obj = new SIM_TeachingTimeAdded();
 			// Setting IDB also sets the new object's bolIsExistIData, which makes it keep the
 			// connection open and roll back the shared transaction on error.
-			if (objIData != null) obj.IDB = objIData;
+			if (bolIsExistIData) obj.IDB = objIData;
 			obj.YearID = intYearID;
 			obj.Semester = intSemester;
 			obj.TeacherID = strTeacherID;
@@ -658,6 +658,7 @@ namespace SimsObject
 			else
 			{
 				objErrorException = obj.ErrorException;
+				bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
 				return null;
 			}
 		}
