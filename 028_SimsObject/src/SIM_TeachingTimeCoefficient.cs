@@ -269,7 +269,7 @@ catch(Exception objEx){
 public SIM_TeachingTimeCoefficient Get(System.Nullable<int>intYearID, System.Nullable<int>intSemester, string strTeacherID, string strSubjectID, string strClassID)
 {
 	SIM_TeachingTimeCoefficient objSIM_TeachingTimeCoefficient =  new SIM_TeachingTimeCoefficient();
-	if (objIData != null)
+	if (bolIsExistIData)
 	{
 		// The new object shares this object's connection, so the lookup runs inside any open
 		// transaction.
@@ -284,6 +284,7 @@ public SIM_TeachingTimeCoefficient Get(System.Nullable<int>intYearID, System.Nul
 	else
 	{
 		objErrorException = objSIM_TeachingTimeCoefficient.ErrorException;
+		bolIsExistIData = bolIsExistIData && objSIM_TeachingTimeCoefficient.bolIsExistIData;
 		return null;
 	}
 }
