@@ -293,7 +293,7 @@ namespace SimsObject
 			SIM_TestSession objSIM_TestSession = new SIM_TestSession();
 			// The new object shares this object's connection, so the load runs inside any open
 			// transaction. If that load fails, the transaction is rolled back.
-			if (objIData != null) objSIM_TestSession.IDB = objIData;
+			if (bolIsExistIData) objSIM_TestSession.IDB = objIData;
 			objSIM_TestSession.TestSessionID = intTestSessionID;
 			if (objSIM_TestSession.Get()) return objSIM_TestSession;
 			else
@@ -301,6 +301,7 @@ namespace SimsObject
 				// A failed load returns null and copies the inner object's error. That error is
 				// null when the ID simply matched no row.
 				objErrorException = objSIM_TestSession.ErrorException;
+				bolIsExistIData = bolIsExistIData && objSIM_TestSession.bolIsExistIData;
 				return null;
 			}
 		}
