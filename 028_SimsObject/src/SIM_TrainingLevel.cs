@@ -418,9 +418,9 @@ namespace SimsObject
         {
             SIM_TrainingLevel objSIM_TrainingLevel = new SIM_TrainingLevel();
             // The returned object shares this object's IData and so runs inside the same
-            // transaction. If its Get fails, it rolls back and disconnects that shared IData, but
-            // this object's own flag is left unchanged.
-            if (objIData != null) objSIM_TrainingLevel.IDB = objIData;
+            // transaction. If its Get fails, it rolls back and disconnects that shared IData, and
+            // this object's own flag is cleared with it.
+            if (bolIsExistIData) objSIM_TrainingLevel.IDB = objIData;
             objSIM_TrainingLevel.TrainingLevelID = strTrainingLevelID;
             if (objSIM_TrainingLevel.Get())
                 return objSIM_TrainingLevel;
@@ -429,6 +429,7 @@ namespace SimsObject
                 // This is null when no row was found, because Get only sets ErrorException when an
                 // exception is caught.
                 objErrorException = objSIM_TrainingLevel.ErrorException;
+                bolIsExistIData = bolIsExistIData && objSIM_TrainingLevel.bolIsExistIData;
                 return null;
             }
         }
