@@ -238,7 +238,7 @@ namespace SimsObject
             SIM_TrainingLevel_SpecialBranch objSIM_TrainingLevel_SpecialBranch = new SIM_TrainingLevel_SpecialBranch();
             // Passes the shared connection on, so the lookup takes part in this object's
             // transaction.
-            if (this.objIData != null)
+            if (this.bolIsExistIData)
                 objSIM_TrainingLevel_SpecialBranch.IDB = this.objIData;
             objSIM_TrainingLevel_SpecialBranch.TrainingLevel_SpecialBranchID = intTrainingLevel_SpecialBranchID;
             if (objSIM_TrainingLevel_SpecialBranch.Get())
@@ -248,6 +248,7 @@ namespace SimsObject
                 // On not-found this copies a null exception, which clears any earlier error on
                 // this instance.
                 this.objErrorException = objSIM_TrainingLevel_SpecialBranch.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && objSIM_TrainingLevel_SpecialBranch.bolIsExistIData;
                 return null;
             }
         }
