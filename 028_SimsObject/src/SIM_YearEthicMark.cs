@@ -233,8 +233,8 @@ namespace SimsObject
         public SIM_YearEthicMark Get(Nullable<long> lngStudentID, Nullable<int> intYearID) 
         { 
             SIM_YearEthicMark objSIM_YearEthicMark = new SIM_YearEthicMark(); 
-            // Shares this object's connection whenever one is held.
-            if (objIData != null) objSIM_YearEthicMark.IDB = objIData; 
+            // Shares this object's connection when it is shared.
+            if (bolIsExistIData) objSIM_YearEthicMark.IDB = objIData; 
             objSIM_YearEthicMark.StudentID = lngStudentID; 
             objSIM_YearEthicMark.YearID = intYearID; 
             if (objSIM_YearEthicMark.Get()) 
@@ -242,6 +242,7 @@ namespace SimsObject
             else 
             { 
                 objErrorException = objSIM_YearEthicMark.ErrorException; 
+                bolIsExistIData = bolIsExistIData && objSIM_YearEthicMark.bolIsExistIData;
                 return null; 
             } 
         } 
