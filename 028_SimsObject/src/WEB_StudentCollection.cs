@@ -587,7 +587,7 @@ namespace SimsObject
 			WEB_StudentCollection objWEB_StudentCollection = new WEB_StudentCollection();
 			// The new instance shares this object's IData, so the lookup runs inside any open
 			// transaction. It does not run inside one if none is attached.
-			if (objIData != null) objWEB_StudentCollection.IDB = objIData;
+			if (bolIsExistIData) objWEB_StudentCollection.IDB = objIData;
 			objWEB_StudentCollection.StudentCollectionID = lngStudentCollectionID;
 
 			if (objWEB_StudentCollection.Get())
@@ -597,6 +597,7 @@ namespace SimsObject
 				// On failure the inner instance's ErrorException is copied here. After a plain
 				// not-found it is null.
 				objErrorException = objWEB_StudentCollection.ErrorException;
+				bolIsExistIData = bolIsExistIData && objWEB_StudentCollection.bolIsExistIData;
 				return null;
 			}
 		}
