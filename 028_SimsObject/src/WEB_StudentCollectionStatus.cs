@@ -316,7 +316,7 @@ namespace SimsObject
             WEB_StudentCollectionStatus objResultObject = new WEB_StudentCollectionStatus();
             // The new object joins this instance's data object, so the lookup runs inside any open
             // transaction.
-            if (this.objIData != null) objResultObject.IDB = this.objIData;
+            if (this.bolIsExistIData) objResultObject.IDB = this.objIData;
             objResultObject.StudentCollectionStatusID = intStudentCollectionStatusID;
             if (objResultObject.Get())
                 return objResultObject;
@@ -325,6 +325,7 @@ namespace SimsObject
                 // On failure the caller gets null, and the cause is copied here from the inner
                 // object.
                 objErrorException = objResultObject.ErrorException;
+                bolIsExistIData = bolIsExistIData && objResultObject.bolIsExistIData;
                 return null;
             }
         }
