@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using SimsObject;
 using Xunit;
 
@@ -40,6 +41,30 @@ namespace Objects.Tests
             Assert.True(area.Add(), Convert.ToString(area.ErrorException));
             Assert.False(area.ExecNonQuery("SIM_Area_NoSuchProcedure"));
             Assert.Null(new SIM_Area().Get(area.AreaID));
+        }
+
+        /// <summary>
+        /// A keyed Get after an ordinary call on the same object (here a lookup of a missing row)
+        /// leaves no connection open.
+        /// </summary>
+        [Fact]
+        public void KeyedGet_AfterAnOrdinaryCall_LeavesNoConnectionOpen()
+        {
+            string none = Rows.Unique("N");
+            SIM_Area area = new SIM_Area { AreaID = -1 };
+            Assert.False(area.Get());
+            Assert.Null(area.Get((int?)-1));
+            Assert.Equal(ConnectionState.Closed, area.IDB.IConnection.State);
+
+            SIM_Branch branch = new SIM_Branch { BranchID = none };
+            Assert.False(branch.Get());
+            Assert.Null(branch.Get(none));
+            Assert.Equal(ConnectionState.Closed, branch.IDB.IConnection.State);
+
+            SIM_Class cls = new SIM_Class { ClassID = none };
+            Assert.False(cls.Get());
+            Assert.Null(cls.Get(none));
+            Assert.Equal(ConnectionState.Closed, cls.IDB.IConnection.State);
         }
 
         [Fact]
