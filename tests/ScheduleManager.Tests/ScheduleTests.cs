@@ -160,6 +160,39 @@ namespace ScheduleManager.Tests
             finally { Clean(year, p); }
         }
         /// <summary>
+        /// Cập nhật nhanh lịch with only a new teacher chosen gives the found lesson that teacher
+        /// and keeps its room.
+        /// </summary>
+        [Fact]
+        public void QuickChangeOfTheTeacherOnlyKeepsTheRoom()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("Q");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                Screen.Sql("INSERT INTO SIM_Teacher (TeacherID, TeacherFirstName, TeacherLastName, TeacherShortName) VALUES (@p0, 'Giáo viên', @p0, @p0)", p + "U");
+                long id = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Schedule (YearID, Semester, Week, Day, Date, LessionTime, ClassID, SubjectID, TeacherID, RoomID) " +
+                    "VALUES (@p0, 1, 0, 1, '2030-09-03', 2, @p1, @p2, @p3, @p4); SELECT LAST_INSERT_ID()", year, p + "L", p + "S", p + "T", p + "R"));
+                Service.SIM_TeacherService.HaveNewData = true;
+                Form form = Open("ScheduleManager.frmQuickChangeSchedule");
+                DeclarationManager.Education.UYearSemester uYearSemester = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester");
+                uYearSemester.YearIDEditValue = year;
+                uYearSemester.SemesterEditValue = 1;
+                Screen.Click(form, "btnSearch_Click");
+                Screen.WaitForRow(form, "ScheduleID", id);
+                Screen.Get<ULookUpEdit>(form, "lookupNewTeacherID").EditValue = p + "U";
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                form.Close();
+
+                Assert.Equal(p + "U", Screen.Sql("SELECT TeacherID FROM SIM_Schedule WHERE ScheduleID = @p0", id));
+                Assert.Equal(p + "R", Screen.Sql("SELECT RoomID FROM SIM_Schedule WHERE ScheduleID = @p0", id));
+            }
+            finally { Clean(year, p); }
+        }
+
+        /// <summary>
         /// TKB tuần của lớp, Thêm on an empty period: Lịch học (frmScheduleOfClassEdit) first refuses a
         /// save with neither subject nor content, then saves the chosen class subject over two
         /// periods, with the subject's teacher and room, and the week's grid shows them.
