@@ -121,6 +121,41 @@ namespace ScheduleManager.Tests
             finally { Clean(year, p); }
         }
 
+        /// <summary>
+        /// A class exam fixed to the first room of the room list (the smallest, here smaller than
+        /// the class, so no free choice would take it) is stored in that room.
+        /// </summary>
+        [Fact]
+        public void AutoTestSchedule_KeepsAnExamInItsFixedRoom_TheFirstOfTheList()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("TS");
+            int year = Setup(p);
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForTesting, IsPracticeRoom, AllowTestScheduling, IsActived) VALUES (@p0, @p0, 20, 0, 1, 1)", p + "R1");
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForTesting, IsPracticeRoom, AllowTestScheduling, IsActived) VALUES (@p0, @p0, 40, 0, 1, 1)", p + "R2");
+                Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartLession, FinishLession) VALUES (@p0, 0, 2)", p + " ca 1");
+                SimsService.SIM_TestSessionService.HaveNewData = true;
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ScienceID, ClassSize, ClassType, IsActived) VALUES (@p0, @p0, @p1, 30, 1, 1)", p + "C0", p);
+                Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TestQuantity, StartTestWeek, FinishTestWeek, TestTeacher1, TestAtRoom) " +
+                    "VALUES (1, @p0, @p1, @p2, 2, 6, 6, @p3, @p4)", year, p + "C0", p + "S", p + "T1", p + "R1");
+
+                Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
+                SetYear(form, "uYearSemester1", year);
+                Screen.Click(form, "btnProcess_Click");
+                Control.DgButton save = Screen.Get<Control.DgButton>(form, "btnSave");
+                Screen.Pump(() => save.Enabled);
+                Assert.Equal("Kết quả phân lịch thi: 1/1", Screen.Get<Label>(form, "lblResult").Text);
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"), t => t.Contains("Đã lưu trữ lịch thi thành công!"));
+                form.Close();
+
+                DataTable stored = new SimsObject.SIM_TestSchedule().Search("@YearID", year, "@Semester", 1);
+                Assert.Equal(p + "R1", stored.Rows.Cast<DataRow>().Single()["RoomID"]);
+            }
+            finally { Clean(year, p); }
+        }
+
         [Fact]
         public void AutoTestSchedule_RefusesToRunWithNoSessionOfTheDay()
         {
