@@ -463,7 +463,7 @@ namespace SimsObject
             // The new instance shares this object's IData, so the lookup runs inside the same
             // transaction when one is open.
             SIM_TestSchedule objObject = new SIM_TestSchedule();
-            objObject.IDB = this.objIData;
+            if (this.bolIsExistIData) objObject.IDB = this.objIData;
             objObject.ScheduleID = lngScheduleID;
 
             if (objObject.Get())
@@ -473,6 +473,7 @@ namespace SimsObject
                 // A not-found result also returns null. ErrorException is then whatever the inner
                 // object held, which is null when no exception occurred.
                 this.objErrorException = objObject.ErrorException;
+                this.bolIsExistIData = this.bolIsExistIData && objObject.bolIsExistIData;
                 return null;
             }
         }
