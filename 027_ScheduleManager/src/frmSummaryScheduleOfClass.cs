@@ -768,13 +768,23 @@ namespace ScheduleManager
             if (this.InvokeRequired) this.Invoke(new MethodInvoker(Process));
             else
             {
-                GetSetting();
-                ReadData();
-                HiddenLabelRectangle();
-                // Settings are read on the first search, and afterwards only when the settings
-                // service reports new data.
-                bolFirstSearch = false;
-                EndProcess();
+                try
+                {
+                    GetSetting();
+                    ReadData();
+                    HiddenLabelRectangle();
+                    // Settings are read on the first search, and afterwards only when the settings
+                    // service reports new data.
+                    bolFirstSearch = false;
+                }
+                catch (Exception ex)
+                {
+                    Libs.ErrorManager.Error(ex);
+                }
+                finally
+                {
+                    EndProcess();
+                }
             }
         }
 
