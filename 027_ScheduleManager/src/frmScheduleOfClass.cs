@@ -106,16 +106,26 @@ namespace ScheduleManager
             }
             else
             {
-                GetSetting();
-                ReadData();
-                ModifyData();
-                FillTestScheduleData();
-                FillData();
-                // After the first run, settings reload only when SYS_SettingService reports new
-                // data.
-                bolFirstSearch = false;
-                // Re-enables the buttons turned off by BeginProcess.
-                EndProcess();
+                try
+                {
+                    GetSetting();
+                    ReadData();
+                    ModifyData();
+                    FillTestScheduleData();
+                    FillData();
+                    // After the first run, settings reload only when SYS_SettingService reports new
+                    // data.
+                    bolFirstSearch = false;
+                }
+                catch (Exception ex)
+                {
+                    ErrorManager.Error(ex);
+                }
+                finally
+                {
+                    // Re-enables the buttons turned off by BeginProcess.
+                    EndProcess();
+                }
 
 
             }
