@@ -145,10 +145,20 @@ namespace ScheduleManager
                 Invoke(new MethodInvoker(Process));
                 return;
             }
-            GetSetting();
-            ReadData();
-            bolFirstSearch = false;
-            EndProcess();
+            try
+            {
+                GetSetting();
+                ReadData();
+                bolFirstSearch = false;
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.Error(ex);
+            }
+            finally
+            {
+                EndProcess();
+            }
         }
 
         void GetSetting()
