@@ -706,41 +706,51 @@ namespace ScheduleManager
                 Invoke(new MethodInvoker(Process));
                 return;
             }
-            GetSetting();
-            intYearID = uYearSemester.YearIDEditValueInt32.Value;
-            intSemester = uYearSemester.SemesterEditValueInt32;
-            string strTeacherID = uTeacher.TeacherIDEditValue;
-            strTeacherName = uTeacher.TeacherName;
-            BO.SIM_Year year = new SIM_YearDAO().Get(intYearID);
-            strYear = year.YearName;
-            dtmFromDate = year.StartAt ?? System.DateTime.Today;
-            dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfTeacher("@YearID", intYearID, "@Semester", intSemester, "@TeacherID", strTeacherID);
-            lstWeek = ScheduleWeeks.Of(dtbSchedule, txtFromWeek.EditValueInt32, txtToWeek.EditValueInt32);
-            RepairDataTable();
-            FillData();
-            FillSchoolFreeDate();
-            HiddenData();
-            gcData.DataSource = dtbData;
-            ModifiedGrid();
-            // In lịch prints what the search found.
-            btnPrint.Enabled = dtbSchedule.Rows.Count > 0;
-            BO.SIM_Teacher teacher = new SIM_TeacherDAO().Get(strTeacherID);
-            if (teacher != null)
+            try
             {
-                txtTeacherShortName.EditValue = teacher.TeacherShortName;
-                txtTel.EditValue = teacher.Tel;
-                calcMaxQuantityOfDay.EditValue = teacher.MaxQuantityOfDay;
-                calcMaxQuantityOfSession.EditValue = teacher.MaxQuantityOfSession;
-                calcMaxSessionOfDay.EditValue = teacher.MaxSessionOfDay;
-                calcMaxTheoryQuantityOfSemester.EditValue = teacher.MaxTheoryQuantityOfSemester;
-                calcMaxPracticeQuantityOfSemester.EditValue = teacher.MaxPracticeQuantityOfSemester;
-                dgChckIsMorning.Checked = teacher.IsMorning == true;
-                chkIsEvening.Checked = teacher.IsEvening == true;
-                chkIsNight.Checked = teacher.IsNight == true;
+                GetSetting();
+                intYearID = uYearSemester.YearIDEditValueInt32.Value;
+                intSemester = uYearSemester.SemesterEditValueInt32;
+                string strTeacherID = uTeacher.TeacherIDEditValue;
+                strTeacherName = uTeacher.TeacherName;
+                BO.SIM_Year year = new SIM_YearDAO().Get(intYearID);
+                strYear = year.YearName;
+                dtmFromDate = year.StartAt ?? System.DateTime.Today;
+                dtbSchedule = new SIM_ScheduleDAO().SearchForSummaryScheduleOfTeacher("@YearID", intYearID, "@Semester", intSemester, "@TeacherID", strTeacherID);
+                lstWeek = ScheduleWeeks.Of(dtbSchedule, txtFromWeek.EditValueInt32, txtToWeek.EditValueInt32);
+                RepairDataTable();
+                FillData();
+                FillSchoolFreeDate();
+                HiddenData();
+                gcData.DataSource = dtbData;
+                ModifiedGrid();
+                // In lịch prints what the search found.
+                btnPrint.Enabled = dtbSchedule.Rows.Count > 0;
+                BO.SIM_Teacher teacher = new SIM_TeacherDAO().Get(strTeacherID);
+                if (teacher != null)
+                {
+                    txtTeacherShortName.EditValue = teacher.TeacherShortName;
+                    txtTel.EditValue = teacher.Tel;
+                    calcMaxQuantityOfDay.EditValue = teacher.MaxQuantityOfDay;
+                    calcMaxQuantityOfSession.EditValue = teacher.MaxQuantityOfSession;
+                    calcMaxSessionOfDay.EditValue = teacher.MaxSessionOfDay;
+                    calcMaxTheoryQuantityOfSemester.EditValue = teacher.MaxTheoryQuantityOfSemester;
+                    calcMaxPracticeQuantityOfSemester.EditValue = teacher.MaxPracticeQuantityOfSemester;
+                    dgChckIsMorning.Checked = teacher.IsMorning == true;
+                    chkIsEvening.Checked = teacher.IsEvening == true;
+                    chkIsNight.Checked = teacher.IsNight == true;
+                }
+                gcSubject.DataSource = new SIM_Teacher_SubjectDAO().Search("@TeacherID", strTeacherID);
+                bolFirstSearch = false;
             }
-            gcSubject.DataSource = new SIM_Teacher_SubjectDAO().Search("@TeacherID", strTeacherID);
-            bolFirstSearch = false;
-            EndProcess();
+            catch (Exception ex)
+            {
+                ErrorManager.Error(ex);
+            }
+            finally
+            {
+                EndProcess();
+            }
         }
     }
 }
