@@ -160,10 +160,20 @@ namespace ScheduleManager.TestScheduling
             }
             else
             {
-                GetSetting();
-                ReadData();
-                HiddenLabelRectangle();
-                EndProcess();
+                try
+                {
+                    GetSetting();
+                    ReadData();
+                    HiddenLabelRectangle();
+                }
+                catch (Exception ex)
+                {
+                    ErrorManager.Error(ex);
+                }
+                finally
+                {
+                    EndProcess();
+                }
                 // bolFirstSearch forces GetSetting to load the colours on the first search.
                 bolFirstSearch = false;
             }
