@@ -128,21 +128,31 @@ namespace ScheduleManager
                 this.Invoke(new MethodInvoker(new ThreadStart(Process)));
             else
             {
-                GetSetting();
-                ReadData();
-                ModifyData();
-                FillData();
-                // The bands are rebuilt on every search so that changes to the session checkboxes
-                // take effect.
-                RepairGrid();
-                gvData.BestFitColumns();
-                // Fills the Order column for the rows as they appear after binding. It passes null
-                // arguments because the handler uses neither of them.
-                gvData_EndSorting(null, null);
-                // After the first search, colours are reloaded only when the settings service
-                // reports new data.
-                bolFirstSearch = false;
-                EndProcess();
+                try
+                {
+                    GetSetting();
+                    ReadData();
+                    ModifyData();
+                    FillData();
+                    // The bands are rebuilt on every search so that changes to the session checkboxes
+                    // take effect.
+                    RepairGrid();
+                    gvData.BestFitColumns();
+                    // Fills the Order column for the rows as they appear after binding. It passes null
+                    // arguments because the handler uses neither of them.
+                    gvData_EndSorting(null, null);
+                    // After the first search, colours are reloaded only when the settings service
+                    // reports new data.
+                    bolFirstSearch = false;
+                }
+                catch (Exception ex)
+                {
+                    ErrorManager.Error(ex);
+                }
+                finally
+                {
+                    EndProcess();
+                }
             }
         }
 
