@@ -460,7 +460,7 @@ namespace Control
                     }
                 }
 
-                if (hstColumnIndex.Count == 0) return 0;
+                if (hstColumnIndex.Count == 0 || !hstColumnIndex.ContainsKey(strSearchFieldname)) return 0;
 
                 int intUpdated = 0;
 
@@ -665,6 +665,7 @@ namespace Control
 
                 string newfile = filePath.Replace(".xls", "_.xls");
                 objExcel.SaveAs(newfile);
+                objExcel.Close(false);
 
                 if (MessageManager.Confirm("Đã xuất thành công! Bạn có muốn mở file đã tạo?") == DialogResult.Yes)
                     Process.Start(newfile);
@@ -790,14 +791,16 @@ namespace Control
                 if (objSaveResult.ShowDialog() != DialogResult.Cancel && objSaveResult.FileName != null)
                 {
                     objExcel.SaveAs(objSaveResult.FileName);
+                    objExcel.Close(false);
 
                     if (MessageManager.Confirm("Đã xuất thành công! Bạn có muốn mở file đã tạo?") == DialogResult.Yes)
                         Process.Start(objSaveResult.FileName);
                 }
+                else objExcel.Close(false);
                 
 
                 // Returns true even when the user cancels the save dialog; the workbook is then
-                // left without being saved or closed here.
+                // closed without being saved.
                 return true;
         }
 
