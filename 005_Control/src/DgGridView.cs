@@ -250,7 +250,7 @@ namespace Control
                 if (htb.Count == 0 || strFieldNameForSearch == "") return 0;
 
                 int intRowCount = 0;
-                for (intRow = intMaxHeader; true; intRow++)
+                for (intRow = intMaxHeader; intRow <= arrCaption.GetUpperBound(0); intRow++)
                 {
                     // The key column found in the header decides where the data ends: reading
                     // stops at the first row whose key cell is null or blank, so a gap in the key
@@ -371,10 +371,10 @@ namespace Control
                         }
                     }
                 }
-                if (htb.Count == 0) return 0;
+                if (htb.Count == 0 || strFieldNameForSearch == "") return 0;
 
                 int intRowCount = 0;
-                for (intRow = intMaxHeader; true; intRow++)
+                for (intRow = intMaxHeader; intRow <= arrCaption.GetUpperBound(0); intRow++)
                 {
                     object strValueForSearch = arrCaption.GetValue(intRow, Convert.ToInt32(htb[strFieldNameForSearch]));
                     if (strValueForSearch == null || strValueForSearch.ToString().Trim() == "") break;
@@ -512,6 +512,7 @@ namespace Control
                 // Replace acts on every ".xls" in the path, not only the extension.
                 string strNewFileName = strFilePath.Replace(".xls", "_.xls");
                 objExcel.SaveAs(strNewFileName);
+                objExcel.Close(false);
                 if (MessageManager.Confirm("Đã xuất thành công! Bạn có muốn mở file đã tạo?") == System.Windows.Forms.DialogResult.Yes)
                     System.Diagnostics.Process.Start(strNewFileName);
                 return true;
