@@ -65,10 +65,14 @@ namespace Control
                 if (value != null)
                 {
                     this.Text = value.Value.ToString("dd/MM/yyyy");
+                    day = value.Value.Day.ToString("00");
+                    month = value.Value.Month.ToString("00");
+                    year = value.Value.Year.ToString("0000");
                 }
                 else
                 {
                     this.Text = "  /  /    ";
+                    day = month = year = "";
                 }
             }
         }
