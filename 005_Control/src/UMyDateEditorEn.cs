@@ -109,7 +109,7 @@ namespace Control
             get
             {
                 string strReturn = "";
-                if (this.cbxYear.EditValue != null)
+                if (this.cbxYear.EditValue != null && this.cbxYear.Text != "")
                 {
                     strReturn = this.cbxYear.Text;
                     if (this.cbxMonth.EditValue != null && this.cbxMonth.Text != "")
