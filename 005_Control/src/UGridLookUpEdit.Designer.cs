@@ -69,6 +69,7 @@ namespace Control
             this.gridLookupValue.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.gridLookupValue.EditValueChanged += new System.EventHandler(this.gridLookupValue_EditValueChanged);
             this.gridLookupValue.KeyDown += new KeyEventHandler(this.lookupValue_KeyDown);
+            this.gridLookupValue.Validated += new System.EventHandler(this.gridLookupValue_Validated);
             //
             // lblCaption
             //
