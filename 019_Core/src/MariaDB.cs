@@ -91,23 +91,21 @@ namespace Core
         {
             DataTable dt = new DataTable();
             string sql = _command.CommandText;
-            new MySqlDataAdapter(Prepare()).Fill(dt);
-            ClearParameter();
+            try { new MySqlDataAdapter(Prepare()).Fill(dt); }
+            finally { ClearParameter(); }
             return BitColumns(dt, sql);
         }
 
         public int ExecNonQuery()
         {
-            int result = Prepare().ExecuteNonQuery();
-            ClearParameter();
-            return result;
+            try { return Prepare().ExecuteNonQuery(); }
+            finally { ClearParameter(); }
         }
 
         public object ExecScalar()
         {
-            object result = Prepare().ExecuteScalar();
-            ClearParameter();
-            return result;
+            try { return Prepare().ExecuteScalar(); }
+            finally { ClearParameter(); }
         }
 
         /// <summary>
@@ -115,9 +113,8 @@ namespace Core
         /// </summary>
         public IDataReader ExecToReader()
         {
-            IDataReader reader = Prepare().ExecuteReader();
-            ClearParameter();
-            return reader;
+            try { return Prepare().ExecuteReader(); }
+            finally { ClearParameter(); }
         }
 
         public void BeginTransaction()
