@@ -73,7 +73,7 @@ namespace Global
                             //Nguyen am a
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "á";
@@ -164,7 +164,7 @@ namespace Global
                                 // The uppercase vowel accepts both the uppercase mark codes and
                                 // the lowercase ones listed after them, so a mixed-case pair still
                                 // converts to the capital letter.
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Á";
@@ -320,7 +320,7 @@ namespace Global
                             //Nguyen am e
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "é";
@@ -383,7 +383,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "É";
@@ -447,7 +447,7 @@ namespace Global
                             //Nguyen am o
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "ó";
@@ -511,7 +511,7 @@ namespace Global
                             //Nguyen am O
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Ó";
@@ -575,7 +575,7 @@ namespace Global
                             //Nguyen am u
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "ú";
@@ -614,7 +614,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Ú";
@@ -656,7 +656,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "ớ";
@@ -695,7 +695,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Ớ";
@@ -734,7 +734,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "ứ";
@@ -773,7 +773,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Ứ";
@@ -812,7 +812,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 249:
                                         Result = Result + "ý";
@@ -851,7 +851,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch ((byte)s[i + 1])
+                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
                                 {
                                     case 217:
                                         Result = Result + "Ý";
