@@ -55,5 +55,51 @@ namespace Control.Tests
             Assert.Equal(3, view.GetFocusedRowCellValue("ID"));
             Assert.Equal(new[] { 2 }, view.GetSelectedRows());
         }
+
+        [Fact]
+        public void DateEditorsAnswerTheDateTheyWereGiven()
+        {
+            // A date set in code reads back, as the voucher screens save it.
+            DgDateEdit2 date = new DgDateEdit2();
+            date.EditValueDate = new DateTime(2024, 2, 29);
+            Assert.Equal(new DateTime(2024, 2, 29), date.EditValueDate);
+            UDateEdit2 labelled = new UDateEdit2();
+            labelled.EditValue = new DateTime(2025, 12, 31);
+            Assert.Equal(new DateTime(2025, 12, 31), labelled.EditValueDate);
+
+            // dd/MM/yyyy is valid whatever the current culture's order.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                date.Text = "25/12/2024";
+                Assert.True(date.IsValidDate());
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            // Parts left blank are not written as zeros.
+            UMyDateEditor editor = new UMyDateEditor();
+            Assert.Equal("", editor.DateText);
+            editor.Year = 2015;
+            Assert.Equal("2015", editor.DateText);
+            UMyDateEditorEn editorEn = new UMyDateEditorEn();
+            editorEn.Year = 2015;
+            Assert.Equal("2015", editorEn.DateText);
+        }
+
+        [Fact]
+        public void RequiredTextLeftEmpty_IsMarked()
+        {
+            UTextEdit text = new UTextEdit();
+            text.EditValue = "Toán";
+            text.AllowNull = false;
+            Assert.True(text.IsValidated);
+            text.EditValue = "";
+            // Leaving the box raises its Validated event.
+            typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(text.txtValue, new object[] { EventArgs.Empty });
+            Assert.False(text.IsValidated);
+            Assert.Equal("*", text.lblValidated.Text);
+        }
     }
 }
