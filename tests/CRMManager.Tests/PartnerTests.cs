@@ -112,5 +112,35 @@ namespace CRMManager.Tests
                 Screen.Sql("DELETE FROM CRM_Partner WHERE PartnerID IN (@p0, @p1)", first, second);
             }
         }
+
+        /// <summary>
+        /// A card code that no customer has yet, typed into UPartner3: it stays in its box with the
+        /// name typed before it, no customer is selected, and saving adds the customer with it.
+        /// </summary>
+        [Fact]
+        public void CardCodeOfANewCustomer_StaysAsTypedAndIsSaved()
+        {
+            string code = Screen.Unique("K");
+            Form host = new Form();
+            UPartner3 control = new UPartner3();
+            host.Controls.Add(control);
+            Screen.Open(host);
+            try
+            {
+                Screen.Set(control, "txtPartnerName", "Khách mới " + code);
+                Screen.Set(control, "txtMemberCardCode", code);
+
+                Assert.Equal(code, Screen.Get<Control.DgTextEdit>(control, "txtMemberCardCode").Text);
+                Assert.Equal("Khách mới " + code, Screen.Get<Control.DgTextEdit>(control, "txtPartnerName").Text);
+                Assert.Null(control.PartnerID);
+                Assert.True(control.SaveData());
+                Assert.NotNull(Screen.Sql("SELECT PartnerID FROM CRM_Partner WHERE MemberCardCode = @p0 AND PartnerName = @p1", code, "Khách mới " + code));
+            }
+            finally
+            {
+                host.Close();
+                Screen.Sql("DELETE FROM CRM_Partner WHERE MemberCardCode = @p0", code);
+            }
+        }
     }
 }
