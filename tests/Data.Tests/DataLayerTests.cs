@@ -46,6 +46,27 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void SystemError_TitleAndExceptionNeverThrown_IsLogged()
+        {
+            string strTitle = "Lỗi thử " + Guid.NewGuid().ToString("N");
+            new SystemError(strTitle, new Exception("Chưa ném"));
+
+            IData objData = JalvoZo.Data.CreateData();
+            try
+            {
+                DataTable dtbFound = SearchErrorLog(objData, strTitle);
+                Assert.Single(dtbFound.Rows);
+                objData.CreateNewStoredProcedure("SYS_ErrorLog_DELETE");
+                objData.AddParameter("@ErrorLogID", dtbFound.Rows[0]["ErrorLogID"]);
+                objData.ExecNonQuery();
+            }
+            finally
+            {
+                objData.Disconnect();
+            }
+        }
+
+        [Fact]
         public void RollBackTransaction_UndoesWritesMadeInIt()
         {
             string strTitle = "Rollback " + Guid.NewGuid().ToString("N");
@@ -80,6 +101,14 @@ namespace Data.Tests
                 db.AddParameter("@ErrorLogID", intID);
                 DataTable dtbRow = db.ExecToDataTable();
                 Assert.Equal(strTitle, dtbRow.Rows[0]["ErrorLogTitle"]);
+
+                // A command that fails leaves no parameters behind for the next one.
+                db.PrepairQuery("SELECT ErrorLogTitle FROM SYS_ErrorLog_Missing WHERE ErrorLogID = @ID");
+                db.AddParameter("@ID", intID);
+                Assert.ThrowsAny<Exception>(() => db.ExecScalar());
+                db.PrepairQuery("SELECT ErrorLogTitle FROM SYS_ErrorLog WHERE ErrorLogID = @ID");
+                db.AddParameter("@ID", intID);
+                Assert.Equal(strTitle, db.ExecScalar());
 
                 db.PrepairSP("SYS_ErrorLog_DELETE");
                 db.AddParameter("@ErrorLogID", intID);
