@@ -118,6 +118,7 @@ namespace Services.Tests
                 dao.Add(new SIM_Subject { SubjectID = strSubjectID, SubjectName = "Thực hành", MinuteOfLession = 50 });
                 Assert.Equal(9, SIM_SubjectService.LessionToQuantity(10, strSubjectID));
                 Assert.Equal(10, SIM_SubjectService.QuantityToLession(9, strSubjectID));
+                Assert.Equal(3, SIM_SubjectService.QuantityToLession(9, 15));
                 Assert.Equal(10, SIM_SubjectService.LessionToQuantity(10, ""));
             }
             finally
