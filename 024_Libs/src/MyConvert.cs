@@ -94,10 +94,9 @@ namespace Libs
             // the loop never ends.
             while (i <= l)
             {
-                // The cast keeps only the low byte of each char, so the switch assumes VNI text
-                // read as single-byte characters (codes 0-255); a char above 255 is matched by its
-                // low byte alone.
-                c = (byte)s[i];
+                // The switch assumes VNI text read as single-byte characters (codes 0-255); a char
+                // above 255 matches no case and is copied unchanged.
+                c = s[i] < 256 ? (byte)s[i] : (byte)0;
                 switch (c)
                 {
                     case 97:
@@ -105,7 +104,7 @@ namespace Libs
                         // position is emitted plain.
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "á"; i += 2; break;
@@ -135,7 +134,7 @@ namespace Libs
                     case 65:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Á"; i += 2; break;
@@ -181,7 +180,7 @@ namespace Libs
                     case 101:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "é"; i += 2; break;
@@ -203,7 +202,7 @@ namespace Libs
                     case 69:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "É"; i += 2; break;
@@ -225,7 +224,7 @@ namespace Libs
                     case 111:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ó"; i += 2; break;
@@ -247,7 +246,7 @@ namespace Libs
                     case 79:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ó"; i += 2; break;
@@ -269,7 +268,7 @@ namespace Libs
                     case 117:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ú"; i += 2; break;
@@ -285,7 +284,7 @@ namespace Libs
                     case 85:
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ú"; i += 2; break;
@@ -301,7 +300,7 @@ namespace Libs
                     case 244:  // o moc 
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ớ"; i += 2; break;
@@ -317,7 +316,7 @@ namespace Libs
                     case 212:    // O moc
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ớ"; i += 2; break;
@@ -334,7 +333,7 @@ namespace Libs
                     case 246:  // u rau
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ứ"; i += 2; break;
@@ -350,7 +349,7 @@ namespace Libs
                     case 214:  // U rau
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ứ"; i += 2; break;
@@ -366,7 +365,7 @@ namespace Libs
                     case 121:  // y
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ý"; i += 2; break;
@@ -382,7 +381,7 @@ namespace Libs
                     case 89:  // Y
                         if (i < l)
                         {
-                            c = (byte)s[i + 1];
+                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ý"; i += 2; break;
