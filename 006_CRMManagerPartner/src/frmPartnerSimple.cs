@@ -332,7 +332,13 @@ namespace CRMManager.Partner
         public void HideCmdResult()
         {
             Thread.Sleep(4000);
-            lblCmdResult.Visible = false;
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         #endregion
