@@ -365,10 +365,10 @@ namespace SystemObject
 		/// <returns>True: thành công, False: Thất bại</returns>
 		public SYS_ImageData Get(long? lngImageDataID)
 		{
-			// Uses a new instance that shares the open connection, so this object's own fields are
+			// Uses a new instance that shares an open transaction, so this object's own fields are
 			// not overwritten.
 			SYS_ImageData objSYS_ImageData = new SYS_ImageData();
-			if (this.objIData != null)
+			if (this.bolIsExistIData)
 				objSYS_ImageData.IDB = this.objIData;
 			objSYS_ImageData.ImageDataID = lngImageDataID;
 
@@ -377,6 +377,7 @@ namespace SystemObject
 			else
 			{
 				this.objErrorException = objSYS_ImageData.ErrorException;
+				if (!objSYS_ImageData.bolIsExistIData) this.bolIsExistIData = false;
 				return null;
 			}
 		}
