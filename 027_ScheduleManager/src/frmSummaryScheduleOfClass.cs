@@ -943,19 +943,23 @@ namespace ScheduleManager
                     || sub != curr_SubjectID || week!=curr_Week || quantity!= curr_Quantity
                     ||schuduleContent!=curr_SchuduleContent)
                 {
+                    // Before the keys are overwritten, the previous block is extended by its
+                    // AddLession extra rows. These rows copy the previous strData into the cells
+                    // right below its last lesson, in its own week. This must run before strData,
+                    // intIndex and curr_Week change.
+                    for (; intAdd > 0; intAdd--)
+                    {
+                        intIndex++;
+                        if (dtbData.Rows[intIndex][curr_Week].ToString().Length > 3)
+                            dtbData.Rows[intIndex][curr_Week] = dtbData.Rows[intIndex][curr_Week] + "\r\n" + strData;
+                        else
+                            dtbData.Rows[intIndex][curr_Week] = strData;
+                    }
                     // A row without a class is written as its raw content into its one cell. It
                     // also clears the class and subject keys, so the next class row always starts
                     // a new block.
                     if (id == "")
                     {
-                        for (; intAdd > 0; intAdd--)
-                        {
-                            intIndex++;
-                            if (dtbData.Rows[intIndex][curr_Week].ToString().Length > 3)
-                                dtbData.Rows[intIndex][curr_Week] = dtbData.Rows[intIndex][curr_Week] + "\r\n" + strData;
-                            else
-                                dtbData.Rows[intIndex][curr_Week] = strData;
-                        }
                         intIndex = day * 18 + lession;
                         dtbData.Rows[intIndex][week] = drow["ScheduleContent"].ToString();
 
@@ -970,19 +974,6 @@ namespace ScheduleManager
                         curr_Week = week;
                         continue;
                     }
-                    // Before the keys are overwritten, the previous block is extended by its
-                    // AddLession extra rows. These rows copy the previous strData into the cells
-                    // right below its last lesson, in its own week. This must run before strData,
-                    // intIndex and curr_Week change.
-                    for (; intAdd > 0; intAdd--)
-                    {
-                        intIndex++;
-                        if (dtbData.Rows[intIndex][curr_Week].ToString().Length > 3)
-                            dtbData.Rows[intIndex][curr_Week] = dtbData.Rows[intIndex][curr_Week] + "\r\n" + strData;
-                        else
-                            dtbData.Rows[intIndex][curr_Week] = strData;
-                    }
-
                     int periodOfLesson = Convert.ToInt32(drow["MinuteOfLession"]);
                     // AddLession is how many display rows the block spans beyond its stored rows;
                     // CommitScaleData writes it.
