@@ -236,7 +236,8 @@ namespace SimsSystem
                             // For these three columns the value is read again from the sheet, so
                             // no column default applies. A decimal comma becomes a dot ("1,5"
                             // gives "1.5") and an empty cell becomes "0".
-                            _strValue = Convert.ToString(_row[hstColumnParams[_strColumn].ToString()]).Replace(",", ".");
+                            try { _strValue = Convert.ToString(_row[hstColumnParams[_strColumn].ToString()]).Replace(",", "."); }
+                            catch { _strValue = ""; }
                             if (_strValue == "") _hstValues[_strParamName] = "0";
                             else _hstValues[_strParamName] = _strValue;
                         }
