@@ -826,6 +826,9 @@ namespace SimsSystem
 
             webDB.BeginTransaction();
 
+            try
+            {
+
             // xóa tất cả dữ liệu trên website trước
             webData.Delete("");
 
@@ -846,6 +849,7 @@ namespace SimsSystem
                     }
                     else
                     {
+                        webDB.RollBackTransaction();
                         MessageManager.Error("Việc chuyển dữ liệu [Lớp học] bị lỗi!");
                         return false;
                     }
@@ -857,6 +861,13 @@ namespace SimsSystem
             // chuyển dữ liệu thành công
             webDB.CommitTransaction();
             return true;
+            }
+            catch (Exception)
+            {
+                webDB.RollBackTransaction();
+                MessageManager.Error("Việc chuyển dữ liệu [Lớp học] bị lỗi!");
+                return false;
+            }
         }
 
 
