@@ -31,7 +31,7 @@ namespace SimsSystem
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmSchoolTimeStatus();
                 return _instance;
             }
