@@ -586,7 +586,7 @@ namespace SMSObject
 				// line's OutputVoucherDetailID, so after a successful Add the same object can be
 				// passed to Update or Delete. If the returned text is not a number, Convert
 				// throws, the catch below runs and the method returns false.
-				this.lngOutputVoucherDetailID = Convert.ToInt32(this.objIData.ExecStoreToString());
+				this.lngOutputVoucherDetailID = Convert.ToInt64(this.objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception objException)
