@@ -503,7 +503,7 @@ namespace SMSObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The procedure must return the new id as its first scalar value. A non-numeric
                 // result throws and is handled by the catch below, leaving TVDSeriID unchanged.
-                lngTVDSeriID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngTVDSeriID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
