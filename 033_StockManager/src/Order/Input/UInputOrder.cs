@@ -274,8 +274,11 @@ namespace StockManager.Order.Input
             {
                 // Clearing the ID first means that pressing Return on the same code still counts
                 // as a change if the lookup succeeds.
+                long? previousID = this.lngInputOrderID;
                 this.lngInputOrderID = null;
                 this.LoadInputOrderInfo(null, null, this.txtInputOrderCode.Text, null, false);
+                if (this.lngInputOrderID == null)
+                    this.lngInputOrderID = previousID;
             }
         }
     }
