@@ -214,6 +214,7 @@ namespace StockManager.Order.Output
             if (obj != null)
             {
                 lngOutputOrderID = obj.OutputOrderID;
+                strDepartmentID = Convert.ToString(obj.OutputOrderStoreID);
                 txtOutputOrderCode.Text = obj.OutputOrderCode;
                 // A partner takes precedence over the receiving employee. When neither id is
                 // positive, the partner box keeps whatever text it held before.
