@@ -45,11 +45,10 @@ namespace StockManager.Voucher.Input
             get { return this.lngInputVoucherID; }
             set
             {
-                this.lngInputVoucherID = value;
                 // A null, zero or negative ID clears the control. Reset does not raise
                 // EditValueChanged; only a load that changes the ID does.
-                if (this.lngInputVoucherID != null && this.lngInputVoucherID > 0)
-                    this.LoadInputVoucherInfo();
+                if (value != null && value > 0)
+                    this.LoadInputVoucherInfo(value);
                 else
                     this.Reset();
             }
