@@ -68,8 +68,7 @@ namespace StockManager.Voucher.Input
         {
             get
             {
-                if (strListCaptionSelected == null)
-                    GetSelected();
+                GetSelected();
                 return strListCaptionSelected;
             }
         }
