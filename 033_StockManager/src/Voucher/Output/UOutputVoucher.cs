@@ -325,8 +325,11 @@ namespace StockManager.Voucher.Output
                 // Clearing the ID before the lookup makes the lookup's comparison see a change
                 // even when Enter reloads the same voucher, so EditValueChanged fires on every
                 // Enter that finds a voucher.
+                long? lngOutputVoucherID_Prior = lngOutputVoucherID;
                 lngOutputVoucherID = null;
                 LoadOutputVoucherInfo(null, null, txtOutputVoucherCode.Text, null, false);
+                if (lngOutputVoucherID == null)
+                    lngOutputVoucherID = lngOutputVoucherID_Prior;
             }
         }
         #endregion
