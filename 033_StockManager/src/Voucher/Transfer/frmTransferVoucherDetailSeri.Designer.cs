@@ -183,10 +183,10 @@ namespace StockManager.Voucher.Transfer
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gcData.ContextMenuStrip = this.mnuPopupGrid;
             this.gcData.EnterMoveNextControl = true;
-            this.gcData.Location = new System.Drawing.Point(-2, 2);
+            this.gcData.Location = new System.Drawing.Point(-2, 58);
             this.gcData.MainView = this.gvData;
             this.gcData.Name = "gcData";
-            this.gcData.Size = new System.Drawing.Size(887, 372);
+            this.gcData.Size = new System.Drawing.Size(887, 316);
             this.gcData.TabIndex = 122;
             this.gcData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvData});
