@@ -82,7 +82,7 @@ namespace StockManager.Voucher.Transfer
             {
                 for (int j = dtbData.Rows.Count - 1; j >= 0 && i > intQuantity; j--)
                 {
-                    if (Convert.ToInt64(dtbData.Rows[j]["ItemID"]) == intItemID)
+                    if (Convert.ToInt64(dtbData.Rows[j]["ItemID"]) == intItemID && !dtbData.Rows[j].IsNull("IsDeleted") && Convert.ToInt32(dtbData.Rows[j]["IsDeleted"]) == 0)
                     {
                         dtbData.Rows[j]["IsDeleted"] = 1;
                         dtbData.Rows[j]["Quantity"] = 0;
