@@ -220,7 +220,7 @@ namespace StudentManager.Graduation
 
             for (int i = 0; i < dtbData.Rows.Count; i++)
             {
-                DataRow drw = gvData.GetDataRow(i);
+                DataRow drw = dtbData.Rows[i];
 
                 // Only rows flagged IsEdit are written. The flag is set in gvData_ValidateRow and
                 // comes in with Excel import.
@@ -781,7 +781,7 @@ namespace StudentManager.Graduation
                 if (drw["IsIgnore"].ToString() == "") drw["IsIgnore"] = 0;
                 if (drw["IsOff"].ToString() == "") drw["IsOff"] = 0;
 
-                if (!Convert.ToBoolean(drw["IsIgnore"]) && ! Convert.ToBoolean(drw["IsIgnore"]))
+                if (!Convert.ToBoolean(drw["IsIgnore"]) && ! Convert.ToBoolean(drw["IsOff"]))
                 {
                     TotalRow(drw);
                 }
@@ -961,6 +961,9 @@ namespace StudentManager.Graduation
         private void mnuItemPrint_DiemQuaTrinh_Click(object sender, EventArgs e)
         {
             int intCheck = 0;
+            if (dtbData == null || dtbData.Rows.Count == 0)
+                return;
+
             // The table is copied, so hiding marks for print leaves the grid unchanged.
             DataTable dtbRenderData = (gvData.DataSource as DataView).Table.Copy();
 
