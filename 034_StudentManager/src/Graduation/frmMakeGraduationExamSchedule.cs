@@ -1788,16 +1788,22 @@ namespace StudentManager.Graduation
                         IData data = JalvoZo.Data.CreateData();
                         data.BeginTransaction();
 
-                        if (mnuItemSaveSchedule.Enabled)
+                        if (dtbTestSchedule != null)
                         {
                             if (!SaveTestSchedule(data))
+                            {
+                                data.RollBackTransaction();
                                 return false;
+                            }
                         }
 
                         // On a failed save this returns false, which keeps the form open and the
                         // edits in the grids.
                         if (!SaveData(data))
+                        {
+                            data.RollBackTransaction();
                             return false;
+                        }
 
                         data.CommitTransaction();
                     }
@@ -1811,7 +1817,7 @@ namespace StudentManager.Graduation
 
         void FilterStudent()
         {
-            if (dtbStudent != null)
+            if (dtbStudent != null && dtbClass != null)
             {
                 strClassIDList = "";
                 foreach (DataRow dtr in dtbClass.Rows)
@@ -2270,6 +2276,7 @@ namespace StudentManager.Graduation
                             if (msgError != "")
                             {
                                 ErrorManager.Error(msgError);
+                                if (objIData == null) objTestSchedule.RollBackTransaction();
                                 return false;
                             }
                             else
@@ -2318,6 +2325,7 @@ namespace StudentManager.Graduation
                         else
                         {
                             ErrorManager.Error("Bạn chưa chọn đầy đủ thông tin cho lịch thi!");
+                            if (objIData == null) objTestSchedule.RollBackTransaction();
                             return false;
                         }
                     }
@@ -2352,6 +2360,7 @@ namespace StudentManager.Graduation
                 else
                 {
                     ErrorManager.Error("Việc lấy thông tin lịch thi để cập nhật bị lỗi!");
+                    if (objIData == null) objTestSchedule.RollBackTransaction();
                     return false;
                 }
             }
@@ -2632,13 +2641,17 @@ namespace StudentManager.Graduation
                         //Refresh list
                         LoadData();
                     }
+                    else
+                        data.RollBackTransaction();
                 }
+                else
+                    data.RollBackTransaction();
             }
         }
 
         private void gvData_ValidateRow(object sender, ValidateRowEventArgs e)
         {
-            if (gvClass.FocusedColumn.FieldName != "IsSelected")
+            if (gvData.FocusedColumn.FieldName != "IsSelected")
                 btnSave.Enabled = mnuItemSave.Enabled = bolHavePermissionEdit;
             else
                 btnDeleteStudent.Enabled = mnuItemDelete.Enabled = gvData.SelectedRowsCount > 0 && bolHavePermissionEdit;
