@@ -377,13 +377,19 @@ namespace StudentManager.Learning
                         db.BeginTransaction();
                         // Same order as btnSave_Click: room schedules first, so student rows hold
                         // real schedule IDs when SaveData runs.
-                        if (mnuItemSaveSchedule.Enabled)
+                        if (dtbTestSchedule != null)
                         {
                             if (!SaveTestSchedule(db))
+                            {
+                                db.RollBackTransaction();
                                 return false;
+                            }
                         }
                         if (!SaveData(db))
+                        {
+                            db.RollBackTransaction();
                             return false;
+                        }
                         db.CommitTransaction();
                     }
                 }
@@ -394,7 +400,7 @@ namespace StudentManager.Learning
 
         private void FilterStudent()
         {
-            if (dtbStudent != null)
+            if (dtbStudent != null && dtbClass != null)
             {
                 strClassIDList = "";
                 foreach (DataRow drw in dtbClass.Rows)
@@ -887,6 +893,8 @@ namespace StudentManager.Learning
                         else
                         {
                             ErrorManager.Error("Bạn chưa chọn đầy đủ thông tin cho lịch thi!");
+                            if (objIData == null)
+                                s.RollBackTransaction();
                             return false;
                         }
                     }
@@ -918,6 +926,8 @@ namespace StudentManager.Learning
                 else
                 {
                     ErrorManager.Error("Việc lấy thông tin lịch thi để cập nhật bị lỗi!");
+                    if (objIData == null)
+                        s.RollBackTransaction();
                     return false;
                 }
             }
@@ -996,10 +1006,10 @@ namespace StudentManager.Learning
                 {
                     case "RoomID":
                     case "RoomID2":
-                        drw[gvTestSchedule.FocusedColumn.FieldName] = "";
+                        drw[gvTestSchedule.FocusedColumn.FieldName] = DBNull.Value;
                         break;
                     default:
-                        drw["RoomID"] = "";
+                        drw["RoomID"] = DBNull.Value;
                         break;
                 }
                 drw["IsEdit"] = true;
@@ -1065,6 +1075,7 @@ namespace StudentManager.Learning
             List<BO.SIM_Room> lst = frm.ListSelected;
             if (lst != null)
             {
+                long lngTempKey = DateTime.Now.ToBinary();
                 foreach (BO.SIM_Room item in lst)
                 {
                     DataRow drw = dtbTestSchedule.NewRow();
@@ -1072,7 +1083,7 @@ namespace StudentManager.Learning
                     // New rooms have no ScheduleID yet. ScheduleID2 holds a temporary key taken
                     // from the clock so students can be attached and filtered before saving.
                     // SaveTestSchedule swaps it for the real ID after the insert.
-                    drw["ScheduleID2"] = DateTime.Now.ToBinary();
+                    drw["ScheduleID2"] = lngTempKey++;
                     drw["YearID"] = uExamDate.YearSemesterEditor.YearIDEditValueInt32;
                     drw["Semester"] = uExamDate.YearSemesterEditor.SemesterEditValueInt32;
                     drw["SubjectID"] = lookupSubjectID.EditValueString;
@@ -1193,7 +1204,11 @@ namespace StudentManager.Learning
                         }
                         LoadData();
                     }
+                    else
+                        db.RollBackTransaction();
                 }
+                else
+                    db.RollBackTransaction();
             }
         }
 
