@@ -805,7 +805,7 @@ namespace StudentManager.Learning
         /// </summary>
         private void CheckPermission()
         {
-            // Only gvData's editability depends on the edit permission.
+            // gvData's editability depends on the edit permission. SaveData checks it as well.
             gvData.OptionsBehavior.Editable = UserSession.HasPermission(PERMISSION_EDIT);
         }
 
@@ -923,7 +923,10 @@ namespace StudentManager.Learning
             }
             else
             {
-                // dtbData and gcData keep the rows of the previous load.
+                // The rows of the previous load are cleared along with their pending changes.
+                dtbData = null;
+                gcData.DataSource = null;
+                btnSave.Enabled = mnuItemSave.Enabled = false;
                 MessageManager.Warning("Không có lớp học phần để đăng ký!");
                 return;
             }
@@ -996,6 +999,11 @@ namespace StudentManager.Learning
         /// </summary>
         private bool SaveData()
         {
+            if (!UserSession.HasPermission(PERMISSION_EDIT))
+            {
+                MessageManager.Warning("Bạn không có quyền cập nhật dữ liệu!");
+                return false;
+            }
             SIM_SubjectMark objSubjectMark = new SIM_SubjectMark();
             objSubjectMark.BeginTransaction();
             foreach (DataRow dr in dtbData.Rows)
