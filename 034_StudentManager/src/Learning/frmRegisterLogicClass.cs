@@ -823,8 +823,8 @@ namespace StudentManager.Learning
 
 		private void CheckPermission()
 		{
-			// The edit permission governs only the registration grid's editing. The move buttons
-			// are not tied to it.
+			// The edit permission governs the registration grid's editing. AddStudent and
+			// DelStudent check it as well.
 			this.gvData.OptionsBehavior.Editable = UserSession.HasPermission(PERMISSION_EDIT);
 		}
 
@@ -912,8 +912,8 @@ namespace StudentManager.Learning
 
 			SYS_GridColumnService.InitGridColumn(gvLogicClass, "SIM_Class_SearchLogicClass", bolIsRefresh);
 
-			// Without any logic class, the registrations are not reloaded. bolIsRefresh and the
-			// save buttons are also left as they were.
+			// Without any logic class, the registrations are cleared and the save buttons are
+			// disabled. bolIsRefresh is left as it was.
 			if (dtbLogicClass.Rows.Count > 0)
 			{
 				//Lấy danh sách sinh viên đã đăng ký
@@ -944,6 +944,9 @@ namespace StudentManager.Learning
 			}
 			else
 			{
+				if (dtbData != null) dtbData.Clear();
+				btnSave.Enabled = mnuItemSave.Enabled = false;
+				ShowButtonList();
 				MessageManager.Warning("Không có lớp ảo nào để đăng ký! Thử kiểm tra danh mục lớp hoặc phân môn học lớp cho lớp ảo vào niên kỳ đang chọn!");
 				return;
 			}
@@ -1105,6 +1108,7 @@ namespace StudentManager.Learning
 
 		private void AddStudent(bool isAddAll)
 		{
+			if (!UserSession.HasPermission(PERMISSION_EDIT)) return;
 			// Loops from the end because setting IsDel drops the row out of the filtered view,
 			// which shifts the later row indexes.
 			for (int i = gvStudent.RowCount - 1; i >= 0; i--)
@@ -1157,6 +1161,7 @@ namespace StudentManager.Learning
 
 		private void DelStudent(bool isDelAll)
 		{
+			if (!UserSession.HasPermission(PERMISSION_EDIT)) return;
 			// Loops from the end for the same reason as AddStudent: IsDel = 1 removes the row from
 			// the filtered view.
 			for (int i = gvData.RowCount - 1; i >= 0; i--)
@@ -1459,7 +1464,7 @@ namespace StudentManager.Learning
 			dtbData_Tmp.DefaultView.RowFilter = "IsSelected = 1";
 			DataTable dtbPrint = dtbData_Tmp.DefaultView.ToTable();
 
-			frmReportView rpt = new frmReportView(dtbData_Tmp, "Report/StudentManager/Student/Student_InDanhSachSinhVien6.repx", false);
+			frmReportView rpt = new frmReportView(dtbPrint, "Report/StudentManager/Student/Student_InDanhSachSinhVien6.repx", false);
 			rpt.Show();
 		}
 
