@@ -182,9 +182,10 @@ namespace StudentManager.Learning
             }
             for (int i = 0; i < dtbData.Rows.Count; i++)
             {
-                // Rows are fetched through the view by handle i, so they come in the grid's
-                // current row order. The loop bound is the table's row count.
-                DataRow row = gvData.GetDataRow(i);
+                // Rows are taken from the table by index i, so rows hidden by grid filters or
+                // groups are included. Rows deleted from the grid are skipped.
+                DataRow row = dtbData.Rows[i];
+                if (row.RowState == DataRowState.Deleted) continue;
                 // A row is written when it was edited, or when it has no SubjectMarkID yet. A book
                 // that has never been saved therefore writes every row on its first save.
                 if (row["IsEdit"].ToString() == "1" || row["SubjectMarkID"].ToString() == "")
@@ -601,8 +602,8 @@ namespace StudentManager.Learning
                 // Old-data books hide the mark, test-average, exam and learning-order bands.
                 if (objClassSubject.IsOldData)
                 {
-                    ((BandedGridView)gvData).Bands["gbMark1"].Visible = false;
-                    ((BandedGridView)gvData).Bands["gbMark2"].Visible = false;
+                    if (((BandedGridView)gvData).Bands["gbMark1"] != null) ((BandedGridView)gvData).Bands["gbMark1"].Visible = false;
+                    if (((BandedGridView)gvData).Bands["gbMark2"] != null) ((BandedGridView)gvData).Bands["gbMark2"].Visible = false;
                     ((BandedGridView)gvData).Bands["gbTestAverage"].Visible = false;
                     ((BandedGridView)gvData).Bands["gbExam"].Visible = false;
                     ((BandedGridView)gvData).Bands["gbOrderLearning"].Visible = false;
@@ -729,8 +730,8 @@ namespace StudentManager.Learning
 
         private void ModifyGrid_GraduationSubject()
         {
-            ((BandedGridView)gvData).Bands["gbMark1"].Visible = false;
-            ((BandedGridView)gvData).Bands["gbMark2"].Visible = false;
+            if (((BandedGridView)gvData).Bands["gbMark1"] != null) ((BandedGridView)gvData).Bands["gbMark1"].Visible = false;
+            if (((BandedGridView)gvData).Bands["gbMark2"] != null) ((BandedGridView)gvData).Bands["gbMark2"].Visible = false;
             ((BandedGridView)gvData).Bands["gbTestAverage"].Visible = false;
             ((BandedGridView)gvData).Bands["gbSummary"].Visible = false;
             ((BandedGridView)gvData).Bands["gbExam"].Caption = "THI TỐT NGHIỆP";
@@ -1470,11 +1471,14 @@ namespace StudentManager.Learning
 
         private void mnuItemPrintScan_Click(object sender, EventArgs e)
         {
-            // Pending edits are saved first so every row has a SubjectMarkID. SaveForScan converts
-            // each row's SubjectMarkID with Convert.ToInt64, so a row still without an ID cannot
-            // be written to the scan detail.
+            // Pending edits are saved and the data reloaded first so every row has a SubjectMarkID.
+            // SaveForScan converts each row's SubjectMarkID with Convert.ToInt64, so a row still
+            // without an ID cannot be written to the scan detail.
             if (btnSave.Enabled)
+            {
                 if (!SaveData()) return;
+                LoadData();
+            }
             btnSave.Enabled = mnuItemSave.Enabled = false;
             String strTemp = ((ToolStripMenuItem)sender).Name;
             // The page number is the last character of the clicked item's name.
@@ -1562,8 +1566,8 @@ namespace StudentManager.Learning
                         return;
                     }
                     objSubjectMark.CommitTransaction();
-                    // Only the rows currently selected in the grid are removed from view.
-                    gvData.DeleteSelectedRows();
+                    // All rows of the class subject are removed from view.
+                    dtbData.Clear();
                     btnSave.Enabled = mnuItemSave.Enabled = false;
                 }
             }
@@ -1642,9 +1646,9 @@ namespace StudentManager.Learning
 
         private void gvData_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            // Only columns past absolute index 4 have their 110/100 codes replaced. The four
+            // Only columns from absolute index 4 on have their 110/100 codes replaced. The four
             // student columns sit at indexes 0–3.
-            if (e.Column.AbsoluteIndex > 4)
+            if (e.Column.AbsoluteIndex > 3)
             {
                 if (bolIsTextMark)
                 {
