@@ -1264,8 +1264,8 @@ namespace StudentManager.Learning
 
         private void ModifyGrid_GraduationSubject()
         {
-            this.gvData.Bands["gbMark1"].Visible = false;
-            this.gvData.Bands["gbMark2"].Visible = false;
+            if (this.gvData.Bands["gbMark1"] != null) this.gvData.Bands["gbMark1"].Visible = false;
+            if (this.gvData.Bands["gbMark2"] != null) this.gvData.Bands["gbMark2"].Visible = false;
             this.gvData.Bands["gbTestAverage"].Visible = false;
             this.gvData.Bands["gbSummary"].Visible = false;
             this.gvData.Bands["gbExam"].Caption = "THI TỐT NGHIỆP";
@@ -1317,7 +1317,7 @@ namespace StudentManager.Learning
             this.btnSave.Enabled = this.btnSearch.Enabled = false;
             this.LoadData();
             this.LoadOldData();
-            this.btnSave.Enabled = dtbOldData.Rows.Count > 0 && dtbData.Rows.Count > 0 && !this.objClassSubject.IsLocked;
+            this.btnSave.Enabled = dtbOldData != null && dtbData != null && dtbOldData.Rows.Count > 0 && dtbData.Rows.Count > 0 && !this.objClassSubject.IsLocked;
             this.btnSearch.Enabled = true;
         }
 
