@@ -1045,12 +1045,12 @@ namespace StudentManager.Learning
                         row = dtbOldData.Select("MaSinhVien = '" + strMaSV + "'");
                         if (row.Length > 0)
                         {
-                            datum1 =Convert.ToDouble(Math.Round(Convert.ToDecimal(datarow["Summary1"]), 2, MidpointRounding.AwayFromZero));
+                            datum1 =Convert.ToDouble(Math.Round(datarow["Summary1"] == DBNull.Value ? 0m : Convert.ToDecimal(datarow["Summary1"]), 2, MidpointRounding.AwayFromZero));
                             // The old query has already rounded TKM1 and Thi1 to one decimal and
                             // turned null into 0. So a new Summary1 of 7.25 is compared with 7.3
                             // and reported.
                             datum2 = Convert.ToDouble(Math.Round( Convert.ToDecimal(row[0]["TKM1"]), 2, MidpointRounding.AwayFromZero));
-                            datum3 = Convert.ToDouble(Math.Round(Convert.ToDecimal(datarow["Exam1"]), 2, MidpointRounding.AwayFromZero));
+                            datum3 = Convert.ToDouble(Math.Round(datarow["Exam1"] == DBNull.Value ? 0m : Convert.ToDecimal(datarow["Exam1"]), 2, MidpointRounding.AwayFromZero));
                             datum4 = Convert.ToDouble(Math.Round(Convert.ToDecimal(row[0]["Thi1"]), 2, MidpointRounding.AwayFromZero));
                             // Each mismatch raises its own warning, so one student can produce two
                             // in a row.
@@ -1814,8 +1814,10 @@ namespace StudentManager.Learning
             //điểm cũ thì ẩn điểm
             else if (objClassSubject.IsOldData)
             {
-                gvData.Bands["gbMark1"].Visible = false;
-                gvData.Bands["gbMark2"].Visible = false;
+                if (gvData.Bands["gbMark1"] != null)
+                    gvData.Bands["gbMark1"].Visible = false;
+                if (gvData.Bands["gbMark2"] != null)
+                    gvData.Bands["gbMark2"].Visible = false;
                 gvData.Bands["gbTestAverage"].Visible = false;
                 gvData.Bands["gbExam"].Visible = false;
                 gvData.Bands["gbOrderLearning"].Visible = false;
@@ -2047,17 +2049,31 @@ namespace StudentManager.Learning
 
         private void btnModifyOldData_Click(object sender, EventArgs e)
         {
-            IData OldData = Data.CreateData(strOldConn);
-            OldData.Connect();
-            // Old classes are matched by a code equal to the new ClassIDEditValue; the N prefix
-            // keeps the literal Unicode.
-            string strOldSQL = "Select MaLopHoc as LopHoc,MaLopHoc , DM_LopHoc.TenLopHoc From DM_LopHoc  where   DM_LopHoc.MaLopHoC=N'" + SqlText(uClass.ClassIDEditValue) + "'";
-            DataTable dtbOldDataSubject = OldData.ExecQueryToDataTable(strOldSQL);
-            DataRow drOldDataSubject = dtbOldDataSubject.NewRow();
-            dtbOldDataSubject.Rows.InsertAt(drOldDataSubject, 0);
-            lookClaasOld.InitData(dtbOldDataSubject, "--Chọn--", "MaLopHoc", "TenLopHoc",
-                    "MaLopHoc", "Mã lớp học", "TenLopHoc", "Tên Lớp");
-            OldData.Disconnect();
+            IData OldData = null;
+            bool bolConnected = false;
+            try
+            {
+                OldData = Data.CreateData(strOldConn);
+                OldData.Connect();
+                bolConnected = true;
+                // Old classes are matched by a code equal to the new ClassIDEditValue; the N prefix
+                // keeps the literal Unicode.
+                string strOldSQL = "Select MaLopHoc as LopHoc,MaLopHoc , DM_LopHoc.TenLopHoc From DM_LopHoc  where   DM_LopHoc.MaLopHoC=N'" + SqlText(uClass.ClassIDEditValue) + "'";
+                DataTable dtbOldDataSubject = OldData.ExecQueryToDataTable(strOldSQL);
+                DataRow drOldDataSubject = dtbOldDataSubject.NewRow();
+                dtbOldDataSubject.Rows.InsertAt(drOldDataSubject, 0);
+                lookClaasOld.InitData(dtbOldDataSubject, "--Chọn--", "MaLopHoc", "TenLopHoc",
+                        "MaLopHoc", "Mã lớp học", "TenLopHoc", "Tên Lớp");
+            }
+            catch
+            {
+                ErrorManager.Error("Không thể tải lớp cũ");
+            }
+            finally
+            {
+                if (bolConnected)
+                    OldData.Disconnect();
+            }
         }
         /// <summary>
         /// Runs the same query as btnModifyOldData_Click on every class or class subject change and
@@ -2066,6 +2082,8 @@ namespace StudentManager.Learning
         /// </summary>
         private void MaLopHoc()
         {
+            if (string.IsNullOrEmpty(strOldConn))
+                return;
             IData OldData = Data.CreateData(strOldConn);
             OldData.Connect();
             string strOldSQL = "Select MaLopHoc as LopHoc,MaLopHoc , DM_LopHoc.TenLopHoc From DM_LopHoc  where   DM_LopHoc.MaLopHoC=N'" + SqlText(uClass.ClassIDEditValue) + "'";
