@@ -51,10 +51,9 @@ namespace Libs
         public static string GetContentWithinStart(string str, string startText, string endText)
         {
             int startIndex = str.IndexOf(startText);
-            // When startText is missing, startIndex is -1 and the search starts near the
-            // beginning; the null return below still covers that case. The result includes
-            // startText but not endText.
-            int endIndex = str.IndexOf(endText, startIndex + startText.Length);
+            // When startText is missing, the search is skipped and the null return below
+            // covers that case. The result includes startText but not endText.
+            int endIndex = startIndex < 0 ? -1 : str.IndexOf(endText, startIndex + startText.Length);
             if (startIndex < 0 || endIndex < 0)
             {
                 return null;
