@@ -131,6 +131,8 @@ namespace StudentManager.ScheduleChecking
             // All flagged rows are written in one transaction, so a failing row rolls back every
             // update and leaves the IsEdit flags set for another attempt.
             objScheduleChecking.BeginTransaction();
+            try
+            {
             foreach (DataRow objRow in dtbData.Rows)
             {
                 if (objRow["IsEdit"].ToString() == "1")
@@ -142,7 +144,7 @@ namespace StudentManager.ScheduleChecking
                         // The same object is reused for every row inside the transaction, so each
                         // field is set again before each update.
                         objScheduleChecking.ScheduleCheckingID = Convert.ToInt64(objRow["ScheduleCheckingID"]);
-                        objScheduleChecking.IsReviewed = Convert.ToBoolean(objRow["IsReviewed"]);
+                        objScheduleChecking.IsReviewed = objRow["IsReviewed"].ToString() != "" && Convert.ToBoolean(objRow["IsReviewed"]);
                         objScheduleChecking.ReviewComment = objRow["ReviewComment"].ToString();
                         objScheduleChecking.ReviewUser = Libs.UserSession.Username;
                         objScheduleChecking.UpdatedUser = Libs.UserSession.Username;
@@ -158,6 +160,13 @@ namespace StudentManager.ScheduleChecking
             }
             // The IsEdit flags are cleared only after the commit succeeds.
             objScheduleChecking.CommitTransaction();
+            }
+            catch (Exception)
+            {
+                objScheduleChecking.RollBackTransaction();
+                Libs.ErrorManager.Error("Việc cập nhật duyệt bị lỗi!");
+                return false;
+            }
 
             //Đặt lại cờ
             foreach (DataRow objRow in dtbData.Rows)
