@@ -235,11 +235,14 @@ namespace StudentManager.Student
         {
             SimsObject.SIM_Student objStudent = new SimsObject.SIM_Student();
             objStudent.BeginTransaction();
-            foreach (DataRow row in dtbData.Rows)
+            foreach (int rowHandle in gvData.GetSelectedRows())
             {
+                DataRow row = gvData.GetDataRow(rowHandle);
+                if (row == null)
+                    continue;
                 // Clearing resets only rows at Status 1, meaning passed, back to 0 with an empty
-                // result. This applies to every such row in the table, not just the selected grid
-                // rows, and failed or higher-status rows stay as they are.
+                // result. This applies only to such rows among the selected grid rows, and failed
+                // or higher-status rows stay as they are.
                 if (Convert.ToInt32(row["Status"]) == 1)
                 {
                     objStudent.StudentID = Convert.ToInt32(row["StudentID"]);
