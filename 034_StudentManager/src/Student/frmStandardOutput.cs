@@ -190,6 +190,7 @@ namespace StudentManager.Student
             string strCourseName = "CaoDang";
             // The copy keeps the RowFilter off the table the grid is bound to. ToTable then hands
             // the report only the matching rows: here, checked rows with Result = 0.
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result = 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -327,7 +328,7 @@ namespace StudentManager.Student
 
         private void mnuPrint_DSTrungTuyen_Click(object sender, EventArgs e)
         {
-            DataTable dtb = (gvData.DataSource as DataView).Table;
+            DataTable dtb = (gvData.DataSource as DataView).Table.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
             frmReportView frmReportView1 = new frmReportView(dtb, "Report/StudentCollection/TS_DSTrungTuyen.repx", false);
@@ -347,6 +348,7 @@ namespace StudentManager.Student
         {
             // This applies to every loaded row, not only the checked ones, and marks each row
             // selected.
+            if (dtbData == null) return;
             foreach(DataRow item in dtbData.Rows)
             {
                 if (chkIsCultural.Checked)
