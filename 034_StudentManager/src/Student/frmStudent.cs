@@ -556,6 +556,8 @@ namespace StudentManager.Student
 
             if (itemStudentEditing.SubType != null)
                 cbxSubType.SelectedIndex = (int)itemStudentEditing.SubType;
+            else
+                cbxSubType.SelectedIndex = -1;
 
             chkIsInDorm.Checked = itemStudentEditing.IsInDorm;
             dtmLiveFromDate.EditValue = itemStudentEditing.LiveFromDate;
