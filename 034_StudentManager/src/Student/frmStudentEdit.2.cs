@@ -299,6 +299,7 @@ namespace StudentManager.Student
 
                     SIM_StudentService.HaveNewData = true;
                 }
+                else edb.RollBackTransaction();
             }
         }
 
