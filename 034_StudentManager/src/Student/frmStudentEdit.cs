@@ -419,8 +419,7 @@ namespace StudentManager.Student
                 rdoMale.Checked = true;
             else
                 rdoFemale.Checked = true;
-            // When the day or month is null the text box is not touched, so a value left over from
-            // the previously shown student stays on screen.
+            // When the day or month is null the text box is cleared.
             if (itemStudentEditing.BirthDay != null)
             {
                 // Left-pads the day to two digits by prefixing "00" and keeping the last two
@@ -428,12 +427,16 @@ namespace StudentManager.Student
                 strBirthdate = "00" + itemStudentEditing.BirthDay.ToString();
                 txtBirthDay.Text = strBirthdate.Substring(strBirthdate.Length - 2,2);
             }
+            else
+                txtBirthDay.Text = "";
             if (itemStudentEditing.BirthMonth != null)
             {
                 // Same two-digit padding for the month: 3 shows as "03", 12 stays "12".
                 strBirthdate = "00" + itemStudentEditing.BirthMonth.ToString();
                 txtBirthMonth.Text = strBirthdate.Substring(strBirthdate.Length - 2, 2);
             }
+            else
+                txtBirthMonth.Text = "";
             txtBirthYear.Text = Convert.ToString(itemStudentEditing.BirthYear);
             txtBirthPlace.Text = itemStudentEditing.BirthPlace;
             txtPersonID.Text = itemStudentEditing.PersonID;
