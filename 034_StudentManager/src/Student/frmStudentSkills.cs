@@ -323,7 +323,7 @@ namespace StudentManager.Student
 
         private void mnuPrint_DSTrungTuyen_Click(object sender, EventArgs e)
         {
-            DataTable dtbResult = (gvData.DataSource as DataView).Table;
+            DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
             new frmReportView(dtbResult, "Report/StudentCollection/TS_DSTrungTuyen.repx", false).Show();
