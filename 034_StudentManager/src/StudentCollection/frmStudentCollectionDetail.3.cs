@@ -128,8 +128,8 @@ namespace StudentManager.StudentCollection
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            // Saving before printing happens only while Save is enabled. If validation fails, the
-            // receipt is still printed from the stored record.
+            // Saving before printing happens only while Save is enabled. If validation fails on a
+            // saved record, the receipt is still printed from the stored record.
             if (btnSave.Enabled)
             {
                 if (IsValidEditForm())
@@ -140,6 +140,8 @@ namespace StudentManager.StudentCollection
                         return;
                     }
                 }
+                else if (!lngStudentCollectionID.HasValue)
+                    return;
             }
             // Expects the search to return at least one row for the current StudentCollectionID.
             DataTable dt = itemStudentCollectionEditing.Search("@StudentCollectionID", itemStudentCollectionEditing.StudentCollectionID);
