@@ -427,6 +427,7 @@ namespace StudentManager.StudentCollection
             this.txtMark1.EditValue = itemStudentCollectionEditing.Mark1;
             this.txtMark2.EditValue = itemStudentCollectionEditing.Mark2;
             this.txtMark3.EditValue = itemStudentCollectionEditing.Mark3;
+            this.txtMark4.EditValue = itemStudentCollectionEditing.Mark4;
             this.txtMark5.EditValue = itemStudentCollectionEditing.Mark5;
             this.txtMark6.EditValue = itemStudentCollectionEditing.Mark6;
             this.txtMark7.EditValue = itemStudentCollectionEditing.Mark7;
