@@ -349,6 +349,10 @@ namespace SystemManager
                     return false;
                 }
             }
+            else
+            {
+                return false;
+            }
             // Keeps the session in step with the record, so a second change in the same session
             // checks against the new password.
             UserSession.Password = tblSYS_User.Password;
