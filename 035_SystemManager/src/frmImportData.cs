@@ -50,6 +50,8 @@ namespace SystemManager
 
         private DataSet dsExcel;
         private DataTable dtbData;
+        // Set when the sheet's rows were committed, so each of them now matches itself once.
+        private bool bolImported = false;
         private DataTable dtbTables;
         private DataTable dtbColumns;
         private DataTable dtbExcelColumns;
@@ -303,6 +305,7 @@ namespace SystemManager
                     progressBar.Position = percent;
                 }
                 irpda.CommitTransaction(); //end -dùng transaction cho chuyệt lưu biến đổi dữ liệu
+                bolImported = true;
                 return true;
             }
             else
@@ -438,6 +441,7 @@ namespace SystemManager
 
         private void lookupSheet_EditValueChanged(object sender, EventArgs arg)
         {
+            bolImported = false;
             btnSave.Enabled = btnMap.Enabled = btnMapAll.Enabled = btnUnMap.Enabled = btnUnMapAll.Enabled = false;
             dtbExcelColumns = null;
             if (dsExcel != null)
@@ -561,6 +565,13 @@ namespace SystemManager
                 return;
             }
 
+            if (hstColumnParams == null || !hstColumnParams.ContainsKey("StudentCode") || !hstColumnParams.ContainsKey("StudentFistName")
+                || !hstColumnParams.ContainsKey("StudentLastName") || !hstColumnParams.ContainsKey("BirthDateText"))
+            {
+                MessageManager.Warning("Chưa chọn đủ cột StudentCode, StudentFistName, StudentLastName, BirthDateText để kiểm tra!");
+                return;
+            }
+
             string queryCheckStudentCode = "Select StudentID from SIM_Student Where IsDeleted = 0 and StudentCode = '{0}'";
             string queryCheckStudentName = "Select StudentCode from SIM_Student Where IsDeleted = 0 and StudentFistName = '{0}' and StudentLastName = '{1}' and BirthDateText = '{2}'";
             
@@ -599,14 +610,15 @@ namespace SystemManager
                     try
                     {
                         DataTable dtbCheckStudentCode = irpda.ExecQueryToDataTable(queryStudentCode);
-                        // A row is marked only when more than one matching record is returned.
-                        if (dtbCheckStudentCode != null && dtbCheckStudentCode.Rows.Count > 1)
+                        // A row is marked when a record other than its own imported one matches.
+                        int intOwnRecord = bolImported ? 1 : 0;
+                        if (dtbCheckStudentCode != null && dtbCheckStudentCode.Rows.Count > intOwnRecord)
                             dtr["ErrorText"] = "Trùng mã sinh viên";
 
 
                         DataTable dtbCheckStudentName = irpda.ExecQueryToDataTable(queryStudentName);
                         // A name match overwrites the message from the code match on the same row.
-                        if (dtbCheckStudentName != null && dtbCheckStudentName.Rows.Count > 1)
+                        if (dtbCheckStudentName != null && dtbCheckStudentName.Rows.Count > intOwnRecord)
                             dtr["ErrorText"] = "Sinh viên đã tồn tại, với mã sv là ''" + dtbCheckStudentName.Rows[0]["StudentCode"].ToString() + "''";
 
 
