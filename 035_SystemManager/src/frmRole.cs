@@ -596,6 +596,8 @@ namespace SystemManager
             // failing step skips the steps after it and the commit.
             IData objIDB = Data.CreateData();
             objIDB.BeginTransaction();
+            try
+            {
             if (SavePermissionTree(objIDB)
                 && SaveScience(objIDB)
                 && SaveSubjectGroup(objIDB)
@@ -610,6 +612,13 @@ namespace SystemManager
             {
                 Libs.ErrorManager.Error("Việc cập nhật chi tiết vai trò người dùng bị lỗi!");
                 return false;
+            }
+            }
+            catch
+            {
+                objIDB.RollBackTransaction();
+                objIDB.Disconnect();
+                throw;
             }
 
         }
