@@ -348,7 +348,11 @@ namespace SystemManager
                 }
             }
 
-            if (!SaveRole(itemUserEditing.IDB)) return false;
+            if (!SaveRole(itemUserEditing.IDB))
+            {
+                this.itemUserEditing.RollBackTransaction();
+                return false;
+            }
             else
             {
                 this.itemUserEditing.CommitTransaction();
