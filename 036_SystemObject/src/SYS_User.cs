@@ -70,22 +70,25 @@ namespace SystemObject
         }
 
         /// <summary>
-        /// Only one schedule ID from a comma-separated list is checked. If a second entry exists
-        /// and is not blank it wins, otherwise the first one is used. For example, "5,12" checks
-        /// 12, "7" checks 7, and "" or " , " returns true without any database call. A non-numeric
+        /// Every non-blank schedule ID in a comma-separated list is checked, and all must pass.
+        /// For example, "5,12" checks 5 and 12, "7" checks 7, and "" or " , " returns false
+        /// without any database call. A non-numeric
         /// entry makes Convert.ToInt64 throw FormatException, and a null list throws before any
         /// check.
         /// </summary>
         public bool HasPermission_Schedule(string permissionID, string scheduleIDList) {
             string[] sc = scheduleIDList.Split(',');
-            // The second element is tested before the first, so anything after the second comma is
-            // ignored. For example, "5,12,20" checks only 12.
-            if (sc.Length > 1 && sc[1].Trim() != "")
-                return HasPermission_Schedule(permissionID, Convert.ToInt64(sc[1]));
-            else if (sc.Length > 0 && sc[0].Trim() != "")
-                return HasPermission_Schedule(permissionID, Convert.ToInt64(sc[0]));
-            // An empty or blank list counts as permitted, not denied.
-            return true;
+            // Each entry is tested in turn. For example, "5,12,20" checks 5, 12 and 20.
+            bool bolChecked = false;
+            foreach (string s in sc) {
+                if (s.Trim() == "")
+                    continue;
+                if (!HasPermission_Schedule(permissionID, Convert.ToInt64(s)))
+                    return false;
+                bolChecked = true;
+            }
+            // An empty or blank list counts as denied.
+            return bolChecked;
         }
 
         /// <summary>
