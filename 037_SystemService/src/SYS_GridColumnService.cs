@@ -270,6 +270,8 @@ namespace SystemService
                 // With no rows yet, rows are created from the view's data before a second query is
                 // made.
                 AutoCreateColumns(gvData, queryName);
+                gvData.Bands.Clear();
+                gvData.Columns.Clear();
                 dtbData = objSYS_GridColumn.Search(new object[] { "@QueryName", queryName });
             }
 
