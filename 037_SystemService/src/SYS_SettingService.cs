@@ -42,6 +42,7 @@ namespace SystemService
                     // KeyData is null, which the "is null" filters below rely on.
                     DataRow _dr = dtbTable.NewRow();
                     dtbTable.Rows.InsertAt(_dr, 0);
+                    arrLessionTimeLabel[0] = "";
                     bolHaveNewData = false;
                 }
                 return dtbTable;
@@ -223,7 +224,8 @@ namespace SystemService
                     {
                         byte[] bImageData = imgData.ImageData;
                         MemoryStream ms = new MemoryStream(bImageData);
-                        imgCompanyLogo = Image.FromStream(ms);
+                        using (Image img = Image.FromStream(ms))
+                            imgCompanyLogo = new Bitmap(img);
                         ms.Close();
                     }
                 }
