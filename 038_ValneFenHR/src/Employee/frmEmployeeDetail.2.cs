@@ -377,6 +377,7 @@ namespace ValneFen.HR.Employee
                         ErrorManager.Error("Trùng lắp mã số nhân viên!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemEmployeeEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -395,6 +396,7 @@ namespace ValneFen.HR.Employee
                         ErrorManager.Error("Trùng lắp mã số nhân viên!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    itemEmployeeEditing.RollBackTransaction();
                     return false;
                 }
             }
@@ -406,11 +408,16 @@ namespace ValneFen.HR.Employee
             if (!uImage.UpdateObjectID(itemEmployeeEditing.EmployeeID, itemEmployeeEditing.IDB))
             {
                 ErrorManager.Error("Việc cập nhật hình bị lỗi!");
+                itemEmployeeEditing.RollBackTransaction();
                 return false;
             }
 
             // Detail rows are saved inside the same transaction, before the commit.
-            if (!SaveDetail(itemEmployeeEditing.IDB)) return false;
+            if (!SaveDetail(itemEmployeeEditing.IDB))
+            {
+                itemEmployeeEditing.RollBackTransaction();
+                return false;
+            }
 
             // The commit is reached only when the insert or update, the photo link and the details
             // have all succeeded.
@@ -462,10 +469,9 @@ namespace ValneFen.HR.Employee
                 // After the data source is rebound, the row whose id is in lngTrainingID is
                 // focused again.
                 gvTraining.SearchAndSelectRow("TrainingID", lngTrainingID);
-                // Export, Add and Edit are all enabled only when the grid has at least one row,
-                // and all three are disabled on an empty result.
+                // Export and Edit are enabled only when the grid has at least one row, and both
+                // are disabled on an empty result. Add keeps the state CheckPermission gave it.
                 mnuItemTrainingExportToExcel.Enabled
-                    = mnuItemTrainingAdd.Enabled
                         = mnuItemTrainingEdit.Enabled = dtbTraining.Rows.Count > 0;
             }
             else
@@ -490,6 +496,7 @@ namespace ValneFen.HR.Employee
                 if (!itemTraining.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
+                    itemTraining.RollBackTransaction();
                     return false;
                 }
                 // The log entry and the grid change happen only after the commit, so a failed
@@ -525,7 +532,6 @@ namespace ValneFen.HR.Employee
                 SYS_GridColumnService.InitGridColumn(gvTask, "HRS_EmployeeDetail_Task", bolIsRefresh);
                 gvTask.SearchAndSelectRow("TaskID", lngTaskID);
                 mnuItemTaskExportToExcel.Enabled
-                    = mnuItemTaskAdd.Enabled
                         = mnuItemTaskEdit.Enabled = dtbTask.Rows.Count > 0;
             }
             else
@@ -548,6 +554,7 @@ namespace ValneFen.HR.Employee
                 if (!itemTask.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
+                    itemTask.RollBackTransaction();
                     return false;
                 }
                 itemTask.CommitTransaction();
@@ -575,7 +582,6 @@ namespace ValneFen.HR.Employee
                 SYS_GridColumnService.InitGridColumn(gvSanction, "HRS_EmployeeDetail_Sanction", bolIsRefresh);
                 gvSanction.SearchAndSelectRow("SanctionID", lngSanctionID);
                 mnuItemSanctionExportToExcel.Enabled
-                    = mnuItemSanctionAdd.Enabled
                         = mnuItemSanctionEdit.Enabled = dtbSanction.Rows.Count > 0;
             }
             else
@@ -600,6 +606,7 @@ namespace ValneFen.HR.Employee
                 if (!itemSanction.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
+                    itemSanction.RollBackTransaction();
                     return false;
                 }
 
@@ -629,7 +636,6 @@ namespace ValneFen.HR.Employee
                 SYS_GridColumnService.InitGridColumn(gvReward, "HRS_EmployeeDetail_Reward", bolIsRefresh);
                 gvReward.SearchAndSelectRow("RewardID", lngRewardID);
                 mnuItemRewardExportToExcel.Enabled
-                    = mnuItemRewardAdd.Enabled
                         = mnuItemRewardEdit.Enabled = dtbReward.Rows.Count > 0;
             }
             else
@@ -655,6 +661,7 @@ namespace ValneFen.HR.Employee
                 if (!item.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
+                    item.RollBackTransaction();
                     return false;
                 }
 
@@ -683,7 +690,6 @@ namespace ValneFen.HR.Employee
                 SYS_GridColumnService.InitGridColumn(gvPersonalRelation, "HRS_EmployeeDetail_PersonalRelation", bolIsRefresh);
                 gvPersonalRelation.SearchAndSelectRow("PersonalRelationID", lngPersonalRelationID);
                 mnuItemPersonalRelationExportToExcel.Enabled
-                    = mnuItemPersonalRelationAdd.Enabled
                         = mnuItemPersonalRelationEdit.Enabled = dtbPersonalRelation.Rows.Count > 0;
             }
             else
@@ -710,6 +716,7 @@ namespace ValneFen.HR.Employee
                 if (!item.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
+                    item.RollBackTransaction();
                     return false;
                 }
 
@@ -742,7 +749,6 @@ namespace ValneFen.HR.Employee
                 SYS_GridColumnService.InitGridColumn(gvContract, "HRS_EmployeeDetail_Contract", bolIsRefresh);
                 gvContract.SearchAndSelectRow("ContractID", lngContractID);
                 mnuItemContractExportToExcel.Enabled
-                    = mnuItemContractAdd.Enabled
                         = mnuItemContractEdit.Enabled = dtbContract.Rows.Count > 0;
             }
             else
