@@ -202,6 +202,10 @@ namespace ValneFen.HR.Employee
         private void gvTraining_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvTraining.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmTrainingDetail frmTrainingDetailInstance = frmTrainingDetail.Instance;
             frmTrainingDetailInstance.LoadData(Convert.ToInt64(row["TrainingID"]));
 
@@ -529,10 +533,10 @@ namespace ValneFen.HR.Employee
                 itemDelete.ContractID = Convert.ToInt64(row["ContractID"]);
                 itemDelete.DeletedUser = UserSession.Username;
                 itemDelete.BeginTransaction();
-                // On failure the method returns before CommitTransaction, leaving the transaction
-                // open.
+                // On failure the transaction is rolled back and closed before returning.
                 if (!itemDelete.Delete())
                 {
+                    itemDelete.RollBackTransaction();
                     MessageManager.Error("Xóa thông tin thất bại");
                     return false;
 
@@ -599,10 +603,9 @@ namespace ValneFen.HR.Employee
                 // column layout as well as the data.
                 SYS_GridColumnService.InitGridColumn(gvEmployeeFile, "HRS_EmployeeDetail_EmployeeFile", bolIsRefresh);
                 this.gvEmployeeFile.SearchAndSelectRow("FileID", lngEmployeeFileID);
-                // Edit, Add and Export all depend on the row count, so on an empty result Add is
-                // disabled too, and a first document cannot be added from this menu.
+                // Edit and Export depend on the row count. Add does not, so a first document can
+                // be added from this menu.
                 mnuItemEmployeeFileEdit.Enabled =
-                mnuItemEmployeeFileAdd.Enabled =
                 mnuItemEmployeeFileExportToExcel.Enabled = dtbSource.Rows.Count > 0;
             }
             else
@@ -669,22 +672,30 @@ namespace ValneFen.HR.Employee
                 // from the grid further down.
                 filePath = row["FilePath"].ToString();
                 itemDelete.BeginTransaction();
-                // When the delete fails the method returns without committing, and the transaction
-                // opened above is left uncommitted.
+                // When the delete fails the transaction is rolled back and closed before
+                // returning.
                 if (!itemDelete.Delete())
                 {
+                    itemDelete.RollBackTransaction();
                     MessageManager.Error("Xóa thông tin thất bại");
                     return false;
 
                 }
                 // A missing file is not an error: only the database record is required to go, and
                 // File.Exists keeps File.Delete from being called on a path that is not there.
-                if (System.IO.File.Exists(filePath))
+                try
                 {
-                    System.IO.File.Delete(filePath);
+                    if (System.IO.File.Exists(filePath))
+                        System.IO.File.Delete(filePath);
                 }
-                // The commit comes after the file is deleted. If File.Delete throws (file locked
-                // or access denied), the exception leaves this method before the commit.
+                catch
+                {
+                    // If File.Delete throws (file locked or access denied), the record delete is
+                    // rolled back before the exception leaves this method.
+                    itemDelete.RollBackTransaction();
+                    throw;
+                }
+                // The commit comes after the file is deleted.
                 itemDelete.CommitTransaction();
 
                 // The log entry is built from the grid row, so it has to be read before DeleteRow
@@ -743,6 +754,10 @@ namespace ValneFen.HR.Employee
         private void gvEmployeeFile_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvEmployeeFile.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmEmployeeFileDetail frmEmployeeFileDetailInstance = frmEmployeeFileDetail.Instance;
             frmEmployeeFileDetailInstance.LoadData(Convert.ToInt64(row["FileID"]));
 
