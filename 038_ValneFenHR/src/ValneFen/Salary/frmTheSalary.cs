@@ -132,7 +132,8 @@ namespace ValneFen.Salary
             dtbYear = objS3.GetDataTable("HRS_Contract_SEARCH2");
             // dtbYear is fetched fresh just above, so this column is added once per load and never
             // duplicated.
-            dtbYear.Columns.Add("YearIndex", typeof(int));
+            if (dtbYear != null)
+                dtbYear.Columns.Add("YearIndex", typeof(int));
             dtbData = objS1.Search("@Keyword", txtKeyWork.TextTrim,
                 "@DepartmentID", lookupDepartmentID.EditValueInt32,
                 "@EmployeeStatusID", lookupEmployeeStatusID.EditValueInt32,
@@ -140,7 +141,7 @@ namespace ValneFen.Salary
 
             // On failure the grid keeps whatever the previous search showed, and only an error
             // message is given.
-            if (dtbData != null && dtbYear != null)
+            if (dtbData != null && dtbYear != null && dtbContract != null)
             {
                 RepairGrid();
                 RepairDataAndGrid();
