@@ -333,7 +333,7 @@ namespace SimsObject
         public SIM_DormBed Get(string strDormBedID)
         {
             SIM_DormBed obj = new SIM_DormBed();
-            // The new object reuses this object's IData, so its Get runs inside the same
+            // In shared mode the new object reuses this object's IData, so its Get runs inside the same
             // connection or transaction. A failure there rolls back that shared transaction.
             if (bolIsExistIData)
                 obj.IDB = this.objIData;
