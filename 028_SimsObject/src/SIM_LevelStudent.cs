@@ -252,7 +252,7 @@ namespace SimsObject
 		public SIM_LevelStudent Get(int? intLevelStudentID)
 		{
 			SIM_LevelStudent objSIM_LevelStudent = new SIM_LevelStudent();
-			// The new object joins this object's IData, so the lookup runs inside the same open
+			// The new object joins this object's shared IData, if any, so the lookup runs inside the same open
 			// transaction when there is one.
 			if (bolIsExistIData) objSIM_LevelStudent.IDB = objIData;
 			objSIM_LevelStudent.LevelStudentID = intLevelStudentID; 
