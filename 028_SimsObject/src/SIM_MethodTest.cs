@@ -328,8 +328,8 @@ namespace SimsObject
 		/// <returns>new SIM_MethodTest if success, otherwise return null</returns>
 		public SIM_MethodTest Get(Nullable<Int32> intMethodTestID)
 		{
-			// The new object shares this object's IData, so the lookup runs inside any open
-			// transaction. On failure its error is copied here and null is returned.
+			// The new object shares this object's IData while one is shared, so the lookup runs
+			// inside any open transaction. On failure its error is copied here and null is returned.
 			SIM_MethodTest obj = new SIM_MethodTest();
 			if (this.bolIsExistIData) obj.IDB = this.objIData;
 			obj.MethodTestID = intMethodTestID;
