@@ -467,8 +467,8 @@ namespace SimsObject
         /// <returns>SIM_ScheduleBackupDetail neu thanh cong; null neu that bai</returns>
         public SIM_ScheduleBackupDetail Get(Nullable<long> lngBackupDetailID)
         {
-            // The new instance reuses this instance's IData when one is present, so it works
-            // inside the same connection or transaction.
+            // The new instance reuses this instance's IData when a shared one is in use, so it
+            // works inside the same connection or transaction.
             SIM_ScheduleBackupDetail obj = new SIM_ScheduleBackupDetail();
             if (bolIsExistIData) obj.IDB = objIData;
             obj.BackupDetailID = lngBackupDetailID;
