@@ -653,7 +653,7 @@ namespace SimsObject
 		}
 		/// <summary>
 		/// Loads a different teacher into a new instance and returns it, or returns null. It passes
-		/// this instance's objIData when one is set, so the load runs inside the same connection or
+		/// this instance's objIData when it is shared, so the load runs inside the same connection or
 		/// transaction. On failure, the inner instance's exception is copied here; it stays null
 		/// when the teacher simply was not found.
 		/// </summary>
