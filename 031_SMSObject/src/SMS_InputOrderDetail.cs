@@ -706,7 +706,7 @@ namespace SMSObject
 			objIData.AddParameter(P_CreatedUser, strCreatedUser);
 			// The new ID is read from the first value the procedure returns as text. The object
 			// holds it afterwards, so Update and Delete can follow on the same instance.
-			lngInputOrderDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+			lngInputOrderDetailID = Convert.ToInt64(objIData.ExecStoreToString());
 			return true;
 		}
 		catch (Exception objError)
