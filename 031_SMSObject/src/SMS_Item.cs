@@ -345,15 +345,16 @@ namespace SMSObject
 			temp = temp.Substring(temp.Length - 7);
 			int origin = 0;
 			int duplicate = 0;
-			// The loop visits index pairs (0,1), (2,3) and (4,5). Odd indexes are weighted by 3.
+			// The loop visits index pairs (0,1), (2,3) and (4,5), then index 6. Even indexes are weighted by 3.
 			for (int index = 1; index < 7; index += 2)
 			{
-				origin += Convert.ToInt32(temp[index].ToString());
-				duplicate += Convert.ToInt32(temp[index - 1].ToString());
+				duplicate += Convert.ToInt32(temp[index].ToString());
+				origin += Convert.ToInt32(temp[index - 1].ToString());
 			}
-			// Example for "1234567": odd digits 2+4+6 = 12, times 3 = 36. Even digits 1+3+5 = 9.
-			// The total is 45, which rounds up to 50, so the digit is 5 and the result is
-			// "12345675".
+			origin += Convert.ToInt32(temp[6].ToString());
+			// Example for "1234567": even-index digits 1+3+5+7 = 16, times 3 = 48. Odd-index digits
+			// 2+4+6 = 12. The total is 60, already a multiple of 10, so the digit is 0 and the
+			// result is "12345670".
 			origin = (origin * 3) + duplicate;
 			int rest = 10;
 			while (rest < origin) { rest += 10; }
