@@ -978,7 +978,7 @@ namespace SMSObject
  			    objIData.AddParameter(P_TotalPackedCount, intTotalPackedCount);
  			    // The procedure's scalar result, read as text, becomes this object's ID. An empty
  			    // or non-numeric result throws, and Add returns false with the ID unchanged.
- 			    lngTransferVoucherID = Convert.ToInt32(objIData.ExecStoreToString());
+ 			    lngTransferVoucherID = Convert.ToInt64(objIData.ExecStoreToString());
             return true;
             }
             catch(Exception ex)
