@@ -98,9 +98,9 @@ namespace StockManager.Item
         }
         private void CheckPermission()
         {
-            // Only a null ID counts as adding here. Any value, including -1, takes the edit branch
-            // and gates Save on the edit permission.
-            if (!lngInputItemID.HasValue) // Thêm
+            // A null ID or any value below 1, including -1, counts as adding here. A positive ID
+            // takes the edit branch and gates Save on the edit permission.
+            if (!(lngInputItemID > 0)) // Thêm
             {
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             }
@@ -191,10 +191,9 @@ namespace StockManager.Item
                 txtItemShortName.Text = itemItemEditing.ItemShortName;
                 uItemGroup1.ItemGroupID = itemItemEditing.ItemGroupID;
                 lookupUnitID.EditValue = itemItemEditing.UnitID;
-                // On load the second unit mirrors the main unit and the ratio is reset to 1,
-                // whatever was saved.
-                lookupUnitID2.EditValue = itemItemEditing.UnitID;
-                txtUnitRatio.EditValue = 1;
+                // On load the second unit and its ratio show what was saved.
+                lookupUnitID2.EditValue = itemItemEditing.UnitID2;
+                txtUnitRatio.EditValue = itemItemEditing.UnitRatio2;
                 txtInputPrice.EditValue = itemItemEditing.InputPrice;
                 txtWholePrice.EditValue = itemItemEditing.WholePrice;
                 txtRetailPrice.EditValue = itemItemEditing.RetailPrice;
@@ -328,9 +327,9 @@ namespace StockManager.Item
             itemItemEditing.IsAccessoryItem = chkIsAccessoryItem.Checked;
             itemItemEditing.IsActived = chkIsActived.Checked;
             itemItemEditing.Description = txtDescription.TextTrim;
-            // Values below 1, such as the -1 that ResetData sets, add a new record and stamp
+            // A null ID or values below 1, such as the -1 that ResetData sets, add a new record and stamp
             // CreatedUser. Any other value updates the existing record and stamps UpdatedUser.
-            if (lngInputItemID < 1)
+            if (!(lngInputItemID >= 1))
             {
                 itemItemEditing.CreatedUser = UserSession.Username;
                 // Add new
@@ -433,15 +432,14 @@ namespace StockManager.Item
                 // Set tooltip for controls
                 SetToolTip();
 
-                // Check permission
-                CheckPermission();
-
                 // Null also fails this test, so a new item still runs LoadDetail.
                 if (!(lngInputItemID > 0))
                 {
                     LoadDetail();
                 }
             }
+            // Check permission
+            CheckPermission();
             // Prevents a reopened instance from reporting the previous save to its caller.
             bolIsOk = false;
         }
