@@ -916,6 +916,8 @@ namespace StockManager.Order.Input
             dtmInputOrderDate.EditValue = SystemService.SYS_SettingService.CurrentDateTime;
             txtDescription.Text = "";
             txtWorking.Text = "";
+            chkIsReviewed.Checked = false;
+            txtReviewComment.Text = "";
             lookupVehicleID.EditValue = null;
             txtTotalAfterTaxMoney.EditValue = 0;
             txtTotalDiscountMoney.EditValue = 0;
@@ -977,8 +979,11 @@ namespace StockManager.Order.Input
                 }
                 SMS_InputTypeService.InitLookUpEdit(lookupInputTypeID);
 
-                uInputOrderUser.EmployeeID = Variable.LoginEmployeeID;
-                dtmInputOrderDate.EditValue = SystemService.SYS_SettingService.CurrentDateTime;
+                if (!lngInputOrderID.HasValue)
+                {
+                    uInputOrderUser.EmployeeID = Variable.LoginEmployeeID;
+                    dtmInputOrderDate.EditValue = SystemService.SYS_SettingService.CurrentDateTime;
+                }
                 CreateNewCode();
             }
         }
@@ -1099,6 +1104,7 @@ namespace StockManager.Order.Input
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc lưu dữ liệu bị lỗi!");
 
+                    itemInputOrderEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -1117,6 +1123,7 @@ namespace StockManager.Order.Input
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
 
+                    itemInputOrderEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -1130,6 +1137,7 @@ namespace StockManager.Order.Input
             if (!SaveDetail(itemInputOrderEditing.IDB)) return false;
 
             itemInputOrderEditing.CommitTransaction();
+            lngInputOrderID = itemInputOrderEditing.InputOrderID;
 
             //Save ok
             foreach (DataRow drow in dtbData.Rows)
@@ -1142,7 +1150,7 @@ namespace StockManager.Order.Input
             }
 
             //Save Completed
-            if (SaveCompleted != null) SaveCompleted(lngInputOrderIDSaved);
+            if (SaveCompleted != null) SaveCompleted(itemInputOrderEditing.InputOrderID);
 
             return true;
         }
@@ -1189,6 +1197,7 @@ namespace StockManager.Order.Input
                         {
                             SMS_ItemVendor itemItemVendor = new SMS_ItemVendor();
                             itemItemVendor.PartnerID = uPartner.PartnerID;
+                            itemItemVendor.ItemID = itemTemp.ItemID;
                             itemItemVendor.ItemVendorCode = drwTemp["ItemVendorCode"].ToString();
 
                             if (!itemItemVendor.Add())
@@ -1229,6 +1238,7 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Add())
                                     {
                                         ErrorManager.Error("Việc lưu dữ liệu bị lỗi!");
+                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                     // The new ID goes into the Temp column only. SaveData moves it
@@ -1247,6 +1257,7 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Delete())
                                     {
                                         ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
+                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -1256,6 +1267,7 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Update())
                                     {
                                         ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
+                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -1264,8 +1276,8 @@ namespace StockManager.Order.Input
                         else
                         {
                             ErrorManager.Error("Việc tải dữ liệu bị lỗi");
-                            // Only a parse failure rolls back here. The other failures return
-                            // false and leave the transaction to the caller.
+                            // A parse failure rolls back here, as do the add, update and delete
+                            // failures above.
                             itemTemp.RollBackTransaction();
                             return false;
                         }
