@@ -214,10 +214,13 @@ namespace StockManager.Order.Output
                 TelmeNix.HRS_EmployeeService.InitLookUpEdit(lookupSaler);
                 SMS_OutputWorkingService.InitLookUpEdit(cbxWorking);
                 // The requester and salesperson default to the logged-in employee.
-                lookupSaler.EditValue = uOutputOrderUser.EmployeeID = Global.Variable.LoginEmployeeID;
-                dtmOutputOrderDate.EditValue = SystemService.SYS_SettingService.CurrentDateTime;
-                CreateNewCode();
-                txtTotalPaymentMoney.EditValueInt64 = 0;
+                if (!lngOutputOrderID.HasValue)
+                {
+                    lookupSaler.EditValue = uOutputOrderUser.EmployeeID = Global.Variable.LoginEmployeeID;
+                    dtmOutputOrderDate.EditValue = SystemService.SYS_SettingService.CurrentDateTime;
+                    CreateNewCode();
+                    txtTotalPaymentMoney.EditValueInt64 = 0;
+                }
             }
         }
         #endregion
@@ -438,7 +441,7 @@ namespace StockManager.Order.Output
                     r["OutputOrderDetailID"] = r["OutputOrderDetailIDTemp"];
                 }
                 if (SaveCompleted != null)
-                    SaveCompleted(lngOutputOrderIDSaved);
+                    SaveCompleted(itemOutputOrderEditing.OutputOrderID);
                 return true;
             }
         }
