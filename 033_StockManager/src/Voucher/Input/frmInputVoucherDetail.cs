@@ -199,6 +199,11 @@ namespace StockManager.Voucher.Input
             bolCheckInputType = false;
             DeleteBarcodeTemp();
             uOutputVoucher.Enabled = uInputOrder.Enabled = true;
+            if (uInputOrder.InputOrderID.HasValue) uInputOrder.InputOrderID = null;
+            chkIsCanceled.Checked = false;
+            txtCancelReason.Text = "";
+            chkIsReviewed.Checked = false;
+            txtReviewComment.Text = "";
             bolHaveEmptyDetail = false;
         }
 
@@ -453,6 +458,7 @@ namespace StockManager.Voucher.Input
                 drw["InputVoucherDetailID"] = drw["InputVoucherDetailIDTemp"];
             }
             bolHaveEmptyDetail = false;
+            lngInputVoucherIDSaved = itemInputVoucherEditing.InputVoucherID;
             if (SaveCompleted != null) SaveCompleted(lngInputVoucherIDSaved);
             return true;
         }
@@ -619,6 +625,8 @@ namespace StockManager.Voucher.Input
         {
             if (lookupInputTypeID.DataSource == null)
                 LoadReferenceData();
+            long? lngPrevInputVoucherID = lngInputVoucherID;
+            SMS_InputVoucher itemPrevInputVoucher = itemInputVoucherEditing;
             lngInputVoucherID = inputVoucherID;
             if (lngInputVoucherID != null)
             {
@@ -628,6 +636,8 @@ namespace StockManager.Voucher.Input
                 if (!itemInputVoucherEditing.Get())
                 {
                     ErrorManager.Error("Việc tải thông tin bị lỗi!");
+                    lngInputVoucherID = lngPrevInputVoucherID;
+                    itemInputVoucherEditing = itemPrevInputVoucher;
                     bolIsPostBack = false;
                 }
                 else
@@ -758,7 +768,7 @@ namespace StockManager.Voucher.Input
                 drw = gvData.GetDataRow(i);
                 if (itemDetail.Parse(drw))
                 {
-                    if (itemDetail.Quantity != 0 || itemDetail.Quantity == null)
+                    if (itemDetail.Quantity != null && itemDetail.Quantity != 0)
                     {
                         this.decTotalQuantity += (decimal)itemDetail.Quantity;
                         this.decTotalGoodMoney += (decimal)itemDetail.GoodMoney;
@@ -1711,7 +1721,7 @@ namespace StockManager.Voucher.Input
                     j = dtbSeri.Rows.Count - 1;
                     for (; j >= 0 && i > intQuantity; j--) // ưu tiên các dòng mới thêm vào (ở dưới cùng bảng)
                     {
-                        if (Convert.ToInt64(dtbSeri.Rows[j]["ItemID"]) == intItemID)
+                        if (Convert.ToInt64(dtbSeri.Rows[j]["ItemID"]) == intItemID && Array.IndexOf(rows, dtbSeri.Rows[j]) >= 0)
                         {
                             dtbSeri.Rows[j]["IsDeleted"] = 1;
                             dtbSeri.Rows[j]["Quantity"] = 0;
@@ -1719,11 +1729,11 @@ namespace StockManager.Voucher.Input
                         }
                     }
                 }
-                // Multiplies each selected serial quantity by the line's sign, so serials of a
+                // Gives each selected serial quantity the line's sign, so serials of a
                 // negative return line are stored negative.
                 foreach (DataRow drw1 in rows)
                 {
-                    drw1["Quantity"] = Convert.ToDouble(drw1["Quantity"]) * intSign; // phục hồi giá trị nếu là hàng trả lại
+                    drw1["Quantity"] = Math.Abs(Convert.ToDouble(drw1["Quantity"])) * intSign; // phục hồi giá trị nếu là hàng trả lại
                 }
 
             }
