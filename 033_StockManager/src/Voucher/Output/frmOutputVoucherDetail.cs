@@ -52,6 +52,7 @@ namespace StockManager.Voucher.Output
         private string strReportTemplate = "";
         DataTable dtbSeri = null;
         frmOutputVoucherDetailSeri frmSeri = frmOutputVoucherDetailSeri.Instance;
+        System.Collections.Generic.List<DataRow> lstNewSeriRows = new System.Collections.Generic.List<DataRow>();
 
         /// <summary>
         /// These are the printed-line limit and the characters per printed line, read from
@@ -179,6 +180,11 @@ namespace StockManager.Voucher.Output
             txtInvoiceNo.Text = null;
             dtmInvoiceDate.EditValue = null;
             txtDescription.Text = "";
+            chkIsCanceled.Checked = false;
+            txtCancelReason.Text = "";
+            chkIsReviewed.Checked = false;
+            txtReviewComment.Text = "";
+            txtDeliveryAddress.Text = "";
             dtmInvoiceDate.EditValue = null;
             txtTotalAfterTaxMoney.EditValue = 0;
             txtTotalDiscountMoney.EditValue = 0;
@@ -379,6 +385,7 @@ namespace StockManager.Voucher.Output
         private bool SaveData()
         {
             SMS_OutputVoucherDetail detail = new SMS_OutputVoucherDetail();
+            lstNewSeriRows.Clear();
 
             // The header, detail lines and serials are all written through this one transaction.
             // The stock check below runs inside it so it sees the new quantities, and a failure
@@ -479,6 +486,7 @@ namespace StockManager.Voucher.Output
                     else if (itemOutputVoucherEditing.ErrorException.Message.Contains("UNIQUE KEY"))
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    RollBackSave();
                     return false;
                 }
 
@@ -496,6 +504,7 @@ namespace StockManager.Voucher.Output
                     else if (itemOutputVoucherEditing.ErrorException.Message.Contains("UNIQUE KEY"))
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc thêm thông tin bị lỗi!");
+                    RollBackSave();
                     return false;
                 }
 
@@ -506,8 +515,8 @@ namespace StockManager.Voucher.Output
             }
 
             // Both helpers receive the header's IDB, so their rows join the same transaction.
-            if (!SaveDetail(itemOutputVoucherEditing.IDB)) return false;
-            if (!SaveDetailSeri(itemOutputVoucherEditing.IDB)) return false;
+            if (!SaveDetail(itemOutputVoucherEditing.IDB)) { RollBackSave(); return false; }
+            if (!SaveDetailSeri(itemOutputVoucherEditing.IDB)) { RollBackSave(); return false; }
             // The negative-stock check runs after the lines are written and before commit. Any row
             // returned means some item would go below zero at the output date, so the list is
             // shown in pnlInStock and nothing is kept.
@@ -528,7 +537,7 @@ namespace StockManager.Voucher.Output
                     if (dtb == null)
                     {
                         MessageManager.Error("Việc kiểm tra tồn âm bị lỗi!");
-                        itemOutputVoucherEditing.RollBackTransaction();
+                        RollBackSave();
                         return false;
                     }
 
@@ -537,13 +546,15 @@ namespace StockManager.Voucher.Output
                         pnlInStock.Visible = true;
                         gcInStock.DataSource = dtb;
                         SystemService.SYS_GridColumnService.InitGridColumn(gvInStock, "SMS_KiemTraTonKho", bolIsRefresh);
-                        itemOutputVoucherEditing.RollBackTransaction();
+                        RollBackSave();
                         return false;
                     }
                 }
             }
             // Commit happens only after the stock check passes.
             itemOutputVoucherEditing.CommitTransaction();
+            lngOutputVoucherID = itemOutputVoucherEditing.OutputVoucherID;
+            lstNewSeriRows.Clear();
 
             // New line IDs are kept in OutputVoucherDetailIDTemp during SaveDetail and copied here
             // only after commit. If the transaction had rolled back, the rows are still treated as
@@ -554,7 +565,7 @@ namespace StockManager.Voucher.Output
             }
 
             bolHaveEmptyDetail = false;
-            if (SaveCompleted != null) SaveCompleted(lngOutputVoucherIDSaved);
+            if (SaveCompleted != null) SaveCompleted(itemOutputVoucherEditing.OutputVoucherID);
             return true;
 
         }
@@ -1192,7 +1203,7 @@ namespace StockManager.Voucher.Output
                 {
                     for (int j = dtbSeri.Rows.Count - 1; j >= 0 && intSerialNum > intQty; j--)
                     {
-                        if (Convert.ToInt64(dtbSeri.Rows[j]["ItemID"]) == lngItemID)
+                        if (Convert.ToInt64(dtbSeri.Rows[j]["ItemID"]) == lngItemID && Array.IndexOf(rowsSerial, dtbSeri.Rows[j]) >= 0)
                         {
                             dtbSeri.Rows[j]["IsDeleted"] = 1;
                             dtbSeri.Rows[j]["Quantity"] = 0;
@@ -1237,6 +1248,7 @@ namespace StockManager.Voucher.Output
                                         return false;
                                     }
                                     drwCurrent["OVDSeriID"] = dtlEditing.OVDSeriID;
+                                    lstNewSeriRows.Add(drwCurrent);
                                     drwCurrent["CreatedUser"] = UserSession.Username;
                                 }
                             }
@@ -1291,6 +1303,13 @@ namespace StockManager.Voucher.Output
             CheckPermission();
 
             bolIsOk = false;
+        }
+
+        private void RollBackSave()
+        {
+            itemOutputVoucherEditing.RollBackTransaction();
+            foreach (DataRow drw in lstNewSeriRows) drw["OVDSeriID"] = DBNull.Value;
+            lstNewSeriRows.Clear();
         }
 
         private void HideCmdResult()
@@ -1762,7 +1781,7 @@ namespace StockManager.Voucher.Output
                     DataRow row = gvData.GetFocusedDataRow();
                     if (row != null)
                     {
-                        if (!Convert.ToBoolean(row["IsReName"])) e.Cancel = true;
+                        if (row["IsReName"].ToString() == "" || !Convert.ToBoolean(row["IsReName"])) e.Cancel = true;
                     }
                 }
                 else if (fieldName == "OutputPrice")
