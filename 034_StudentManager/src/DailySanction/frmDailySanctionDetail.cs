@@ -367,6 +367,7 @@ namespace StudentManager.DailySanction
                     {
                         lblCmdResult.Visible = true;
                         ResetData();
+                        CheckPermission();
                         new System.Threading.Thread(HideCmdResult).Start();
                     }
                     else
