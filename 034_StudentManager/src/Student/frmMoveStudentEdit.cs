@@ -222,7 +222,10 @@ namespace StudentManager.Student
                 // Only a new record runs DoMoving; editing an existing record goes through Update
                 // alone.
                 if (!itemMoveStudentEditing.DoMoving())
+                {
                     Libs.ErrorManager.Error("Việc chuyển thông tin bị lỗi!");
+                    return false;
+                }
             }
             else
             {
