@@ -488,9 +488,8 @@ namespace StudentManager.StudentCollection
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
                     return false;
                 }
-                // The new ID is stored here so that the picture and class placement below, and any
-                // later save from this form, treat the file as existing.
-                lngStudentCollectionID = itemStudentCollectionEditing.StudentCollectionID;
+                // The new ID is stored on the form only after the commit below, so that a later
+                // save from this form treats the file as existing.
             }
             else
             {
@@ -523,6 +522,8 @@ namespace StudentManager.StudentCollection
                 }
             }
             itemStudentCollectionEditing.CommitTransaction();
+            if (!lngStudentCollectionID.HasValue)
+                lngStudentCollectionID = itemStudentCollectionEditing.StudentCollectionID;
             bolIsOk = true;
             // The Value read is safe here because both the add and the update paths have left
             // StudentCollectionID set.
