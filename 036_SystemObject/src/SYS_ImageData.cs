@@ -150,7 +150,10 @@ namespace SystemObject
                 // A failed store call yields null here, and the property then returns 0 instead of
                 // a number.
                 if (tbl != null)
-                    return Convert.ToInt64(tbl.Rows[0]["NewID"]) + new Random().Next(999);
+                {
+                    lock (objRandom)
+                        return Convert.ToInt64(tbl.Rows[0]["NewID"]) + objRandom.Next(999);
+                }
                 return 0;
             }
         }
@@ -235,6 +238,8 @@ namespace SystemObject
         /// Kiểm tra IData có tồn tại không
         /// </summary>
         private bool bolIsExistIData = false;
+
+        private static readonly Random objRandom = new Random();
 
         /// <summary>
         /// ErrorException
