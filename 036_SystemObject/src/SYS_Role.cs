@@ -168,7 +168,7 @@ namespace SystemObject
 		}
         /// <summary>
         /// Returns null when the role is not found or on failure, and copies the inner error, which
-        /// is null when not found. It reuses this object's IData, so it runs inside any open
+        /// is null when not found. It reuses this object's shared IData, so it runs inside any open
         /// transaction.
         /// </summary>
         public SYS_Role Get(System.Nullable<int> intRoleID)
