@@ -117,8 +117,8 @@ namespace ValneFen.HR.Contract
             get
             {
                 // One shared form instance is created on first use and reused for every later
-                // call.
-                if (_instance == null) _instance = new frmContractDetail();
+                // call until it is disposed, when a new one is created.
+                if (_instance == null || _instance.IsDisposed) _instance = new frmContractDetail();
                 return frmContractDetail._instance;
             }
         }
@@ -148,9 +148,9 @@ namespace ValneFen.HR.Contract
         /// </summary>
         private void CheckPermission()
         {
-            // Only a null ID is checked against the add permission; any value, including the -1
-            // default, is checked against edit.
-            if (!lngContractID.HasValue)
+            // A null ID or an ID below 1 (the -1 default) is checked against the add permission;
+            // any other value is checked against edit.
+            if (!lngContractID.HasValue || lngContractID < 1)
                 this.btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_ADD);
             else
                 this.btnSave.Enabled = Libs.UserSession.HasPermission(PERMISSION_EDIT);
