@@ -94,9 +94,9 @@ namespace ValneFen.HR.Employee
         // §Check permission
         private void CheckPermission()
         {
-            // Only a null ID asks for the add right; any other value, including the -1 that
-            // ResetData sets, is checked against the edit right.
-            if (!lngEmployeeID.HasValue)
+            // A null or non-positive ID, including the -1 that ResetData sets, asks for the add
+            // right; a loaded ID is checked against the edit right.
+            if (!lngEmployeeID.HasValue || lngEmployeeID < 1)
             {
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             }
@@ -270,7 +270,7 @@ namespace ValneFen.HR.Employee
 
             // §Them / Cap nhat
 
-            if (lngEmployeeID < 1)
+            if (!lngEmployeeID.HasValue || lngEmployeeID < 1)
             {
                 // §Nguoi tao
                 itemEmployeeEditing.CreatedUser = UserSession.Username;
