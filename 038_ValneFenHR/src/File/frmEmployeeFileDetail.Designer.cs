@@ -310,7 +310,7 @@ namespace ValneFen.HR.File
 
         private void CheckPermission()
         {
-            if (!lngEmployeeFileID.HasValue)
+            if (!lngEmployeeFileID.HasValue || lngEmployeeFileID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -325,6 +325,7 @@ namespace ValneFen.HR.File
             txtFileName.Text = "";
             txtFilePath.Text = "";
             txtDescription.Text = "";
+            fileName = null;
         }
 
         public void LoadReferenceData()
@@ -414,7 +415,7 @@ namespace ValneFen.HR.File
                 byte[] bytesData = new byte[fs.Length];
                 fs.Read(bytesData, 0, bytesData.Length);
                 fs.Close();
-                using (System.IO.FileStream objFs = new System.IO.FileStream(FilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
+                using (System.IO.FileStream objFs = new System.IO.FileStream(txtFilePath.Text, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
                 {
                     objFs.Write(bytesData, 0, bytesData.Length);
                     objFs.Close();
@@ -559,7 +560,6 @@ namespace ValneFen.HR.File
                         fileName = openFileDialog.FileName;
                         txtFileName.Text = openFileDialog.SafeFileName;
                         txtFilePath.Text = FilePath+"\\"+txtFileName.Text;
-                        FilePath = txtFilePath.Text;
                     }
                 }
                 else
