@@ -501,9 +501,9 @@ namespace ValneFen.HR.PersonalRelation
         #region Private Methods
         private void CheckPermission()
         {
-            // Only a null ID checks the add right. Any value, including the -1 that ResetData
-            // sets, checks the edit right.
-            if (!lngPersonalRelationID.HasValue)
+            // A null ID or a value below 1, such as the -1 that ResetData sets, checks the add
+            // right. A positive ID checks the edit right.
+            if (!lngPersonalRelationID.HasValue || lngPersonalRelationID.Value < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -516,6 +516,9 @@ namespace ValneFen.HR.PersonalRelation
             itemPersonalRelationEditing = new TalmeMex.HRS_PersonalRelation();
             uEmployee.Reset();
             dtmDeductDateTo.EditValue = dtmDeductDateFrom.EditValue = null;
+            lookupRelationTypeID.EditValue = null;
+            txtDeductTax.EditValue = (long)0;
+            txtBirthDateText.Text = txtJob.Text = txtTel.Text = txtAddress.Text = txtPersonID.Text = "";
             txtFullName.Text = "";
             txtDescription.Text = "";
         }
