@@ -84,7 +84,7 @@ namespace ValneFen.HR.Reward
         #region Private methods
         private void CheckPermission()
         {
-            if (RewardID == null)
+            if (RewardID == null || RewardID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -101,6 +101,12 @@ namespace ValneFen.HR.Reward
             txtDecidedFullName.Text = "";
             txtDecidedNo.Text = "";
             txtDescription.Text = "";
+            txtRewardMoney.EditValue = ((long)(0));
+            lookupRewardFormID.EditValue = null;
+            lookupRewardTitleID.EditValue = null;
+            lookupUnitRewarID.EditValue = null;
+            txtRewardContent.Text = "";
+            chkIsSigned.Checked = false;
         }
 
         /// <summary>
@@ -168,9 +174,9 @@ namespace ValneFen.HR.Reward
             itemRewardEditing.Description = txtDescription.TextTrim;
             itemRewardEditing.DecidedDepartmentName = txtDecidedDepartmentName.TextTrim;
             itemRewardEditing.DecidedFullName = txtDecidedFullName.TextTrim;
-            // A RewardID below 1, such as the -1 set by ResetData, adds a new record. Null or a
+            // Null or a RewardID below 1, such as the -1 set by ResetData, adds a new record. A
             // positive ID updates the loaded one.
-            if (RewardID != null && RewardID < 1)
+            if (RewardID == null || RewardID < 1)
             {
                 itemRewardEditing.CreatedUser = UserSession.Username;
                 if (!itemRewardEditing.Add())
