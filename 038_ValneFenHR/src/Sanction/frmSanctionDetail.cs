@@ -491,12 +491,12 @@ namespace ValneFen.HR.Sanction
 
         #region UI Methods
         /// <summary>
-        /// Only a null ID is treated as new here. Any other value, including -1, is checked against
-        /// the edit permission.
+        /// A null ID or one below 1, such as -1, is treated as new here. Any other value is checked
+        /// against the edit permission.
         /// </summary>
         private void CheckPermission()
         {
-            if (lngSanctionID == null)
+            if (lngSanctionID == null || lngSanctionID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -514,6 +514,12 @@ namespace ValneFen.HR.Sanction
             dtmDecidedDate.EditValue = null;
             dtmRequestDate.EditValue = null;
             dtmEffectDate.EditValue = null;
+            dtmExpiredDate.EditValue = null;
+            dtmViolateDate.EditValue = null;
+            dtmReportDate.EditValue = null;
+            txtSanctionMoney.EditValue = ((long)(0));
+            txtSanctionContent.Text = "";
+            chkIsSigned.Checked = false;
             lookupSanctionFormID.EditValue = null;
             txtDecidedNo.Text = "";
             txtDescription.Text = "";
