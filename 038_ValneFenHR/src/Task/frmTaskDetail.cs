@@ -72,7 +72,7 @@ namespace ValneFen.HR.Task
         #region Init Data
         private void CheckPermission()
         {
-            if (!lngTaskID.HasValue)
+            if (!lngTaskID.HasValue || lngTaskID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -253,7 +253,7 @@ namespace ValneFen.HR.Task
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmTaskDetail();
                 return _instance;
             }
