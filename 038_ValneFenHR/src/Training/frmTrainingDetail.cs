@@ -80,7 +80,7 @@ namespace ValneFen.HR.Training
 
         private void CheckPermission()
         {
-            if (!lngTrainingID.HasValue)
+            if (!lngTrainingID.HasValue || lngTrainingID < 1)
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
             else
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
@@ -97,12 +97,18 @@ namespace ValneFen.HR.Training
 
             uEmployee.Reset();
             dtmTrainingFrom.EditValue = dtmTrainingTo.EditValue = null;
+            txtTrainingFromYear.EditValue = txtTrainingToYear.EditValue = null;
 
             txtDecidedNo.Text = "";
             lookupTrainingFormID.EditValue = lookupTrainingLevelID.EditValue = lookupFeeTypeID.EditValue = null;
             txtTrainingContent.Text = txtTrainingLen.Text = "";
             txtFee.EditValue = 0;
             txtDescription.Text = "";
+            txtTrainingSchool.Text = "";
+            lookupTrainingCountryID.EditValue = null;
+            dtmDecidedDate.EditValue = null;
+            lookupDecidedUser.EditValue = null;
+            chkIsSigned.Checked = false;
         }
 
         public void LoadReferenceData()
@@ -171,7 +177,7 @@ namespace ValneFen.HR.Training
             
             // Any ID below 1, including the -1 set by ResetData, means the record is new and is
             // inserted. Larger IDs update the existing row.
-            if (lngTrainingID < 1)
+            if (!lngTrainingID.HasValue || lngTrainingID < 1)
             {
                 itemTrainingEditing.CreatedUser = UserSession.Username;
                 if (!itemTrainingEditing.Add())
