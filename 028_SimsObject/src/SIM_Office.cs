@@ -324,8 +324,8 @@ namespace SimsObject
         public SIM_Office Get(int? intOfficeID)
         {
             SIM_Office office = new SIM_Office();
-            // The new instance shares this object's IData only when one has been set. In that case
-            // it runs inside the same open transaction instead of opening its own connection.
+            // The new instance shares this object's IData only when this object is in shared mode.
+            // In that case it runs inside the same open transaction instead of opening its own connection.
             if (this.bolIsExistIData)
             {
                 office.IDB = this.objIData;
