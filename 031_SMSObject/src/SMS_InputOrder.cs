@@ -831,7 +831,7 @@ namespace SMSObject
                          // The procedure's scalar result becomes the key. If it is not numeric,
                          // Convert throws and the catch returns false. The row may already be
                          // inserted at that point unless a shared transaction is rolled back.
-                         this.lngInputOrderID = Convert.ToInt32(this.objIData.ExecStoreToString());
+                         this.lngInputOrderID = Convert.ToInt64(this.objIData.ExecStoreToString());
                          return true;
              }
              catch(Exception objException)
