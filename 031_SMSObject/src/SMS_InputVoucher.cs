@@ -1060,7 +1060,7 @@ namespace SMSObject{
 
 				objIData.AddParameter(P_TotalPackedCount,intTotalPackedCount);
 
-                lngInputVoucherID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngInputVoucherID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true; //Successfull
             }
             catch(Exception ex)
