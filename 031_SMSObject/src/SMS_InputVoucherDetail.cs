@@ -578,7 +578,7 @@ namespace SMSObject
                 objIData.AddParameter(P_PackedCount, intPackedCount);
                 // The new ID becomes available here only when the insert succeeds; on failure the
                 // field keeps its earlier value.
-                lngInputVoucherDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngInputVoucherDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
