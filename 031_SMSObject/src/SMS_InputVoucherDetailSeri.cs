@@ -416,10 +416,9 @@ namespace SMSObject
 				objIData.AddParameter(P_Description, strDescription);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
 				// The insert procedure returns the new key as a string; it is converted with
-				// Convert.ToInt32 and widened to long, so a key above Int32.MaxValue
-				// (2,147,483,647) throws here and Add returns false. A null or empty result also
-				// throws, because Convert.ToInt32 cannot parse an empty string.
-				lngIVDSeriID = Convert.ToInt32(objIData.ExecStoreToString());
+				// Convert.ToInt64. A null or empty result throws, because Convert.ToInt64 cannot
+				// parse an empty string, and Add returns false.
+				lngIVDSeriID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;			
 			}
 			catch(Exception objEx)
