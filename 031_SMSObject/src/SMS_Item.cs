@@ -991,7 +991,7 @@ namespace SMSObject
 				// The returned text must convert to a number. A non-numeric or empty result throws
 				// inside the try, so the method returns false even if the procedure has already
 				// inserted the row.
-				lngItemID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngItemID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception objex)
