@@ -521,7 +521,7 @@ namespace SMSObject
 				// The ADD procedure is expected to return the new key as a single value. It is
 				// converted and stored as ItemVendorID, so a later Update or Delete on this object
 				// targets the inserted row.
-				ItemVendorID = Convert.ToInt32(objIData.ExecStoreToString());
+				ItemVendorID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception ex)
