@@ -354,9 +354,9 @@ namespace SMSObject
 				objIData.AddParameter(P_ShelfID, intShelfID);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
 				// The procedure's single result is read as a string and becomes the new
-				// ItemAreaID. It goes through Convert.ToInt32, so a non-numeric text or a value
-				// outside the Int32 range throws and Add returns false.
-				lngItemAreaID = (long)Convert.ToInt32(objIData.ExecStoreToString());
+				// ItemAreaID. It goes through Convert.ToInt64, so a non-numeric text throws and
+				// Add returns false.
+				lngItemAreaID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objException)
