@@ -335,9 +335,8 @@ namespace SMSObject
 				objIData.AddParameter(P_MaterialID, lngMaterialID);
 				objIData.AddParameter(P_Quantity, decQuantity);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				// The key comes back as a string and goes through Int32, so a key above
-				// int.MaxValue throws here and Add returns false even though the insert ran.
-				lngMaterialItemID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The key comes back as a string and is read as a long.
+				lngMaterialItemID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception ex)
