@@ -679,7 +679,7 @@ namespace SMSObject
                 // converts to 0, so OutputOrderID becomes 0 while true is still returned. A
                 // non-numeric string throws FormatException, which is caught and returns false
                 // after the insert may already have run.
-                lngOutputOrderID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngOutputOrderID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
