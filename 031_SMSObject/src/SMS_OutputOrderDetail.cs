@@ -805,7 +805,7 @@ namespace SMSObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The procedure's scalar result is taken as the new key and stored on this object,
                 // so a following Update or Delete targets the inserted row.
-                lngOutputOrderDetailID = System.Convert.ToInt32(objIData.ExecStoreToString());
+                lngOutputOrderDetailID = System.Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception e)
