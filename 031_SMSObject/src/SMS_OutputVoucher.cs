@@ -1543,7 +1543,7 @@ namespace SMSObject
                 // The procedure's scalar result is taken as the new ID. If it is empty or not
                 // numeric, the conversion throws and Add returns false, even though the insert may
                 // already have run. Outside a transaction nothing undoes it.
-                lngOutputVoucherID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngOutputVoucherID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
 			}
 			catch (Exception objEx)
