@@ -464,7 +464,7 @@ namespace SMSObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // Reading the new key, for example "1523", gives OVDSeriID 1523. A result that is
                 // not numeric throws and lands in the catch block.
-                lngOVDSeriID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngOVDSeriID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objException)
