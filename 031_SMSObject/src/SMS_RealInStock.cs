@@ -395,11 +395,10 @@ namespace SMSObject
                 objIData.AddParameter(P_RealInStockQuantity, decRealInStockQuantity);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
 
-                // The procedure's scalar result is read as a string and converted with ToInt32
-                // before being stored in a long. A non-numeric result throws a FormatException,
-                // and an ID above 2,147,483,647 throws an OverflowException. Either way the method
-                // returns false, even though the insert may already have run.
-                lngRealInStockID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The procedure's scalar result is read as a string and converted with ToInt64.
+                // A non-numeric result throws a FormatException, and the method returns false,
+                // even though the insert may already have run.
+                lngRealInStockID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
