@@ -1524,7 +1524,7 @@ namespace SMSObject
                 // The procedure's scalar result, returned as a string, becomes this object's
                 // RepairVoucherID. Later calls such as Update or the Do... steps then act on the
                 // new row.
-                lngRepairVoucherID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngRepairVoucherID = Convert.ToInt64(objIData.ExecStoreToString());
                 
                 return true;
 
