@@ -734,7 +734,7 @@ namespace SMSObject {
                 // The returned string must parse as an integer. An empty or non-numeric result
                 // throws, which sends control to the catch block, returns false and leaves the
                 // previous ID in the field.
-                lngRepairVoucherDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngRepairVoucherDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             } catch (Exception ex) {
                 // After a false return inside a shared transaction, the transaction has already
