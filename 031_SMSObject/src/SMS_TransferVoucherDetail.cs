@@ -483,7 +483,7 @@ namespace SMSObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 objIData.AddParameter(P_PlanQuantity, decPlanQuantity);
                 objIData.AddParameter(P_PackedCount, intPackedCount);
-                lngTransferVoucherDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngTransferVoucherDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
