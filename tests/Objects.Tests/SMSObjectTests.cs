@@ -42,5 +42,13 @@ namespace Objects.Tests
             Assert.Equal("1234567890128", item.CreateBarcode("123456789012"));
             Assert.Equal("0000000000550", item.CreateBarcode("55"));
         }
+
+        /// <summary>The 7 digits get the EAN-8 check digit: the 1st, 3rd, 5th and 7th digits are
+        /// weighted by 3.</summary>
+        [Fact]
+        public void Item_CreateBarcode8_AppendsEan8CheckDigit()
+        {
+            Assert.Equal("12345670", new SMS_Item().CreateBarcode8("1234567"));
+        }
     }
 }
