@@ -638,10 +638,9 @@ namespace AccountObject
 				objIData.AddParameter(P_IsReceiptFor43, bolIsReceiptFor43);
 				objIData.AddParameter(P_IsExpandReceipt, bolIsExpandReceipt);
 				
-				// The new key comes back as text and must fit in Int32. A larger or non-numeric
-				// value throws here, so Add returns false even though the procedure has already
-				// run.
-				lngReceiptID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The new key comes back as text and is converted to Int64. A non-numeric value
+				// throws here, so Add returns false even though the procedure has already run.
+				lngReceiptID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objEx)
