@@ -840,7 +840,7 @@ namespace CRMObject
                 // The procedure must return the new key as a single value that converts to a
                 // number. A non-numeric or empty result throws and makes Add return false even if
                 // the row was already inserted, which inside a transaction is then rolled back.
-                lngPartnerID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngPartnerID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objErr)
