@@ -947,7 +947,7 @@ namespace FamObject
     // The new key is read from the procedure's scalar string result and written into DeviceID.
     // Later Update, Delete or UpdateNodeTree calls on the same object therefore target the
     // inserted row.
-    this.lngDeviceID = Convert.ToInt32(objIData.ExecStoreToString());
+    this.lngDeviceID = Convert.ToInt64(objIData.ExecStoreToString());
     return true;
    } 
    catch(Exception objError)
@@ -1175,7 +1175,7 @@ namespace FamObject
     objIData.AddParameter("@N", copyCount);
     // This overwrites this object's DeviceID with the value the procedure returns, so afterwards
     // the object refers to that returned key and no longer to the device it held before.
-    this.lngDeviceID = Convert.ToInt32(objIData.ExecStoreToString());
+    this.lngDeviceID = Convert.ToInt64(objIData.ExecStoreToString());
     return true;
    } 
    catch(Exception objError)
