@@ -394,10 +394,10 @@ namespace FamObject
 				objIData.AddParameter(P_DepValue, lngDepValue);
 				objIData.AddParameter(P_RemainPrice, lngRemainPrice);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				// The procedure returns the new key as text; it is read through Convert.ToInt32,
-				// so a key above int range throws and the call returns false even though the row
-				// may already be written.
-				lngDeviceDepID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The procedure returns the new key as text; it is read through Convert.ToInt64,
+				// so a result that is not numeric throws and the call returns false even though
+				// the row may already be written.
+				lngDeviceDepID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception ex)
