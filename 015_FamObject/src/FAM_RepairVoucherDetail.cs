@@ -392,7 +392,7 @@ namespace FamObject
                 // The stored procedure returns the new key as its scalar result, and it is written
                 // back so the same instance can be updated or deleted afterwards.
                 // RepairVoucherDetailID is not sent, because the database assigns it.
-                lngRepairVoucherDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngRepairVoucherDetailID = Convert.ToInt64(objIData.ExecStoreToString());
 
                 return true;
             }
