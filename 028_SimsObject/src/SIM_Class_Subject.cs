@@ -1084,10 +1084,9 @@ namespace SimsObject
 				objIData.AddParameter(P_TeachingPrice, lngTeachingPrice);
 				objIData.AddParameter(P_TeachingPriceForPractice, lngTeachingPriceForPractice);
 				// The new key comes back as the procedure's scalar result and is converted with
-				// Convert.ToInt32 before being widened to long, so a key above Int32.MaxValue
-				// raises OverflowException here and Add reports false even though the row may
-				// already have been inserted. A non-numeric or empty result fails the same way.
-				lngClassSubjectID = Convert.ToInt32(objIData.ExecStoreToString());
+				// Convert.ToInt64. A non-numeric or empty result throws here and Add reports false
+				// even though the row may already have been inserted.
+				lngClassSubjectID = Convert.ToInt64(objIData.ExecStoreToString());
 			    return true;
 			}
 			catch (Exception objEx)
