@@ -521,7 +521,7 @@ namespace SimsObject
 
         // The returned text must parse as a number, or the call fails and returns false. On
         // failure the ID keeps its previous value.
-        lngDateCheckingID = Convert.ToInt32(objIData.ExecStoreToString());
+        lngDateCheckingID = Convert.ToInt64(objIData.ExecStoreToString());
         return true;
       }
       catch (Exception ex)
