@@ -391,9 +391,9 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 objIData.AddParameter(P_SameExamID, lngSameExamID);
                 // The new key comes back as a string from the procedure. It is converted with
-                // ToInt32, so an ID above 2,147,483,647 throws here and the add reports failure
+                // ToInt64; a result that is not numeric throws here and the add reports failure
                 // even though the row may already be inserted.
-                lngExamScheduleID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngExamScheduleID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
