@@ -567,9 +567,9 @@ namespace SimsObject
                 // The special-type list goes to the procedure unchanged, as one string parameter.
                 objIData.AddParameter("@ListSpecialType", listSpecialType);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                // A non-numeric or empty result makes Convert.ToInt32 throw, so the method returns
+                // A non-numeric or empty result makes Convert.ToInt64 throw, so the method returns
                 // false through the catch.
-                this.GraduationResultID = Convert.ToInt32(objIData.ExecStoreToString());
+                this.GraduationResultID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
@@ -1002,8 +1002,7 @@ namespace SimsObject
 				objIData.AddParameter(P_StudentExamCode, strStudentExamCode);
 				objIData.AddParameter(P_StudentOrderIndex, intStudentOrderIndex);
 				objIData.AddParameter(P_SpecialType, intSpecialType);
-				// The returned ID goes through Convert.ToInt32 before being widened to long.
-				this.GraduationResultID = Convert.ToInt32(objIData.ExecStoreToString());
+				this.GraduationResultID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
