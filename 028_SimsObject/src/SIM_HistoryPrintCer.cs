@@ -51,7 +51,7 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The procedure's result comes back as a string and is stored as this record's ID.
                 // This happens whether it added or edited the row.
-                lngHistoryPrintCerID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngHistoryPrintCerID = Convert.ToInt64(objIData.ExecStoreToString());
 
                 return true;
             }
@@ -363,7 +363,7 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The new record's ID comes from the procedure's string result. A result that is
                 // not numeric throws, and the method returns false.
-                lngHistoryPrintCerID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngHistoryPrintCerID = Convert.ToInt64(objIData.ExecStoreToString());
 
                 return true;
             }
