@@ -1230,7 +1230,7 @@ namespace SimsObject
 			  objIData.AddParameter(P_CreatedUser, strCreatedUser);
 
 				//Thực thi câu truy vấn (gán giá trị trả về là khóa chính)
-				lngMealCheckingID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngMealCheckingID = Convert.ToInt64(objIData.ExecStoreToString());
 
 				// Only the key is written back. CreatedDate and the other database-generated
 				// values stay unset until Get is called.
