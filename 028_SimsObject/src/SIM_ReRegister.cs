@@ -400,10 +400,8 @@ namespace SimsObject {
                 objIData.AddParameter(P_IsPayment, bolIsPayment);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // Takes the new key from the procedure's single returned value, so
-                // SIM_ReRegister_ADD must return it as text convertible to Int32. A key above
-                // Int32.MaxValue, for example 2147483648, throws here even though the field is
-                // Int64.
-                lngReRegisterID = Convert.ToInt32(objIData.ExecStoreToString()); 
+                // SIM_ReRegister_ADD must return it as text convertible to Int64.
+                lngReRegisterID = Convert.ToInt64(objIData.ExecStoreToString()); 
                 return true;
             }catch(Exception ex){
                 if (bolIsExistIData)
