@@ -390,10 +390,9 @@ namespace SimsObject {
 				objIData.AddParameter(P_Description, strDescription);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
 				// SIM_RegisterDorm_ADD is expected to return the new key as a single scalar. It is
-				// read as text and converted with Convert.ToInt32, so a key above Int32.MaxValue
-				// (2,147,483,647) throws here even though the field is a long. If the conversion
-				// fails, the caught exception leaves lngRegisterDormID unchanged.
-				lngRegisterDormID = Convert.ToInt32(objIData.ExecStoreToString());
+				// read as text and converted with Convert.ToInt64. If the conversion fails, the
+				// caught exception leaves lngRegisterDormID unchanged.
+				lngRegisterDormID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			} 
 			catch (Exception ex)
