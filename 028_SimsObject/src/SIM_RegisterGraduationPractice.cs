@@ -534,9 +534,9 @@ namespace SimsObject
 				objIData.AddParameter(P_Money,decMoney);
 				objIData.AddParameter(P_Description,strDescription);
 				objIData.AddParameter(P_CreatedUser,strCreatedUser);
-				// The returned ID is converted with ToInt32, so an ID above Int32.MaxValue throws
-				// here, and a non-numeric return also lands in the catch.
-				lngRegisterGraduationPracticeID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The returned ID is converted with ToInt64; a non-numeric return lands in the
+				// catch.
+				lngRegisterGraduationPracticeID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception objEx)
