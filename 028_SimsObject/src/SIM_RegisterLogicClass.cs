@@ -276,10 +276,10 @@ namespace SimsObject
                 objIData.AddParameter(P_StudentID, lngStudentID);
                 objIData.AddParameter(P_GroupSmallClassRegister, intGroupSmallClassRegister);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                // The procedure's result is read as text and converted to Int32 before it is
-                // stored in the long key. An empty or non-numeric result, or one outside Int32
-                // range, throws and ends in the catch block. The key is then left as it was.
-                lngRegisterLogicClassID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The procedure's result is read as text and converted to Int64 before it is
+                // stored in the long key. An empty or non-numeric result throws and ends in the
+                // catch block. The key is then left as it was.
+                lngRegisterLogicClassID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
