@@ -774,7 +774,7 @@ namespace SimsObject
 				// The stored procedure returns the new key as text, and it is stored back here so
 				// that a following Update or Delete on this same object targets the row just
 				// added.
-				lngRequestScheduleID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngRequestScheduleID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objEx)
