@@ -685,7 +685,7 @@ namespace SimsObject
                 objIData.AddParameter(P_Result, intResult);
                 objIData.AddParameter(P_Description, strDescription);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                lngReviewContinueID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngReviewContinueID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objEx)
