@@ -517,10 +517,10 @@ namespace SimsObject
 				objIData.AddParameter (P_CreatedUser,strCreatedUser);
 
 
-                // The returned text must convert to a 32-bit integer. A non-numeric or
-                // out-of-range value throws, and Add reports failure even though the procedure has
-                // already run. In that case SanctionID keeps its previous value.
-                lngSanctionID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The returned text must convert to a 64-bit integer. A non-numeric value throws,
+                // and Add reports failure even though the procedure has already run. In that case
+                // SanctionID keeps its previous value.
+                lngSanctionID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
