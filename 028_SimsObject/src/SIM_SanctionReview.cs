@@ -403,7 +403,7 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The returned text must be numeric. Empty or non-numeric output throws, the
                 // insert is reported as failed, and an open transaction is rolled back.
-                lngSanctionReviewID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngSanctionReviewID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objErr)
