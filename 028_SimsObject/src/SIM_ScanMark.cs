@@ -346,9 +346,9 @@ namespace SimsObject
                 objIData.AddParameter(P_ExamOrder, intExamOrder);
                 objIData.AddParameter(P_PageNo, intPageNo);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                // The returned key is converted with ToInt32, so keys beyond the int range throw
+                // The returned key is converted with ToInt64; a result that is not numeric throws
                 // after the insert has run and the add reports failure.
-                lngScanMarkID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngScanMarkID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
