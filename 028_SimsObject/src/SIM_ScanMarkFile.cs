@@ -403,7 +403,7 @@ namespace SimsObject
                 this.objIData.AddParameter(P_IsUpdated, bolIsUpdated);
                 // The returned string must parse as a number or the insert is reported as a
                 // failure even though the row exists.
-                this.lngScanMarkFileID = Convert.ToInt32(this.objIData.ExecStoreToString());
+                this.lngScanMarkFileID = Convert.ToInt64(this.objIData.ExecStoreToString());
                 return true;
             }
             catch(Exception objEx)
