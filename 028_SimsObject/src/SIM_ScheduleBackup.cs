@@ -481,10 +481,9 @@ namespace SimsObject
 				objIData.AddParameter(P_TrainingType, this.strTrainingType);
 				objIData.AddParameter(P_ClassID, this.strClassID);
 				objIData.AddParameter(P_CreatedUser, this.strCreatedUser);
-				// The returned text is parsed as Int32 and then widened into the long field. Text
-				// that is not a number throws and lands in the catch block, so lngBackupID keeps
-				// its old value.
-				this.lngBackupID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The returned text is parsed as Int64 into the long field. Text that is not a
+				// number throws and lands in the catch block, so lngBackupID keeps its old value.
+				this.lngBackupID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
