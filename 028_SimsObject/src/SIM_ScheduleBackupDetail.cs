@@ -627,7 +627,7 @@ namespace SimsObject
 
                 // The procedure's scalar result is taken as the new key. A result that is not
                 // numeric throws here, and Add returns false with lngBackupDetailID unchanged.
-                lngBackupDetailID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngBackupDetailID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
