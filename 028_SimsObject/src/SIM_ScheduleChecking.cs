@@ -591,7 +591,7 @@ namespace SimsObject
 					  
 				// The returned text must parse as an integer. A non-numeric or empty result
 				// throws, and the insert inside a transaction is then rolled back.
-				lngScheduleCheckingID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngScheduleCheckingID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception clsEx)
