@@ -496,7 +496,7 @@ namespace SimsObject
                 this.objIData.AddParameter(P_CreatedUser, this.strCreatedUser);
                 // The key is replaced only after the insert succeeds, so a failed add keeps
                 // whatever ScholarshipID the object had before.
-                this.lngScholarshipID = Convert.ToInt32(this.objIData.ExecStoreToString());
+                this.lngScholarshipID = Convert.ToInt64(this.objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
@@ -697,7 +697,7 @@ namespace SimsObject
                 this.objIData.AddParameter(P_CreatedUser, this.strCreatedUser);
                 // The returned key replaces this object's key on success, whether the procedure
                 // inserted a row or edited an existing one.
-                this.lngScholarshipID = Convert.ToInt32(this.objIData.ExecStoreToString());
+                this.lngScholarshipID = Convert.ToInt64(this.objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
