@@ -477,10 +477,10 @@ namespace SimsObject
 				objIData.AddParameter(P_Mark, intMark);
 				objIData.AddParameter(P_Level, strLevel);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				// The returned text goes through Convert.ToInt32, so it must parse as a 32-bit
+				// The returned text goes through Convert.ToInt64, so it must parse as a 64-bit
 				// integer. Otherwise the catch path runs, and inside a transaction that rolls it
 				// back.
-				lngSemesterEthicMarkID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngSemesterEthicMarkID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
