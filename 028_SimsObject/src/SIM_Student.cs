@@ -2328,10 +2328,9 @@ namespace SimsObject
                 objIData.AddParameter(P_NextReceiptPlanMoney, intNextReceiptPlanMoney);
                 objIData.AddParameter(P_NextReceiptPlanUpdatedUser, strNextReceiptPlanUpdatedUser);
                 objIData.AddParameter(P_NextReceiptPlanUpdatedDate, dtmNextReceiptPlanUpdatedDate);
-                // The store's scalar result is the new key as text. It is converted through a
-                // 32-bit int, so it must fit in Int32; a larger or non-numeric value throws, Add
-                // returns false, and lngStudentID keeps its old value.
-                lngStudentID = Convert.ToInt32(objIData.ExecStoreToString());
+                // The store's scalar result is the new key as text. It is converted to Int64; a
+                // non-numeric value throws, Add returns false, and lngStudentID keeps its old value.
+                lngStudentID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch(Exception ex)
