@@ -491,7 +491,7 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 // The procedure's scalar result, read as a string, becomes this object's
                 // StudentCerID after a successful insert.
-                lngStudentCerID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngStudentCerID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
