@@ -439,10 +439,9 @@ namespace SimsObject
 				objIData.AddParameter(SIM_StudentHistoryWorking.P_Remark, strRemark);
 				objIData.AddParameter(SIM_StudentHistoryWorking.P_CreatedUser, strCreatedUser);
 				// The ID comes back as the procedure's scalar result in string form and is
-				// narrowed through Int32 before being widened to long, so an identity above
-				// Int32.MaxValue (2,147,483,647) throws here and the add is reported as failed
-				// even though the row may already be written.
-				lngHistoryWorkingID = Convert.ToInt32(objIData.ExecStoreToString());
+				// converted with ToInt64; a result that is not numeric throws here and the add is
+				// reported as failed even though the row may already be written.
+				lngHistoryWorkingID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objException)
