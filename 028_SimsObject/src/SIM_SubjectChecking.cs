@@ -583,7 +583,7 @@ namespace SimsObject
                 this.objIData.AddParameter(P_IsPractice, this.bolIsPractice);
 				
 				// Thực hiện stored procedure và lấy ID
-				this.lngSubjectCheckingID = Convert.ToInt32(this.objIData.ExecStoreToString());
+				this.lngSubjectCheckingID = Convert.ToInt64(this.objIData.ExecStoreToString());
 
 				return true;
             }
