@@ -1506,7 +1506,7 @@ namespace SimsObject
 				// The procedure returns the new key as text, and it is stored back into
 				// SubjectMarkID. A non-numeric result throws inside the try, so Add returns false
 				// even though the insert itself may already have run.
-				lngSubjectMarkID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngSubjectMarkID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objEx)
