@@ -607,7 +607,7 @@ namespace SimsObject
 
                 // The procedure's scalar result is read as a string and converted, then stored as
                 // the new key. A non-numeric or empty result throws and is reported as failure.
-                this.lngScheduleID = Convert.ToInt32(objIData.ExecStoreToString());
+                this.lngScheduleID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
