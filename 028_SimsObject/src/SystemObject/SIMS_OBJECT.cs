@@ -119,7 +119,7 @@ namespace SystemObject
 				objIData.AddParameter(P_TypeObject, this.intTypeObject);
 				objIData.AddParameter(P_ImageData, this.bytImageData);
 
-				this.lngImageDataID = Convert.ToInt32(objIData.ExecStoreToString());
+				this.lngImageDataID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
@@ -487,8 +487,8 @@ namespace SystemObject
                 objIData.AddParameter(P_TypeObject, this.intTypeObject);
                 objIData.AddParameter(P_ImageData, this.bytImageData);
 
-				// The new key must come back as a value that parses as an Int32.
-				this.lngImageDataID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The new key must come back as a value that parses as an Int64.
+				this.lngImageDataID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
