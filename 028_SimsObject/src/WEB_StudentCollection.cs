@@ -719,10 +719,9 @@ namespace SimsObject
 				objIData.AddParameter(P_StudentCollectionStatusID, intStudentCollectionStatusID);
 				objIData.AddParameter(P_DiplomaImage, strDiplomaImage);
 				// The ADD procedure returns the new key as text. It is read through
-				// ExecStoreToString and parsed with Convert.ToInt32, so an id above Int32.MaxValue
-				// (2147483647) throws and ends in the catch block, even though the property is a
-				// long.
-				lngStudentCollectionID = Convert.ToInt32(objIData.ExecStoreToString());
+				// ExecStoreToString and parsed with Convert.ToInt64; a result that is not numeric
+				// throws and ends in the catch block.
+				lngStudentCollectionID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objExc)
