@@ -87,7 +87,7 @@ namespace SystemObject
                 objIData.AddParameter(P_ImageData, this.bytImageData);
                 // The store's scalar result is read as text and converted; anything that is not a
                 // number throws and the method returns false with ErrorException set.
-                lngImageDataID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngImageDataID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
@@ -496,7 +496,7 @@ namespace SystemObject
                 objIData.AddParameter(P_ObjectID, this.lngObjectID);
                 objIData.AddParameter(P_TypeObject, this.intTypeObject);
                 objIData.AddParameter(P_ImageData, this.bytImageData);
-                lngImageDataID = Convert.ToInt32(objIData.ExecStoreToString());
+                lngImageDataID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception ex)
