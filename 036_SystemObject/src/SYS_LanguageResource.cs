@@ -278,10 +278,10 @@ namespace SystemObject
 				objIData.CreateNewStoredProcedure("SYS_LanguageResource_ADD");
 				objIData.AddParameter(P_Vn, strVn);
 				objIData.AddParameter(P_En, strEn);
-				// The new key comes back as a string and is converted with ToInt32, so an identity
-				// above Int32.MaxValue (2147483647) throws here even though the property is a
-				// long; the caught exception then rolls back a shared transaction.
-				lngLanguageResourceID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The new key comes back as a string and is converted with ToInt64 into the long
+				// property; a result that is not numeric throws, and the caught exception then
+				// rolls back a shared transaction.
+				lngLanguageResourceID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
