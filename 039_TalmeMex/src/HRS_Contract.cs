@@ -1450,7 +1450,7 @@ namespace TalmeMex
 				// converted. It is stored back into lngContractID so a later Update or Delete on
 				// this same instance targets the new row. If the text is not numeric, Convert
 				// throws and the catch path returns false.
-				lngContractID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngContractID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception ex)
