@@ -1181,10 +1181,9 @@ public class HRS_Employee
 			objIData.AddParameter(P_RetirementDate, dtmRetirementDate);
 			objIData.AddParameter(P_CountryID, strCountryID);
 			objIData.AddParameter(P_OfficialDate, dtmOfficialDate);
-			// The returned text is converted to a 32-bit integer before being stored in the long
-			// field, so a key outside the Int32 range throws here and the method returns false. A
-			// null or non-numeric result also ends in false.
-			lngEmployeeID = Convert.ToInt32(objIData.ExecStoreToString());
+			// The returned text is converted to a 64-bit integer and stored in the long field.
+			// A null or non-numeric result ends in false.
+			lngEmployeeID = Convert.ToInt64(objIData.ExecStoreToString());
 			return true;
 		} catch (Exception ex) {
 			if (bolIsExistIData) RollBackTransaction();
