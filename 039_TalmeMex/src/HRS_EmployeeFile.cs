@@ -437,11 +437,10 @@ namespace TalmeMex
                 objIData.AddParameter(P_FilePath, strFilePath);
                 objIData.AddParameter(P_Description, strDescription);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                // ExecStoreToString must return the new key as decimal text; Convert.ToInt32
-                // throws on anything else and on values above Int32.MaxValue (2147483647), so keys
-                // past that fail here even though FileID is long. A failure lands in the catch, so
-                // Add returns false after the procedure may already have inserted the row.
-                this.FileID = Convert.ToInt32(objIData.ExecStoreToString());
+                // ExecStoreToString must return the new key as decimal text; Convert.ToInt64
+                // throws on anything else. A failure lands in the catch, so Add returns false after
+                // the procedure may already have inserted the row.
+                this.FileID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objErrorException)
