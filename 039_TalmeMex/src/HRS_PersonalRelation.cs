@@ -600,11 +600,9 @@ namespace TalmeMex
 				objIData.AddParameter(P_DeductDateTo, dtmDeductDateTo);
 				objIData.AddParameter(P_Description, strDescription);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				// The procedure's result comes back as text and is parsed with Convert.ToInt32, so
-				// an id above Int32.MaxValue (2147483647) throws here even though the field is a
-				// long; an empty or non-numeric result also throws and the add is reported as
-				// failed.
-				this.lngPersonalRelationID = Convert.ToInt32(objIData.ExecStoreToString());
+				// The procedure's result comes back as text and is parsed with Convert.ToInt64;
+				// an empty or non-numeric result throws and the add is reported as failed.
+				this.lngPersonalRelationID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objEx)
