@@ -713,7 +713,7 @@ namespace TalmeMex
 				// The procedure is expected to return the new key as a single scalar value. It is
 				// read as text and stored as RewardID, so after a successful Add this object
 				// refers to the inserted row.
-				lngRewardID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngRewardID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objEx)
