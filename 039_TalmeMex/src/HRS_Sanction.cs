@@ -793,7 +793,7 @@ namespace TalmeMex
                     // The new key comes back as the string result of HRS_Sanction_ADD and is
                     // stored into SanctionID. After a successful Add, the same instance can be
                     // passed to Update or Delete.
-                    this.lngSanctionID = Convert.ToInt32(this.objIData.ExecStoreToString());
+                    this.lngSanctionID = Convert.ToInt64(this.objIData.ExecStoreToString());
                     return true;
                 }
                 catch (Exception ex)
