@@ -600,10 +600,9 @@ namespace TalmeMex {
                 // Only the created user is sent. CreatedDate, UpdatedDate and UpdatedUser are left
                 // for the procedure to set or ignore.
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
-                // The procedure's result is read as text and converted with ToInt32 even though
-                // the ID is a long. A new ID above Int32.MaxValue therefore throws, and Add
-                // returns false. A result that is not numeric fails the same way.
-                lngSummarySalaryID = Convert.ToInt32( objIData.ExecStoreToString());
+                // The procedure's result is read as text and converted with ToInt64 into the long
+                // ID. A result that is not numeric throws, and Add returns false.
+                lngSummarySalaryID = Convert.ToInt64( objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objErr) {
@@ -848,7 +847,7 @@ namespace TalmeMex {
 				objIData.AddParameter(P_PartyTaskSub, decPartyTaskSub);
 				objIData.AddParameter(P_SmallSalarySub, decSmallSalarySub);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				lngSummarySalaryID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngSummarySalaryID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objErr)
@@ -883,7 +882,7 @@ namespace TalmeMex {
 				objIData.AddParameter(P_Month, dtmMonth);
 				objIData.AddParameter(P_HSPhuCapThamNien, decHSPhuCapThamNien);
 				objIData.AddParameter(P_CreatedUser, strCreatedUser);
-				lngSummarySalaryID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngSummarySalaryID = Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch (Exception objErr)
