@@ -795,7 +795,7 @@ namespace TalmeMex
 				// The returned text must be numeric, or the conversion throws. That exception is
 				// caught, and the method returns false even though the row may already have been
 				// inserted.
-				lngTaskID = Convert.ToInt32(objIData.ExecStoreToString());
+				lngTaskID = Convert.ToInt64(objIData.ExecStoreToString());
 
 
 				return true;
