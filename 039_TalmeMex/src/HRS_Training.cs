@@ -583,10 +583,10 @@ namespace TalmeMex
                 objIData.AddParameter(HRS_Training.P_IsSigned, this.bolIsSigned);
                 objIData.AddParameter(HRS_Training.P_Description, this.strDescription);
                 objIData.AddParameter(HRS_Training.P_CreatedUser, this.strCreatedUser);
-                // The new key comes back from the procedure as a string and is converted to Int32.
-                // A key outside the Int32 range throws, so Add returns false even though the
+                // The new key comes back from the procedure as a string and is converted to Int64.
+                // A result that is not numeric throws, so Add returns false even though the
                 // procedure has already run.
-                this.lngTrainingID = Convert.ToInt32(objIData.ExecStoreToString());
+                this.lngTrainingID = Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception objErr)
