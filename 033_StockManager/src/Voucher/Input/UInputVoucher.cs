@@ -278,6 +278,7 @@ namespace StockManager.Voucher.Input
             if (obj != null)
             {
                 this.lngInputVoucherID = obj.InputVoucherID;
+                this.strDepartmentID = Convert.ToString(obj.InputStoreID);
                 this.txtInputVoucherCode.Text = obj.InputVoucherCode;
 
                 CRM_Partner cp = new CRM_Partner().Get(obj.PartnerID);
@@ -361,10 +362,13 @@ namespace StockManager.Voucher.Input
             {
                 // Clear the ID before reloading. This makes the snapshot inside
                 // LoadInputVoucherInfo null, so a successful lookup raises EditValueChanged even
-                // when it reloads the same voucher. If the lookup fails or is cancelled, the ID
-                // stays null while the text fields keep their old values.
+                // when it reloads the same voucher. If the lookup fails or is cancelled, the
+                // previous ID is put back, matching the fields that still show it.
+                long? previousID = this.lngInputVoucherID;
                 this.lngInputVoucherID = null;
                 this.LoadInputVoucherInfo(null, null, txtInputVoucherCode.Text, null, false);
+                if (this.lngInputVoucherID == null)
+                    this.lngInputVoucherID = previousID;
             }
         }
         #endregion
