@@ -312,12 +312,14 @@ namespace StockManager.Order.Output
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Clearing the id first means that if the search fails or is cancelled, the panel
-                // no longer points at the previous request while the box shows the new code.
-                // Because the id was cleared before the snapshot, loading the same request again
-                // still counts as a change and raises the event.
+                // Because the id is cleared before the snapshot, loading the same request again
+                // still counts as a change and raises the event. If the search fails or is
+                // cancelled, the previous id is put back, matching the fields that still show it.
+                long? previousID = lngOutputOrderID;
                 lngOutputOrderID = null;
                 LoadOutputOrderInfo(null, null, txtOutputOrderCode.Text, null, false);
+                if (lngOutputOrderID == null)
+                    lngOutputOrderID = previousID;
             }
         }
         #endregion
