@@ -198,6 +198,7 @@ namespace StockManager.Order.Input
             if (obj != null)
             {
                 this.lngInputOrderID = obj.InputOrderID;
+                this.strDepartmentID = Convert.ToString(obj.InputOrderStoreID);
                 this.txtInputOrderCode.Text = obj.InputOrderCode;
                 // A partner takes precedence over a deliverer. When neither ID is positive,
                 // txtPartner keeps whatever text it had, which may be the search text typed by the
