@@ -238,6 +238,7 @@ namespace StockManager.Voucher.Output
             if (obj != null)
             {
                 lngOutputVoucherID = obj.OutputVoucherID;
+                strDepartmentID = Convert.ToString(obj.OutputStoreID);
 
                 txtOutputVoucherCode.Text = obj.OutputVoucherCode;
                 CRM_Partner partner = new CRM_Partner().Get(obj.PartnerID);
