@@ -1317,6 +1317,8 @@ namespace StockManager.Order.Input
             // lngInputOrderID is set before the controls are filled. If setting uStore.StoreID
             // below raises EditValueChanged, CreateNewCode then sees an existing slip and leaves
             // the loaded slip number alone.
+            long? lngPrevInputOrderID = lngInputOrderID;
+            SMS_InputOrder itemPrevInputOrder = itemInputOrderEditing;
             lngInputOrderID = inputOrderID;
             if (lngInputOrderID.HasValue)
             {
@@ -1325,6 +1327,8 @@ namespace StockManager.Order.Input
                 if (!itemInputOrderEditing.Get())
                 {
                     ErrorManager.Error("Loading infor is error!");
+                    lngInputOrderID = lngPrevInputOrderID;
+                    itemInputOrderEditing = itemPrevInputOrder;
                     return;
                 }
 
@@ -1410,9 +1414,9 @@ namespace StockManager.Order.Input
 
                 if (itemDraft.Parse(drw))
                 {
-                    // A zero-quantity row adds nothing, so deleted rows, which DeleteDetail
-                    // zeroes, are also skipped.
-                    if (itemDraft.Quantity != 0 || itemDraft.Quantity == null)
+                    // A zero-quantity or empty row adds nothing, so deleted rows, which
+                    // DeleteDetail zeroes, are also skipped.
+                    if (itemDraft.Quantity != null && itemDraft.Quantity != 0)
                     {
                         decTotalQuantity += itemDraft.Quantity.Value;
                         decTotalGoodMoney += itemDraft.GoodMoney.Value;
