@@ -152,6 +152,7 @@ namespace StockManager.Order.Output
             lngTotalTaxMoney = 0;
             lngTotalMoney = 0;
             chkIsReviewed.Checked = false;
+            txtReviewComment.Text = "";
 
             // Clear keeps the columns, so the grid stays bound to the same table.
             if (dtbData != null) dtbData.Clear();
@@ -558,6 +559,8 @@ namespace StockManager.Order.Output
                 if (!itemOutputOrderEditing.Get())
                 {
                     ErrorManager.Error("Việc lấy thông tin phiếu xuất bị lỗi!");
+                    // The dialog was cleared above, so it stays on a new order.
+                    lngOutputOrderID = null;
                 }
                 else
                 {
