@@ -695,6 +695,9 @@ namespace StockManager.Voucher.Output
                 if (!itemOutputVoucherEditing.Get())
                 {
                     ErrorManager.Error("Việc lấy thông tin phiếu xuất bị lỗi!");
+                    // The form was cleared above, so it stays on a new voucher.
+                    lngOutputVoucherID = null;
+                    bolIsPostBack = false;
                     return;
                 }
 
@@ -1187,8 +1190,8 @@ namespace StockManager.Voucher.Output
                 int intQty = Convert.ToInt32(rowMaster["Quantity"]);
                 int intSign = 1;
                 // A negative line quantity is trimmed on its absolute value. The sign is kept in
-                // intSign and multiplied into the line's serial quantities below. Example:
-                // Quantity -2 turns serial quantities of 1 into -1.
+                // intSign and given to the line's serial quantities below. Example:
+                // Quantity -2 turns serial quantities of 1 into -1, and leaves -1 as it is.
                 if (intQty < 0)
                 {
                     intQty = -intQty;
@@ -1214,7 +1217,7 @@ namespace StockManager.Voucher.Output
 
                 foreach (DataRow rowSerial in rowsSerial)
                 {
-                    rowSerial["Quantity"] = Convert.ToDouble(rowSerial["Quantity"]) * intSign;
+                    rowSerial["Quantity"] = Math.Abs(Convert.ToDouble(rowSerial["Quantity"])) * intSign;
                 }
             }
         }
