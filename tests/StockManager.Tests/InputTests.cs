@@ -171,6 +171,29 @@ namespace StockManager.Tests
             finally { screen?.Close(); Clean(p); }
         }
 
+        /// <summary>In phiếu saves a new order first; a save after it keeps that one order.</summary>
+        [Fact]
+        public void InputOrderPrintedThenSaved_IsStoredOnce()
+        {
+            string p = Screen.Unique("T");
+            Form screen = null;
+            try
+            {
+                Make(p, out long employee, out long partner, out long item);
+                screen = Screen.Open("StockManager.Order.Input.frmInputOrderDetail");
+                Header(screen, employee, partner, "uInputOrderUser");
+                Screen.Set(screen, "txtInputOrderCode", p);
+                Type(screen, PickItem(screen, item), 4, 20000);
+
+                Print(screen, "PHIẾU ĐỀ NGHỊ NHẬP");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(screen, "btnSave_Click")));
+
+                Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SMS_InputOrder WHERE InputOrderCode = @p0", p)));
+                Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SMS_InputOrderDetail d JOIN SMS_InputOrder o ON o.InputOrderID = d.InputOrderID WHERE o.InputOrderCode = @p0 AND d.ItemID = @p1 AND d.Quantity = 4", p, item)));
+            }
+            finally { screen?.Close(); Clean(p); Screen.Sql("DELETE FROM SMS_InputOrder WHERE InputOrderCode = @p0", p); }
+        }
+
         [Fact]
         public void InputVoucherWithoutItems_IsRefused()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using Screen = TestHelpers.Screen;
@@ -100,6 +101,22 @@ namespace StockManager.Tests
                 Assert.Equal(4m, Convert.ToDecimal(Screen.Sql(
                     "SELECT d.Quantity FROM SMS_OutputVoucher v JOIN SMS_OutputVoucherDetail d ON d.OutputVoucherID = v.OutputVoucherID " +
                     "WHERE v.OutputStoreID = @p0 AND v.PartnerID = @p1 AND v.OutputVoucherCode LIKE 'PX%' AND v.TotalPaymentMoney = 52800", store, partner)));
+                Assert.Equal(6m, Stock());
+            }
+            finally { if (!form.IsDisposed) form.Close(); }
+        }
+
+        /// <summary>In phiếu saves a new voucher first; a save after it keeps that one voucher.</summary>
+        [Fact]
+        public void OutputVoucherPrintedThenSaved_IsStoredOnce()
+        {
+            Form form = OpenAndFill("StockManager.Voucher.Output.frmOutputVoucherDetail", "uOutputUser", 4);
+            try
+            {
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnPrint_Click")));
+                foreach (Form preview in new List<Form>(Application.OpenForms.Cast<Form>().Where(f => f is SystemManager.Report.frmReportView))) preview.Close();
+                Assert.Empty(Save(form));
+                Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SMS_OutputVoucher WHERE OutputStoreID = @p0", store)));
                 Assert.Equal(6m, Stock());
             }
             finally { if (!form.IsDisposed) form.Close(); }
