@@ -171,6 +171,40 @@ namespace StockManager.Tests
             finally { screen?.Close(); Clean(p); }
         }
 
+        /// <summary>Lowering a line twice, saving each time, keeps as many serials as the line's quantity.</summary>
+        [Fact]
+        public void InputVoucherLineLoweredTwice_KeepsOneSerialPerUnit()
+        {
+            string p = Screen.Unique("T");
+            Form screen = null;
+            try
+            {
+                Make(p, out long employee, out long partner, out long item);
+                screen = Screen.Open("StockManager.Voucher.Input.frmInputVoucherDetail");
+                Header(screen, employee, partner, "uInputUser");
+                Screen.Set(screen, "txtInputVoucherCode", p);
+                DataRow line = PickItem(screen, item);
+                Type(screen, line, 3, 50000);
+                Control.DgGridView grid = Screen.Get<Control.DgGridView>(screen, "gvData");
+                int handle = Enumerable.Range(0, grid.RowCount).Single(i => grid.GetDataRow(i) == line);
+                Answer<Voucher.Input.frmInputVoucherDetailSeri>(dialog =>
+                {
+                    DataRow[] units = dialog.DataTable.Select("IsDeleted = 0 and ItemID = " + item);
+                    for (int i = 0; i < units.Length; i++) { units[i]["Seri"] = p + "S" + i; units[i]["Quantity"] = 1; }
+                }, () => Screen.Call(screen, "gvData_RowCellClick", grid, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
+                    new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), handle, grid.Columns["SeriText"], null)));
+
+                Type(screen, line, 2, 50000);
+                Print(screen, "PHIẾU NHẬP KHO");
+                Type(screen, line, 1, 50000);
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(screen, "btnSave_Click")));
+
+                long voucher = Convert.ToInt64(Screen.Sql("SELECT InputVoucherID FROM SMS_InputVoucher WHERE InputVoucherCode = @p0", p));
+                Assert.Equal(1L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SMS_InputVoucherDetailSeri WHERE InputVoucherID = @p0 AND ItemID = @p1", voucher, item)));
+            }
+            finally { screen?.Close(); Clean(p); }
+        }
+
         /// <summary>In phiếu saves a new order first; a save after it keeps that one order.</summary>
         [Fact]
         public void InputOrderPrintedThenSaved_IsStoredOnce()
