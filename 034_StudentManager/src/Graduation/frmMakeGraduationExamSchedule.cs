@@ -2440,10 +2440,10 @@ namespace StudentManager.Graduation
                 {
                     case "RoomID":
                     case "RoomID2":
-                        drw[gvTestSchedule.FocusedColumn.FieldName] = "";
+                        drw[gvTestSchedule.FocusedColumn.FieldName] = DBNull.Value;
                         break;
                     default:
-                        drw["RoomID"] = "";
+                        drw["RoomID"] = DBNull.Value;
                         break;
                 }
                 drw["IsEdit"] = true;
@@ -2509,6 +2509,7 @@ namespace StudentManager.Graduation
             List<BO.SIM_Room> lstSeleted = roomForm.ListSelected;
             if (lstSeleted != null)
             {
+                long lngTempKey = DateTime.Now.ToBinary();
                 foreach (BO.SIM_Room item in lstSeleted)
                 {
                     // A room already present in the schedule grid is not added a second time.
@@ -2517,10 +2518,11 @@ namespace StudentManager.Graduation
                         DataRow drw = dtbTestSchedule.NewRow();
 
                         drw["RoomID"] = item.RoomID;
-                        // The binary form of the current time serves as a temporary ScheduleID2 so
-                        // the room can be filtered on and assigned students before it has a
-                        // database key. ScheduleID stays empty, so saving adds the row.
-                        drw["ScheduleID2"] = DateTime.Now.ToBinary();
+                        // The binary form of the current time, counted up per room, serves as a
+                        // temporary ScheduleID2 so the room can be filtered on and assigned
+                        // students before it has a database key. ScheduleID stays empty, so saving
+                        // adds the row.
+                        drw["ScheduleID2"] = lngTempKey++;
                         drw["YearID"] = uYearSemester.YearIDEditValueInt32;
                         drw["Semester"] = uYearSemester.SemesterEditValueInt32;
                         drw["SubjectID"] = lookupSubjectID.EditValueString;
