@@ -200,6 +200,7 @@ namespace StudentManager.Student
         private void btnPrint1_Click(object sender, EventArgs e)
         {
             string strCourseName = "CaoDang";
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             // Result > 0 selects the admitted counterpart of the Result = 0 list.
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
@@ -210,6 +211,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote1_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -219,6 +221,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote2_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -229,6 +232,7 @@ namespace StudentManager.Student
         private void mnuItemPrintNote0_Click(object sender, EventArgs e)
         {
             string strCourseName = "CaoDang";
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result = 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -239,6 +243,7 @@ namespace StudentManager.Student
         private void mnuItemPrintNode3_Click(object sender, EventArgs e)
         {
             string strCourseName = "CaoDang";
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -289,6 +294,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrint_BiaThu_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -299,6 +305,7 @@ namespace StudentManager.Student
         private void mnuPrint4_Click(object sender, EventArgs e)
         {
             string strCourseName = "CaoDang";
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -311,6 +318,7 @@ namespace StudentManager.Student
             string strCourseName = "CaoDang";
             // This report gets the grid's whole underlying table, with no Result or IsSelected
             // filter.
+            if (dtbData == null) return;
             DataTable dtb = (gvData.DataSource as DataView).Table;
             frmReportView frmReportView1 = new frmReportView(dtb, "Report/StudentCollection/TS_DSTrungTuyen2_" + strCourseName + ".repx", false);
             frmReportView1.Show();
@@ -328,6 +336,7 @@ namespace StudentManager.Student
 
         private void mnuPrint_DSTrungTuyen_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtb = (gvData.DataSource as DataView).Table.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -337,6 +346,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote3_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtb = dtbData.Copy();
             dtb.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtb = dtb.DefaultView.ToTable();
@@ -364,6 +374,7 @@ namespace StudentManager.Student
 
         private void chkIsPT_CheckedChanged(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             foreach (DataRow item in dtbData.Rows)
             {
                 if (chkIsPT.Checked)
