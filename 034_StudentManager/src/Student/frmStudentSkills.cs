@@ -184,6 +184,7 @@ namespace StudentManager.Student
 
             // Filters a copy, so the grid's own view is not filtered. ToTable keeps only the
             // ticked rows whose Result is 0.
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result = 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -195,6 +196,7 @@ namespace StudentManager.Student
             string strFacultyID = "CaoDang";
 
             // Same filter pattern, keeping the ticked rows with Result above 0.
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -203,6 +205,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote1_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -211,6 +214,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote2_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -220,6 +224,7 @@ namespace StudentManager.Student
         private void mnuItemPrintNote0_Click(object sender, EventArgs e)
         {
             string strFacultyID = "CaoDang";
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result = 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -230,6 +235,7 @@ namespace StudentManager.Student
         {
             string strFacultyID = "CaoDang";
 
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -286,6 +292,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrint_BiaThu_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -296,6 +303,7 @@ namespace StudentManager.Student
         {
             string strFacultyID = "CaoDang";
 
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -307,6 +315,7 @@ namespace StudentManager.Student
             string strFacultyID = "CaoDang";
 
             // Prints every row of the bound table, whether ticked or not.
+            if (this.dtbData == null) return;
             DataTable dtbData = (gvData.DataSource as DataView).Table;
             new frmReportView(dtbData, "Report/StudentCollection/TS_DSTrungTuyen2_" + strFacultyID + ".repx", false).Show();
         }
@@ -323,6 +332,7 @@ namespace StudentManager.Student
 
         private void mnuPrint_DSTrungTuyen_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
@@ -331,6 +341,7 @@ namespace StudentManager.Student
 
         private void mnuItemPrintNote3_Click(object sender, EventArgs e)
         {
+            if (dtbData == null) return;
             DataTable dtbResult = dtbData.Copy();
             dtbResult.DefaultView.RowFilter = "Result > 0 and IsSelected = 1";
             dtbResult = dtbResult.DefaultView.ToTable();
