@@ -70,7 +70,7 @@ namespace Libs
         public static string GetContent(string str, string startText, string endText)
         {
             int startIndex = str.IndexOf(startText);
-            int endIndex = str.IndexOf(endText, startIndex + startText.Length);
+            int endIndex = startIndex < 0 ? -1 : str.IndexOf(endText, startIndex + startText.Length);
             if (startIndex < 0 || endIndex < 0)
             {
                 return null;
