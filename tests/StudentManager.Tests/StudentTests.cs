@@ -189,6 +189,20 @@ namespace StudentManager.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>
+        /// Chuẩn đầu ra: a print item, or a criteria box ticked, before any search opens nothing
+        /// and does not fail.
+        /// </summary>
+        [Fact]
+        public void StandardOutput_PrintAndCriteriaBeforeSearchDoNotFail()
+        {
+            Form form = Screen.Open("StudentManager.Student.frmStandardOutput");
+            Screen.Click(form, "btnPrint0_Click");
+            Screen.Click(form, "chkIsCultural_CheckedChanged");
+            Assert.Null(FindPreview());
+            form.Close();
+        }
+
         /// <summary>Khen thưởng: a reward decision saved for the student picked.</summary>
         [Fact]
         public void Reward_SavedForTheStudent()
