@@ -272,6 +272,10 @@ namespace ValneFen.HR.Employee
         private void gvTask_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvTask.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmTaskDetail frmTaskDetailInstance = frmTaskDetail.Instance;
             frmTaskDetailInstance.LoadData(Convert.ToInt64(row["TaskID"]));
 
@@ -337,6 +341,10 @@ namespace ValneFen.HR.Employee
         private void gvSanction_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvSanction.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmSanctionDetail frmSanctionDetailInstance = frmSanctionDetail.Instance;
             frmSanctionDetailInstance.LoadData(Convert.ToInt64(row["SanctionID"]));
 
@@ -402,6 +410,10 @@ namespace ValneFen.HR.Employee
         private void gvReward_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvReward.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmRewardDetail frmRewardDetailInstance = frmRewardDetail.Instance;
             frmRewardDetailInstance.LoadData(Convert.ToInt64(row["RewardID"]));
 
@@ -467,6 +479,10 @@ namespace ValneFen.HR.Employee
         private void gvPersonalRelation_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvPersonalRelation.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmPersonalRelationDetail frmPersonalRelationDetailInstance = frmPersonalRelationDetail.Instance;
             frmPersonalRelationDetailInstance.LoadData(Convert.ToInt64(row["PersonalRelationID"]));
 
@@ -571,6 +587,10 @@ namespace ValneFen.HR.Employee
         private void gvContract_DoubleClick(object sender, EventArgs e)
         {
             DataRow row = this.gvContract.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
             frmContractDetail frmContractDetailInstance = frmContractDetail.Instance;
             frmContractDetailInstance.LoadData(Convert.ToInt64(row["ContractID"]));
 
