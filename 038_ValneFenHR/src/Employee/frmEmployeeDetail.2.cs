@@ -31,6 +31,8 @@ namespace ValneFen.HR.Employee
             // SaveData reads this field to choose between Add and Update, so it must be set before
             // any save. A null or non-positive value means a new employee.
             lngInputEmployeeID = lngEmployeeID;
+            // The menus and Save follow the add or edit permission of the ID now loaded.
+            CheckPermission();
 
             // A lifted comparison with null is false, so a null id skips this block like zero
             // does. The form then keeps its blank controls and the current itemEmployeeEditing

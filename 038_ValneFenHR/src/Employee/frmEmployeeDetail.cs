@@ -233,9 +233,9 @@ namespace ValneFen.HR.Employee
         /// </summary>
         private void CheckPermission()
         {
-            // Only a null ID selects the add branch. Any value, including the -1 the field starts
-            // with and that ResetData writes back, takes the edit branch.
-            if (!lngInputEmployeeID.HasValue)
+            // A null ID or one below 1, such as the -1 the field starts with and that ResetData
+            // writes back, selects the add branch. A loaded ID takes the edit branch.
+            if (!lngInputEmployeeID.HasValue || lngInputEmployeeID < 1)
             {
                 btnSave.Enabled = UserSession.HasPermission(PERMISSION_ADD);
                 // In the add branch only the training items are changed. The other related-record
