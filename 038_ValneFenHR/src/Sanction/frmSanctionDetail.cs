@@ -536,7 +536,7 @@ namespace ValneFen.HR.Sanction
         {
             get
             {
-                if (_instance == null) _instance = new frmSanctionDetail();
+                if (_instance == null || _instance.IsDisposed) _instance = new frmSanctionDetail();
                 return _instance;
             }
         }
@@ -619,7 +619,7 @@ namespace ValneFen.HR.Sanction
             itemSanctionEditing.DecidedDepartmentName = txtDecidedDepartmentName.TextTrim;
             itemSanctionEditing.DecidedFullName = txtDecidedFullName.TextTrim;
 
-            if (lngSanctionID < 1)
+            if (lngSanctionID == null || lngSanctionID < 1)
             {
                 itemSanctionEditing.CreatedUser = UserSession.Username;
                 if (!itemSanctionEditing.Add())
