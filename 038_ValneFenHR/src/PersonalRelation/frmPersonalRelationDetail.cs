@@ -483,7 +483,7 @@ namespace ValneFen.HR.PersonalRelation
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                 {
                     _instance = new frmPersonalRelationDetail();
                 }
@@ -581,9 +581,9 @@ namespace ValneFen.HR.PersonalRelation
             itemPersonalRelationEditing.DeductDateTo = dtmDeductDateTo.EditValueDate;
             itemPersonalRelationEditing.Description = txtDescription.TextTrim;
 
-            // Add runs only when the ID holds a value below 1, such as the -1 that ResetData sets.
-            // A null ID or a positive ID goes to Update.
-            if (lngPersonalRelationID.HasValue && lngPersonalRelationID.Value < 1)
+            // Add runs when the ID is null or below 1, such as the -1 that ResetData sets. A
+            // positive ID goes to Update.
+            if (!lngPersonalRelationID.HasValue || lngPersonalRelationID.Value < 1)
             {
                 itemPersonalRelationEditing.CreatedUser = UserSession.Username;
 
