@@ -288,7 +288,7 @@ namespace ValneFen.HR.File
         {
             get
             {
-                if (_instance == null) _instance = new frmEmployeeFileDetail();
+                if (_instance == null || _instance.IsDisposed) _instance = new frmEmployeeFileDetail();
                 return _instance;
             }
         }
@@ -372,7 +372,7 @@ namespace ValneFen.HR.File
             itemEmployeeFileEditing.FilePath = txtFilePath.Text;
             itemEmployeeFileEditing.Description = txtDescription.TextTrim;
 
-            if (lngEmployeeFileID < 1)//Add mode
+            if (!lngEmployeeFileID.HasValue || lngEmployeeFileID < 1)//Add mode
             {
                 itemEmployeeFileEditing.CreatedUser = UserSession.Username;
                 if (!itemEmployeeFileEditing.Add())
