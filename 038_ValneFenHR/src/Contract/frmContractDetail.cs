@@ -289,9 +289,8 @@ namespace ValneFen.HR.Contract
 
             itemContractEditing.ExtensionDate = this.dtmExtensionDate.EditValueDate;
 
-            // Only IDs below 1 (the -1 default) take the add path. A null ID compares false here,
-            // so it takes the update path.
-            if (this.lngContractID < 1)
+            // A null ID or one below 1 (the -1 default) takes the add path.
+            if (!this.lngContractID.HasValue || this.lngContractID < 1)
             {
                 // A previous contract is linked only when its ID is positive; -1 and null are
                 // skipped.
