@@ -57,7 +57,7 @@ namespace ValneFen.HR.Training
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmTrainingDetail();
                 return _instance;
             }
