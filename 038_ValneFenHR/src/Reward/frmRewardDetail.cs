@@ -65,7 +65,7 @@ namespace ValneFen.HR.Reward
         {
             get
             {
-                if (_instance == null)
+                if (_instance == null || _instance.IsDisposed)
                     _instance = new frmRewardDetail();
                 return _instance;
             }
