@@ -366,9 +366,9 @@ namespace ValneFen.HR.Employee
 
             #region Kiểm tra tồn tại số mã
 
-            // An id below 1 means a new record. Audit users are kept separate: CreatedUser is set
-            // only on Add and UpdatedUser only on Update.
-            if (lngInputEmployeeID < 1)
+            // A null id or one below 1 means a new record. Audit users are kept separate:
+            // CreatedUser is set only on Add and UpdatedUser only on Update.
+            if (!lngInputEmployeeID.HasValue || lngInputEmployeeID < 1)
             {
                 itemEmployeeEditing.CreatedUser = UserSession.Username;
                 if (!itemEmployeeEditing.Add())
