@@ -94,6 +94,9 @@ namespace ValneFen.HR.Task
             txtDecidedFullName.Text = "";
             txtToOfficeName.Text = "";
             txtToDepartmentName.Text = "";
+            txtWork.Text = "";
+            uDecidedUser.Reset();
+            uRequestUser.Reset();
         }
         /// <summary>
         /// Nạp dữ liệu tham chiếu
