@@ -171,6 +171,9 @@ namespace ValneFen.HR.Contract
             this.uEmployee.Reset();
 
             this.dtmContractDate.EditValue = this.dtmExpiredDate.EditValue = null;
+            this.dtmExtensionDate.EditValue = null;
+            this.lookupContractTypeID.EditValue = null;
+            this.chkIsSigned.Checked = true;
 
             this.txtContractNo.Text = "";
             // The quota is cleared before the level is set, so the level change handler skips
