@@ -135,6 +135,35 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>
+        /// Quan hệ nhân thân with "add more" ticked: the next person saved takes none of the
+        /// previous person's job or phone.
+        /// </summary>
+        [Fact]
+        public void NextRelationSavedAfterAddMoreTakesNothingOfThePrevious()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Form form = Screen.Open("ValneFen.HR.PersonalRelation.frmPersonalRelationDetail");
+                Screen.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkAddMore").Checked = true;
+                Screen.Get<ValneFen.HR.Employee.UEmployee>(form, "uEmployee").EmployeeID = id;
+                Screen.Set(form, "txtFullName", p + "A");
+                Screen.Set(form, "txtJob", "Kỹ sư");
+                Screen.Set(form, "txtTel", "0901234567");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Screen.Get<ValneFen.HR.Employee.UEmployee>(form, "uEmployee").EmployeeID = id;
+                Screen.Set(form, "txtFullName", p + "B");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Screen.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkAddMore").Checked = false;
+                form.Close();
+                Assert.Equal("", Convert.ToString(Screen.Sql("SELECT Job FROM HRS_PersonalRelation WHERE FullName = @p0", p + "B")));
+                Assert.Equal("", Convert.ToString(Screen.Sql("SELECT Tel FROM HRS_PersonalRelation WHERE FullName = @p0", p + "B")));
+            }
+            finally { Clean(p); }
+        }
+
         private static void Contract(long employee, string no, DateTime date, int quota, int level, decimal ratio, bool active)
         {
             Screen.Sql("INSERT INTO HRS_Contract (EmployeeID, ContractNo, ContractDate, SalaryQuotaID, SalaryLevel, SalaryRatio, IsActived, IsSigned) " +
