@@ -164,6 +164,31 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>A user holding only the add right may save a new training.</summary>
+        [Fact]
+        public void UserWithOnlyTheAddRightCanSaveANewTraining()
+        {
+            string user = Libs.UserSession.Username;
+            DataTable rights = Libs.UserSession.Permission;
+            try
+            {
+                DataTable only = new DataTable();
+                only.Columns.Add("PermissionID");
+                only.Rows.Add(ValneFen.HR.Training.frmTrainingDetail.PERMISSION_ADD);
+                Libs.UserSession.Username = "nhanvien";
+                Libs.UserSession.Permission = only;
+                Form form = Screen.Open("ValneFen.HR.Training.frmTrainingDetail");
+                bool canSave = Screen.Get<System.Windows.Forms.Control>(form, "btnSave").Enabled;
+                form.Close();
+                Assert.True(canSave);
+            }
+            finally
+            {
+                Libs.UserSession.Username = user;
+                Libs.UserSession.Permission = rights;
+            }
+        }
+
         private static void Contract(long employee, string no, DateTime date, int quota, int level, decimal ratio, bool active)
         {
             Screen.Sql("INSERT INTO HRS_Contract (EmployeeID, ContractNo, ContractDate, SalaryQuotaID, SalaryLevel, SalaryRatio, IsActived, IsSigned) " +
