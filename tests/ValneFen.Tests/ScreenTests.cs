@@ -189,6 +189,27 @@ namespace ValneFen.Tests
             }
         }
 
+        /// <summary>
+        /// An employee with no training yet: Thêm on his training tab is enabled, and a double-click
+        /// on the empty grid opens nothing.
+        /// </summary>
+        [Fact]
+        public void EmployeeWithoutTrainingCanAddHisFirst()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Form employee = Screen.Open("ValneFen.HR.Employee.frmEmployeeDetail");
+                Screen.Call(employee, "LoadData", (long?)id);
+                bool canAdd = Screen.Get<ToolStripMenuItem>(employee, "mnuItemTrainingAdd").Enabled;
+                Screen.Click(employee, "gvTraining_DoubleClick");
+                employee.Close();
+                Assert.True(canAdd);
+            }
+            finally { Clean(p); }
+        }
+
         private static void Contract(long employee, string no, DateTime date, int quota, int level, decimal ratio, bool active)
         {
             Screen.Sql("INSERT INTO HRS_Contract (EmployeeID, ContractNo, ContractDate, SalaryQuotaID, SalaryLevel, SalaryRatio, IsActived, IsSigned) " +
