@@ -101,6 +101,31 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void LessonLabelsFollowAChangedSetting_WhenTheTableIsReadFirst()
+        {
+            bool added = new SYS_Setting { KeyData = "LessionTime1", Value = "07:00", IsAllUser = true }.Add();
+            SYS_SettingService.HaveNewData = true;
+            string before = SYS_SettingService.LessionTimeLabel[0];
+            SYS_Setting setting = new SYS_Setting("LessionTime1");
+            try
+            {
+                setting.Value = before + "x";
+                Assert.True(setting.Update(), Convert.ToString(setting.ErrorException));
+
+                // Another screen reads the table first and so takes the reload.
+                SYS_SettingService.HaveNewData = true;
+                Assert.NotNull(SYS_SettingService.Table);
+                Assert.Equal(before + "x", SYS_SettingService.LessionTimeLabel[0]);
+            }
+            finally
+            {
+                if (added) new SYS_Setting().Delete("LessionTime1");
+                else { setting.Value = before; setting.Update(); }
+                SYS_SettingService.HaveNewData = true;
+            }
+        }
+
+        [Fact]
         public void ErrorLogStoresTheErrorWithTheSessionUser()
         {
             string title = NewKey("E");
