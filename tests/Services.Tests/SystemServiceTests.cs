@@ -194,6 +194,29 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void BandedGridOfANewQuery_GetsEachColumnOnce()
+        {
+            string query = NewKey("B");
+            try
+            {
+                DgGridControl grid = new DgGridControl();
+                DgAdvBandedGridView view = new DgAdvBandedGridView();
+                grid.MainView = view;
+                grid.DataSource = Data();
+
+                SYS_GridColumnService.InitGridColumn(view, query);
+
+                Assert.Equal(3, new SYS_GridColumn().Search(new object[] { "@QueryName", query }).Rows.Count);
+                Assert.Equal(new[] { "Code", "Name", "Amount" }, view.Columns.Cast<GridColumn>().Select(c => c.FieldName));
+                Assert.Single(view.Bands.Cast<DevExpress.XtraGrid.Views.BandedGrid.GridBand>());
+            }
+            finally
+            {
+                DeleteGridColumns(query);
+            }
+        }
+
+        [Fact]
         public void BandedGridIsBuiltFromStoredRowsInBands()
         {
             string query = NewKey("B");
