@@ -7,8 +7,8 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// SYS_User.Login against the database built by Database/create.sh (seeded account
-    /// administrator / admin).
+    /// SYS_User.Login and HasPermission_Schedule against the database built by Database/create.sh
+    /// (seeded account administrator / admin).
     /// </summary>
     public class SystemObjectTests
     {
@@ -20,6 +20,17 @@ namespace Data.Tests
             Assert.Equal(-1, user.Login("administrator", "wrong"));
             Assert.Equal(1, user.Login("administrator", "admin"));
             Assert.Equal("administrator", UserSession.Username);
+        }
+
+        [Fact]
+        public void SchedulePermission_BlankListIsNotGranted()
+        {
+            SYS_User user = new SYS_User();
+            user.Username = "norole_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.False(user.HasPermission_Schedule("SIM_Schedule_Delete", ""));
+            // The schedule screens send the list as ",id1,id2,".
+            user.Username = "administrator";
+            Assert.True(user.HasPermission_Schedule("SIM_Schedule_Delete", ",5,12,"));
         }
 
         [Fact]
