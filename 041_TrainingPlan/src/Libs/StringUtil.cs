@@ -40,7 +40,7 @@ namespace Libs
             int indexStartText = str.IndexOf(startText);
             // Searches for endText only after startText. The result keeps startText and drops
             // endText.
-            int indexEndText = str.IndexOf(endText, indexStartText + startText.Length);
+            int indexEndText = indexStartText < 0 ? -1 : str.IndexOf(endText, indexStartText + startText.Length);
             if (indexStartText >= 0 && indexEndText >= 0)
             {
                 return str.Substring(indexStartText, indexEndText - indexStartText);
@@ -54,7 +54,7 @@ namespace Libs
         public static string GetContent(string str, string startText, string endText)
         {
             int indexStartText = str.IndexOf(startText);
-            int indexEndText = str.IndexOf(endText, indexStartText + startText.Length);
+            int indexEndText = indexStartText < 0 ? -1 : str.IndexOf(endText, indexStartText + startText.Length);
             if (indexStartText >= 0 && indexEndText >= 0)
             {
                 // Returns only the text between the two markers. For example,
