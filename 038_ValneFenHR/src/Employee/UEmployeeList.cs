@@ -54,10 +54,7 @@ namespace ValneFen.HR.Employee
         {
             get
             {
-                // This is recomputed only while the cached caption list is null, so it can be
-                // stale until ListIDSelected is read again.
-                if (strListCaptionSelected == null)
-                    GetSelected();
+                GetSelected();
                 return strListCaptionSelected;
             }
         }
