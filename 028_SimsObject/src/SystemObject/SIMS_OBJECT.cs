@@ -21,6 +21,8 @@ namespace SystemObject
 		IData objIData = null;
 		private bool bolIsExistIData = false;
 
+		private static readonly Random objRandom = new Random();
+
 		private Exception objErrorException = null;
 		#endregion
 
@@ -192,7 +194,8 @@ namespace SystemObject
 				SYS_ImageData obk = new SYS_ImageData();
 				DataTable dta = obk.GetDataTable("SYS_ImageData_GetNewObjectID");
 				if (dta != null)
-					return Convert.ToInt64(dta.Rows[0]["NewID"]) + new Random().Next(999);
+					lock (objRandom)
+						return Convert.ToInt64(dta.Rows[0]["NewID"]) + objRandom.Next(999);
 				return 0;
 			}
 		}
