@@ -72,6 +72,15 @@ namespace StockManager.Tests
             return Screen.Table(screen).Rows.Cast<DataRow>().Single(r => r.RowState != DataRowState.Deleted && Convert.ToInt64(r["ItemID"]) == item);
         }
 
+        /// <summary>Số seri: a click on the line's serial cell opens its serial dialog, answered by the action.</summary>
+        private static void Serials(Form screen, DataRow line, Action<Voucher.Input.frmInputVoucherDetailSeri> answer)
+        {
+            Control.DgGridView grid = Screen.Get<Control.DgGridView>(screen, "gvData");
+            int handle = Enumerable.Range(0, grid.RowCount).Single(i => grid.GetDataRow(i) == line);
+            Answer(answer, () => Screen.Call(screen, "gvData_RowCellClick", grid, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
+                new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), handle, grid.Columns["SeriText"], null)));
+        }
+
         /// <summary>A quantity and price typed on a line, which the grid works into its money and the totals.</summary>
         private static void Type(Form screen, DataRow line, int quantity, decimal price)
         {
@@ -115,16 +124,13 @@ namespace StockManager.Tests
                 Assert.Equal("Cái", line["UnitName"]);
 
                 // Số seri: the first of the line's three units gets a serial number.
-                Control.DgGridView grid = Screen.Get<Control.DgGridView>(screen, "gvData");
-                int handle = Enumerable.Range(0, grid.RowCount).Single(i => grid.GetDataRow(i) == line);
-                Answer<Voucher.Input.frmInputVoucherDetailSeri>(dialog =>
+                Serials(screen, line, dialog =>
                 {
                     DataRow[] units = dialog.DataTable.Select("IsDeleted = 0 and ItemID = " + item);
                     Assert.Equal(3, units.Length);
                     units[0]["Seri"] = p + "S1";
                     units[0]["Quantity"] = 1;
-                }, () => Screen.Call(screen, "gvData_RowCellClick", grid, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
-                    new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), handle, grid.Columns["SeriText"], null)));
+                });
                 Assert.Equal(p + "S1", line["SeriText"]);
                 Assert.Equal(0m, Convert.ToDecimal(Screen.Sql("SELECT SMS_GetInStock(@p0, @p1, NULL)", Store, item)));
 
@@ -185,14 +191,11 @@ namespace StockManager.Tests
                 Screen.Set(screen, "txtInputVoucherCode", p);
                 DataRow line = PickItem(screen, item);
                 Type(screen, line, 3, 50000);
-                Control.DgGridView grid = Screen.Get<Control.DgGridView>(screen, "gvData");
-                int handle = Enumerable.Range(0, grid.RowCount).Single(i => grid.GetDataRow(i) == line);
-                Answer<Voucher.Input.frmInputVoucherDetailSeri>(dialog =>
+                Serials(screen, line, dialog =>
                 {
                     DataRow[] units = dialog.DataTable.Select("IsDeleted = 0 and ItemID = " + item);
                     for (int i = 0; i < units.Length; i++) { units[i]["Seri"] = p + "S" + i; units[i]["Quantity"] = 1; }
-                }, () => Screen.Call(screen, "gvData_RowCellClick", grid, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
-                    new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), handle, grid.Columns["SeriText"], null)));
+                });
 
                 Type(screen, line, 2, 50000);
                 Print(screen, "PHIẾU NHẬP KHO");
