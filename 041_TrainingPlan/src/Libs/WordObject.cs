@@ -124,13 +124,16 @@ namespace Libs
         /// <param name="hstValues">Hashtable lưu gán tên trường và giá tri trường</param>
         public void WriteField(Hashtable hstValues)
         {
-            foreach (Microsoft.Office.Interop.Word.Field item in wordDoc.Fields)
+            foreach (Microsoft.Office.Interop.Word.Field item in wordDoc.Fields.Cast<Microsoft.Office.Interop.Word.Field>().ToList())
             {
                 // Takes the text between a fixed 11-character prefix and the first backslash in
                 // the field code, minus one more character, then trims it. It relies on every
-                // field code having a backslash switch; with no backslash, IndexOf returns -1 and
-                // Substring throws.
-                string strKey = item.Code.Text.Substring(11, item.Code.Text.IndexOf("\\") - 12).Trim();
+                // field code having a backslash switch; fields without one, or too short, are
+                // skipped.
+                int intSlash = item.Code.Text.IndexOf("\\");
+                if (intSlash < 12)
+                    continue;
+                string strKey = item.Code.Text.Substring(11, intSlash - 12).Trim();
                 if (hstValues.ContainsKey(strKey))
                 {
                     // Selecting the field and then typing replaces the whole field result with the
