@@ -55,11 +55,21 @@ namespace TrainingPlan.DetailPlan
                 return;
             }
 
-            ReadData();
-            AutoTeacherDivision();
-            SaveData();
-            
-            EndProcess();
+            try
+            {
+                ReadData();
+                AutoTeacherDivision();
+                SaveData();
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.Error(ex);
+                return;
+            }
+            finally
+            {
+                EndProcess();
+            }
             MessageManager.Info("Phân công giảng dạy đã hoàn tất!");
         }
 
