@@ -479,6 +479,8 @@ namespace TrainingPlan.FramePlan
                         lookupTrainingType.EditValue = objClassEdit.TrainingType;
                         // Chuyên ngành
                         lookupSpecialBranchID.EditValue = objClassEdit.SpecialBranchID;
+                        // Lớp học: a list set to null above clears the class choice, so set it again
+                        lookupClassID.EditValue = objClassEdit.ClassID;
                     }
                 }
             }
