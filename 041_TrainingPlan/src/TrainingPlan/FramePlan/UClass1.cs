@@ -860,17 +860,17 @@ namespace TrainingPlan.FramePlan
         public bool IsValidData()
         {
             // Which selection is required depends on the mode. The normal mode needs a class, and
-            // credit-section mode checks the specialisation instead.
+            // credit-section mode needs a chosen section instead.
             if (!chkIsRegulation43.Checked && lookupClassID.EditValue == null)
             {
                 MessageManager.Warning("Bạn phải chọn lớp học!");
                 lookupClassID.Focus();
                 return false;
             }
-            else if (chkIsRegulation43.Checked && lookupSpecialBranchID.EditValue == null)
+            else if (chkIsRegulation43.Checked && lookupClassSubjectID.EditValue == null)
             {
                 MessageManager.Warning("Bạn phải chọn môn học!");
-                lookupSpecialBranchID.Focus();
+                lookupClassSubjectID.Focus();
                 return false;
             }
 
@@ -1269,11 +1269,11 @@ namespace TrainingPlan.FramePlan
             else
                 bolIsReIni = true;
 
-            if (!bolIsReIni)
-                InitClassData();
-
             intYearID = uYearSemester.YearIDEditValueInt32;
             intSemester = uYearSemester.SemesterEditValueInt32;
+
+            if (!bolIsReIni)
+                InitClassData();
             // GetYear reads intYearID, so it must run after the assignments above.
             // FilterSpecialBranchSubject then depends on the intYear it computes.
             GetYear();
