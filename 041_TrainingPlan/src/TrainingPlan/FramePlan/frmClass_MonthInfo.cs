@@ -165,7 +165,8 @@ namespace TrainingPlan.FramePlan
                 {
                     SIM_Class_MonthInfo monInfo = new SIM_Class_MonthInfo();
                     // Each row object reuses the connection of obj, so its Add or Update runs
-                    // inside the same transaction.
+                    // inside the same transaction. A failed Add or Update rolls that transaction
+                    // back itself.
                     monInfo.IDB = obj.IDB;
                     if (monInfo.Parse(row))
                     {
@@ -194,6 +195,7 @@ namespace TrainingPlan.FramePlan
                     else
                         {
                             ErrorManager.Error("Việc lấy dữ liệu lưu bị lỗi!");
+                            obj.RollBackTransaction();
                             return false;
                         }
                 }
