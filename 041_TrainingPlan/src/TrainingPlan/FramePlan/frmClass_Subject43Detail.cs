@@ -715,6 +715,7 @@ namespace TrainingPlan.FramePlan
             this.txtTotalFee.ReadOnly = false;
             this.txtTotalFee.Size = new System.Drawing.Size(194, 22);
             this.txtTotalFee.TabIndex = 55;
+            this.txtTotalFee.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.control_EditValueChanged);
             
             // 
             // gridColumn14
@@ -852,8 +853,11 @@ namespace TrainingPlan.FramePlan
         #region "CheckPermission"
         private void CheckPermission()
         {
-            // Adding depends on the add permission. Grid editing depends on the edit permission.
+            // Adding depends on the add permission, and the Delete button on the delete
+            // permission. Grid editing depends on the edit permission.
             mnuItemAdd.Enabled = UserSession.HasPermission(PERMISSION_ADD);
+            btnAdd.Enabled = mnuItemAdd.Enabled;
+            btnDelete.Enabled = UserSession.HasPermission(PERMISSION_DELETE);
             gvData.OptionsBehavior.Editable = UserSession.HasPermission(PERMISSION_EDIT);
         }
         #endregion
@@ -886,6 +890,7 @@ namespace TrainingPlan.FramePlan
                 // A new plan starts with all four mark weights set to 1.
                 txtMarkRatio1.EditValue = txtMarkRatio2.EditValue = txtMarkRatio3.EditValue = txtMarkRatio4.EditValue = 1;
 
+                gcData.DataSource = dtbData;
                 string[] arrStr;
                 foreach (string classID in hstClassList.Keys)
                 {
