@@ -790,6 +790,7 @@ namespace TrainingPlan.FramePlan
                 // ArgumentException.
                 dr["Semester" + dr["Semester"].ToString() + dr["YearID"].ToString()] = dr["UnitText"];
             }
+            dtbData.AcceptChanges();
             // The three total rows are left blank here and filled by TotalSummary. IsSelected = 0
             // keeps them out of the "IsSelected = 1" print selection. They stay in the Added
             // state, so SaveData, which only writes Modified rows, never sends them.
@@ -1007,9 +1008,10 @@ namespace TrainingPlan.FramePlan
                 else if (gvData.FocusedColumn.FieldName == "IsDone")
                 {
                     // Ticking "done" sets the periods taught to theory plus practice, so LT 30 and
-                    // TH 15 give 45. Unticking resets the count to 0.
+                    // TH 15 give 45, and an empty quantity counts as 0. Unticking resets the count
+                    // to 0.
                     if (Convert.ToBoolean(e.Value))
-                        dr["DoneQuantity"] = Convert.ToInt32(dr["TheoryQuantity"]) + Convert.ToInt32(dr["PracticeQuantity"]);
+                        dr["DoneQuantity"] = (TypeParse.ToInt32(dr["TheoryQuantity"]) ?? 0) + (TypeParse.ToInt32(dr["PracticeQuantity"]) ?? 0);
                     else
                         dr["DoneQuantity"] = 0;
                 }
@@ -1206,7 +1208,7 @@ namespace TrainingPlan.FramePlan
             // SummaryStatistic runs. Clearing Exam1 keeps them out of the exam counts.
             foreach (DataRow dr in tbl.Rows)
             {
-                if (Convert.ToBoolean(dr["IsIgnore"]))
+                if (dr["IsIgnore"].ToString() != "" && Convert.ToBoolean(dr["IsIgnore"]))
                 {
                     dr["Exam1"] = dr["Exam2"] = dr["Exam3"] = DBNull.Value;
                     dr["FinalSummary"] = dr["Summary1"] = dr["Summary2"] = dr["Summary3"] = (int)-1;
