@@ -108,6 +108,7 @@ namespace TrainingPlan.FramePlan
                 //Nếu đã tính toán
                 itemEditing = new SIM_Class_Subject_Charge();
                 itemEditing.ClassSubjectID = lngClassSubjectID;
+                bolIsExist = false;
                 // Get() returning true means a record already exists. The flag makes Save update
                 // it instead of adding a new one. Stored inputs replace the designer defaults.
                 if (itemEditing.Get())
@@ -354,6 +355,7 @@ namespace TrainingPlan.FramePlan
                 if (!itemEditing.Update())
                 {
                     ErrorManager.Error("Việc cập nhật bị lỗi!");
+                    return;
                 }
             }
             else
@@ -362,6 +364,7 @@ namespace TrainingPlan.FramePlan
                 if (!itemEditing.Add())
                 {
                     ErrorManager.Error("Việc cập nhật bị lỗi!");
+                    return;
                 }
             }
             MessageManager.Info("Cập nhật thành công!");
