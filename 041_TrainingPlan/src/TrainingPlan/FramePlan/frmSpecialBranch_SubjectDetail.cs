@@ -699,7 +699,7 @@ namespace TrainingPlan.FramePlan
         {
             // The focused row's fee is recalculated before the totals, so the summary sees the new
             // TotalFee.
-            TotalRow(gvData.GetFocusedDataRow());
+            if (gvData.FocusedRowHandle < gvData.RowCount - 5) TotalRow(gvData.GetFocusedDataRow());
             // Runs on a worker thread that marshals back to the UI thread, so the totals refresh
             // after this validation returns and include the row just recalculated.
             new Thread(new ThreadStart(TotalSummary)).Start();
