@@ -1005,8 +1005,8 @@ public class HRS_Employee
 	}
 
 	/// <summary>
-	/// Builds a separate instance for the given key. It shares this object's data object when one
-	/// is set, so the read joins an open transaction. On failure the child's error is copied here
+	/// Builds a separate instance for the given key. It shares this object's data object while a
+	/// transaction is open, so the read joins that transaction. On failure the child's error is copied here
 	/// and null is returned.
 	/// </summary>
 	public HRS_Employee Get(long? lngEmployeeID) {
