@@ -267,8 +267,8 @@ namespace TalmeMex
         public HRS_SpecialTeaching Get(Int32? intSpecialTeachingID)
         {
             HRS_SpecialTeaching obj = new HRS_SpecialTeaching();
-            // The new object reuses this object's connection, so the read joins any open
-            // transaction. On failure, the error is copied here and null is returned.
+            // The new object reuses this object's shared connection, if any, so the read joins
+            // any open transaction. On failure, the error is copied here and null is returned.
             if (bolIsExistIData) obj.IDB = objIData;
             
             obj.SpecialTeachingID = intSpecialTeachingID;
