@@ -99,13 +99,15 @@ namespace Libs
             string key;
             // Keys absent from hstValues leave their fields untouched; a null value in the table
             // throws on ToString.
-            foreach (Field f in this.wordDoc.Fields)
+            foreach (Field f in this.wordDoc.Fields.Cast<Field>().ToList())
             {
                 // Expects a field code shaped like " MERGEFIELD  name \* MERGEFORMAT": the name
                 // starts at index 11 and ends one character before the first backslash. A field
-                // code without a backslash gives IndexOf -1 and a negative length, so Substring
-                // throws.
-                key = f.Code.Text.Substring(11, f.Code.Text.IndexOf("\\") - 12).Trim();
+                // code without a backslash, or too short, is skipped.
+                int intSlash = f.Code.Text.IndexOf("\\");
+                if (intSlash < 12)
+                    continue;
+                key = f.Code.Text.Substring(11, intSlash - 12).Trim();
                 if (hstValues.ContainsKey(key))
                 {
                     // Selecting the field and typing over it replaces the field with plain text,
