@@ -1244,6 +1244,8 @@ namespace TrainingPlan.FramePlan
                         lookupTrainingType.EditValue = objClassEdit.TrainingType;
                         lookupSpecialBranchID.EditValue = objClassEdit.SpecialBranchID;
                         lookupOfficeID.EditValue = objClassEdit.OfficeID;
+                        // Lớp học: a list set to null above clears the class choice, so set it again
+                        lookupClassID.EditValue = objClassEdit.ClassID;
                     }
                 }
             }

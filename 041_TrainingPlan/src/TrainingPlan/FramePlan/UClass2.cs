@@ -521,6 +521,8 @@ namespace TrainingPlan.FramePlan
                         // Setting the specialisation also sets the branch from the specialisation
                         // table, through lookupSpecialBranchID_EditValueChanged.
                         lookupSpecialBranchID.EditValue = objClassEdit.SpecialBranchID;
+                        // Lớp học: a list set to null above clears the class choice, so set it again
+                        lookupClassID.EditValue = objClassEdit.ClassID;
                     }
                 }
             }

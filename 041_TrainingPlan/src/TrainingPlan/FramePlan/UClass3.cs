@@ -587,6 +587,8 @@ namespace TrainingPlan.FramePlan
                         // handler look up and fill in the matching branch.
                         lookupSpecialBranchID.EditValue = objClassEdit.SpecialBranchID;
                         lookupOfficeID.EditValue = objClassEdit.OfficeID;
+                        // Lớp học: a list set to null above clears the class choice, so set it again
+                        lookupClassID.EditValue = objClassEdit.ClassID;
                     }
                     
                 }
