@@ -177,7 +177,7 @@ namespace TrainingPlan.Tests
                 Subject(p + "S2", p + "G", 45, 0);
                 Class(p + "L");
                 long s1 = ClassSubject(year, p + "L", p + "S1", 30, 15);
-                ClassSubject(year, p + "L", p + "S2", 45, 0);
+                long s2 = ClassSubject(year, p + "L", p + "S2", 45, 0);
 
                 Form form = Screen.Open("TrainingPlan.FramePlan.frmClass_SubjectDetail");
                 TrainingPlan.FramePlan.UClass1 uClass = Screen.Get<TrainingPlan.FramePlan.UClass1>(form, "uClass");
@@ -201,6 +201,8 @@ namespace TrainingPlan.Tests
                 form.Close();
 
                 Assert.Equal(20, Convert.ToInt32(Screen.Sql("SELECT DoneQuantity FROM SIM_Class_Subject WHERE ClassSubjectID = @p0", s1)));
+                // The subject left untouched is not written, so it is not stamped with the user.
+                Assert.Equal(DBNull.Value, Screen.Sql("SELECT ModifiedBy FROM SIM_Class_Subject WHERE ClassSubjectID = @p0", s2));
             }
             finally { Clean(year, p); }
         }
