@@ -388,8 +388,6 @@ namespace ExamObject
                 // A null result with a null ErrorException means the record was not found. A
                 // non-null ErrorException means the load failed.
                 objErrorException = objEXM_DoneExamDetail.ErrorException;
-                if (bolIsExistIData && !objEXM_DoneExamDetail.bolIsExistIData)
-                    bolIsExistIData = false;
                 return null;
             }
         }
