@@ -286,7 +286,7 @@ namespace FamObject
 			else
 			{
 				objErrorException = objFAM_DeviceKind.ErrorException;
-				if (bolIsExistIData && objErrorException != null) bolIsExistIData = false;
+				bolIsExistIData = objFAM_DeviceKind.bolIsExistIData;
 				return null;
 			}
 		}

@@ -318,8 +318,7 @@ namespace GeneralObject
 			else
 			{
 				objErrorException = objGEN_Village.ErrorException;
-				if (objIData != null && objGEN_Village.ErrorException != null)
-					bolIsExistIData = false;
+				if (!objGEN_Village.bolIsExistIData) bolIsExistIData = false;
 				return null;
 			}
 		}
