@@ -288,7 +288,7 @@ namespace AccountObject
 		public ACC_ReceiptDetail3 Get(long? lngReceiptID , long? lngGraduationResultID )
 		{
 			ACC_ReceiptDetail3 objACC_ReceiptDetail = new ACC_ReceiptDetail3();
-            if (bolIsExistIData && objIData != null)
+            if (bolIsExistIData)
                 objACC_ReceiptDetail.IDB = objIData;
 			objACC_ReceiptDetail.ReceiptID = lngReceiptID;
 			objACC_ReceiptDetail.GraduationResultID = lngGraduationResultID;
