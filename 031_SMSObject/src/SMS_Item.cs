@@ -343,24 +343,11 @@ namespace SMSObject
 			//Tạo tạm chuỗi có 7 ký tự
 			string temp = "0000000" + text;
 			temp = temp.Substring(temp.Length - 7);
-			int origin = 0;
-			int duplicate = 0;
-			// The loop visits index pairs (0,1), (2,3) and (4,5), then index 6. Even indexes are weighted by 3.
-			for (int index = 1; index < 7; index += 2)
-			{
-				duplicate += Convert.ToInt32(temp[index].ToString());
-				origin += Convert.ToInt32(temp[index - 1].ToString());
-			}
-			origin += Convert.ToInt32(temp[6].ToString());
-			// Example for "1234567": even-index digits 1+3+5+7 = 16, times 3 = 48. Odd-index digits
-			// 2+4+6 = 12. The total is 60, already a multiple of 10, so the digit is 0 and the
-			// result is "12345670".
-			origin = (origin * 3) + duplicate;
-			int rest = 10;
-			while (rest < origin) { rest += 10; }
-			int digit = rest - origin;
-			temp += digit.ToString();
-			return temp;
+			// The check digit is CreateBarcode's: zero-padded to 12, the 1st, 3rd, 5th and 7th
+			// digits land on its places weighted by 3. Example for "1234567": 1+3+5+7 = 16, times
+			// 3 = 48, plus 2+4+6 = 12 gives 60, already a multiple of 10, so the digit is 0 and
+			// the result is "12345670".
+			return temp + CreateBarcode(temp).Substring(12);
 		}
 		/// <summary>
 		/// Writes only Barcode for the row identified by ItemID. All other fields are left
