@@ -708,6 +708,7 @@ namespace CRMObject
             // Copies null when the row simply was not found, which also clears an earlier error
             // held here.
             objErrorException = objCRM_Partner.ErrorException;
+            if (!objCRM_Partner.bolIsExistIData) bolIsExistIData = false;
             return null;
         }
         /// <summary>

@@ -276,6 +276,7 @@ namespace CRMObject
 			else
 			{
 				this.objErrorException = objCRM_PartnerType.ErrorException;
+				if(!objCRM_PartnerType.bolIsExistIData) this.bolIsExistIData = false;
 				return null;
 			}
 		}
