@@ -437,7 +437,7 @@ namespace SimsObject
                 objIData.AddParameter(P_ScanMarkFileID, lngScanMarkFileID);
                 // The returned ID is written back to this instance, so a later Update or Delete
                 // targets the new row.
-                lngScanMarkDataID = System.Convert.ToInt32(objIData.ExecStoreToString());
+                lngScanMarkDataID = System.Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (System.Exception ex)

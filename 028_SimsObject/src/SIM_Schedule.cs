@@ -815,7 +815,7 @@ namespace SimsObject
                 objIData.AddParameter(P_CreatedBy, strCreatedBy);
                 objIData.AddParameter(P_CreatedAt, dtmCreatedAt);
                 objIData.AddParameter(P_RequestScheduleID, lngRequestScheduleID);
-                this.lngScheduleID = System.Convert.ToInt32(objIData.ExecStoreToString());
+                this.lngScheduleID = System.Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch (Exception exc)

@@ -3142,10 +3142,10 @@ namespace SimsObject
                 objIData.AddParameter(P_Mobi, strMobi);
                 objIData.AddParameter(P_LogicClassID, strLogicClassID);
                 objIData.AddParameter(P_WebStudentCollectionID, lngWebStudentCollectionID);
-                // The returned text is parsed as Int32 and then stored in the Int64 field. Text
-                // that is empty, non-numeric or outside the Int32 range throws, and Add returns
-                // false even though the insert may already have run.
-                lngStudentCollectionID= Convert.ToInt32(objIData.ExecStoreToString());
+                // The returned text is parsed as Int64, the field's type. Text that is empty or
+                // non-numeric throws, and Add returns false even though the insert may already
+                // have run.
+                lngStudentCollectionID= Convert.ToInt64(objIData.ExecStoreToString());
                 return true;
             }
             catch( Exception objEx)

@@ -572,7 +572,7 @@ namespace SystemObject
 				// The new key is read back as the string result of the procedure and converted, so
 				// the procedure must return the new GridColumnID as its first value; a non-numeric
 				// or empty result throws and is reported as a failed add.
-				lngGridColumnID =Convert.ToInt32(objIData.ExecStoreToString());
+				lngGridColumnID =Convert.ToInt64(objIData.ExecStoreToString());
 				return true;
 			}
 			catch(Exception ex)
