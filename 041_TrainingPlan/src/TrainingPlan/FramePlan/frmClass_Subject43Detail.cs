@@ -878,6 +878,9 @@ namespace TrainingPlan.FramePlan
             SIM_Class_Subject oSIM_Class_Subject = new SIM_Class_Subject();
             dtbData = oSIM_Class_Subject.GetDetail43("@SpecialBranchSubjectID", intSpecialBranchSubjectID);
             if (dtbData == null) { ErrorManager.Error("Việc lấy thông tin bị lỗi!"); return; }
+            // Bound before any row is added, so AddRow's search for a free group number sees the
+            // rows added before it.
+            gcData.DataSource = dtbData;
 
             // With no stored groups, the header is seeded from the training-plan subject and one
             // row is created per entry of ClassList.
@@ -890,7 +893,6 @@ namespace TrainingPlan.FramePlan
                 // A new plan starts with all four mark weights set to 1.
                 txtMarkRatio1.EditValue = txtMarkRatio2.EditValue = txtMarkRatio3.EditValue = txtMarkRatio4.EditValue = 1;
 
-                gcData.DataSource = dtbData;
                 string[] arrStr;
                 foreach (string classID in hstClassList.Keys)
                 {
@@ -915,7 +917,6 @@ namespace TrainingPlan.FramePlan
                 txtMarkRatio3.EditValue = dr["MarkRatio3"];
                 txtMarkRatio4.EditValue = dr["MarkRatio4"];
             }
-            gcData.DataSource = dtbData;
             gvData.SetOrder("Order");
 
             // Deletion lists and change flags are reset after binding, so a reload discards
