@@ -223,7 +223,6 @@ namespace DeclarationManager.Education
                 // and a parsed row for an edit.
                 if (itemTrainingLevelEditing.TrainingLevelID == null)
                 {
-                    objNew.LearningLevel = cbxLearningLevel.SelectedIndex + 1;
                     objNew.CreatedBy = UserSession.Username;
                     dayNhaDAO.Add(objNew);
                     // Keeps the new ID so the reload after saving can find and focus the added
