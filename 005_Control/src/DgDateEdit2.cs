@@ -59,22 +59,8 @@ namespace Control
 
         public DateTime? EditValueDateTime
         {
-            get { if (Year != null && Month != null && Day != null) return new DateTime(Year.Value, Month.Value, Day.Value); else return null; }
-            set
-            {
-                if (value != null)
-                {
-                    this.Text = value.Value.ToString("dd/MM/yyyy");
-                    day = value.Value.Day.ToString("00");
-                    month = value.Value.Month.ToString("00");
-                    year = value.Value.Year.ToString("0000");
-                }
-                else
-                {
-                    this.Text = "  /  /    ";
-                    day = month = year = "";
-                }
-            }
+            get { return EditValueDate; }
+            set { EditValueDate = value; }
         }
 
         /// <summary>
