@@ -216,10 +216,11 @@ namespace SimsSystem
                     foreach (string _strColumn in hstColumnParams.Keys)
                     {
                         string _strParamName = hstParamNames[_strColumn].ToString();
-                        string _strValue = "";
+                        string _strCell = "";
                         // A missing sheet column throws, and that is treated as an empty value.
-                        try { _strValue = Convert.ToString(_row[hstColumnParams[_strColumn].ToString()]); }
-                        catch { _strValue = ""; }
+                        try { _strCell = Convert.ToString(_row[hstColumnParams[_strColumn].ToString()]); }
+                        catch { _strCell = ""; }
+                        string _strValue = _strCell;
                         // An empty cell takes the column default. If there is no default,
                         // Convert.ToString(null) gives "".
                         if (_strValue == "")
@@ -233,11 +234,10 @@ namespace SimsSystem
                             _strInsertSQL = _strInsertSQL.Replace(_strParamName, "GETDATE()");
                         else if (_strColumn == "DepPercent" || _strColumn == "Price" || _strColumn == "RemainPrice")
                         {
-                            // For these three columns the value is read again from the sheet, so
-                            // no column default applies. A decimal comma becomes a dot ("1,5"
-                            // gives "1.5") and an empty cell becomes "0".
-                            try { _strValue = Convert.ToString(_row[hstColumnParams[_strColumn].ToString()]).Replace(",", "."); }
-                            catch { _strValue = ""; }
+                            // For these three columns the sheet's own cell is used, so no column
+                            // default applies. A decimal comma becomes a dot ("1,5" gives "1.5")
+                            // and an empty cell becomes "0".
+                            _strValue = _strCell.Replace(",", ".");
                             if (_strValue == "") _hstValues[_strParamName] = "0";
                             else _hstValues[_strParamName] = _strValue;
                         }
