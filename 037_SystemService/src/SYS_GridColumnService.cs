@@ -267,15 +267,11 @@ namespace SystemService
             if (dtbData == null) return;
             if (dtbData.Rows.Count == 0)
             {
-                // With no rows yet, rows are created from the view's data before a second query is
-                // made.
+                // With no rows yet, rows are created from the view's data, and AutoCreateColumns
+                // then rebuilds the view from them itself.
                 AutoCreateColumns(gvData, queryName);
-                gvData.Bands.Clear();
-                gvData.Columns.Clear();
-                dtbData = objSYS_GridColumn.Search(new object[] { "@QueryName", queryName });
+                return;
             }
-
-            if (dtbData == null) return;
 
             // A sentinel unlikely to equal a stored band name, so the first row always opens a
             // band.
