@@ -120,14 +120,11 @@ namespace Core
                 if (_trans != null)
                     _command.Transaction = _trans;
                 _adapter.Fill(dt);
-                // Runs on success here and on failure in the catch block below.
-                ClearParameter();
                 return dt;
             }
-            catch (Exception)
+            finally
             {
                 ClearParameter();
-                throw;
             }
         }
 
@@ -138,15 +135,11 @@ namespace Core
                 Connect();
                 if (_trans != null)
                     _command.Transaction = _trans;
-                int result = _command.ExecuteNonQuery();
-                ClearParameter();
-
-                return result;
+                return _command.ExecuteNonQuery();
             }
-            catch (Exception)
+            finally
             {
                 ClearParameter();
-                throw;
             }
 
         }
@@ -158,15 +151,11 @@ namespace Core
                 Connect();
                 if (_trans != null)
                     _command.Transaction = _trans;
-                object result = _command.ExecuteScalar();
-                ClearParameter();
-
-                return result;
+                return _command.ExecuteScalar();
             }
-            catch (Exception)
+            finally
             {
                 ClearParameter();
-                throw;
             }
 
         }
@@ -181,16 +170,11 @@ namespace Core
                 Connect();
                 if (_trans != null)
                     _command.Transaction = _trans;
-                IDataReader reader = _command.ExecuteReader();
-                //Clear Parameter
-                ClearParameter();
-                //Return
-                return reader;
+                return _command.ExecuteReader();
             }
-            catch (Exception)
+            finally
             {
                 ClearParameter();
-                throw;
             }
         }
 
