@@ -46,6 +46,15 @@ namespace Global
         }
 
         /// <summary>
+        /// The code of a char of VNI text read as single-byte characters; a char above 255 gives
+        /// 0, which no case matches.
+        /// </summary>
+        private static byte VniCode(char ch)
+        {
+            return ch < 256 ? (byte)ch : (byte)0;
+        }
+
+        /// <summary>
         /// Converts legacy VNI-encoded text to Unicode by walking it left to right. Null or an
         /// empty ToString() returns "".
         /// </summary>
@@ -66,14 +75,14 @@ namespace Global
                 // A char above 255 is matched as 0, otherwise it is cast to byte. Each case below is
                 // keyed on that single-byte code, and any code not listed falls to the default
                 // branch and is copied unchanged.
-                switch (s[i] < 256 ? (byte)s[i] : (byte)0)
+                switch (VniCode(s[i]))
                 {
                     case 97: //a
                         {
                             //Nguyen am a
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "á";
@@ -164,7 +173,7 @@ namespace Global
                                 // The uppercase vowel accepts both the uppercase mark codes and
                                 // the lowercase ones listed after them, so a mixed-case pair still
                                 // converts to the capital letter.
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Á";
@@ -320,7 +329,7 @@ namespace Global
                             //Nguyen am e
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "é";
@@ -383,7 +392,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "É";
@@ -447,7 +456,7 @@ namespace Global
                             //Nguyen am o
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "ó";
@@ -511,7 +520,7 @@ namespace Global
                             //Nguyen am O
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Ó";
@@ -575,7 +584,7 @@ namespace Global
                             //Nguyen am u
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "ú";
@@ -614,7 +623,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Ú";
@@ -656,7 +665,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "ớ";
@@ -695,7 +704,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Ớ";
@@ -734,7 +743,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "ứ";
@@ -773,7 +782,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Ứ";
@@ -812,7 +821,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 249:
                                         Result = Result + "ý";
@@ -851,7 +860,7 @@ namespace Global
                         {
                             if (i < lengthS)
                             {
-                                switch (s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0)
+                                switch (VniCode(s[i + 1]))
                                 {
                                     case 217:
                                         Result = Result + "Ý";

@@ -73,6 +73,14 @@ namespace Libs
             return result;
         }
         /// <summary>
+        /// The code of a char of VNI text read as single-byte characters; a char above 255 gives
+        /// 0, which no case matches.
+        /// </summary>
+        private static byte VniCode(char ch)
+        {
+            return ch < 256 ? (byte)ch : (byte)0;
+        }
+        /// <summary>
         /// Convert From VNI font to Unicode
         /// </summary>
         /// <param name="vni"></param>
@@ -96,7 +104,7 @@ namespace Libs
             {
                 // The switch assumes VNI text read as single-byte characters (codes 0-255); a char
                 // above 255 matches no case and is copied unchanged.
-                c = s[i] < 256 ? (byte)s[i] : (byte)0;
+                c = VniCode(s[i]);
                 switch (c)
                 {
                     case 97:
@@ -104,7 +112,7 @@ namespace Libs
                         // position is emitted plain.
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "á"; i += 2; break;
@@ -134,7 +142,7 @@ namespace Libs
                     case 65:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Á"; i += 2; break;
@@ -180,7 +188,7 @@ namespace Libs
                     case 101:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "é"; i += 2; break;
@@ -202,7 +210,7 @@ namespace Libs
                     case 69:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "É"; i += 2; break;
@@ -224,7 +232,7 @@ namespace Libs
                     case 111:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ó"; i += 2; break;
@@ -246,7 +254,7 @@ namespace Libs
                     case 79:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ó"; i += 2; break;
@@ -268,7 +276,7 @@ namespace Libs
                     case 117:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ú"; i += 2; break;
@@ -284,7 +292,7 @@ namespace Libs
                     case 85:
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ú"; i += 2; break;
@@ -300,7 +308,7 @@ namespace Libs
                     case 244:  // o moc 
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ớ"; i += 2; break;
@@ -316,7 +324,7 @@ namespace Libs
                     case 212:    // O moc
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ớ"; i += 2; break;
@@ -333,7 +341,7 @@ namespace Libs
                     case 246:  // u rau
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ứ"; i += 2; break;
@@ -349,7 +357,7 @@ namespace Libs
                     case 214:  // U rau
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ứ"; i += 2; break;
@@ -365,7 +373,7 @@ namespace Libs
                     case 121:  // y
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 249: u2 = u2 + "ý"; i += 2; break;
@@ -381,7 +389,7 @@ namespace Libs
                     case 89:  // Y
                         if (i < l)
                         {
-                            c = s[i + 1] < 256 ? (byte)s[i + 1] : (byte)0;
+                            c = VniCode(s[i + 1]);
                             switch (c)
                             {
                                 case 217: u2 = u2 + "Ý"; i += 2; break;
