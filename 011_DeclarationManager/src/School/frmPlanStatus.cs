@@ -209,7 +209,7 @@ namespace DeclarationManager.School
                 // success.
                 if (dtbData != null)
                 {
-                    BO.SIM_PlanStatus bo = new BO.SIM_PlanStatus();
+                    BO.SIM_PlanStatus bo;
 
                     SIM_PlanStatusDAO dao = new SIM_PlanStatusDAO(db);
 
