@@ -458,8 +458,7 @@ namespace StockManager.Voucher.Input
                 drw["InputVoucherDetailID"] = drw["InputVoucherDetailIDTemp"];
             }
             bolHaveEmptyDetail = false;
-            lngInputVoucherIDSaved = itemInputVoucherEditing.InputVoucherID;
-            if (SaveCompleted != null) SaveCompleted(lngInputVoucherIDSaved);
+            if (SaveCompleted != null) SaveCompleted(itemInputVoucherEditing.InputVoucherID);
             return true;
         }
 
