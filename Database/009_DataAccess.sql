@@ -2069,8 +2069,9 @@ END$$
 -- StartTestWeek..FinishTestWeek, weeks from 0) of the classes that SIM_Class_SearchForAutoScheduling
 -- lists (active, scheduling allowed), under the screen's class filters, with what the
 -- scheduling reads: size, room type of the exam (the subject's practice room type for a practice
--- subject, else its theory room type; 0 = no room), preset invigilators and rooms, the class's
--- science, and IsScheduled for a class subject that already has a test schedule.
+-- subject, else its theory room type; 0 = no room), preset invigilators and rooms (RoomIndex -1
+-- until the screen finds a preset room in its list), the class's science, and IsScheduled for a
+-- class subject that already has a test schedule.
 CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForAutoTestScheduling`(IN `YearID` INT, IN `Semester` INT, IN `ScienceID` VARCHAR(50),
   IN `CourseID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `BranchID` VARCHAR(50),
   IN `SpecialBranchID` VARCHAR(50))
@@ -2078,7 +2079,7 @@ BEGIN
   SELECT cs.`ClassSubjectID`, cs.`ClassID`, IFNULL(c.`ClassSize`, 0) AS `ClassSize`, cs.`SubjectID`,
     IFNULL(cs.`TestQuantity`, 0) AS `Quantity`, IFNULL(s.`IsPractice`, 0) AS `IsPractice`,
     IF(IFNULL(s.`IsPractice`, 0) = 1, IFNULL(s.`PracticeRoomType`, 0), IFNULL(s.`TheoryRoomType`, 0)) AS `RoomType`,
-    CAST(NULL AS SIGNED) AS `ClassIndex`, 0 AS `RoomIndex`, 0 AS `RoomIndex2`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
+    CAST(NULL AS SIGNED) AS `ClassIndex`, -1 AS `RoomIndex`, -1 AS `RoomIndex2`, IFNULL(c.`ClassType`, 1) AS `ClassType`,
     IFNULL(cs.`TestTeacher1`, '') AS `TestTeacher1`, IFNULL(cs.`TestTeacher2`, '') AS `TestTeacher2`,
     IFNULL(cs.`TestAtRoom`, '') AS `TestAtRoom`, IFNULL(cs.`TestAtRoom2`, '') AS `TestAtRoom2`, c.`ScienceID`,
     cs.`StartTestWeek`, cs.`FinishTestWeek`,

@@ -899,7 +899,7 @@ namespace ScheduleManager.TestScheduling
                 rs = dtbOldTestSchedule.Select("RoomID2='" + rsRoom["RoomID"].ToString() + "'");
                 foreach (DataRow dr in rs) dr["RoomIndex2"] = Index;
                 // Class exams with a fixed room get its index here. FindRoomForClass treats
-                // a RoomIndex set here as a fixed room.
+                // RoomIndex >= 0 as a fixed room.
                 rs = dtbClassSubjectBase.Select("TestAtRoom ='" + rsRoom["RoomID"].ToString() + "'");
                 foreach (DataRow dr in rs) dr["RoomIndex"] = Index;
                 rs = dtbClassSubjectBase.Select("TestAtRoom2 ='" + rsRoom["RoomID"].ToString() + "'");
@@ -1586,14 +1586,12 @@ namespace ScheduleManager.TestScheduling
             if (chkIsOnlyUseThoeryRoom.Checked) classSubject.RoomType = 4;
 
             //Neu yeu cau phong=> lay phong do
-            if (classSubject.RoomIndex > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom) && dtbRoomList.Rows.Count > 0
-                && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom))
+            if (classSubject.RoomIndex >= 0)
             {
                 if (!IsFreeRoom(classSubject.RoomIndex + t1, classSubject.RoomIndex + t2, j)) return null;
                 else
                 {
-                    if (classSubject.RoomIndex2 > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom2) && dtbRoomList.Rows.Count > 0
-                        && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom2))
+                    if (classSubject.RoomIndex2 >= 0)
                         if (!IsFreeRoom(classSubject.RoomIndex2 + t1, classSubject.RoomIndex2 + t2, j)) return null;
 
                     roomIndex=classSubject.RoomIndex;
@@ -1880,8 +1878,7 @@ namespace ScheduleManager.TestScheduling
                 dtbRoom.Rows[i][j] = "OK";
             }
             // The second fixed room is marked as well when set.
-            if (classSubject.RoomIndex2 > 0 || (!string.IsNullOrEmpty(classSubject.TestAtRoom2) && dtbRoomList.Rows.Count > 0
-                && dtbRoomList.Rows[0]["RoomID"].ToString() == classSubject.TestAtRoom2))
+            if (classSubject.RoomIndex2 >= 0)
             {
                 for (int i = classSubject.RoomIndex2 + t1; i <= classSubject.RoomIndex2 + t2; i++)
                 {
