@@ -210,24 +210,6 @@ namespace DeclarationManager.Tests
             preview.Close();
         }
 
-        [Fact]
-        public void PlanStatus_SavesARowAddedInItsGrid()
-        {
-            Form form = Screen.Open("DeclarationManager.School.frmPlanStatus");
-            string name = Screen.Unique("TT");
-            DataTable table = Screen.Table(form);
-            DataRow row = table.NewRow();
-            row["PlanStatusShortName"] = name.Substring(2);
-            row["PlanStatusName"] = name;
-            row["BackColor"] = -65536;
-            table.Rows.Add(row);
-            Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
-            Screen.Pump(() => Screen.Table(form) != table);
-            DataRow saved = Screen.WaitForRow(form, "PlanStatusName", name);
-            Assert.Equal(-65536, Convert.ToInt32(saved["BackColor"]));
-            new SIM_PlanStatusDAO().Delete(Convert.ToInt32(saved["PlanStatusID"]));
-        }
-
         /// <summary>A new row saved without a colour keeps no colour, beside one saved with a colour.</summary>
         [Fact]
         public void PlanStatus_SavesNewRowsWithAndWithoutAColour()
