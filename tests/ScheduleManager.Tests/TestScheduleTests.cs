@@ -33,6 +33,22 @@ namespace ScheduleManager.Tests
             u.SemesterEditValue = 1;
         }
 
+        /// <summary>Runs the automatic test scheduling on the year, checks its result line and saves it.</summary>
+        private static Form RunAndSave(int year, string result)
+        {
+            Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
+            SetYear(form, "uYearSemester1", year);
+            Screen.Click(form, "btnProcess_Click");
+            Control.DgButton save = Screen.Get<Control.DgButton>(form, "btnSave");
+            Screen.Pump(() => save.Enabled);
+            Assert.Equal("Kết quả phân lịch thi: " + result, Screen.Get<Label>(form, "lblResult").Text);
+
+            var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"),
+                t => t.Contains("Đã lưu trữ lịch thi thành công!"));
+            Assert.Contains("Đã lưu trữ lịch thi thành công!", texts);
+            return form;
+        }
+
         /// <summary>A year of its own starting on a Monday, a science with two invigilators, and a class of 30.</summary>
         private static int Setup(string p)
         {
@@ -80,16 +96,7 @@ namespace ScheduleManager.Tests
                         "VALUES (1, @p0, @p1, @p2, 2, 6, 6, @p3); SELECT LAST_INSERT_ID()", year, p + "C" + i, p + "S", p + "T1"));
                 }
 
-                Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
-                SetYear(form, "uYearSemester1", year);
-                Screen.Click(form, "btnProcess_Click");
-                Control.DgButton save = Screen.Get<Control.DgButton>(form, "btnSave");
-                Screen.Pump(() => save.Enabled);
-                Assert.Equal("Kết quả phân lịch thi: 2/2", Screen.Get<Label>(form, "lblResult").Text);
-
-                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"),
-                    t => t.Contains("Đã lưu trữ lịch thi thành công!"));
-                Assert.Contains("Đã lưu trữ lịch thi thành công!", texts);
+                Form form = RunAndSave(year, "2/2");
 
                 DataTable stored = new SimsObject.SIM_TestSchedule().Search("@YearID", year, "@Semester", 1);
                 Assert.Equal(2, stored.Rows.Count);
@@ -113,7 +120,7 @@ namespace ScheduleManager.Tests
                 edit.ShowEditForm(Convert.ToInt64(stored.Rows[1]["ScheduleID"]));
                 Screen.Get<DateTimePicker>(edit, "dtpDate").Value = Convert.ToDateTime(stored.Rows[0]["Date"]);
                 Screen.Get<ComboBox>(edit, "cboTestSession").SelectedValue = stored.Rows[0]["TestSessionID"];
-                texts = Screen.Answering(DialogResult.OK, () => Screen.Click(edit, "btnSave_Click"), t => t.Count > 0);
+                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(edit, "btnSave_Click"), t => t.Count > 0);
                 Assert.StartsWith("Giảng viên " + p + "T1 đã coi thi lớp ", texts.Single());
                 Assert.False(edit.IsOk);
                 Assert.Equal(stored.Rows[1]["Date"], Screen.Sql("SELECT Date FROM SIM_TestSchedule WHERE ScheduleID = @p0", stored.Rows[1]["ScheduleID"]));
@@ -141,14 +148,7 @@ namespace ScheduleManager.Tests
                 Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TestQuantity, StartTestWeek, FinishTestWeek, TestTeacher1, TestAtRoom) " +
                     "VALUES (1, @p0, @p1, @p2, 2, 6, 6, @p3, @p4)", year, p + "C0", p + "S", p + "T1", p + "R1");
 
-                Form form = Load("ScheduleManager.TestScheduling.frmAutoTestSchedule");
-                SetYear(form, "uYearSemester1", year);
-                Screen.Click(form, "btnProcess_Click");
-                Control.DgButton save = Screen.Get<Control.DgButton>(form, "btnSave");
-                Screen.Pump(() => save.Enabled);
-                Assert.Equal("Kết quả phân lịch thi: 1/1", Screen.Get<Label>(form, "lblResult").Text);
-                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"), t => t.Contains("Đã lưu trữ lịch thi thành công!"));
-                form.Close();
+                RunAndSave(year, "1/1").Close();
 
                 DataTable stored = new SimsObject.SIM_TestSchedule().Search("@YearID", year, "@Semester", 1);
                 Assert.Equal(p + "R1", stored.Rows.Cast<DataRow>().Single()["RoomID"]);
