@@ -1104,7 +1104,6 @@ namespace StockManager.Order.Input
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc lưu dữ liệu bị lỗi!");
 
-                    itemInputOrderEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -1123,7 +1122,6 @@ namespace StockManager.Order.Input
                         ErrorManager.Error("Trùng số phiếu!");
                     else ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
 
-                    itemInputOrderEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -1238,7 +1236,6 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Add())
                                     {
                                         ErrorManager.Error("Việc lưu dữ liệu bị lỗi!");
-                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                     // The new ID goes into the Temp column only. SaveData moves it
@@ -1257,7 +1254,6 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Delete())
                                     {
                                         ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
-                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -1267,7 +1263,6 @@ namespace StockManager.Order.Input
                                     if (!itemTemp.Update())
                                     {
                                         ErrorManager.Error("Việc cập nhật dữ liệu bị lỗi!");
-                                        itemTemp.RollBackTransaction();
                                         return false;
                                     }
                                 }
@@ -1276,8 +1271,9 @@ namespace StockManager.Order.Input
                         else
                         {
                             ErrorManager.Error("Việc tải dữ liệu bị lỗi");
-                            // A parse failure rolls back here, as do the add, update and delete
-                            // failures above.
+                            // Only a parse failure needs its own rollback here. A failed Add,
+                            // Update or Delete above has already rolled back the shared
+                            // transaction in its own catch block.
                             itemTemp.RollBackTransaction();
                             return false;
                         }
