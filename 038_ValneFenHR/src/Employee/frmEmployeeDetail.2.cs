@@ -379,7 +379,6 @@ namespace ValneFen.HR.Employee
                         ErrorManager.Error("Trùng lắp mã số nhân viên!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
-                    itemEmployeeEditing.RollBackTransaction();
                     return false;
                 }
 
@@ -398,7 +397,6 @@ namespace ValneFen.HR.Employee
                         ErrorManager.Error("Trùng lắp mã số nhân viên!");
                     else
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
-                    itemEmployeeEditing.RollBackTransaction();
                     return false;
                 }
             }
@@ -410,7 +408,6 @@ namespace ValneFen.HR.Employee
             if (!uImage.UpdateObjectID(itemEmployeeEditing.EmployeeID, itemEmployeeEditing.IDB))
             {
                 ErrorManager.Error("Việc cập nhật hình bị lỗi!");
-                itemEmployeeEditing.RollBackTransaction();
                 return false;
             }
 
@@ -498,7 +495,6 @@ namespace ValneFen.HR.Employee
                 if (!itemTraining.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
-                    itemTraining.RollBackTransaction();
                     return false;
                 }
                 // The log entry and the grid change happen only after the commit, so a failed
@@ -556,7 +552,6 @@ namespace ValneFen.HR.Employee
                 if (!itemTask.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
-                    itemTask.RollBackTransaction();
                     return false;
                 }
                 itemTask.CommitTransaction();
@@ -608,7 +603,6 @@ namespace ValneFen.HR.Employee
                 if (!itemSanction.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
-                    itemSanction.RollBackTransaction();
                     return false;
                 }
 
@@ -663,7 +657,6 @@ namespace ValneFen.HR.Employee
                 if (!item.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
-                    item.RollBackTransaction();
                     return false;
                 }
 
@@ -718,7 +711,6 @@ namespace ValneFen.HR.Employee
                 if (!item.Delete())
                 {
                     MessageManager.Error("Xóa thông tin thất bại");
-                    item.RollBackTransaction();
                     return false;
                 }
 
