@@ -549,10 +549,10 @@ namespace ValneFen.HR.Employee
                 itemDelete.ContractID = Convert.ToInt64(row["ContractID"]);
                 itemDelete.DeletedUser = UserSession.Username;
                 itemDelete.BeginTransaction();
-                // On failure the transaction is rolled back and closed before returning.
+                // A failed Delete has already rolled back and closed the transaction in its own
+                // catch before it returns false.
                 if (!itemDelete.Delete())
                 {
-                    itemDelete.RollBackTransaction();
                     MessageManager.Error("Xóa thông tin thất bại");
                     return false;
 
@@ -692,11 +692,10 @@ namespace ValneFen.HR.Employee
                 // from the grid further down.
                 filePath = row["FilePath"].ToString();
                 itemDelete.BeginTransaction();
-                // When the delete fails the transaction is rolled back and closed before
-                // returning.
+                // A failed Delete has already rolled back and closed the transaction in its own
+                // catch before it returns false.
                 if (!itemDelete.Delete())
                 {
-                    itemDelete.RollBackTransaction();
                     MessageManager.Error("Xóa thông tin thất bại");
                     return false;
 
