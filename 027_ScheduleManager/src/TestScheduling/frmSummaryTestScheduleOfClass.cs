@@ -165,6 +165,8 @@ namespace ScheduleManager.TestScheduling
                     GetSetting();
                     ReadData();
                     HiddenLabelRectangle();
+                    // bolFirstSearch forces GetSetting to load the colours on the first search.
+                    bolFirstSearch = false;
                 }
                 catch (Exception ex)
                 {
@@ -174,8 +176,6 @@ namespace ScheduleManager.TestScheduling
                 {
                     EndProcess();
                 }
-                // bolFirstSearch forces GetSetting to load the colours on the first search.
-                bolFirstSearch = false;
             }
         }
 
