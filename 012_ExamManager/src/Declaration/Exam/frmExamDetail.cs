@@ -319,34 +319,17 @@ namespace ExamManager.Declaration.Exam
                 }
             }
             //Lưu chi tiết
-            if (chkIsCreaterAutoQuestion.Checked)
-            {
-                // Automatic creation applies only while the grid is empty. Once questions exist,
-                // the grid rows are what gets saved.
-                if (dtbData.Rows.Count <= 0)
-                {
-                    if (!AutoCreateDetail(itemExamEditing.IDB))
-                    {
-                        ExamID = lngExamIDBefore;
-                        return false;
-                    }
-                }
-                else
-                {
-                    if (!SaveDetail(itemExamEditing.IDB))
-                    {
-                        ExamID = lngExamIDBefore;
-                        return false;
-                    }
-                }
-            }
+            // Automatic creation applies only while the grid is empty. Once questions exist, the
+            // grid rows are what gets saved.
+            bool bolDetailSaved;
+            if (chkIsCreaterAutoQuestion.Checked && dtbData.Rows.Count <= 0)
+                bolDetailSaved = AutoCreateDetail(itemExamEditing.IDB);
             else
+                bolDetailSaved = SaveDetail(itemExamEditing.IDB);
+            if (!bolDetailSaved)
             {
-                if (!SaveDetail(itemExamEditing.IDB))
-                {
-                    ExamID = lngExamIDBefore;
-                    return false;
-                }
+                ExamID = lngExamIDBefore;
+                return false;
             }
             //Kết thúc lưu chi tiết
 
