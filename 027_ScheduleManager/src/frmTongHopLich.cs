@@ -446,6 +446,10 @@ namespace ScheduleManager
                 this.gcData.DataSource = this.dtbData;
                 // Must come after DataSource is set, so the columns are built for the new table.
                 SYS_GridColumnService.InitGridColumn(this.gvData, strQueryName, bolIsRefresh);
+                // Week bands are added only on a rebuild, so loading again with the same year,
+                // semester and layout doesn't add them twice.
+                if (bolIsRefresh && strQueryName == "SIM_Schedule_TongHopLich_Mau2")
+                    this.ModifyGrid_Mau2();
 
                 //Hiển thị các button theo điều kiện 
                 this.mnuItemExportToExcel.Enabled = this.mnuItemPrint.Enabled = this.btnPrint.Enabled =
@@ -578,8 +582,6 @@ namespace ScheduleManager
 
             this.LoadReferenceData();
             this.LoadData();
-            if (strQueryName == "SIM_Schedule_TongHopLich_Mau2")
-                this.ModifyGrid_Mau2();
         }
 
         /// <summary>
@@ -670,11 +672,6 @@ namespace ScheduleManager
             this.gvData.SummaryCollection = "";
 
             this.LoadData();
-
-            // Week bands are added only on a rebuild, so clicking again with the same year,
-            // semester and layout doesn't add them twice.
-            if (bolIsRefresh)
-                ModifyGrid_Mau2();
 
             // Cleared after loading so the next click keeps the current grid layout unless
             // something changes.
