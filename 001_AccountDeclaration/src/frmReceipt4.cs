@@ -495,8 +495,13 @@ namespace Account.Declaration
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 

@@ -410,8 +410,13 @@ namespace FamManager.Device
         public void HideCmdResult()
         {
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         public Boolean SaveDetail(JalvoZo.IData objIDB)

@@ -303,8 +303,13 @@ namespace FamManager.Device
             // This runs on its own thread, started in btnSave_Click, so the 4-second wait does not
             // freeze the form.
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>

@@ -592,8 +592,13 @@ namespace ExamManager.Declaration.Exam
         void HideCmdResult()
         {
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         void btnSave_Click(object sender, EventArgs e)
         {

@@ -112,8 +112,13 @@ namespace ExamManager.Declaration.ExamSchema
         {
             // This runs on its own thread so the 4-second wait does not block the form.
             System.Threading.Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         public void LoadReferenceData()

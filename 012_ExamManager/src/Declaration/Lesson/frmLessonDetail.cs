@@ -252,8 +252,13 @@ namespace ExamManager.Declaration.Lesson
         {
             // The "saved" label stays visible for 4000 ms, which is 4 seconds.
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -362,16 +362,13 @@ namespace ExamManager.Declaration.LoreMatrix
         private void HideCmdResult()
         {
             System.Threading.Thread.Sleep(4000);
-            if (this.IsDisposed || !this.IsHandleCreated) return;
             try
             {
-                this.BeginInvoke(new MethodInvoker(delegate
-                {
-                    if (!lblCmdResult.IsDisposed) lblCmdResult.Visible = false;
-                }));
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
             }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -210,13 +210,13 @@ namespace ExamManager.Declaration.SameExam
             // This runs on the thread started after a successful create, so the four-second wait
             // does not block the form.
             Thread.Sleep(4000);
-            if (this.IsDisposed || !this.IsHandleCreated) return;
             try
             {
-                this.BeginInvoke(new MethodInvoker(delegate { if (!lblCmdResult.IsDisposed) lblCmdResult.Visible = false; }));
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
             }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -1053,8 +1053,13 @@ namespace FamManager.Voucher.Remove
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            if (this.IsHandleCreated && !this.IsDisposed)
-                this.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 		private void btnSave_Click(object sender, System.EventArgs e)

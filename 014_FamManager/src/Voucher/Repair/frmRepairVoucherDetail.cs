@@ -341,8 +341,13 @@ namespace FamManager.Voucher.Repair
         private void HideCmdResult()
         {
             Thread.Sleep(4000);
-            if (lblCmdResult.IsHandleCreated && !lblCmdResult.IsDisposed)
-                lblCmdResult.BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            try
+            {
+                BeginInvoke(new MethodInvoker(delegate { lblCmdResult.Visible = false; }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 
