@@ -126,7 +126,7 @@ namespace ExamManager.Declaration.LoreMatrix
         private bool SaveData()
         {
             // Commit happens only when every cell was written. On failure this returns false with
-            // no commit and bolIsOk unchanged.
+            // no commit and bolIsOk unchanged; the failed AddOrEdit has already rolled back.
             itemQuestionBankEditing.BeginTransaction();
             if (SaveLoreMatrix(itemQuestionBankEditing.IDB))
             {
@@ -134,7 +134,6 @@ namespace ExamManager.Declaration.LoreMatrix
                 itemQuestionBankEditing.CommitTransaction();
                 return true;
             }
-            itemQuestionBankEditing.RollBackTransaction();
             return false;
         }
 
