@@ -95,13 +95,19 @@ namespace Account.Declaration.Tests
             return report;
         }
 
+        /// <summary>Clears a screen's static instance when an earlier test closed (disposed) it.</summary>
+        private static void Forget(Type type)
+        {
+            var instance = type.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            if (instance != null && instance.GetValue(null) is Form old && old.IsDisposed) instance.SetValue(null, null);
+        }
+
         /// <summary>Opens a screen through Global.FormManager and lets it load its lists (a receipt
         /// screen fills its grid only once a student is looked up).</summary>
         private static Form Open(string typeName)
         {
             Type type = Global.FormManager.FindType(typeName);
-            var instance = type.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            if (instance != null && instance.GetValue(null) is Form old && old.IsDisposed) instance.SetValue(null, null);
+            Forget(type);
             Global.FormManager.Load(typeName, false);
             Screen.Pump(1500);
             return (Form)type.GetProperty("Instance").GetValue(null, null);
@@ -471,8 +477,7 @@ namespace Account.Declaration.Tests
             {
                 int plan = Convert.ToInt32(Screen.Sql("INSERT INTO ACC_ReceiptPlan (ReceiptSegmentID, CourseID, TrainingLevelID, TrainingType, SpecialBranchID, Money) " +
                     "VALUES (@p0, @p1, @p2, 'Chính quy', @p3, 1200000); SELECT LAST_INSERT_ID()", f.Segment, f.P + "K", f.P + "B", f.P + "N"));
-                if (frmReceiptPlanEdit.Instance.IsDisposed)
-                    typeof(frmReceiptPlanEdit).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                Forget(typeof(frmReceiptPlanEdit));
                 frmReceiptPlanEdit.Instance.ReceiptPlanID = plan;
                 Form form = Open("Account.Declaration.frmReceiptPlanEdit");
                 string money = Screen.Get<Control.UCalcEdit>(form, "txtMoney").Text.Replace(",", "");
