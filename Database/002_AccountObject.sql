@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 002_AccountObject.
+-- Tables and CRUD procedures for the object classes of AccountObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- ACC_Account (002_AccountObject/src/ACC_Account.cs)
+-- ACC_Account (AccountObject/src/ACC_Account.cs)
 DROP TABLE IF EXISTS `ACC_Account`;
 CREATE TABLE `ACC_Account` (
   `AccountID` INT NOT NULL AUTO_INCREMENT,
@@ -119,7 +119,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_PaymentMethod (002_AccountObject/src/ACC_PaymentMethod.cs)
+-- ACC_PaymentMethod (AccountObject/src/ACC_PaymentMethod.cs)
 DROP TABLE IF EXISTS `ACC_PaymentMethod`;
 CREATE TABLE `ACC_PaymentMethod` (
   `PaymentMethodID` INT NOT NULL AUTO_INCREMENT,
@@ -267,7 +267,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_Receipt (002_AccountObject/src/ACC_Receipt.cs)
+-- ACC_Receipt (AccountObject/src/ACC_Receipt.cs)
 DROP TABLE IF EXISTS `ACC_Receipt`;
 CREATE TABLE `ACC_Receipt` (
   `ReceiptID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -450,7 +450,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptBook (002_AccountObject/src/ACC_ReceiptBook.cs)
+-- ACC_ReceiptBook (AccountObject/src/ACC_ReceiptBook.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptBook`;
 CREATE TABLE `ACC_ReceiptBook` (
   `ReceiptBookID` INT NOT NULL AUTO_INCREMENT,
@@ -580,7 +580,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptDetail2 (002_AccountObject/src/ACC_ReceiptDetail2.cs)
+-- ACC_ReceiptDetail2 (AccountObject/src/ACC_ReceiptDetail2.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptDetail2`;
 CREATE TABLE `ACC_ReceiptDetail2` (
   `ReceiptID` BIGINT NOT NULL,
@@ -665,7 +665,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptDetail3 (002_AccountObject/src/ACC_ReceiptDetail3.cs)
+-- ACC_ReceiptDetail3 (AccountObject/src/ACC_ReceiptDetail3.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptDetail3`;
 CREATE TABLE `ACC_ReceiptDetail3` (
   `ReceiptID` BIGINT NOT NULL,
@@ -750,7 +750,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptDetail4 (002_AccountObject/src/ACC_ReceiptDetail4.cs)
+-- ACC_ReceiptDetail4 (AccountObject/src/ACC_ReceiptDetail4.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptDetail4`;
 CREATE TABLE `ACC_ReceiptDetail4` (
   `ReceiptID` BIGINT NOT NULL,
@@ -835,7 +835,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptPlan (002_AccountObject/src/ACC_ReceiptPlan.cs)
+-- ACC_ReceiptPlan (AccountObject/src/ACC_ReceiptPlan.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptPlan`;
 CREATE TABLE `ACC_ReceiptPlan` (
   `ReceiptPlanID` INT NOT NULL AUTO_INCREMENT,
@@ -985,7 +985,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptSegment (002_AccountObject/src/ACC_ReceiptSegment.cs)
+-- ACC_ReceiptSegment (AccountObject/src/ACC_ReceiptSegment.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptSegment`;
 CREATE TABLE `ACC_ReceiptSegment` (
   `ReceiptSegmentID` VARCHAR(255) NOT NULL,
@@ -1104,7 +1104,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptSegmentGroup (002_AccountObject/src/ACC_ReceiptSegmentGroup.cs)
+-- ACC_ReceiptSegmentGroup (AccountObject/src/ACC_ReceiptSegmentGroup.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptSegmentGroup`;
 CREATE TABLE `ACC_ReceiptSegmentGroup` (
   `ReceiptSegmentGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -1222,7 +1222,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_Receipt_SubjectMark (002_AccountObject/src/ACC_Receipt_SubjectMark.cs)
+-- ACC_Receipt_SubjectMark (AccountObject/src/ACC_Receipt_SubjectMark.cs)
 DROP TABLE IF EXISTS `ACC_Receipt_SubjectMark`;
 CREATE TABLE `ACC_Receipt_SubjectMark` (
   `ReceiptID` BIGINT NOT NULL,
@@ -1307,7 +1307,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_StudentReceiptPlan (002_AccountObject/src/ACC_StudentReceiptPlan.cs)
+-- ACC_StudentReceiptPlan (AccountObject/src/ACC_StudentReceiptPlan.cs)
 DROP TABLE IF EXISTS `ACC_StudentReceiptPlan`;
 CREATE TABLE `ACC_StudentReceiptPlan` (
   `StudentID` BIGINT NOT NULL,
@@ -1449,7 +1449,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ACC_ReceiptDetail (002_AccountObject/src/Acc_ReceiptDetail.cs)
+-- ACC_ReceiptDetail (AccountObject/src/Acc_ReceiptDetail.cs)
 DROP TABLE IF EXISTS `ACC_ReceiptDetail`;
 CREATE TABLE `ACC_ReceiptDetail` (
   `ReceiptID` BIGINT NOT NULL,
@@ -1535,7 +1535,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- 001 Receipt screens: receipts, their detail rows, receipt plans, discounts and debts.
+-- Account.Declaration Receipt screens: receipts, their detail rows, receipt plans, discounts and debts.
 -- A student's plan row (ACC_StudentReceiptPlan) owes TotalMoney = Money * SubjectCount less
 -- DiscountPercent; what the receipts not cancelled nor deleted hold for it is paid; the rest is
 -- the debt (RemainMoney). The other receipts owe what their source row (re-register, graduation

@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 007_CRMObject.
+-- Tables and CRUD procedures for the object classes of CRMObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- CRM_Partner (007_CRMObject/src/CRM_Partner.cs)
+-- CRM_Partner (CRMObject/src/CRM_Partner.cs)
 DROP TABLE IF EXISTS `CRM_Partner`;
 CREATE TABLE `CRM_Partner` (
   `PartnerID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -298,7 +298,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- CRM_PartnerType (007_CRMObject/src/CRM_PartnerType.cs)
+-- CRM_PartnerType (CRMObject/src/CRM_PartnerType.cs)
 DROP TABLE IF EXISTS `CRM_PartnerType`;
 CREATE TABLE `CRM_PartnerType` (
   `PartnerTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -440,7 +440,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 006_CRMManagerPartner (frmPartnerSimple, UPartner3): the suggested code of a new partner,
+-- written for CRMManager (frmPartnerSimple, UPartner3): the suggested code of a new partner,
 -- the number after the largest all-digit PartnerCode
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `CRM_Partner_GetForAdd`()
@@ -451,7 +451,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 006 Partner screens
+-- CRMManager Partner screens
 -- The partner type that UPartner3.SaveData gives every customer it saves (PartnerTypeID = 1), so
 -- that the partner screens find it; no screen in the build edits partner types.
 INSERT INTO `CRM_PartnerType` (`PartnerTypeID`, `PartnerTypeCode`, `PartnerTypeName`, `IsForCustomer`, `IsActived`, `OrderIndex`, `CreatedUser`, `CreatedDate`)

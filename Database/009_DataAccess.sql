@@ -1,7 +1,7 @@
--- Stored procedures that the DAOs of 009_DataAccess call, with the parameters they pass.
+-- Stored procedures that the DAOs of DataAccess call, with the parameters they pass.
 -- The SIM_ tables are in 028_SimsObject.sql. The SYS_ tables (SYS_ActionLog, SYS_Department,
 -- SYS_ErrorLog, SYS_GridColumn) and their _Get/_GetAll/_Add/_Delete/_Search (the same procedures
--- as 036_SystemObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH: MariaDB names ignore case) are in
+-- as SystemObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH: MariaDB names ignore case) are in
 -- 036_SystemObject.sql; only their _Update procedures, which SystemObject does not call, are here.
 -- Inside procedures columns are qualified with the alias a, since a parameter named like a
 -- column hides it. Parameters a caller leaves out arrive as NULL.
@@ -208,10 +208,10 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_Search`(IN `ClassSubjectID` BIGINT, IN `Semester` INT, IN `YearID` INT, IN `ClassID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `TheoryQuantity` INT, IN `PracticeQuantity` INT, IN `TestQuantity` INT, IN `DoneQuantity` INT, IN `UnitText` INT, IN `TeachingBy` VARCHAR(255), IN `TeachingAtRoom` VARCHAR(255), IN `TeachingAtRoomPractice` VARCHAR(255), IN `ClassSubjectStatus` INT, IN `ClassSubjectStatusType` INT, IN `BigClassID` VARCHAR(50), IN `StartTestWeek` INT, IN `FinishTestWeek` INT, IN `TestTeacher1` VARCHAR(255), IN `TestTeacher2` VARCHAR(255), IN `TestAtRoom` VARCHAR(255), IN `TestAtRoom2` VARCHAR(255), IN `Days` VARCHAR(255), IN `ClassSubjectSession` INT, IN `DaysOfPractice` VARCHAR(255), IN `ClassSubjectSessionOfPractice` INT, IN `MarkRatio1` DOUBLE, IN `MarkRatio2` DOUBLE, IN `MarkRatio3` DOUBLE, IN `MarkRatio4` DOUBLE, IN `MarkRatio5` DOUBLE, IN `Mark1Number` INT, IN `Mark2Number` INT, IN `TotalFee` INT, IN `OrderIndex` BIGINT, IN `IsLockedMark` TINYINT(1), IN `IsLockedExam1` TINYINT(1), IN `IsLocked` TINYINT(1), IN `IsOldData` TINYINT(1), IN `TheoryQuantityOfTraining` INT, IN `PracticeQuantityOfTraining` INT, IN `TestQuantityOfTraining` INT, IN `MethodTestID` INT, IN `IsContractTeaching` TINYINT(1), IN `IsContractTeachingOfPractice` TINYINT(1), IN `ReplaceTeacherID` VARCHAR(50), IN `ReplaceTeacherIDOfPractice` VARCHAR(255), IN `TeachingPrice` BIGINT, IN `TeachingPriceForPractice` BIGINT)
 BEGIN
-  -- The class's and year's names and the flags are for frmClass_SubjectDetail (041); JSON_TABLE
+  -- The class's and year's names and the flags are for frmClass_SubjectDetail (TrainingPlan); JSON_TABLE
   -- gives the flags the TINYINT(1) type that the data layer reads as bool (the grid's check boxes).
-  -- The subject's mark settings are for frmSubjectMark (034), which reads them on the chosen row;
-  -- the class's office for UClass1 (041), which puts it in its office picker once a row is chosen.
+  -- The subject's mark settings are for frmSubjectMark (StudentManager), which reads them on the chosen row;
+  -- the class's office for UClass1 (TrainingPlan), which puts it in its office picker once a row is chosen.
   SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, c.`ClassShortName`, c.`OfficeID`, y.`YearName` AS `YearText`,
     j1.`SpecialType`, j1.`IsTextMark`, j1.`IsPractice`, j1.`TheoryRatio`, j1.`PracticeRatio`,
     fs.`b` AS `IsSelected`, fd.`b` AS `IsDone`, fg.`b` AS `IsGraduationSubject` FROM `SIM_Class_Subject` a
@@ -601,7 +601,7 @@ END$$
 
 CREATE OR REPLACE PROCEDURE `SIM_Schedule_Search`(IN `ScheduleID` BIGINT, IN `Day` INT, IN `Date` DATETIME, IN `Week` INT, IN `LessionTime` INT, IN `ClassSubjectID` BIGINT, IN `ClassID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `YearID` INT, IN `Semester` INT, IN `TeacherID` VARCHAR(50), IN `RoomID` VARCHAR(50), IN `IsPractice` TINYINT(1), IN `Done` TINYINT(1), IN `LearningSession` INT, IN `AddLession` INT, IN `IsTemplate` TINYINT(1), IN `IsOff` TINYINT(1), IN `IsReplace` TINYINT(1), IN `ScheduleContent` TEXT, IN `Description` TEXT, IN `RequestScheduleID` BIGINT)
 BEGIN
-  -- The short names are for frmScheduleOfClass's quick create (027), which marks the chosen
+  -- The short names are for frmScheduleOfClass's quick create (ScheduleManager), which marks the chosen
   -- teacher's and room's busy lessons with them.
   SELECT a.*, j1.`SubjectName` AS `SubjectName`, j1.`SubjectShortName`, j2.`RoomName` AS `RoomName`, CONCAT_WS(' ', j3.`TeacherFirstName`, j3.`TeacherLastName`) AS `TeacherName`,
     j3.`TeacherShortName` FROM `SIM_Schedule` a
@@ -886,7 +886,7 @@ END$$
 CREATE OR REPLACE PROCEDURE `SIM_SpecialBranch_Subject_Search`(IN `SpecialBranchSubjectID` INT, IN `Semester` INT, IN `Year` INT, IN `SpecialBranchID` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50), IN `TrainingType` VARCHAR(255), IN `CourseID` VARCHAR(50), IN `SubjectID` VARCHAR(50), IN `TheoryQuantity` INT, IN `PracticeQuantity` INT, IN `TestQuantity` INT, IN `UnitText` INT, IN `ExamWeek` INT, IN `Mark1Number` INT, IN `Mark2Number` INT, IN `TheoryFee` INT, IN `PracticeFee` INT, IN `TotalFee` INT)
 BEGIN
   -- Order, the year/semester cells (Semester + semester + year) and IsIgnoreAuto are filled by
-  -- frmSpecialBranch_SubjectDetail (041); JSON_TABLE types IsIgnoreAuto TINYINT(1), read as bool.
+  -- frmSpecialBranch_SubjectDetail (TrainingPlan); JSON_TABLE types IsIgnoreAuto TINYINT(1), read as bool.
   SELECT a.*, j1.`SubjectName` AS `SubjectName`, CAST(NULL AS SIGNED) AS `Order`,
     CAST(NULL AS SIGNED) AS `Semester11`, CAST(NULL AS SIGNED) AS `Semester21`, CAST(NULL AS SIGNED) AS `Semester12`,
     CAST(NULL AS SIGNED) AS `Semester22`, CAST(NULL AS SIGNED) AS `Semester13`, CAST(NULL AS SIGNED) AS `Semester23`,
@@ -1969,7 +1969,7 @@ BEGIN
   SELECT ROW_COUNT();
 END$$
 
--- frmAutoTeacherDivision (041): the class subjects of a year's semester with their subject's
+-- frmAutoTeacherDivision (TrainingPlan): the class subjects of a year's semester with their subject's
 -- group and sessions and their load (Quantity), read back through SIM_Class_Subject.Parse.
 CREATE OR REPLACE PROCEDURE `SIM_Class_Subject_SearchForAutoDivision`(IN `Semester` INT, IN `YearID` INT)
 BEGIN
@@ -1997,7 +1997,7 @@ BEGIN
    ORDER BY t.`TeacherID`;
 END$$
 
--- frmQuickChangeSchedule (027) and frmPublishData (030): schedules by year, semester, weeks,
+-- frmQuickChangeSchedule (ScheduleManager) and frmPublishData (SimsSystem): schedules by year, semester, weeks,
 -- the class filters and the lesson's class subject, teacher and room.
 CREATE OR REPLACE PROCEDURE `SIM_Schedule_MoreSearch`(IN `YearID` INT, IN `Semester` INT, IN `FromWeek` INT, IN `ToWeek` INT,
   IN `ScienceID` VARCHAR(50), IN `CourseID` VARCHAR(50), IN `TrainingType` VARCHAR(50), IN `TrainingLevelID` VARCHAR(50),
@@ -2033,7 +2033,7 @@ END$$
 
 DELIMITER ;
 
--- 027 test schedules and teaching time
+-- ScheduleManager test schedules and teaching time
 -- Lập lịch thi tự động (frmAutoTestSchedule) lays each teacher, class and room out as 18 rows
 -- (periods 0..17) of seven day columns; the lists below start with those columns Day0..Day6 (free:
 -- ''), which the screen reads by position and by name.

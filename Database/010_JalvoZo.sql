@@ -1,4 +1,4 @@
--- 010_JalvoZo: JalvoZo.SystemError (and so every part's error handling) calls SYS_ErrorLog_ADD
+-- JalvoZo: JalvoZo.SystemError (and so every part's error handling) calls SYS_ErrorLog_ADD
 -- with ErrorTypeID, ErrorCaption, ErrorContent, IPError, ActionError, ModuleName, IsFix and
 -- CreatedUser. That procedure and its table SYS_ErrorLog belong to SystemObject.SYS_ErrorLog,
 -- so they are defined once, in 036_SystemObject.sql, taking both callers' parameters.

@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 015_FamObject.
+-- Tables and CRUD procedures for the object classes of FamObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- FAM_Device (015_FamObject/src/FAM_Device.cs)
+-- FAM_Device (FamObject/src/FAM_Device.cs)
 DROP TABLE IF EXISTS `FAM_Device`;
 CREATE TABLE `FAM_Device` (
   `DeviceID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -324,7 +324,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceBranch (015_FamObject/src/FAM_DeviceBranch.cs)
+-- FAM_DeviceBranch (FamObject/src/FAM_DeviceBranch.cs)
 DROP TABLE IF EXISTS `FAM_DeviceBranch`;
 CREATE TABLE `FAM_DeviceBranch` (
   `DeviceBranchID` INT NOT NULL AUTO_INCREMENT,
@@ -442,7 +442,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceCategory (015_FamObject/src/FAM_DeviceCategory.cs)
+-- FAM_DeviceCategory (FamObject/src/FAM_DeviceCategory.cs)
 DROP TABLE IF EXISTS `FAM_DeviceCategory`;
 CREATE TABLE `FAM_DeviceCategory` (
   `DeviceCategoryID` INT NOT NULL AUTO_INCREMENT,
@@ -566,7 +566,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceDep (015_FamObject/src/FAM_DeviceDep.cs)
+-- FAM_DeviceDep (FamObject/src/FAM_DeviceDep.cs)
 DROP TABLE IF EXISTS `FAM_DeviceDep`;
 CREATE TABLE `FAM_DeviceDep` (
   `DeviceDepID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -684,7 +684,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceGroup (015_FamObject/src/FAM_DeviceGroup.cs)
+-- FAM_DeviceGroup (FamObject/src/FAM_DeviceGroup.cs)
 DROP TABLE IF EXISTS `FAM_DeviceGroup`;
 CREATE TABLE `FAM_DeviceGroup` (
   `DeviceGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -808,7 +808,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceKind (015_FamObject/src/FAM_DeviceKind.cs)
+-- FAM_DeviceKind (FamObject/src/FAM_DeviceKind.cs)
 DROP TABLE IF EXISTS `FAM_DeviceKind`;
 CREATE TABLE `FAM_DeviceKind` (
   `DeviceKindID` INT NOT NULL AUTO_INCREMENT,
@@ -932,7 +932,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_DeviceStatus (015_FamObject/src/FAM_DeviceStatus.cs)
+-- FAM_DeviceStatus (FamObject/src/FAM_DeviceStatus.cs)
 DROP TABLE IF EXISTS `FAM_DeviceStatus`;
 CREATE TABLE `FAM_DeviceStatus` (
   `DeviceStatusID` INT NOT NULL AUTO_INCREMENT,
@@ -1050,7 +1050,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_RemoveVoucherDetail (015_FamObject/src/FAM_RemoveVoucherDetail.cs)
+-- FAM_RemoveVoucherDetail (FamObject/src/FAM_RemoveVoucherDetail.cs)
 DROP TABLE IF EXISTS `FAM_RemoveVoucherDetail`;
 CREATE TABLE `FAM_RemoveVoucherDetail` (
   `RemoveVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1203,7 +1203,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- FAM_RepairVoucherDetail (015_FamObject/src/FAM_RepairVoucherDetail.cs)
+-- FAM_RepairVoucherDetail (FamObject/src/FAM_RepairVoucherDetail.cs)
 DROP TABLE IF EXISTS `FAM_RepairVoucherDetail`;
 CREATE TABLE `FAM_RepairVoucherDetail` (
   `RepairVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1368,7 +1368,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 016_FamService: the lists behind the FAM_*Service pickers (no parameters)
+-- written for FamService: the lists behind the FAM_*Service pickers (no parameters)
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `FAM_Device_SearchCbx`()
 BEGIN
@@ -1405,7 +1405,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 014_FamManager (frmRemoveVoucherDetail): a removed device gets its new status and nothing else
+-- written for FamManager (frmRemoveVoucherDetail): a removed device gets its new status and nothing else
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `FAM_Device_UpdateStatus`(
   IN `DeviceID` BIGINT,
@@ -1418,7 +1418,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 014 Fixed-asset screens
+-- FamManager Fixed-asset screens
 -- frmDeviceDetail saves a device, then places it in the device tree (FAM_Device_UpdateNodeTree),
 -- lists the device with its parts (FAM_Device_SearchChildrenTree: the tree list's ID/ParentID,
 -- ParentID 0 for a device with no parent, ParentDeviceCode for its state image) and copies a

@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 021_GeneralObject.
+-- Tables and CRUD procedures for the object classes of GeneralObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- GEN_Area (021_GeneralObject/src/GEN_Area.GeneralObject.cs)
+-- GEN_Area (GeneralObject/src/GEN_Area.GeneralObject.cs)
 DROP TABLE IF EXISTS `GEN_Area`;
 CREATE TABLE `GEN_Area` (
   `AreaID` VARCHAR(255) NOT NULL,
@@ -119,7 +119,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_CerType (021_GeneralObject/src/GEN_CerType.cs, 026_ExamObject/src/GEN_CerType.cs)
+-- GEN_CerType (GeneralObject/src/GEN_CerType.cs, ExamObject/src/GEN_CerType.cs)
 DROP TABLE IF EXISTS `GEN_CerType`;
 CREATE TABLE `GEN_CerType` (
   `CerTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -237,7 +237,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Color (021_GeneralObject/src/GEN_Color.cs)
+-- GEN_Color (GeneralObject/src/GEN_Color.cs)
 DROP TABLE IF EXISTS `GEN_Color`;
 CREATE TABLE `GEN_Color` (
   `ColorID` INT NOT NULL AUTO_INCREMENT,
@@ -355,7 +355,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Company (021_GeneralObject/src/GEN_Company.cs)
+-- GEN_Company (GeneralObject/src/GEN_Company.cs)
 DROP TABLE IF EXISTS `GEN_Company`;
 CREATE TABLE `GEN_Company` (
   `CompanyID` INT NOT NULL AUTO_INCREMENT,
@@ -545,7 +545,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_ComponentFamily (021_GeneralObject/src/GEN_ComponentFamily.cs)
+-- GEN_ComponentFamily (GeneralObject/src/GEN_ComponentFamily.cs)
 DROP TABLE IF EXISTS `GEN_ComponentFamily`;
 CREATE TABLE `GEN_ComponentFamily` (
   `ComponentFamilyID` VARCHAR(255) NOT NULL,
@@ -657,7 +657,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_CostSource (021_GeneralObject/src/GEN_CostSource.cs)
+-- GEN_CostSource (GeneralObject/src/GEN_CostSource.cs)
 DROP TABLE IF EXISTS `GEN_CostSource`;
 CREATE TABLE `GEN_CostSource` (
   `CostSourceID` INT NOT NULL AUTO_INCREMENT,
@@ -775,7 +775,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Country (021_GeneralObject/src/GEN_Country.cs)
+-- GEN_Country (GeneralObject/src/GEN_Country.cs)
 DROP TABLE IF EXISTS `GEN_Country`;
 CREATE TABLE `GEN_Country` (
   `CountryID` VARCHAR(255) NOT NULL,
@@ -881,7 +881,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Degree (021_GeneralObject/src/GEN_Degree.cs)
+-- GEN_Degree (GeneralObject/src/GEN_Degree.cs)
 DROP TABLE IF EXISTS `GEN_Degree`;
 CREATE TABLE `GEN_Degree` (
   `DegreeID` INT NOT NULL AUTO_INCREMENT,
@@ -993,7 +993,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_DegreeTitle (021_GeneralObject/src/GEN_DegreeTitle.cs)
+-- GEN_DegreeTitle (GeneralObject/src/GEN_DegreeTitle.cs)
 DROP TABLE IF EXISTS `GEN_DegreeTitle`;
 CREATE TABLE `GEN_DegreeTitle` (
   `DegreeTitleID` INT NOT NULL AUTO_INCREMENT,
@@ -1105,7 +1105,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_District (021_GeneralObject/src/GEN_District.cs)
+-- GEN_District (GeneralObject/src/GEN_District.cs)
 DROP TABLE IF EXISTS `GEN_District`;
 CREATE TABLE `GEN_District` (
   `DistrictID` VARCHAR(255) NOT NULL,
@@ -1229,7 +1229,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Ethnicity (021_GeneralObject/src/GEN_Ethnicity.cs)
+-- GEN_Ethnicity (GeneralObject/src/GEN_Ethnicity.cs)
 DROP TABLE IF EXISTS `GEN_Ethnicity`;
 CREATE TABLE `GEN_Ethnicity` (
   `EthnicityID` VARCHAR(255) NOT NULL,
@@ -1354,7 +1354,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_FeeType (021_GeneralObject/src/GEN_FeeType.cs)
+-- GEN_FeeType (GeneralObject/src/GEN_FeeType.cs)
 DROP TABLE IF EXISTS `GEN_FeeType`;
 CREATE TABLE `GEN_FeeType` (
   `FeeTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -1478,7 +1478,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_ForeignLanguage (021_GeneralObject/src/GEN_ForeignLanguage.cs)
+-- GEN_ForeignLanguage (GeneralObject/src/GEN_ForeignLanguage.cs)
 DROP TABLE IF EXISTS `GEN_ForeignLanguage`;
 CREATE TABLE `GEN_ForeignLanguage` (
   `ForeignLanguageID` INT NOT NULL AUTO_INCREMENT,
@@ -1602,7 +1602,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Material (021_GeneralObject/src/GEN_Material.cs)
+-- GEN_Material (GeneralObject/src/GEN_Material.cs)
 DROP TABLE IF EXISTS `GEN_Material`;
 CREATE TABLE `GEN_Material` (
   `MaterialID` INT NOT NULL AUTO_INCREMENT,
@@ -1720,7 +1720,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_PersonTitle (021_GeneralObject/src/GEN_PersonTitle.cs)
+-- GEN_PersonTitle (GeneralObject/src/GEN_PersonTitle.cs)
 DROP TABLE IF EXISTS `GEN_PersonTitle`;
 CREATE TABLE `GEN_PersonTitle` (
   `PersonTitleID` INT NOT NULL,
@@ -1844,7 +1844,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Position (021_GeneralObject/src/GEN_Position.cs)
+-- GEN_Position (GeneralObject/src/GEN_Position.cs)
 DROP TABLE IF EXISTS `GEN_Position`;
 CREATE TABLE `GEN_Position` (
   `PositionID` VARCHAR(255) NOT NULL,
@@ -1968,7 +1968,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_PositionGroup (021_GeneralObject/src/GEN_PositionGroup.cs)
+-- GEN_PositionGroup (GeneralObject/src/GEN_PositionGroup.cs)
 DROP TABLE IF EXISTS `GEN_PositionGroup`;
 CREATE TABLE `GEN_PositionGroup` (
   `PositionGroupID` INT NOT NULL,
@@ -2092,7 +2092,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_PreferentialObject (021_GeneralObject/src/GEN_PreferentialObject.cs)
+-- GEN_PreferentialObject (GeneralObject/src/GEN_PreferentialObject.cs)
 DROP TABLE IF EXISTS `GEN_PreferentialObject`;
 CREATE TABLE `GEN_PreferentialObject` (
   `PreferentialObjectID` VARCHAR(255) NOT NULL,
@@ -2211,7 +2211,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Province (021_GeneralObject/src/GEN_Province.cs)
+-- GEN_Province (GeneralObject/src/GEN_Province.cs)
 DROP TABLE IF EXISTS `GEN_Province`;
 CREATE TABLE `GEN_Province` (
   `ProvinceID` VARCHAR(255) NOT NULL,
@@ -2330,7 +2330,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Regulation (021_GeneralObject/src/GEN_Regulation.cs)
+-- GEN_Regulation (GeneralObject/src/GEN_Regulation.cs)
 DROP TABLE IF EXISTS `GEN_Regulation`;
 CREATE TABLE `GEN_Regulation` (
   `RegulationID` VARCHAR(255) NOT NULL,
@@ -2436,7 +2436,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_RelationType (021_GeneralObject/src/GEN_RelationType.cs)
+-- GEN_RelationType (GeneralObject/src/GEN_RelationType.cs)
 DROP TABLE IF EXISTS `GEN_RelationType`;
 CREATE TABLE `GEN_RelationType` (
   `RelationTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -2560,7 +2560,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Religion (021_GeneralObject/src/GEN_Religion.cs)
+-- GEN_Religion (GeneralObject/src/GEN_Religion.cs)
 DROP TABLE IF EXISTS `GEN_Religion`;
 CREATE TABLE `GEN_Religion` (
   `ReligionID` VARCHAR(255) NOT NULL,
@@ -2672,7 +2672,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_RewardForm (021_GeneralObject/src/GEN_RewardForm.cs)
+-- GEN_RewardForm (GeneralObject/src/GEN_RewardForm.cs)
 DROP TABLE IF EXISTS `GEN_RewardForm`;
 CREATE TABLE `GEN_RewardForm` (
   `RewardFormID` VARCHAR(255) NOT NULL,
@@ -2767,7 +2767,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_RewardTitle (021_GeneralObject/src/GEN_RewardTitle.cs)
+-- GEN_RewardTitle (GeneralObject/src/GEN_RewardTitle.cs)
 DROP TABLE IF EXISTS `GEN_RewardTitle`;
 CREATE TABLE `GEN_RewardTitle` (
   `RewardTitleID` INT NOT NULL AUTO_INCREMENT,
@@ -2891,7 +2891,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_SanctionForm (021_GeneralObject/src/GEN_SanctionForm.cs)
+-- GEN_SanctionForm (GeneralObject/src/GEN_SanctionForm.cs)
 DROP TABLE IF EXISTS `GEN_SanctionForm`;
 CREATE TABLE `GEN_SanctionForm` (
   `SanctionFormID` VARCHAR(255) NOT NULL,
@@ -2991,7 +2991,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Size (021_GeneralObject/src/GEN_Size.cs)
+-- GEN_Size (GeneralObject/src/GEN_Size.cs)
 DROP TABLE IF EXISTS `GEN_Size`;
 CREATE TABLE `GEN_Size` (
   `SizeID` INT NOT NULL AUTO_INCREMENT,
@@ -3109,7 +3109,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_SourceInfo (021_GeneralObject/src/GEN_SourceInfo.cs)
+-- GEN_SourceInfo (GeneralObject/src/GEN_SourceInfo.cs)
 DROP TABLE IF EXISTS `GEN_SourceInfo`;
 CREATE TABLE `GEN_SourceInfo` (
   `SourceInfoID` INT NOT NULL AUTO_INCREMENT,
@@ -3221,7 +3221,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_SpecialJob (021_GeneralObject/src/GEN_SpecialJob.cs)
+-- GEN_SpecialJob (GeneralObject/src/GEN_SpecialJob.cs)
 DROP TABLE IF EXISTS `GEN_SpecialJob`;
 CREATE TABLE `GEN_SpecialJob` (
   `SpecialJobID` INT NOT NULL AUTO_INCREMENT,
@@ -3345,7 +3345,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_StudentCerType (021_GeneralObject/src/GEN_StudentCerType.cs)
+-- GEN_StudentCerType (GeneralObject/src/GEN_StudentCerType.cs)
 DROP TABLE IF EXISTS `GEN_StudentCerType`;
 CREATE TABLE `GEN_StudentCerType` (
   `CerTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -3463,7 +3463,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Style (021_GeneralObject/src/GEN_Style.cs)
+-- GEN_Style (GeneralObject/src/GEN_Style.cs)
 DROP TABLE IF EXISTS `GEN_Style`;
 CREATE TABLE `GEN_Style` (
   `StyleID` INT NOT NULL AUTO_INCREMENT,
@@ -3587,7 +3587,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_TrainingForm (021_GeneralObject/src/GEN_TrainingForm.cs)
+-- GEN_TrainingForm (GeneralObject/src/GEN_TrainingForm.cs)
 DROP TABLE IF EXISTS `GEN_TrainingForm`;
 CREATE TABLE `GEN_TrainingForm` (
   `TrainingFormID` INT NOT NULL AUTO_INCREMENT,
@@ -3711,7 +3711,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Unit (021_GeneralObject/src/GEN_Unit.cs)
+-- GEN_Unit (GeneralObject/src/GEN_Unit.cs)
 DROP TABLE IF EXISTS `GEN_Unit`;
 CREATE TABLE `GEN_Unit` (
   `UnitID` INT NOT NULL AUTO_INCREMENT,
@@ -3835,7 +3835,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_UnitRewar (021_GeneralObject/src/GEN_UnitRewar.cs)
+-- GEN_UnitRewar (GeneralObject/src/GEN_UnitRewar.cs)
 DROP TABLE IF EXISTS `GEN_UnitRewar`;
 CREATE TABLE `GEN_UnitRewar` (
   `UnitRewarID` INT NOT NULL AUTO_INCREMENT,
@@ -3941,7 +3941,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Village (021_GeneralObject/src/GEN_Village.cs)
+-- GEN_Village (GeneralObject/src/GEN_Village.cs)
 DROP TABLE IF EXISTS `GEN_Village`;
 CREATE TABLE `GEN_Village` (
   `VillageID` VARCHAR(255) NOT NULL,
@@ -4068,7 +4068,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_ViolationType (021_GeneralObject/src/GEN_ViolationType.cs)
+-- GEN_ViolationType (GeneralObject/src/GEN_ViolationType.cs)
 DROP TABLE IF EXISTS `GEN_ViolationType`;
 CREATE TABLE `GEN_ViolationType` (
   `ViolationTypeID` VARCHAR(255) NOT NULL,
@@ -4168,7 +4168,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- GEN_Ward (021_GeneralObject/src/GEN_Ward.cs)
+-- GEN_Ward (GeneralObject/src/GEN_Ward.cs)
 DROP TABLE IF EXISTS `GEN_Ward`;
 CREATE TABLE `GEN_Ward` (
   `WardID` VARCHAR(255) NOT NULL,

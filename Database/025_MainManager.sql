@@ -1,4 +1,4 @@
--- 025_MainManager: the system variables that the main window checks (SystemTables.Check), read
+-- MainManager: the system variables that the main window checks (SystemTables.Check), read
 -- at login through SPT_SYSTEM_VAR as VAR_CODE / VAR_VALUE rows.
 DROP TABLE IF EXISTS SYS_Variable;
 CREATE TABLE SYS_Variable (

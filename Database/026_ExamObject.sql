@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 026_ExamObject.
+-- Tables and CRUD procedures for the object classes of ExamObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- EXM_Answer (026_ExamObject/src/EXM_Answer.cs)
+-- EXM_Answer (ExamObject/src/EXM_Answer.cs)
 DROP TABLE IF EXISTS `EXM_Answer`;
 CREATE TABLE `EXM_Answer` (
   `AnswerID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -109,7 +109,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_DoneExam (026_ExamObject/src/EXM_DoneExam.cs)
+-- EXM_DoneExam (ExamObject/src/EXM_DoneExam.cs)
 DROP TABLE IF EXISTS `EXM_DoneExam`;
 CREATE TABLE `EXM_DoneExam` (
   `DoneExamID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -346,7 +346,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_DoneExamDetail (026_ExamObject/src/EXM_DoneExamDetail.cs)
+-- EXM_DoneExamDetail (ExamObject/src/EXM_DoneExamDetail.cs)
 DROP TABLE IF EXISTS `EXM_DoneExamDetail`;
 CREATE TABLE `EXM_DoneExamDetail` (
   `DoneExamDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -472,7 +472,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_Exam (026_ExamObject/src/EXM_Exam.cs)
+-- EXM_Exam (ExamObject/src/EXM_Exam.cs)
 DROP TABLE IF EXISTS `EXM_Exam`;
 CREATE TABLE `EXM_Exam` (
   `ExamID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -641,7 +641,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_ExamDetail (026_ExamObject/src/EXM_ExamDetail.cs)
+-- EXM_ExamDetail (ExamObject/src/EXM_ExamDetail.cs)
 DROP TABLE IF EXISTS `EXM_ExamDetail`;
 CREATE TABLE `EXM_ExamDetail` (
   `ExamDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -745,7 +745,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_ExamSchema (026_ExamObject/src/EXM_ExamSchema.cs)
+-- EXM_ExamSchema (ExamObject/src/EXM_ExamSchema.cs)
 DROP TABLE IF EXISTS `EXM_ExamSchema`;
 CREATE TABLE `EXM_ExamSchema` (
   `ExamSchemaID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -922,7 +922,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_ExamSchemaDetail (026_ExamObject/src/EXM_ExamSchemaDetail.cs)
+-- EXM_ExamSchemaDetail (ExamObject/src/EXM_ExamSchemaDetail.cs)
 DROP TABLE IF EXISTS `EXM_ExamSchemaDetail`;
 CREATE TABLE `EXM_ExamSchemaDetail` (
   `ExamSchemaDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1120,7 +1120,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_ExamSchemaDetail_LoreMatrix (026_ExamObject/src/EXM_ExamSchemaDetail_LoreMatrix.cs)
+-- EXM_ExamSchemaDetail_LoreMatrix (ExamObject/src/EXM_ExamSchemaDetail_LoreMatrix.cs)
 DROP TABLE IF EXISTS `EXM_ExamSchemaDetail_LoreMatrix`;
 CREATE TABLE `EXM_ExamSchemaDetail_LoreMatrix` (
   `ExamSchemaDetail_LoreMatrixID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1207,7 +1207,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_Lesson (026_ExamObject/src/EXM_Lesson.cs)
+-- EXM_Lesson (ExamObject/src/EXM_Lesson.cs)
 DROP TABLE IF EXISTS `EXM_Lesson`;
 CREATE TABLE `EXM_Lesson` (
   `LessonID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1337,7 +1337,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_LoreLevel (026_ExamObject/src/EXM_LoreLevel.cs)
+-- EXM_LoreLevel (ExamObject/src/EXM_LoreLevel.cs)
 DROP TABLE IF EXISTS `EXM_LoreLevel`;
 CREATE TABLE `EXM_LoreLevel` (
   `LoreLevelID` INT NOT NULL AUTO_INCREMENT,
@@ -1455,7 +1455,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_LoreMatrix (026_ExamObject/src/EXM_LoreMatrix.cs)
+-- EXM_LoreMatrix (ExamObject/src/EXM_LoreMatrix.cs)
 DROP TABLE IF EXISTS `EXM_LoreMatrix`;
 CREATE TABLE `EXM_LoreMatrix` (
   `LoreMatrixID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1561,7 +1561,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_PrintSameExam (026_ExamObject/src/EXM_PrintSameExam.cs)
+-- EXM_PrintSameExam (ExamObject/src/EXM_PrintSameExam.cs)
 DROP TABLE IF EXISTS `EXM_PrintSameExam`;
 CREATE TABLE `EXM_PrintSameExam` (
   `PrintSameExamID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1679,7 +1679,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_Question (026_ExamObject/src/EXM_Question.cs)
+-- EXM_Question (ExamObject/src/EXM_Question.cs)
 DROP TABLE IF EXISTS `EXM_Question`;
 CREATE TABLE `EXM_Question` (
   `QuestionID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1892,7 +1892,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_QuestionBank (026_ExamObject/src/EXM_QuestionBank.cs)
+-- EXM_QuestionBank (ExamObject/src/EXM_QuestionBank.cs)
 DROP TABLE IF EXISTS `EXM_QuestionBank`;
 CREATE TABLE `EXM_QuestionBank` (
   `QuestionBankID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2052,7 +2052,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_QuestionGroup (026_ExamObject/src/EXM_QuestionGroup.cs)
+-- EXM_QuestionGroup (ExamObject/src/EXM_QuestionGroup.cs)
 DROP TABLE IF EXISTS `EXM_QuestionGroup`;
 CREATE TABLE `EXM_QuestionGroup` (
   `QuestionGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -2194,7 +2194,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_QuestionLevel (026_ExamObject/src/EXM_QuestionLevel.cs)
+-- EXM_QuestionLevel (ExamObject/src/EXM_QuestionLevel.cs)
 DROP TABLE IF EXISTS `EXM_QuestionLevel`;
 CREATE TABLE `EXM_QuestionLevel` (
   `QuestionLevelID` INT NOT NULL AUTO_INCREMENT,
@@ -2318,7 +2318,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_QuestionType (026_ExamObject/src/EXM_QuestionType.cs)
+-- EXM_QuestionType (ExamObject/src/EXM_QuestionType.cs)
 DROP TABLE IF EXISTS `EXM_QuestionType`;
 CREATE TABLE `EXM_QuestionType` (
   `QuestionTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -2442,7 +2442,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_RatingMark (026_ExamObject/src/EXM_RatingMark.cs)
+-- EXM_RatingMark (ExamObject/src/EXM_RatingMark.cs)
 DROP TABLE IF EXISTS `EXM_RatingMark`;
 CREATE TABLE `EXM_RatingMark` (
   `RatingMarkID` INT NOT NULL AUTO_INCREMENT,
@@ -2578,7 +2578,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_SameExam (026_ExamObject/src/EXM_SameExam.cs)
+-- EXM_SameExam (ExamObject/src/EXM_SameExam.cs)
 DROP TABLE IF EXISTS `EXM_SameExam`;
 CREATE TABLE `EXM_SameExam` (
   `Quantity` INT NULL,
@@ -2681,7 +2681,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_SameExamDetail (026_ExamObject/src/EXM_SameExamDetail.cs)
+-- EXM_SameExamDetail (ExamObject/src/EXM_SameExamDetail.cs)
 DROP TABLE IF EXISTS `EXM_SameExamDetail`;
 CREATE TABLE `EXM_SameExamDetail` (
   `SameExamDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2789,7 +2789,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_SameExamDetail_Answer (026_ExamObject/src/EXM_SameExamDetail_Answer.cs)
+-- EXM_SameExamDetail_Answer (ExamObject/src/EXM_SameExamDetail_Answer.cs)
 DROP TABLE IF EXISTS `EXM_SameExamDetail_Answer`;
 CREATE TABLE `EXM_SameExamDetail_Answer` (
   `SameExamID` BIGINT NOT NULL,
@@ -2875,7 +2875,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_TestSchedule_Exam (026_ExamObject/src/EXM_TestSchedule_Exam.cs)
+-- EXM_TestSchedule_Exam (ExamObject/src/EXM_TestSchedule_Exam.cs)
 DROP TABLE IF EXISTS `EXM_TestSchedule_Exam`;
 CREATE TABLE `EXM_TestSchedule_Exam` (
   `TestSchedule_ExamID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2960,7 +2960,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- EXM_TestSchedule_SameExam (026_ExamObject/src/EXM_TestSchedule_SameExam.cs)
+-- EXM_TestSchedule_SameExam (ExamObject/src/EXM_TestSchedule_SameExam.cs)
 DROP TABLE IF EXISTS `EXM_TestSchedule_SameExam`;
 CREATE TABLE `EXM_TestSchedule_SameExam` (
   `TestSchedule_SameExamID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3045,7 +3045,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 013_ExamService: the lists behind the EXM_*Service pickers (no parameters)
+-- written for ExamService: the lists behind the EXM_*Service pickers (no parameters)
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `EXM_Exam_SearchCBX`()
 BEGIN
@@ -3077,7 +3077,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 012 Exam screens: original exams, exam schemas, lore matrix, exams shared to test schedules,
+-- ExamManager Exam screens: original exams, exam schemas, lore matrix, exams shared to test schedules,
 -- and the select dialogs they open.
 DELIMITER $$
 -- Lore matrix entries for the pick list and for ULoreMatrix's lookup: by ID, by subject, or by
@@ -3263,7 +3263,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 012 other exam screens: equivalent exams made from an original (frmSameExam), and the
+-- ExamManager other exam screens: equivalent exams made from an original (frmSameExam), and the
 -- statistics of original and equivalent exams taken or not yet taken (Statistic/*).
 DELIMITER $$
 -- An exam counts as taken once a student has done one of its equivalent exams, or once it or one

@@ -1,5 +1,5 @@
--- Tables of the SimsObject classes (028_SimsObject/src/SIM_*.cs): one block per table, its columns
--- the class's C_ constants. Where 004_BO has a class of the same name, the columns that only BO
+-- Tables of the SimsObject classes (SimsObject/src/SIM_*.cs): one block per table, its columns
+-- the class's C_ constants. Where BO has a class of the same name, the columns that only BO
 -- reads are added too (noted in the block). The BO procedures on these tables are in
 -- 009_DataAccess.sql; MariaDB procedure names ignore case, so <Table>_GET/_GETALL/_ADD/_DELETE/_SEARCH
 -- are the same procedures as BO's _Get/_GetAll/_Add/_Delete/_Search, written there to serve both callers.
@@ -12,7 +12,7 @@
 --  SIM_Teacher_CheckFreeTime, SIM_TeachingPlan_DeleteList
 -- The other SIM_ tables and their CRUD procedures are generated from the SimsObject classes.
 
--- SIM_Area (028_SimsObject/src/SIM_Area.cs)
+-- SIM_Area (SimsObject/src/SIM_Area.cs)
 -- AreaID, OfficeID: text, as BO's screens type these codes in (SimsObject's int keys still fit)
 -- BO.SIM_Area reads CreatedBy = CreatedUser, CreatedAt = CreatedDate, ModifiedBy = UpdatedUser, ModifiedAt = UpdatedDate (aliased in the 009_DataAccess.sql procedures)
 -- SIM_Area_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
@@ -60,7 +60,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Branch (028_SimsObject/src/SIM_Branch.cs)
+-- SIM_Branch (SimsObject/src/SIM_Branch.cs)
 -- SIM_Branch_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Branch`;
 CREATE TABLE `SIM_Branch` (
@@ -99,7 +99,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Class (028_SimsObject/src/SIM_Class.cs)
+-- SIM_Class (SimsObject/src/SIM_Class.cs)
 -- SIM_Class_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Class`;
 CREATE TABLE `SIM_Class` (
@@ -246,7 +246,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Class_MonthInfo (028_SimsObject/src/SIM_Class_MonthInfo.cs)
+-- SIM_Class_MonthInfo (SimsObject/src/SIM_Class_MonthInfo.cs)
 DROP TABLE IF EXISTS `SIM_Class_MonthInfo`;
 CREATE TABLE `SIM_Class_MonthInfo` (
   `ClassID` VARCHAR(255) NOT NULL,
@@ -357,7 +357,7 @@ CREATE OR REPLACE PROCEDURE `SIM_Class_MonthInfo_SEARCH`(
   IN `Month` DATETIME
 )
 BEGIN
-  -- frmClass_MonthInfo (041): every class of the checked faculties, courses and levels (comma
+  -- frmClass_MonthInfo (TrainingPlan): every class of the checked faculties, courses and levels (comma
   -- lists, empty for all) and of the training type, with its figures of the month. ClassID1 is
   -- the class; ClassID is empty where the month has no figures yet, and Month, YearID and
   -- Semester are then those asked for, so that the screen's save adds them.
@@ -378,7 +378,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Class_Subject (028_SimsObject/src/SIM_Class_Subject.cs)
+-- SIM_Class_Subject (SimsObject/src/SIM_Class_Subject.cs)
 -- SIM_Class_Subject_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Class_Subject`;
 CREATE TABLE `SIM_Class_Subject` (
@@ -552,7 +552,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Class_Subject_BeforeSubject (028_SimsObject/src/SIM_Class_Subject_BeforeSubject.cs)
+-- SIM_Class_Subject_BeforeSubject (SimsObject/src/SIM_Class_Subject_BeforeSubject.cs)
 -- SIM_Class_Subject_BeforeSubject_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Class_Subject_BeforeSubject`;
 CREATE TABLE `SIM_Class_Subject_BeforeSubject` (
@@ -573,7 +573,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Class_Subject_Charge (028_SimsObject/src/SIM_Class_Subject_Charge.cs)
+-- SIM_Class_Subject_Charge (SimsObject/src/SIM_Class_Subject_Charge.cs)
 DROP TABLE IF EXISTS `SIM_Class_Subject_Charge`;
 CREATE TABLE `SIM_Class_Subject_Charge` (
   `ClassSubjectID` BIGINT NOT NULL,
@@ -823,7 +823,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Course (028_SimsObject/src/SIM_Course.cs)
+-- SIM_Course (SimsObject/src/SIM_Course.cs)
 -- BO.SIM_Course also reads: StartYear, FinishYear
 -- CourseID: text, as BO's screens type these codes in (SimsObject's int keys still fit)
 -- BO.SIM_Course reads CreatedBy = CreatedUser, CreatedAt = CreatedDate, ModifiedBy = UpdatedUser, ModifiedAt = UpdatedDate (aliased in the 009_DataAccess.sql procedures)
@@ -898,7 +898,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_DateChecking (028_SimsObject/src/SIM_DateChecking.cs)
+-- SIM_DateChecking (SimsObject/src/SIM_DateChecking.cs)
 DROP TABLE IF EXISTS `SIM_DateChecking`;
 CREATE TABLE `SIM_DateChecking` (
   `DateCheckingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1058,7 +1058,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Dorm (028_SimsObject/src/SIM_Dorm.cs)
+-- SIM_Dorm (SimsObject/src/SIM_Dorm.cs)
 DROP TABLE IF EXISTS `SIM_Dorm`;
 CREATE TABLE `SIM_Dorm` (
   `DormID` VARCHAR(255) NOT NULL,
@@ -1164,7 +1164,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_DormBed (028_SimsObject/src/SIM_DormBed.cs)
+-- SIM_DormBed (SimsObject/src/SIM_DormBed.cs)
 DROP TABLE IF EXISTS `SIM_DormBed`;
 CREATE TABLE `SIM_DormBed` (
   `DormBedID` VARCHAR(255) NOT NULL,
@@ -1270,7 +1270,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ExamDate (028_SimsObject/src/SIM_ExamDate.cs)
+-- SIM_ExamDate (SimsObject/src/SIM_ExamDate.cs)
 DROP TABLE IF EXISTS `SIM_ExamDate`;
 CREATE TABLE `SIM_ExamDate` (
   `ExamDateID` INT NOT NULL AUTO_INCREMENT,
@@ -1418,7 +1418,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ExamSchedule (028_SimsObject/src/SIM_ExamSchedule.cs)
+-- SIM_ExamSchedule (SimsObject/src/SIM_ExamSchedule.cs)
 DROP TABLE IF EXISTS `SIM_ExamSchedule`;
 CREATE TABLE `SIM_ExamSchedule` (
   `ExamScheduleID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1530,7 +1530,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_GraduationExamReview (028_SimsObject/src/SIM_GraduationExamReview.cs)
+-- SIM_GraduationExamReview (SimsObject/src/SIM_GraduationExamReview.cs)
 DROP TABLE IF EXISTS `SIM_GraduationExamReview`;
 CREATE TABLE `SIM_GraduationExamReview` (
   `StudentID` BIGINT NOT NULL,
@@ -1649,7 +1649,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_GraduationResult (028_SimsObject/src/SIM_GraduationResult.cs)
+-- SIM_GraduationResult (SimsObject/src/SIM_GraduationResult.cs)
 DROP TABLE IF EXISTS `SIM_GraduationResult`;
 CREATE TABLE `SIM_GraduationResult` (
   `GraduationResultID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1905,7 +1905,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_GraduationResult_Subject (028_SimsObject/src/SIM_GraduationResult_Subject.cs)
+-- SIM_GraduationResult_Subject (SimsObject/src/SIM_GraduationResult_Subject.cs)
 DROP TABLE IF EXISTS `SIM_GraduationResult_Subject`;
 CREATE TABLE `SIM_GraduationResult_Subject` (
   `StudentID` BIGINT NOT NULL,
@@ -1986,7 +1986,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_HistoryPrintCer (028_SimsObject/src/SIM_HistoryPrintCer.cs)
+-- SIM_HistoryPrintCer (SimsObject/src/SIM_HistoryPrintCer.cs)
 DROP TABLE IF EXISTS `SIM_HistoryPrintCer`;
 CREATE TABLE `SIM_HistoryPrintCer` (
   `HistoryPrintCerID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2089,7 +2089,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_LearningLevel (028_SimsObject/src/SIM_LearningLevel.cs)
+-- SIM_LearningLevel (SimsObject/src/SIM_LearningLevel.cs)
 DROP TABLE IF EXISTS `SIM_LearningLevel`;
 CREATE TABLE `SIM_LearningLevel` (
   `LearningLevelID` INT NOT NULL AUTO_INCREMENT,
@@ -2201,7 +2201,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_LearningLevel_TraininigLevel (028_SimsObject/src/SIM_LearningLevel_TraininigLevel.cs)
+-- SIM_LearningLevel_TraininigLevel (SimsObject/src/SIM_LearningLevel_TraininigLevel.cs)
 DROP TABLE IF EXISTS `SIM_LearningLevel_TraininigLevel`;
 CREATE TABLE `SIM_LearningLevel_TraininigLevel` (
   `LearningLevel_TrainingLevelID` INT NOT NULL AUTO_INCREMENT,
@@ -2286,7 +2286,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_LearningSession (028_SimsObject/src/SIM_LearningSession.cs)
+-- SIM_LearningSession (SimsObject/src/SIM_LearningSession.cs)
 DROP TABLE IF EXISTS `SIM_LearningSession`;
 CREATE TABLE `SIM_LearningSession` (
   `LearningSessionID` INT NOT NULL AUTO_INCREMENT,
@@ -2405,7 +2405,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_LevelStudent (028_SimsObject/src/SIM_LevelStudent.cs)
+-- SIM_LevelStudent (SimsObject/src/SIM_LevelStudent.cs)
 DROP TABLE IF EXISTS `SIM_LevelStudent`;
 CREATE TABLE `SIM_LevelStudent` (
   `LevelStudentID` INT NOT NULL AUTO_INCREMENT,
@@ -2511,7 +2511,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_MealChecking (028_SimsObject/src/SIM_MealChecking.cs)
+-- SIM_MealChecking (SimsObject/src/SIM_MealChecking.cs)
 DROP TABLE IF EXISTS `SIM_MealChecking`;
 CREATE TABLE `SIM_MealChecking` (
   `MealCheckingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2833,7 +2833,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_MethodTest (028_SimsObject/src/SIM_MethodTest.cs)
+-- SIM_MethodTest (SimsObject/src/SIM_MethodTest.cs)
 DROP TABLE IF EXISTS `SIM_MethodTest`;
 CREATE TABLE `SIM_MethodTest` (
   `MethodTestID` INT NOT NULL AUTO_INCREMENT,
@@ -2963,7 +2963,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_MonthEthicMark (028_SimsObject/src/SIM_MonthEthicMark.cs)
+-- SIM_MonthEthicMark (SimsObject/src/SIM_MonthEthicMark.cs)
 DROP TABLE IF EXISTS `SIM_MonthEthicMark`;
 CREATE TABLE `SIM_MonthEthicMark` (
   `StudentID` BIGINT NOT NULL,
@@ -3112,7 +3112,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_MoveStudent (028_SimsObject/src/SIM_MoveStudent.cs)
+-- SIM_MoveStudent (SimsObject/src/SIM_MoveStudent.cs)
 DROP TABLE IF EXISTS `SIM_MoveStudent`;
 CREATE TABLE `SIM_MoveStudent` (
   `MoveStudentID` INT NOT NULL AUTO_INCREMENT,
@@ -3241,7 +3241,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Office (028_SimsObject/src/SIM_Office.cs)
+-- SIM_Office (SimsObject/src/SIM_Office.cs)
 -- OfficeID: text, as BO's screens type these codes in (SimsObject's int keys still fit)
 -- SIM_Office_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Office`;
@@ -3309,7 +3309,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Promotion (028_SimsObject/src/SIM_Promotion.cs)
+-- SIM_Promotion (SimsObject/src/SIM_Promotion.cs)
 DROP TABLE IF EXISTS `SIM_Promotion`;
 CREATE TABLE `SIM_Promotion` (
   `PromotionID` INT NOT NULL AUTO_INCREMENT,
@@ -3457,7 +3457,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_RatioPosition (028_SimsObject/src/SIM_RatioPosition.cs)
+-- SIM_RatioPosition (SimsObject/src/SIM_RatioPosition.cs)
 DROP TABLE IF EXISTS `SIM_RatioPosition`;
 CREATE TABLE `SIM_RatioPosition` (
   `RatioPositionID` INT NOT NULL AUTO_INCREMENT,
@@ -3557,7 +3557,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ReRegister (028_SimsObject/src/SIM_ReRegister.cs)
+-- SIM_ReRegister (SimsObject/src/SIM_ReRegister.cs)
 DROP TABLE IF EXISTS `SIM_ReRegister`;
 CREATE TABLE `SIM_ReRegister` (
   `ReRegisterID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3681,7 +3681,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ReferenceClass (028_SimsObject/src/SIM_ReferenceClass.cs)
+-- SIM_ReferenceClass (SimsObject/src/SIM_ReferenceClass.cs)
 DROP TABLE IF EXISTS `SIM_ReferenceClass`;
 CREATE TABLE `SIM_ReferenceClass` (
   `YearID` INT NOT NULL,
@@ -3774,7 +3774,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_RegisterDorm (028_SimsObject/src/SIM_RegisterDorm.generated.cs)
+-- SIM_RegisterDorm (SimsObject/src/SIM_RegisterDorm.generated.cs)
 DROP TABLE IF EXISTS `SIM_RegisterDorm`;
 CREATE TABLE `SIM_RegisterDorm` (
   `RegisterDormID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3909,7 +3909,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_RegisterGraduationPractice (028_SimsObject/src/SIM_RegisterGraduationPractice.cs)
+-- SIM_RegisterGraduationPractice (SimsObject/src/SIM_RegisterGraduationPractice.cs)
 DROP TABLE IF EXISTS `SIM_RegisterGraduationPractice`;
 CREATE TABLE `SIM_RegisterGraduationPractice` (
   `RegisterGraduationPracticeID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4027,7 +4027,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_RegisterLogicClass (028_SimsObject/src/SIM_RegisterLogicClass.cs)
+-- SIM_RegisterLogicClass (SimsObject/src/SIM_RegisterLogicClass.cs)
 DROP TABLE IF EXISTS `SIM_RegisterLogicClass`;
 CREATE TABLE `SIM_RegisterLogicClass` (
   `RegisterLogicClassID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4139,7 +4139,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Regulation (028_SimsObject/src/SIM_Regulation.cs)
+-- SIM_Regulation (SimsObject/src/SIM_Regulation.cs)
 DROP TABLE IF EXISTS `SIM_Regulation`;
 CREATE TABLE `SIM_Regulation` (
   `RegulationName` VARCHAR(255) NOT NULL,
@@ -4233,7 +4233,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_RequestSchedule (028_SimsObject/src/SIM_RequestSchedule.cs)
+-- SIM_RequestSchedule (SimsObject/src/SIM_RequestSchedule.cs)
 DROP TABLE IF EXISTS `SIM_RequestSchedule`;
 CREATE TABLE `SIM_RequestSchedule` (
   `RequestScheduleID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4483,7 +4483,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ReviewContinueLearning (028_SimsObject/src/SIM_ReviewContinueLearning.cs)
+-- SIM_ReviewContinueLearning (SimsObject/src/SIM_ReviewContinueLearning.cs)
 DROP TABLE IF EXISTS `SIM_ReviewContinueLearning`;
 CREATE TABLE `SIM_ReviewContinueLearning` (
   `ReviewContinueID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4631,7 +4631,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Reward (028_SimsObject/src/SIM_Reward.cs)
+-- SIM_Reward (SimsObject/src/SIM_Reward.cs)
 DROP TABLE IF EXISTS `SIM_Reward`;
 CREATE TABLE `SIM_Reward` (
   `StudentID` BIGINT NOT NULL,
@@ -4762,7 +4762,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Room (028_SimsObject/src/SIM_Room.cs)
+-- SIM_Room (SimsObject/src/SIM_Room.cs)
 -- BO.SIM_Room also reads: SizeForLearning, SizeForTesting, IsPracticeRoom, AllowScheduling, AllowTestScheduling, AllowDuplicateScheduling, DepartmentID
 -- RoomID, AreaID: text, as BO's screens type these codes in (SimsObject's int keys still fit)
 -- BO.SIM_Room reads CreatedBy = CreatedUser, CreatedAt = CreatedDate, ModifiedBy = UpdatedUser, ModifiedAt = UpdatedDate (aliased in the 009_DataAccess.sql procedures)
@@ -4824,7 +4824,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Sanction (028_SimsObject/src/SIM_Sanction.cs)
+-- SIM_Sanction (SimsObject/src/SIM_Sanction.cs)
 DROP TABLE IF EXISTS `SIM_Sanction`;
 CREATE TABLE `SIM_Sanction` (
   `SanctionID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4990,7 +4990,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SanctionReview (028_SimsObject/src/SIM_SanctionReview.cs)
+-- SIM_SanctionReview (SimsObject/src/SIM_SanctionReview.cs)
 DROP TABLE IF EXISTS `SIM_SanctionReview`;
 CREATE TABLE `SIM_SanctionReview` (
   `SanctionReviewID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5132,7 +5132,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScanMark (028_SimsObject/src/SIM_ScanMark.cs)
+-- SIM_ScanMark (SimsObject/src/SIM_ScanMark.cs)
 DROP TABLE IF EXISTS `SIM_ScanMark`;
 CREATE TABLE `SIM_ScanMark` (
   `ScanMarkID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5232,7 +5232,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScanMarkDetail (028_SimsObject/src/SIM_ScanMarkDetail.cs)
+-- SIM_ScanMarkDetail (SimsObject/src/SIM_ScanMarkDetail.cs)
 DROP TABLE IF EXISTS `SIM_ScanMarkDetail`;
 CREATE TABLE `SIM_ScanMarkDetail` (
   `ScanMarkDataID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5358,7 +5358,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScanMarkFile (028_SimsObject/src/SIM_ScanMarkFile.cs)
+-- SIM_ScanMarkFile (SimsObject/src/SIM_ScanMarkFile.cs)
 DROP TABLE IF EXISTS `SIM_ScanMarkFile`;
 CREATE TABLE `SIM_ScanMarkFile` (
   `ScanMarkFileID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5476,7 +5476,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Schedule (028_SimsObject/src/SIM_Schedule.cs)
+-- SIM_Schedule (SimsObject/src/SIM_Schedule.cs)
 -- SIM_Schedule_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Schedule`;
 CREATE TABLE `SIM_Schedule` (
@@ -5563,7 +5563,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScheduleBackup (028_SimsObject/src/SIM_ScheduleBackup.cs)
+-- SIM_ScheduleBackup (SimsObject/src/SIM_ScheduleBackup.cs)
 DROP TABLE IF EXISTS `SIM_ScheduleBackup`;
 CREATE TABLE `SIM_ScheduleBackup` (
   `BackupID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5702,7 +5702,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScheduleBackupDetail (028_SimsObject/src/SIM_ScheduleBackupDetail.cs)
+-- SIM_ScheduleBackupDetail (SimsObject/src/SIM_ScheduleBackupDetail.cs)
 DROP TABLE IF EXISTS `SIM_ScheduleBackupDetail`;
 CREATE TABLE `SIM_ScheduleBackupDetail` (
   `BackupDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5876,7 +5876,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_ScheduleChecking (028_SimsObject/src/SIM_ScheduleChecking.cs)
+-- SIM_ScheduleChecking (SimsObject/src/SIM_ScheduleChecking.cs)
 DROP TABLE IF EXISTS `SIM_ScheduleChecking`;
 CREATE TABLE `SIM_ScheduleChecking` (
   `ScheduleCheckingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -6048,7 +6048,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Scholarship (028_SimsObject/src/SIM_Scholarship.cs)
+-- SIM_Scholarship (SimsObject/src/SIM_Scholarship.cs)
 DROP TABLE IF EXISTS `SIM_Scholarship`;
 CREATE TABLE `SIM_Scholarship` (
   `ScholarshipID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -6178,7 +6178,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_School (028_SimsObject/src/SIM_School.cs)
+-- SIM_School (SimsObject/src/SIM_School.cs)
 DROP TABLE IF EXISTS `SIM_School`;
 CREATE TABLE `SIM_School` (
   `SchoolID` INT NOT NULL AUTO_INCREMENT,
@@ -6320,7 +6320,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SemesterEthicMark (028_SimsObject/src/SIM_SemesterEthicMark.cs)
+-- SIM_SemesterEthicMark (SimsObject/src/SIM_SemesterEthicMark.cs)
 DROP TABLE IF EXISTS `SIM_SemesterEthicMark`;
 CREATE TABLE `SIM_SemesterEthicMark` (
   `SemesterEthicMarkID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -6492,7 +6492,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SpecialBranch (028_SimsObject/src/SIM_SpecialBranch.cs)
+-- SIM_SpecialBranch (SimsObject/src/SIM_SpecialBranch.cs)
 -- SIM_SpecialBranch_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SpecialBranch`;
 CREATE TABLE `SIM_SpecialBranch` (
@@ -6543,7 +6543,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SpecialBranch_Subject (028_SimsObject/src/SIM_SpecialBranch_Subject.cs)
+-- SIM_SpecialBranch_Subject (SimsObject/src/SIM_SpecialBranch_Subject.cs)
 -- SIM_SpecialBranch_Subject_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SpecialBranch_Subject`;
 CREATE TABLE `SIM_SpecialBranch_Subject` (
@@ -6624,7 +6624,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SpecialBranch_Subject_BeforeSubject (028_SimsObject/src/SIM_SpecialBranch_Subject_BeforeSubject.cs)
+-- SIM_SpecialBranch_Subject_BeforeSubject (SimsObject/src/SIM_SpecialBranch_Subject_BeforeSubject.cs)
 -- SIM_SpecialBranch_Subject_BeforeSubject_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SpecialBranch_Subject_BeforeSubject`;
 CREATE TABLE `SIM_SpecialBranch_Subject_BeforeSubject` (
@@ -6645,7 +6645,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Student (028_SimsObject/src/SIM_Student.cs)
+-- SIM_Student (SimsObject/src/SIM_Student.cs)
 DROP TABLE IF EXISTS `SIM_Student`;
 CREATE TABLE `SIM_Student` (
   `StudentID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -7563,7 +7563,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentCer (028_SimsObject/src/SIM_StudentCer.cs)
+-- SIM_StudentCer (SimsObject/src/SIM_StudentCer.cs)
 DROP TABLE IF EXISTS `SIM_StudentCer`;
 CREATE TABLE `SIM_StudentCer` (
   `StudentCerID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -7699,7 +7699,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentCollection (028_SimsObject/src/SIM_StudentCollection.cs)
+-- SIM_StudentCollection (SimsObject/src/SIM_StudentCollection.cs)
 DROP TABLE IF EXISTS `SIM_StudentCollection`;
 CREATE TABLE `SIM_StudentCollection` (
   `StudentCollectionID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -8440,7 +8440,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentCollectionPeriod (028_SimsObject/src/SIM_StudentCollectionPeriod.cs)
+-- SIM_StudentCollectionPeriod (SimsObject/src/SIM_StudentCollectionPeriod.cs)
 DROP TABLE IF EXISTS `SIM_StudentCollectionPeriod`;
 CREATE TABLE `SIM_StudentCollectionPeriod` (
   `StudentCollectionPeriodID` VARCHAR(255) NOT NULL,
@@ -8588,7 +8588,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentCollectionQuota (028_SimsObject/src/SIM_StudentCollectionQuota.cs)
+-- SIM_StudentCollectionQuota (SimsObject/src/SIM_StudentCollectionQuota.cs)
 DROP TABLE IF EXISTS `SIM_StudentCollectionQuota`;
 CREATE TABLE `SIM_StudentCollectionQuota` (
   `SpecialBranchID` VARCHAR(255) NOT NULL,
@@ -8689,7 +8689,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentExpand (028_SimsObject/src/SIM_StudentExpand.cs)
+-- SIM_StudentExpand (SimsObject/src/SIM_StudentExpand.cs)
 DROP TABLE IF EXISTS `SIM_StudentExpand`;
 CREATE TABLE `SIM_StudentExpand` (
   `StudentID` BIGINT NOT NULL,
@@ -8857,7 +8857,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentHistoryWorking (028_SimsObject/src/SIM_StudentHistoryWorking.cs)
+-- SIM_StudentHistoryWorking (SimsObject/src/SIM_StudentHistoryWorking.cs)
 DROP TABLE IF EXISTS `SIM_StudentHistoryWorking`;
 CREATE TABLE `SIM_StudentHistoryWorking` (
   `HistoryWorkingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -8978,7 +8978,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentList (028_SimsObject/src/SIM_StudentList.cs)
+-- SIM_StudentList (SimsObject/src/SIM_StudentList.cs)
 DROP TABLE IF EXISTS `SIM_StudentList`;
 CREATE TABLE `SIM_StudentList` (
   `StudentID` BIGINT NOT NULL,
@@ -9066,7 +9066,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_StudentPosition (028_SimsObject/src/SIM_StudentPosition.cs)
+-- SIM_StudentPosition (SimsObject/src/SIM_StudentPosition.cs)
 DROP TABLE IF EXISTS `SIM_StudentPosition`;
 CREATE TABLE `SIM_StudentPosition` (
   `StudentPositionID` INT NOT NULL AUTO_INCREMENT,
@@ -9196,7 +9196,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Subject (028_SimsObject/src/SIM_Subject.cs)
+-- SIM_Subject (SimsObject/src/SIM_Subject.cs)
 -- SIM_Subject_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Subject`;
 CREATE TABLE `SIM_Subject` (
@@ -9337,7 +9337,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SubjectChecking (028_SimsObject/src/SIM_SubjectChecking.cs)
+-- SIM_SubjectChecking (SimsObject/src/SIM_SubjectChecking.cs)
 DROP TABLE IF EXISTS `SIM_SubjectChecking`;
 CREATE TABLE `SIM_SubjectChecking` (
   `SubjectCheckingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -9467,7 +9467,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SubjectMark (028_SimsObject/src/SIM_SubjectMark.cs)
+-- SIM_SubjectMark (SimsObject/src/SIM_SubjectMark.cs)
 DROP TABLE IF EXISTS `SIM_SubjectMark`;
 CREATE TABLE `SIM_SubjectMark` (
   `SubjectMarkID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -9957,7 +9957,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SummaryEthicMark (028_SimsObject/src/SIM_SummaryEthicMark.cs)
+-- SIM_SummaryEthicMark (SimsObject/src/SIM_SummaryEthicMark.cs)
 DROP TABLE IF EXISTS `SIM_SummaryEthicMark`;
 CREATE TABLE `SIM_SummaryEthicMark` (
   `StudentID` BIGINT NOT NULL,
@@ -10190,7 +10190,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_SummaryLearningMark (028_SimsObject/src/SIM_SummaryLearningMark.cs)
+-- SIM_SummaryLearningMark (SimsObject/src/SIM_SummaryLearningMark.cs)
 DROP TABLE IF EXISTS `SIM_SummaryLearningMark`;
 CREATE TABLE `SIM_SummaryLearningMark` (
   `StudentID` BIGINT NOT NULL,
@@ -10381,7 +10381,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_Teacher (028_SimsObject/src/SIM_Teacher.cs)
+-- SIM_Teacher (SimsObject/src/SIM_Teacher.cs)
 -- BO.SIM_Teacher also reads: SubjectGroupID
 -- BO.SIM_Teacher reads CreatedBy = CreatedUser, CreatedAt = CreatedDate, ModifiedBy = UpdatedUser, ModifiedAt = UpdatedDate (aliased in the 009_DataAccess.sql procedures)
 -- SIM_Teacher_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
@@ -10532,7 +10532,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TeachingPlan (028_SimsObject/src/SIM_TeachingPlan.cs)
+-- SIM_TeachingPlan (SimsObject/src/SIM_TeachingPlan.cs)
 -- BO.SIM_TeachingPlan also reads: MinTheoryQuantityOfYear, MinPracticeQuantityOfYear, RatioMinQuantityOfYear
 -- BO.SIM_TeachingPlan reads CreatedBy = CreatedUser, CreatedAt = CreatedDate, ModifiedBy = UpdatedUser, ModifiedAt = UpdatedDate (aliased in the 009_DataAccess.sql procedures)
 -- SIM_TeachingPlan_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
@@ -10575,7 +10575,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TeachingTimeAdded (028_SimsObject/src/SIM_TeachingTimeAdded.cs)
+-- SIM_TeachingTimeAdded (SimsObject/src/SIM_TeachingTimeAdded.cs)
 DROP TABLE IF EXISTS `SIM_TeachingTimeAdded`;
 CREATE TABLE `SIM_TeachingTimeAdded` (
   `YearID` INT NOT NULL,
@@ -10815,7 +10815,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TeachingTimeCoefficient (028_SimsObject/src/SIM_TeachingTimeCoefficient.cs)
+-- SIM_TeachingTimeCoefficient (SimsObject/src/SIM_TeachingTimeCoefficient.cs)
 DROP TABLE IF EXISTS `SIM_TeachingTimeCoefficient`;
 CREATE TABLE `SIM_TeachingTimeCoefficient` (
   `YearID` INT NOT NULL,
@@ -10931,7 +10931,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TestSchedule (028_SimsObject/src/SIM_TestSchedule.cs)
+-- SIM_TestSchedule (SimsObject/src/SIM_TestSchedule.cs)
 DROP TABLE IF EXISTS `SIM_TestSchedule`;
 CREATE TABLE `SIM_TestSchedule` (
   `ScheduleID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -11124,7 +11124,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TestSession (028_SimsObject/src/SIM_TestSession.cs)
+-- SIM_TestSession (SimsObject/src/SIM_TestSession.cs)
 DROP TABLE IF EXISTS `SIM_TestSession`;
 CREATE TABLE `SIM_TestSession` (
   `TestSessionID` INT NOT NULL AUTO_INCREMENT,
@@ -11243,7 +11243,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TrainingLevel (028_SimsObject/src/SIM_TrainingLevel.cs)
+-- SIM_TrainingLevel (SimsObject/src/SIM_TrainingLevel.cs)
 -- SIM_TrainingLevel_Get/_GetAll/_Add/_Delete/_Search (= SimsObject's _GET/_GETALL/_ADD/_DELETE/_SEARCH): 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_TrainingLevel`;
 CREATE TABLE `SIM_TrainingLevel` (
@@ -11285,7 +11285,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_TrainingLevel_SpecialBranch (028_SimsObject/src/SIM_TrainingLevel_SpecialBranch.cs)
+-- SIM_TrainingLevel_SpecialBranch (SimsObject/src/SIM_TrainingLevel_SpecialBranch.cs)
 DROP TABLE IF EXISTS `SIM_TrainingLevel_SpecialBranch`;
 CREATE TABLE `SIM_TrainingLevel_SpecialBranch` (
   `TrainingLevel_SpecialBranchID` INT NOT NULL AUTO_INCREMENT,
@@ -11370,7 +11370,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SIM_YearEthicMark (028_SimsObject/src/SIM_YearEthicMark.cs)
+-- SIM_YearEthicMark (SimsObject/src/SIM_YearEthicMark.cs)
 DROP TABLE IF EXISTS `SIM_YearEthicMark`;
 CREATE TABLE `SIM_YearEthicMark` (
   `StudentID` BIGINT NOT NULL,
@@ -11465,7 +11465,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- WEB_StudentCollection (028_SimsObject/src/WEB_StudentCollection.cs)
+-- WEB_StudentCollection (SimsObject/src/WEB_StudentCollection.cs)
 DROP TABLE IF EXISTS `WEB_StudentCollection`;
 CREATE TABLE `WEB_StudentCollection` (
   `StudentCollectionID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -11684,7 +11684,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- WEB_StudentCollectionStatus (028_SimsObject/src/WEB_StudentCollectionStatus.cs)
+-- WEB_StudentCollectionStatus (SimsObject/src/WEB_StudentCollectionStatus.cs)
 DROP TABLE IF EXISTS `WEB_StudentCollectionStatus`;
 CREATE TABLE `WEB_StudentCollectionStatus` (
   `StudentCollectionStatusID` INT NOT NULL,
@@ -11790,7 +11790,7 @@ END$$
 DELIMITER ;
 
 -- SIM_PlanStatus
--- Only in 004_BO (BO.SIM_PlanStatus); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_PlanStatus); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_PlanStatus`;
 CREATE TABLE `SIM_PlanStatus` (
   `PlanStatusID` INT NOT NULL AUTO_INCREMENT,
@@ -11806,7 +11806,7 @@ CREATE TABLE `SIM_PlanStatus` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_Room_Subject
--- Only in 004_BO (BO.SIM_Room_Subject); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_Room_Subject); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Room_Subject`;
 CREATE TABLE `SIM_Room_Subject` (
   `RoomSubjectID` INT NOT NULL AUTO_INCREMENT,
@@ -11816,7 +11816,7 @@ CREATE TABLE `SIM_Room_Subject` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_ScheduleTemplate
--- Only in 004_BO (BO.SIM_ScheduleTemplate); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_ScheduleTemplate); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_ScheduleTemplate`;
 CREATE TABLE `SIM_ScheduleTemplate` (
   `ScheduleTemplateID` INT NOT NULL AUTO_INCREMENT,
@@ -11839,7 +11839,7 @@ CREATE TABLE `SIM_ScheduleTemplate` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_SchoolFreeDate
--- Only in 004_BO (BO.SIM_SchoolFreeDate); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_SchoolFreeDate); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SchoolFreeDate`;
 CREATE TABLE `SIM_SchoolFreeDate` (
   `Date` DATETIME NOT NULL,
@@ -11848,7 +11848,7 @@ CREATE TABLE `SIM_SchoolFreeDate` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_SchoolTimeStatus
--- Only in 004_BO (BO.SIM_SchoolTimeStatus); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_SchoolTimeStatus); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SchoolTimeStatus`;
 CREATE TABLE `SIM_SchoolTimeStatus` (
   `LessionTime` INT NOT NULL,
@@ -11858,7 +11858,7 @@ CREATE TABLE `SIM_SchoolTimeStatus` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_Science
--- Only in 004_BO (BO.SIM_Science); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_Science); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Science`;
 CREATE TABLE `SIM_Science` (
   `ScienceID` VARCHAR(50) NOT NULL,
@@ -11871,7 +11871,7 @@ CREATE TABLE `SIM_Science` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_SubjectGroup
--- Only in 004_BO (BO.SIM_SubjectGroup); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_SubjectGroup); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SubjectGroup`;
 CREATE TABLE `SIM_SubjectGroup` (
   `SubjectGroupID` VARCHAR(50) NOT NULL,
@@ -11885,7 +11885,7 @@ CREATE TABLE `SIM_SubjectGroup` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_Subject_Room
--- Only in 004_BO (BO.SIM_Subject_Room); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_Subject_Room); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Subject_Room`;
 CREATE TABLE `SIM_Subject_Room` (
   `SubjectRoomID` INT NOT NULL AUTO_INCREMENT,
@@ -11896,7 +11896,7 @@ CREATE TABLE `SIM_Subject_Room` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_SummaryPlan
--- Only in 004_BO (BO.SIM_SummaryPlan); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_SummaryPlan); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_SummaryPlan`;
 CREATE TABLE `SIM_SummaryPlan` (
   `YearID` INT NOT NULL,
@@ -11912,7 +11912,7 @@ CREATE TABLE `SIM_SummaryPlan` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_TeacherTimeStatus
--- Only in 004_BO (BO.SIM_TeacherTimeStatus); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_TeacherTimeStatus); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_TeacherTimeStatus`;
 CREATE TABLE `SIM_TeacherTimeStatus` (
   `TeacherID` VARCHAR(50) NOT NULL,
@@ -11923,7 +11923,7 @@ CREATE TABLE `SIM_TeacherTimeStatus` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_TeacherType
--- Only in 004_BO (BO.SIM_TeacherType); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_TeacherType); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_TeacherType`;
 CREATE TABLE `SIM_TeacherType` (
   `TeacherTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -11936,7 +11936,7 @@ CREATE TABLE `SIM_TeacherType` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_Teacher_Subject
--- Only in 004_BO (BO.SIM_Teacher_Subject); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_Teacher_Subject); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Teacher_Subject`;
 CREATE TABLE `SIM_Teacher_Subject` (
   `TeacherSubjectID` INT NOT NULL AUTO_INCREMENT,
@@ -11947,7 +11947,7 @@ CREATE TABLE `SIM_Teacher_Subject` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_WeekDetailPlan
--- Only in 004_BO (BO.SIM_WeekDetailPlan); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_WeekDetailPlan); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_WeekDetailPlan`;
 CREATE TABLE `SIM_WeekDetailPlan` (
   `Week` INT NOT NULL,
@@ -11963,7 +11963,7 @@ CREATE TABLE `SIM_WeekDetailPlan` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 -- SIM_Year
--- Only in 004_BO (BO.SIM_Year); its procedures are in 009_DataAccess.sql
+-- Only in BO (BO.SIM_Year); its procedures are in 009_DataAccess.sql
 DROP TABLE IF EXISTS `SIM_Year`;
 CREATE TABLE `SIM_Year` (
   `YearID` INT NOT NULL,
@@ -11978,7 +11978,7 @@ CREATE TABLE `SIM_Year` (
   PRIMARY KEY (`YearID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
--- written for 029_SimsService: the lists behind the SIM_*Service pickers (no parameters)
+-- written for SimsService: the lists behind the SIM_*Service pickers (no parameters)
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `SIM_Class_SearchCBX`()
 BEGIN
@@ -12037,7 +12037,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ---------------------------------------------------------------- 011_DeclarationManager
+-- ---------------------------------------------------------------- DeclarationManager
 -- The subject picker (Education.USubjectList, opened by frmRoom's add-subject menu): IsSelected is
 -- the tick column (TINYINT(1), read as bool: a check box); the catalogue list narrows to the subjects that a major's specialisations
 -- teach, the training list to those of one specialisation (and course).
@@ -12069,7 +12069,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 041_TrainingPlan: frmClass_SubjectDetail's prints (also called by 034's mark and teaching-log screens).
+-- TrainingPlan: frmClass_SubjectDetail's prints (also called by StudentManager's mark and teaching-log screens).
 DELIMITER $$
 -- The teaching log of a class subject, between the dates when they are given, with the teacher's name.
 CREATE OR REPLACE PROCEDURE `SIM_ScheduleChecking_SearchForWin`(IN `ClassSubjectID` BIGINT, IN `FromDate` DATETIME, IN `ToDate` DATETIME)
@@ -12084,7 +12084,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 034 Learning screens
+-- StudentManager Learning screens
 DELIMITER $$
 -- A class subject's mark book (frmSubjectMark; also the class programme's score sheet and the mark
 -- transfers): its mark rows, and, given a class subject, a blank row for each student of its class
@@ -12190,7 +12190,7 @@ BEGIN
 END$$
 
 -- The exam rooms of a subject's sitting (of an exam date, for the graduation exams); ScheduleID2 is
--- the key 034's screens join their students on (012's exam sharing screens call it too).
+-- the key StudentManager's screens join their students on (ExamManager's exam sharing screens call it too).
 CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_SearchForMakeExamSchedule`(IN `SubjectID` VARCHAR(50), IN `YearID` INT,
   IN `Semester` INT, IN `TestOrder` VARCHAR(10), IN `ExamDateID` INT)
 BEGIN
@@ -12225,7 +12225,7 @@ BEGIN
   ORDER BY `Order`;
 END$$
 
--- Deletes a subject's sitting: its students' places, the exams given to its rooms (012), then its rooms.
+-- Deletes a subject's sitting: its students' places, the exams given to its rooms (ExamManager), then its rooms.
 CREATE OR REPLACE PROCEDURE `SIM_TestSchedule_DeleteForExamSchedule`(IN `YearID` INT, IN `Semester` INT,
   IN `SubjectID` VARCHAR(50), IN `TestOrder` INT)
 BEGIN
@@ -12465,8 +12465,8 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 012 Exam screens: the test schedules that original and equivalent exams are given to
--- (frmShareExamTestSchedule, frmShareSameExamTestSchedule; 034's exam scheduling screens call the
+-- ExamManager Exam screens: the test schedules that original and equivalent exams are given to
+-- (frmShareExamTestSchedule, frmShareSameExamTestSchedule; StudentManager's exam scheduling screens call the
 -- last two too). TestOrder arrives as the combo box's text, '' when none is chosen.
 DELIMITER $$
 -- One row per subject and exam round with test schedules, with how many schedules and how many
@@ -12510,13 +12510,13 @@ BEGIN
   ORDER BY sb.`SubjectName`, ts.`TestOrder`;
 END$$
 -- SIM_TestSchedule_SearchForMakeExamSchedule and SIM_TestSchedule_DeleteForExamSchedule, which
--- 034's exam scheduling screens call too, are in the 034 block above.
+-- StudentManager's exam scheduling screens call too, are in the StudentManager block above.
 DELIMITER ;
 
--- 034 Student screens
+-- StudentManager Student screens
 DELIMITER $$
 -- Replaces the generated SIM_Student_SEARCH above: the student list of frmStudent, frmStandardOutput,
--- frmStudentSkills, frmSelectStudent and 001's receipts, with the class's keys and names and an
+-- frmStudentSkills, frmSelectStudent and Account.Declaration's receipts, with the class's keys and names and an
 -- IsSelected column for the grids' check marks, an Order column that frmStudentEdit numbers and its Status1. Deleted students are left out; IsGetStatus0 = 0
 -- leaves out students of status 0. The name matches a part of the full name; the unaccented name
 -- (FullNameEn, which may come alone) a part of FullnameEn or of the full name without its accents
@@ -12563,7 +12563,7 @@ BEGIN
   ORDER BY t.`ClassID`, t.`OrderIndex`, t.`StudentFirstName`, t.`StudentLastName`;
 END$$
 
--- UStudent (034's rewards and sanctions): the students whose code, or a part of whose full name (with
+-- UStudent (StudentManager's rewards and sanctions): the students whose code, or a part of whose full name (with
 -- or without its accents, utf8mb4_unicode_520_ci, where đ is d), is typed, or the one given by ID,
 -- for frmSelectStudent when more than one is found. Deleted students are left out; IsGetStatus0 = 0
 -- leaves out students of status 0.
@@ -12874,7 +12874,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 001 Receipt screens
+-- Account.Declaration Receipt screens
 -- A student with the names of the course, training level and special branch of the student's
 -- class, printed on the receipts.
 DELIMITER $$
@@ -12892,7 +12892,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 034 Graduation mark edit
+-- StudentManager Graduation mark edit
 -- The marks of a graduation subject taken on an exam date (frmGraduationMarkEdit): one row a mark
 -- row placed in a test schedule of that exam date and subject, for the students of the chosen
 -- specialisation, with the subject's mark settings, the done exam's answers (multiple choice),
@@ -12931,7 +12931,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 034 Student screens: frmStudentEdit and frmReviewStudentList
+-- StudentManager Student screens: frmStudentEdit and frmReviewStudentList
 DELIMITER $$
 -- The next number of a student in a class; frmStudentEdit makes the code "<ClassID>.<number>".
 CREATE OR REPLACE PROCEDURE `SIM_Student_GetForAdd`(IN `ClassID` VARCHAR(50))
@@ -12983,7 +12983,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ---------------------------------------------------------------- 030 System screens
+-- ---------------------------------------------------------------- SimsSystem System screens
 DELIMITER $$
 -- SIM_Schedule.CheckFreeTime_SchoolTimeStatus: the school's blocked periods of the week, as
 -- Tiết nghỉ trong tuần (frmSchoolTimeStatus, through UTimeStatus) stores them: Day 0 = Thứ 2 ..
@@ -13003,7 +13003,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- ---------------------------------------------------------------- 027 schedules
+-- ---------------------------------------------------------------- ScheduleManager schedules
 -- Timetable lessons (SIM_Schedule): one row a period; Week and Day count from 0 (Day 0 = Thứ 2)
 -- from the year's StartAt, LessionTime 0..17 (0-5 morning, 6-11 afternoon, 12-17 evening).
 -- A week's plan is SIM_WeekDetailPlan: the lessons (Quantity) of a class subject, theory or
@@ -13263,7 +13263,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 027 test schedules and teaching time
+-- ScheduleManager test schedules and teaching time
 -- Weeks and days of a test schedule are counted from the year's StartAt, both from 0 (Day 0 =
 -- Thứ 2); a test session covers the periods StartLession..FinishLession (0..17) of the day.
 DELIMITER $$

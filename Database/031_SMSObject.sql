@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 031_SMSObject.
+-- Tables and CRUD procedures for the object classes of SMSObject.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- SMS_Area (031_SMSObject/src/SMS_Area.cs)
+-- SMS_Area (SMSObject/src/SMS_Area.cs)
 DROP TABLE IF EXISTS `SMS_Area`;
 CREATE TABLE `SMS_Area` (
   `AreaID` INT NOT NULL AUTO_INCREMENT,
@@ -131,7 +131,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_BarcodeTemp (031_SMSObject/src/SMS_BarcodeTemp.cs)
+-- SMS_BarcodeTemp (SMSObject/src/SMS_BarcodeTemp.cs)
 DROP TABLE IF EXISTS `SMS_BarcodeTemp`;
 CREATE TABLE `SMS_BarcodeTemp` (
   `Barcode` VARCHAR(255) NOT NULL,
@@ -210,7 +210,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputOrder (031_SMSObject/src/SMS_InputOrder.cs)
+-- SMS_InputOrder (SMSObject/src/SMS_InputOrder.cs)
 DROP TABLE IF EXISTS `SMS_InputOrder`;
 CREATE TABLE `SMS_InputOrder` (
   `InputOrderID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -483,7 +483,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputOrderDetail (031_SMSObject/src/SMS_InputOrderDetail.cs)
+-- SMS_InputOrderDetail (SMSObject/src/SMS_InputOrderDetail.cs)
 DROP TABLE IF EXISTS `SMS_InputOrderDetail`;
 CREATE TABLE `SMS_InputOrderDetail` (
   `InputOrderDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -667,7 +667,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputType (031_SMSObject/src/SMS_InputType.cs)
+-- SMS_InputType (SMSObject/src/SMS_InputType.cs)
 DROP TABLE IF EXISTS `SMS_InputType`;
 CREATE TABLE `SMS_InputType` (
   `InputTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -821,7 +821,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputVoucher (031_SMSObject/src/SMS_InputVoucher.cs)
+-- SMS_InputVoucher (SMSObject/src/SMS_InputVoucher.cs)
 DROP TABLE IF EXISTS `SMS_InputVoucher`;
 CREATE TABLE `SMS_InputVoucher` (
   `InputVoucherID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1142,7 +1142,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputVoucherDetail (031_SMSObject/src/SMS_InputVoucherDetail.cs)
+-- SMS_InputVoucherDetail (SMSObject/src/SMS_InputVoucherDetail.cs)
 DROP TABLE IF EXISTS `SMS_InputVoucherDetail`;
 CREATE TABLE `SMS_InputVoucherDetail` (
   `InputVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1332,7 +1332,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_InputVoucherDetailSeri (031_SMSObject/src/SMS_InputVoucherDetailSeri.cs)
+-- SMS_InputVoucherDetailSeri (SMSObject/src/SMS_InputVoucherDetailSeri.cs)
 DROP TABLE IF EXISTS `SMS_InputVoucherDetailSeri`;
 CREATE TABLE `SMS_InputVoucherDetailSeri` (
   `IVDSeriID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1354,7 +1354,7 @@ CREATE TABLE `SMS_InputVoucherDetailSeri` (
   PRIMARY KEY (`IVDSeriID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
--- SMS_Item (031_SMSObject/src/SMS_Item.cs)
+-- SMS_Item (SMSObject/src/SMS_Item.cs)
 DROP TABLE IF EXISTS `SMS_Item`;
 CREATE TABLE `SMS_Item` (
   `ItemID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1713,7 +1713,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_ItemGroup (031_SMSObject/src/SMS_ItemGroup.cs)
+-- SMS_ItemGroup (SMSObject/src/SMS_ItemGroup.cs)
 DROP TABLE IF EXISTS `SMS_ItemGroup`;
 CREATE TABLE `SMS_ItemGroup` (
   `ItemGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -1849,7 +1849,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_ItemVendor (031_SMSObject/src/SMS_ItemVendor.cs)
+-- SMS_ItemVendor (SMSObject/src/SMS_ItemVendor.cs)
 DROP TABLE IF EXISTS `SMS_ItemVendor`;
 CREATE TABLE `SMS_ItemVendor` (
   `ItemVendorID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1961,7 +1961,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_Item_Shelf (031_SMSObject/src/SMS_Item_Shelf.cs)
+-- SMS_Item_Shelf (SMSObject/src/SMS_Item_Shelf.cs)
 DROP TABLE IF EXISTS `SMS_Item_Shelf`;
 CREATE TABLE `SMS_Item_Shelf` (
   `ItemAreaID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2046,7 +2046,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_Line (031_SMSObject/src/SMS_Line.cs)
+-- SMS_Line (SMSObject/src/SMS_Line.cs)
 DROP TABLE IF EXISTS `SMS_Line`;
 CREATE TABLE `SMS_Line` (
   `LineID` INT NOT NULL AUTO_INCREMENT,
@@ -2176,7 +2176,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_MaterialItem (031_SMSObject/src/SMS_MaterialItem.cs)
+-- SMS_MaterialItem (SMSObject/src/SMS_MaterialItem.cs)
 DROP TABLE IF EXISTS `SMS_MaterialItem`;
 CREATE TABLE `SMS_MaterialItem` (
   `MaterialItemID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2276,7 +2276,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputOrder (031_SMSObject/src/SMS_OutputOrder.cs)
+-- SMS_OutputOrder (SMSObject/src/SMS_OutputOrder.cs)
 DROP TABLE IF EXISTS `SMS_OutputOrder`;
 CREATE TABLE `SMS_OutputOrder` (
   `OutputOrderID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2585,7 +2585,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputOrderDetail (031_SMSObject/src/SMS_OutputOrderDetail.cs)
+-- SMS_OutputOrderDetail (SMSObject/src/SMS_OutputOrderDetail.cs)
 DROP TABLE IF EXISTS `SMS_OutputOrderDetail`;
 CREATE TABLE `SMS_OutputOrderDetail` (
   `OutputOrderDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2805,7 +2805,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputType (031_SMSObject/src/SMS_OutputType.cs)
+-- SMS_OutputType (SMSObject/src/SMS_OutputType.cs)
 DROP TABLE IF EXISTS `SMS_OutputType`;
 CREATE TABLE `SMS_OutputType` (
   `OutputTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -2959,7 +2959,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputVoucher (031_SMSObject/src/SMS_OutputVoucher.cs)
+-- SMS_OutputVoucher (SMSObject/src/SMS_OutputVoucher.cs)
 DROP TABLE IF EXISTS `SMS_OutputVoucher`;
 CREATE TABLE `SMS_OutputVoucher` (
   `OutputVoucherID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3466,7 +3466,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputVoucherDetail (031_SMSObject/src/SMS_OutputVoucherDetail.cs)
+-- SMS_OutputVoucherDetail (SMSObject/src/SMS_OutputVoucherDetail.cs)
 DROP TABLE IF EXISTS `SMS_OutputVoucherDetail`;
 CREATE TABLE `SMS_OutputVoucherDetail` (
   `OutputVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3692,7 +3692,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputVoucherDetailSeri (031_SMSObject/src/SMS_OutputVoucherDetailSeri.cs)
+-- SMS_OutputVoucherDetailSeri (SMSObject/src/SMS_OutputVoucherDetailSeri.cs)
 DROP TABLE IF EXISTS `SMS_OutputVoucherDetailSeri`;
 CREATE TABLE `SMS_OutputVoucherDetailSeri` (
   `OVDSeriID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3840,7 +3840,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_OutputWorking (031_SMSObject/src/SMS_OutputWorking.cs)
+-- SMS_OutputWorking (SMSObject/src/SMS_OutputWorking.cs)
 DROP TABLE IF EXISTS `SMS_OutputWorking`;
 CREATE TABLE `SMS_OutputWorking` (
   `OutputWorkingID` INT NOT NULL,
@@ -3958,7 +3958,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_RealInStock (031_SMSObject/src/SMS_RealInStock.cs)
+-- SMS_RealInStock (SMSObject/src/SMS_RealInStock.cs)
 DROP TABLE IF EXISTS `SMS_RealInStock`;
 CREATE TABLE `SMS_RealInStock` (
   `RealInStockID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4070,7 +4070,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_RepairType (031_SMSObject/src/SMS_RepairType.cs)
+-- SMS_RepairType (SMSObject/src/SMS_RepairType.cs)
 DROP TABLE IF EXISTS `SMS_RepairType`;
 CREATE TABLE `SMS_RepairType` (
   `RepairTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -4188,7 +4188,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_RepairVoucher (031_SMSObject/src/SMS_RepairVoucher.cs)
+-- SMS_RepairVoucher (SMSObject/src/SMS_RepairVoucher.cs)
 DROP TABLE IF EXISTS `SMS_RepairVoucher`;
 CREATE TABLE `SMS_RepairVoucher` (
   `RepairVoucherID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4725,7 +4725,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_RepairVoucherDetail (031_SMSObject/src/SMS_RepairVoucherDetail.cs)
+-- SMS_RepairVoucherDetail (SMSObject/src/SMS_RepairVoucherDetail.cs)
 DROP TABLE IF EXISTS `SMS_RepairVoucherDetail`;
 CREATE TABLE `SMS_RepairVoucherDetail` (
   `RepairVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -4945,7 +4945,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_Shelf (031_SMSObject/src/SMS_Shelf.cs)
+-- SMS_Shelf (SMSObject/src/SMS_Shelf.cs)
 DROP TABLE IF EXISTS `SMS_Shelf`;
 CREATE TABLE `SMS_Shelf` (
   `ShelfID` INT NOT NULL AUTO_INCREMENT,
@@ -5075,7 +5075,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_Store (031_SMSObject/src/SMS_Store.cs)
+-- SMS_Store (SMSObject/src/SMS_Store.cs)
 DROP TABLE IF EXISTS `SMS_Store`;
 CREATE TABLE `SMS_Store` (
   `StoreID` INT NOT NULL AUTO_INCREMENT,
@@ -5211,7 +5211,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_TransferType (031_SMSObject/src/SMS_TransferType.cs)
+-- SMS_TransferType (SMSObject/src/SMS_TransferType.cs)
 DROP TABLE IF EXISTS `SMS_TransferType`;
 CREATE TABLE `SMS_TransferType` (
   `TransferTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -5341,7 +5341,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_TransferVoucher (031_SMSObject/src/SMS_TransferVoucher.cs)
+-- SMS_TransferVoucher (SMSObject/src/SMS_TransferVoucher.cs)
 DROP TABLE IF EXISTS `SMS_TransferVoucher`;
 CREATE TABLE `SMS_TransferVoucher` (
   `TransferVoucherID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5602,7 +5602,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_TransferVoucherDetail (031_SMSObject/src/SMS_TransferVoucherDetail.cs)
+-- SMS_TransferVoucherDetail (SMSObject/src/SMS_TransferVoucherDetail.cs)
 DROP TABLE IF EXISTS `SMS_TransferVoucherDetail`;
 CREATE TABLE `SMS_TransferVoucherDetail` (
   `TransferVoucherDetailID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5738,7 +5738,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- SMS_TransferVoucherDetailSeri (031_SMSObject/src/SMS_TransferVoucherDetailSeri.cs)
+-- SMS_TransferVoucherDetailSeri (SMSObject/src/SMS_TransferVoucherDetailSeri.cs)
 DROP TABLE IF EXISTS `SMS_TransferVoucherDetailSeri`;
 CREATE TABLE `SMS_TransferVoucherDetailSeri` (
   `TVDSeriID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -5892,7 +5892,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 032_SMSService: the SMS_ItemCategory table (its pattern procedures were missing)
+-- written for SMSService: the SMS_ItemCategory table (its pattern procedures were missing)
 -- and the lists behind the SMS_*Service pickers (no parameters)
 DROP TABLE IF EXISTS `SMS_ItemCategory`;
 CREATE TABLE `SMS_ItemCategory` (
@@ -6036,8 +6036,8 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 033 stock output
--- Written from what 033_StockManager's output screens (frmOutputOrderDetail, frmOutputVoucherDetail,
+-- StockManager stock output
+-- Written from what StockManager's output screens (frmOutputOrderDetail, frmOutputVoucherDetail,
 -- frmOutputVoucherDetailSeri, UOutputOrder, UOutputVoucher) send and read back.
 
 -- Output types, so that the screens have one to choose (no screen of the build edits them): a plain
@@ -6315,7 +6315,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 033 stock input
+-- StockManager stock input
 -- Đề nghị nhập (frmInputOrderDetail) and Phiếu nhập (frmInputVoucherDetail), with the shared
 -- item, store and stock procedures. Stock of an item in a store is what the real, live input
 -- vouchers brought in less what the real, live output vouchers took out (SMS_GetInStock).

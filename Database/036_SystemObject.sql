@@ -1,4 +1,4 @@
--- 036_SystemObject: tables of the SystemObject classes (one per class, columns = its C_ constants)
+-- SystemObject: tables of the SystemObject classes (one per class, columns = its C_ constants)
 -- and every stored procedure those classes call, for MariaDB. Parameters carry the callers'
 -- names without '@'; a parameter the caller leaves out arrives as NULL.
 
@@ -1478,7 +1478,7 @@ END $$
 
 DELIMITER ;
 
--- ---------------------------------------------------------------- written for 037_SystemService
+-- ---------------------------------------------------------------- written for SystemService
 -- SYS_SettingService.CurrentDateTime runs "SELECT GETDATE()" as written (SQL Server's clock
 -- function); this function gives MariaDB the same name for the server's time.
 DELIMITER $$
@@ -1488,8 +1488,8 @@ BEGIN
 END $$
 DELIMITER ;
 
--- ---------------------------------------------------------------- 011_DeclarationManager
--- Grid columns that the 011 screens show (Service.SYS_GridColumnService hides every column of a
+-- ---------------------------------------------------------------- DeclarationManager
+-- Grid columns that the DeclarationManager screens show (Service.SYS_GridColumnService hides every column of a
 -- query without a row here). Reloading this file replaces them.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Area', 'SIM_Branch', 'SIM_Course', 'SIM_LearningSession', 'SIM_Office', 'SIM_RatioPosition', 'SIM_Room', 'SIM_Room_Subject', 'SIM_Science', 'SIM_SpecialBranch', 'SIM_SubjectGroup', 'SIM_TestSession', 'SIM_TrainingLevel', 'SIM_Year');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
@@ -1552,7 +1552,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Year', 'FinishAt', 'Ngày kết thúc', 110, 0, 1, 4, 0, 'dd/MM/yyyy'),
   ('SIM_Year', 'StartWeekOfSemester2', 'Tuần bắt đầu HK2', 120, 0, 1, 5, 0, '');
 
--- ---------------------------------------------------------------- 020_General
+-- ---------------------------------------------------------------- General
 -- Grid columns that the General screens show (SYS_GridColumnService.InitGridColumn
 -- hides every column of a query that has no row here).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('GEN_Area', 'GEN_CerType', 'GEN_District', 'GEN_Ethnicity', 'GEN_PreferentialObject', 'GEN_Province', 'GEN_Religion', 'GEN_RewardForm', 'GEN_SanctionForm', 'GEN_Village', 'GEN_ViolationType', 'GEN_Ward');
@@ -1607,7 +1607,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('GEN_Ward', 'DistrictID', 'Mã quận huyện', 100, 0, 1, 3, 0, ''),
   ('GEN_Ward', 'Description', 'Ghi chú', 250, 0, 1, 4, 0, '');
 
--- ---------------------------------------------------------------- 041_TrainingPlan
+-- ---------------------------------------------------------------- TrainingPlan
 -- Grid columns of frmClass_MonthInfo (query SIM_Class_MonthInfo); the month's figures are edited.
 DELETE FROM SYS_GridColumn WHERE QueryName = 'SIM_Class_MonthInfo';
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
@@ -1621,7 +1621,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_MonthInfo', 'LevelOrder', 'Xếp hạng', 80, 1, 1, 8, 0, ''),
   ('SIM_Class_MonthInfo', 'Description', 'Ghi chú', 200, 1, 1, 9, 0, '');
 
--- ---------------------------------------------------------------- 034_StudentManager (Learning)
+-- ---------------------------------------------------------------- StudentManager (Learning)
 -- Grid columns of the Learning screens: frmMakeExamSchedule's students to place (SIM_ReRegister_StudentList)
 -- and placed in a room (SIM_ExamSchedule_StudentList, exam code and order edited), the teaching
 -- logs, and the registration screens (regulation 43, logic classes).
@@ -1707,7 +1707,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Class_SearchLogicClass', 'ClassName', 'Tên lớp', 180, 0, 1, 3, 0, ''),
   ('SIM_Class_SearchLogicClass', 'StudentCount', 'Sĩ số', 60, 0, 1, 4, 0, '');
 
--- ---------------------------------------------------------------- 012_ExamManager
+-- ---------------------------------------------------------------- ExamManager
 -- Grid columns of the exam screens: an original exam's questions, an exam schema's parts and
 -- their lore matrix entries, and the test schedules with the exams given to them.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('EXM_ExamDetail_Search', 'EXM_ExamSchemaDetail_Search', 'EXM_ExamSchemaDetail_LoreMatrix_Search', 'EXM_TestSchedule_List_ForShared', 'EXM_Exam_List_ForShared', 'EXM_SameExam_List_ForShared');
@@ -1740,7 +1740,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('EXM_SameExam_List_ForShared', 'SameExamCode', 'Mã đề tương đương', 120, 0, 1, 1, 0, ''),
   ('EXM_SameExam_List_ForShared', 'ExamCode', 'Mã đề gốc', 100, 0, 1, 2, 0, '');
 
--- ---------------------------------------------------------------- 034_StudentManager (student side)
+-- ---------------------------------------------------------------- StudentManager (student side)
 -- Grid columns of the student screens (frmStudent: SIM_Student; frmStandardOutput:
 -- SIM_StandardOutputStudents; frmStudentSkills: SIM_StudentSkills; frmSanctionStatistic: SIM_Sanction;
 -- frmBaoCaoThongKeHocSinh: its two statistics; frmStudentInfor: SIM_SearchSummaryEthicMark).
@@ -1806,7 +1806,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_SearchSummaryEthicMark', 'EthicMark', 'Điểm cả năm', 80, 0, 1, 6, 0, ''),
   ('SIM_SearchSummaryEthicMark', 'EthicLevel', 'Xếp loại cả năm', 90, 0, 1, 7, 0, '');
 
--- ---------------------------------------------------------------- 001_AccountDeclaration
+-- ---------------------------------------------------------------- Account.Declaration
 -- Grid columns of the receipt, receipt book, receipt plan and discount screens.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('ACC_ReceiptDetail_Edit', 'ACC_ReceiptDetailOther_Edit', 'ACC_ReceiptDetail2_Edit', 'ACC_ReceiptDetail3_Edit', 'ACC_ReceiptDetail4_Edit', 'ACC_Receipt_SubjectMark_Edit', 'ACC_DiscountReceipt', 'ACC_StudentReceiptPlan', 'ACC_ReceiptBook');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
@@ -1877,7 +1877,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('ACC_ReceiptBook', 'IsActived', 'Đang dùng', 70, 0, 1, 6, 0, ''),
   ('ACC_ReceiptBook', 'Description', 'Ghi chú', 200, 0, 1, 7, 0, '');
 
--- ---------------------------------------------------------------- 012 other exam screens
+-- ---------------------------------------------------------------- ExamManager other exam screens
 -- Grid columns of frmSameExam (the original exams ticked to make equivalents of: EXM_ExamList)
 -- and of the statistics of original and equivalent exams taken or not yet taken.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('EXM_ExamList', 'EXM_Exam_DSDeGocChuaThi', 'EXM_Exam_DSDeGocDaThi', 'EXM_Exam_DSDeThiTTChuaThi');
@@ -1905,7 +1905,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('EXM_Exam_DSDeThiTTChuaThi', 'ExamName', 'Tên đề gốc', 220, 0, 1, 3, 0, ''),
   ('EXM_Exam_DSDeThiTTChuaThi', 'QuestionCount', 'Số câu', 70, 0, 1, 4, 0, ''),
   ('EXM_Exam_DSDeThiTTChuaThi', 'CreatedDate', 'Ngày tạo', 90, 0, 1, 5, 0, 'dd/MM/yyyy');
--- ---------------------------------------------------------------- 034_StudentManager (frmStudentEdit, frmReviewStudentList)
+-- ---------------------------------------------------------------- StudentManager (frmStudentEdit, frmReviewStudentList)
 -- Grid columns of Hồ sơ học viên's list (SIM_Student_All) and of the review list (SIM_Student_SearchForReview).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Student_All', 'SIM_Student_SearchForReview');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
@@ -1930,7 +1930,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Student_SearchForReview', 'LenWorking', 'Thâm niên (tháng)', 90, 0, 1, 6, 0, ''),
   ('SIM_Student_SearchForReview', 'Passed', 'Đạt', 45, 1, 1, 7, 0, ''),
   ('SIM_Student_SearchForReview', 'ResultReviewLearning', 'Kết quả xét', 200, 0, 1, 8, 0, '');
--- ---------------------------------------------------------------- 014_FamManager
+-- ---------------------------------------------------------------- FamManager
 -- Grid columns of frmDeviceDetail's tree of a device and its parts (FAM_DeviceChildrenTree).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('FAM_DeviceChildrenTree');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES
@@ -1942,7 +1942,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('FAM_DeviceChildrenTree', 'Price', 'Giá mua', 100, 0, 1, 6, 3, '#,##0'),
   ('FAM_DeviceChildrenTree', 'DeviceStatusName', 'Trạng thái', 100, 0, 1, 7, 0, ''),
   ('FAM_DeviceChildrenTree', 'UsingRoomID', 'Địa điểm', 90, 0, 1, 8, 0, '');
--- ---------------------------------------------------------------- 038_ValneFenHR
+-- ---------------------------------------------------------------- ValneFen
 -- Grid columns of Hồ sơ nhân sự's tabs (frmEmployeeDetail): training, tasks, sanctions, rewards,
 -- relatives, contracts (Quá trình lương) and attached files.
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('HRS_EmployeeDetail_Training', 'HRS_EmployeeDetail_Task', 'HRS_EmployeeDetail_Sanction', 'HRS_EmployeeDetail_Reward', 'HRS_EmployeeDetail_PersonalRelation', 'HRS_EmployeeDetail_Contract', 'HRS_EmployeeDetail_EmployeeFile');
@@ -2002,7 +2002,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('HRS_EmployeeDetail_EmployeeFile', 'FileName', 'Tên hồ sơ', 200, 0, 1, 1, 0, ''),
   ('HRS_EmployeeDetail_EmployeeFile', 'FilePath', 'Đường dẫn', 300, 0, 1, 2, 0, ''),
   ('HRS_EmployeeDetail_EmployeeFile', 'Description', 'Ghi chú', 200, 0, 1, 3, 0, '');
--- ---------------------------------------------------------------- 030 System screens
+-- ---------------------------------------------------------------- SimsSystem System screens
 -- Grid columns of Ngày nghỉ trong năm (frmSchoolFreeDate: SIM_SchoolFreeDate; the screen shows the
 -- date as dd/MM itself).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_SchoolFreeDate');
@@ -2037,7 +2037,7 @@ BEGIN
   ORDER BY c.ORDINAL_POSITION;
 END$$
 DELIMITER ;
--- ---------------------------------------------------------------- 027 test schedules
+-- ---------------------------------------------------------------- ScheduleManager test schedules
 -- Grid columns of Hệ số giảng viên (frmTeachingTimeCoefficientDetail: Hệ số is edited in the grid),
 -- Tổng hợp lịch học (frmTongHopLich, mẫu 1 and 2: mẫu 2 adds its week columns itself) and TKB
 -- tháng của lớp (frmTongHopLichLop).
@@ -2070,7 +2070,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SIM_Schedule_TongHopLichLop', 'Morning', 'Sáng', 280, 0, 1, 3, 0, ''),
   ('SIM_Schedule_TongHopLichLop', 'Afternoon', 'Chiều', 280, 0, 1, 4, 0, ''),
   ('SIM_Schedule_TongHopLichLop', 'Evening', 'Tối', 200, 0, 1, 5, 0, '');
--- ---------------------------------------------------------------- 033 stock output
+-- ---------------------------------------------------------------- StockManager stock output
 -- Grid columns of Đề nghị xuất (frmOutputOrderDetail), Phiếu xuất (frmOutputVoucherDetail), its
 -- negative-stock list (SMS_KiemTraTonKho) and its serial dialog (frmOutputVoucherDetailSeri).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SMS_OutputOrderDetail_GetList', 'SMS_OutputVoucherDetail_GetList', 'SMS_KiemTraTonKho', 'SMS_OutputVoucherDetailSeri_GetList');
@@ -2114,7 +2114,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SMS_OutputVoucherDetailSeri_GetList', 'ShelfID', 'Kệ', 100, 1, 1, 6, 0, ''),
   ('SMS_OutputVoucherDetailSeri_GetList', 'Description', 'Ghi chú', 150, 1, 1, 7, 0, '');
 
--- 033 stock input
+-- StockManager stock input
 -- Grid columns of Phiếu nhập's lines (frmInputVoucherDetail: SMS_InputVoucherDetail_GetList), their
 -- serial numbers (frmInputVoucherDetailSeri) and Đề nghị nhập's lines (frmInputOrderDetail). Item
 -- code and name are shown only while importing or exporting (captions as the import matches them).
@@ -2156,7 +2156,7 @@ INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visi
   ('SMS_InputOrderDetail_GetList', 'Money', 'Tổng tiền', 100, 0, 1, 10, 3, '#,##0.##'),
   ('SMS_InputOrderDetail_GetList', 'Description', 'Ghi chú', 150, 1, 1, 11, 0, '');
 
--- The least the stock screens (033) need and that no screen in the build declares (the store,
+-- The least the stock screens (StockManager) need and that no screen in the build declares (the store,
 -- input type, item group and unit screens are in no file): one store, in an office of its own (a
 -- store's office is required, and this file creates the offices' table), one input type, one item
 -- group and one unit. Here rather than in 031_SMSObject.sql, as this file loads after their tables.
@@ -2176,7 +2176,7 @@ INSERT INTO GEN_Unit (UnitCode, UnitName, IsDefault, IsActived, OrderIndex, Crea
   SELECT 'CAI', 'Cái', 1, 1, 1, 'administrator', NOW() FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM GEN_Unit WHERE UnitCode = 'CAI');
 
--- ---------------------------------------------------------------- 027 schedules
+-- ---------------------------------------------------------------- ScheduleManager schedules
 -- Grid columns of Cập nhật nhanh lịch (frmQuickChangeSchedule: SIM_Schedule_MoreSearch).
 DELETE FROM SYS_GridColumn WHERE QueryName IN ('SIM_Schedule_DetailTeachingSchedule');
 INSERT INTO SYS_GridColumn (QueryName, FieldName, Caption, Width, Editable, Visible, VisibleIndex, HAlignment, FormatString) VALUES

@@ -1,7 +1,7 @@
--- Tables and CRUD procedures for the object classes of 039_TalmeMex.
+-- Tables and CRUD procedures for the object classes of TalmeMex.
 -- Generated from the classes (C_ columns, member field types, procedure calls).
 
--- HRS_Contract (039_TalmeMex/src/HRS_Contract.cs)
+-- HRS_Contract (TalmeMex/src/HRS_Contract.cs)
 DROP TABLE IF EXISTS `HRS_Contract`;
 CREATE TABLE `HRS_Contract` (
   `ContractID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -274,7 +274,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_ContractType (039_TalmeMex/src/HRS_ContractType.cs)
+-- HRS_ContractType (TalmeMex/src/HRS_ContractType.cs)
 DROP TABLE IF EXISTS `HRS_ContractType`;
 CREATE TABLE `HRS_ContractType` (
   `ContractTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -398,7 +398,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_Employee (039_TalmeMex/src/HRS_Employee.cs)
+-- HRS_Employee (TalmeMex/src/HRS_Employee.cs)
 DROP TABLE IF EXISTS `HRS_Employee`;
 CREATE TABLE `HRS_Employee` (
   `EmployeeID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -834,7 +834,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeFile (039_TalmeMex/src/HRS_EmployeeFile.cs)
+-- HRS_EmployeeFile (TalmeMex/src/HRS_EmployeeFile.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeFile`;
 CREATE TABLE `HRS_EmployeeFile` (
   `FileID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -951,7 +951,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeObject (039_TalmeMex/src/HRS_EmployeeObject.cs)
+-- HRS_EmployeeObject (TalmeMex/src/HRS_EmployeeObject.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeObject`;
 CREATE TABLE `HRS_EmployeeObject` (
   `EmployeeObjectID` INT NOT NULL AUTO_INCREMENT,
@@ -1087,7 +1087,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeObjectGroup (039_TalmeMex/src/HRS_EmployeeObjectGroup.cs)
+-- HRS_EmployeeObjectGroup (TalmeMex/src/HRS_EmployeeObjectGroup.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeObjectGroup`;
 CREATE TABLE `HRS_EmployeeObjectGroup` (
   `EmployeeObjectGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -1217,7 +1217,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeStatus (039_TalmeMex/src/HRS_EmployeeStatus.cs)
+-- HRS_EmployeeStatus (TalmeMex/src/HRS_EmployeeStatus.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeStatus`;
 CREATE TABLE `HRS_EmployeeStatus` (
   `EmployeeStatusID` INT NOT NULL AUTO_INCREMENT,
@@ -1341,7 +1341,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_MonthLevel (039_TalmeMex/src/HRS_MonthLevel.cs)
+-- HRS_MonthLevel (TalmeMex/src/HRS_MonthLevel.cs)
 DROP TABLE IF EXISTS `HRS_MonthLevel`;
 CREATE TABLE `HRS_MonthLevel` (
   `MonthLevelID` INT NOT NULL,
@@ -1419,7 +1419,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_PersonalRelation (039_TalmeMex/src/HRS_PersonalRelation.cs)
+-- HRS_PersonalRelation (TalmeMex/src/HRS_PersonalRelation.cs)
 DROP TABLE IF EXISTS `HRS_PersonalRelation`;
 CREATE TABLE `HRS_PersonalRelation` (
   `PersonalRelationID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1584,7 +1584,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_Reward (039_TalmeMex/src/HRS_Reward.cs)
+-- HRS_Reward (TalmeMex/src/HRS_Reward.cs)
 DROP TABLE IF EXISTS `HRS_Reward`;
 CREATE TABLE `HRS_Reward` (
   `RewardID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -1773,7 +1773,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SalaryQuota (039_TalmeMex/src/HRS_SalaryQuota.cs)
+-- HRS_SalaryQuota (TalmeMex/src/HRS_SalaryQuota.cs)
 DROP TABLE IF EXISTS `HRS_SalaryQuota`;
 CREATE TABLE `HRS_SalaryQuota` (
   `SalaryQuotaID` INT NOT NULL AUTO_INCREMENT,
@@ -2022,7 +2022,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SalaryQuotaGroup (039_TalmeMex/src/HRS_SalaryQuotaGroup.cs)
+-- HRS_SalaryQuotaGroup (TalmeMex/src/HRS_SalaryQuotaGroup.cs)
 DROP TABLE IF EXISTS `HRS_SalaryQuotaGroup`;
 CREATE TABLE `HRS_SalaryQuotaGroup` (
   `SalaryQuotaGroupID` INT NOT NULL AUTO_INCREMENT,
@@ -2146,7 +2146,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_Sanction (039_TalmeMex/src/HRS_Sanction.cs)
+-- HRS_Sanction (TalmeMex/src/HRS_Sanction.cs)
 DROP TABLE IF EXISTS `HRS_Sanction`;
 CREATE TABLE `HRS_Sanction` (
   `SanctionID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2341,7 +2341,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SanctionForm (039_TalmeMex/src/HRS_SanctionForm.cs)
+-- HRS_SanctionForm (TalmeMex/src/HRS_SanctionForm.cs)
 DROP TABLE IF EXISTS `HRS_SanctionForm`;
 CREATE TABLE `HRS_SanctionForm` (
   `SanctionFormID` INT NOT NULL AUTO_INCREMENT,
@@ -2465,7 +2465,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SmallSalarySubType (039_TalmeMex/src/HRS_SmallSalarySubType.cs)
+-- HRS_SmallSalarySubType (TalmeMex/src/HRS_SmallSalarySubType.cs)
 DROP TABLE IF EXISTS `HRS_SmallSalarySubType`;
 CREATE TABLE `HRS_SmallSalarySubType` (
   `SmallSalarySubTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -2571,7 +2571,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SpecialTeaching (039_TalmeMex/src/HRS_SpecialTeaching.cs)
+-- HRS_SpecialTeaching (TalmeMex/src/HRS_SpecialTeaching.cs)
 DROP TABLE IF EXISTS `HRS_SpecialTeaching`;
 CREATE TABLE `HRS_SpecialTeaching` (
   `SpecialTeachingID` INT NOT NULL AUTO_INCREMENT,
@@ -2683,7 +2683,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_SummarySalary (039_TalmeMex/src/HRS_SummarySalary.cs)
+-- HRS_SummarySalary (TalmeMex/src/HRS_SummarySalary.cs)
 DROP TABLE IF EXISTS `HRS_SummarySalary`;
 CREATE TABLE `HRS_SummarySalary` (
   `SummarySalaryID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -2897,7 +2897,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_Task (039_TalmeMex/src/HRS_Task.cs)
+-- HRS_Task (TalmeMex/src/HRS_Task.cs)
 DROP TABLE IF EXISTS `HRS_Task`;
 CREATE TABLE `HRS_Task` (
   `TaskID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3104,7 +3104,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_Training (039_TalmeMex/src/HRS_Training.cs)
+-- HRS_Training (TalmeMex/src/HRS_Training.cs)
 DROP TABLE IF EXISTS `HRS_Training`;
 CREATE TABLE `HRS_Training` (
   `TrainingID` BIGINT NOT NULL AUTO_INCREMENT,
@@ -3305,7 +3305,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_TrainingLevel (039_TalmeMex/src/HRS_TrainingLevel.cs)
+-- HRS_TrainingLevel (TalmeMex/src/HRS_TrainingLevel.cs)
 DROP TABLE IF EXISTS `HRS_TrainingLevel`;
 CREATE TABLE `HRS_TrainingLevel` (
   `TrainingLevelID` INT NOT NULL,
@@ -3441,7 +3441,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_TrainingProgram (039_TalmeMex/src/HRS_TrainingProgram.cs)
+-- HRS_TrainingProgram (TalmeMex/src/HRS_TrainingProgram.cs)
 DROP TABLE IF EXISTS `HRS_TrainingProgram`;
 CREATE TABLE `HRS_TrainingProgram` (
   `TrainingProgramID` INT NOT NULL AUTO_INCREMENT,
@@ -3571,7 +3571,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeType (039_TalmeMex/src/TalmeMex.HRS_EmployeeType_base.cs)
+-- HRS_EmployeeType (TalmeMex/src/TalmeMex.HRS_EmployeeType_base.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeType`;
 CREATE TABLE `HRS_EmployeeType` (
   `EmployeeTypeID` INT NOT NULL AUTO_INCREMENT,
@@ -3701,7 +3701,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 040_TelmeNix: the lists behind the HRS_EmployeeService and HRS_SanctionFormService pickers (no parameters)
+-- written for TelmeNix: the lists behind the HRS_EmployeeService and HRS_SanctionFormService pickers (no parameters)
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `HRS_Employee_SearchForCBX`()
 BEGIN
@@ -3719,7 +3719,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- written for 038_ValneFenHR (frmContractDetail): saving an active contract deactivates the employee's other contracts
+-- written for ValneFen (frmContractDetail): saving an active contract deactivates the employee's other contracts
 DELIMITER $$
 CREATE OR REPLACE PROCEDURE `HRS_Contract_SetInactiveForOther`(
   IN `ContractID` BIGINT,
@@ -3731,8 +3731,8 @@ BEGIN
 END$$
 DELIMITER ;
 
--- 038 HR screens
--- Written from what 038_ValneFenHR's screens send and read back.
+-- ValneFen HR screens
+-- Written from what ValneFen's screens send and read back.
 -- frmEmployeeDetail tells a second employee of the same code by the key uq_EmployeeCode.
 ALTER TABLE `HRS_Employee` ADD UNIQUE KEY IF NOT EXISTS `uq_EmployeeCode` (`EmployeeCode`);
 DELIMITER $$

@@ -2,7 +2,7 @@
 -- create.sh after every table and procedure exists. Idempotent (INSERT ... ON DUPLICATE KEY
 -- UPDATE or DELETE + INSERT).
 
--- 036_SystemObject: the administrator account (login administrator / password admin). Password
+-- SystemObject: the administrator account (login administrator / password admin). Password
 -- holds Libs.SOLLETROCrypt.EncryptPass("admin"), one of the two forms SYS_User.CheckLogin accepts
 -- and the one frmChangeAccount checks the old password against (and stores).
 -- SYS_User.Login loads no permissions for the user named "administrator", so no role is needed.
@@ -10,12 +10,12 @@ DELETE FROM SYS_User WHERE Username = 'administrator';
 INSERT INTO SYS_User (Username, LoginName, Password, FirstName, LastName, IsDeleted, IsActived, CreatedUser, CreatedDate)
 VALUES ('administrator', 'administrator', 'jGl25bVBBBW96Qi9Te4V37Fnqchz/Eu4qB9vKrRIqRg=', 'Quản trị', 'hệ thống', 0, 1, 'administrator', NOW());
 
--- 025_MainManager: the system variables that the main window reads at login. With
+-- MainManager: the system variables that the main window reads at login. With
 -- ALLOW_EDIT_SCHEDULE_AFTER_POST off, frmRMain hides the class-subject items.
 INSERT INTO SYS_Variable (VAR_CODE, VAR_VALUE) VALUES ('ALLOW_EDIT_SCHEDULE_AFTER_POST', '1'), ('SHOW_ALL_MENU', '1')
 ON DUPLICATE KEY UPDATE VAR_VALUE = VALUES(VAR_VALUE);
 
--- 036_SystemObject: the permission catalogue that Khối quyền (035's frmRole) grants from, as the
+-- SystemObject: the permission catalogue that Khối quyền (SystemManager's frmRole) grants from, as the
 -- code names it (SystemManager.frmMenuPermission, the screen that keeps it, is in no file). A
 -- category per ribbon page: the page's name without "page", as frmRMain.LoadPermissionForMenu
 -- compares it, named by its caption. A group per screen that a ribbon item opens: the item's name
@@ -444,7 +444,7 @@ INSERT INTO SYS_Permission (PermissionID, PermissionGroupID, IsActived, OrderInd
 ('SIM_SchoolTimeStatus_View', 'frmSchoolTimeStatus', 1, 1)
 ON DUPLICATE KEY UPDATE PermissionGroupID = VALUES(PermissionGroupID), IsActived = 1, IsDeleted = 0, OrderIndex = VALUES(OrderIndex);
 
--- 038_ValneFenHR: Quá trình lương (frmContractDetail) saves a contract only with a contract type,
+-- ValneFen: Quá trình lương (frmContractDetail) saves a contract only with a contract type,
 -- and takes the salary ratio from a salary quota's levels. The screens that keep those lists
 -- (ValneFen.Declaration.*) are in no file, so one of each is seeded.
 INSERT INTO HRS_ContractType (ContractTypeID, ContractTypeCode, ContractTypeName, OrderIndex, IsActived, CreatedUser, CreatedDate)
@@ -454,7 +454,7 @@ INSERT INTO HRS_SalaryQuota (SalaryQuotaID, SalaryQuotaCode, SalaryQuotaName, Up
 VALUES (1, '15.111', 'Giảng viên', 36, 3, 2.34, 2.67, 3.00, 1, 1, 'administrator', NOW())
 ON DUPLICATE KEY UPDATE SalaryQuotaName = VALUES(SalaryQuotaName);
 
--- 035_SystemManager: Người dùng (frmUser) saves a user only with a department, and the screen that
+-- SystemManager: Người dùng (frmUser) saves a user only with a department, and the screen that
 -- keeps departments (frmDepartment) is in no file, so one is seeded.
 INSERT INTO SYS_Department (DepartmentID, DepartmentCode, DepartmentName, ListNode, OrderIndex, CreatedUser, CreatedDate)
 VALUES (1, 'VP', 'Văn phòng', ',1,', 1, 'administrator', NOW())

@@ -34,7 +34,7 @@ for f in $(LC_ALL=C ls *.sql | LC_ALL=C sort); do
   mysql -uroot --default-character-set=utf8mb4 --init-command="SET FOREIGN_KEY_CHECKS=0" "$DB" < "$f" \
     || { echo "create.sh: loading $f failed" >&2; exit 1; }
 done
-# The old mark database that the mark-transfer screens (034) read, on this machine.
+# The old mark database that the mark-transfer screens (StudentManager) read, on this machine.
 OLD=B_OldSchoolData
 mysql -uroot <<SQL
 CREATE DATABASE IF NOT EXISTS $OLD CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci;
@@ -44,7 +44,7 @@ FLUSH PRIVILEGES;
 SQL
 mysql -uroot --default-character-set=utf8mb4 "$OLD" < old/B_OldSchoolData.sql \
   || { echo "create.sh: loading old/B_OldSchoolData.sql failed" >&2; exit 1; }
-# The website's database that Chuyển dữ liệu lên web (030's frmPublishData) copies the catalogues
+# The website's database that Chuyển dữ liệu lên web (SimsSystem's frmPublishData) copies the catalogues
 # into, on this machine: the same tables and procedures, then its own delete procedures.
 WEB=school_web
 mysql -uroot <<SQL

@@ -1,4 +1,4 @@
--- The old mark database that the mark-transfer screens read (034 frmSyncSubjectMark1, "Chuyển
+-- The old mark database that the mark-transfer screens read (StudentManager frmSyncSubjectMark1, "Chuyển
 -- điểm TP", and frmSyncSubjectMark, "Chuyển điểm TN cũ"), on the server the user types there.
 -- create.sh loads it into its own database, B_OldSchoolData (the name frmSyncSubjectMark1's
 -- field starts with), readable by the `school` user. Tables and columns are those the screens'

@@ -1,4 +1,4 @@
--- The website's database (school_web), into which Chuyển dữ liệu lên web (030's frmPublishData)
+-- The website's database (school_web), into which Chuyển dữ liệu lên web (SimsSystem's frmPublishData)
 -- copies the catalogues: create.sh loads every Database/*.sql into it, as the website holds the same
 -- tables and procedures, then this file. Before each copy the screen clears the website's rows
 -- ("xóa tất cả dữ liệu trên website trước") by calling the delete procedures with an empty key

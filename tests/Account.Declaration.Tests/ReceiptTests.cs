@@ -9,7 +9,7 @@ using Screen = TestHelpers.Screen;
 namespace Account.Declaration.Tests
 {
     /// <summary>
-    /// One test a ribbon job of 001 (the screen opened by Global.FormManager, a student looked up,
+    /// One test a ribbon job of Account.Declaration (the screen opened by Global.FormManager, a student looked up,
     /// items ticked, the receipt saved and printed through the screen's own buttons, read back
     /// from MariaDB), the refusal of an empty receipt book, and the rules of plans, discounts and
     /// debts that the receipts rest on.

@@ -9,7 +9,7 @@ using Screen = TestHelpers.Screen;
 
 namespace Account.Declaration.Tests
 {
-    /// <summary>Dự kiến thu (001's frmStudentReceiptPlan): Nhập từ excel reads the workbook's first sheet into the plan.</summary>
+    /// <summary>Dự kiến thu (Account.Declaration's frmStudentReceiptPlan): Nhập từ excel reads the workbook's first sheet into the plan.</summary>
     public class StudentReceiptPlanImportTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Screen = TestHelpers.Screen;
 namespace CRMManager.Tests
 {
     /// <summary>
-    /// The partner controls that 033's orders and vouchers hold: a partner added through the
+    /// The partner controls that StockManager's orders and vouchers hold: a partner added through the
     /// control's Thêm dialog (frmPartnerSimple), and a partner found by name through the search
     /// control and picked in frmPartnerSelect.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// The DAOs of 009_DataAccess on MariaDB through Core.DataFactory, on the procedures of
+    /// The DAOs of DataAccess on MariaDB through Core.DataFactory, on the procedures of
     /// Database/009_DataAccess.sql.
     /// </summary>
     public class DataAccessTests

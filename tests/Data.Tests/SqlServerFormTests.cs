@@ -21,7 +21,7 @@ namespace Data.Tests
                 // with '' into a number column, which stores 0.
                 objData.ExecQueryToString("CREATE TEMPORARY TABLE tmp_Form (ID INT NOT NULL, Number INT NULL)");
                 objData.ExecQueryToString("Insert into tmp_Form(ID, Number) values(1, 5) Delete tmp_Form Where ID = 1 Insert into tmp_Form(ID, Number) values(2, '')");
-                // frmLoreMatrix's total, 034's old subjects and old marks; the same text inside a
+                // frmLoreMatrix's total, StudentManager's old subjects and old marks; the same text inside a
                 // string stays as it is, and MariaDB's own one-argument ISNULL keeps its meaning.
                 DataRow row = objData.ExecQueryToDataTable(
                     "SELECT SUM (ISNULL(t.Number, 0)) AS Total, COUNT (*) AS Count, round(isnull(NULL, 2.25), 1) AS Mark, " +

@@ -34,7 +34,7 @@ namespace DeclarationManager.Tests
     }
 
     /// <summary>
-    /// The ribbon's 011 screens: each loads its list from MariaDB, adds a row through its own add
+    /// The ribbon's DeclarationManager screens: each loads its list from MariaDB, adds a row through its own add
     /// and save handlers, shows it after the reload, and deletes it through its delete button.
     /// </summary>
     public class ScreenTests : IClassFixture<References>

@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace DeclarationManager.Tests
 {
     /// <summary>
-    /// Trạng thái KH (011) through its grid, as a user types: a status typed into the new-item row
+    /// Trạng thái KH (DeclarationManager) through its grid, as a user types: a status typed into the new-item row
     /// is validated as its row is left, which turns Lưu on, and Lưu saves it.
     /// </summary>
     public class TypedRowTests

@@ -6,7 +6,7 @@ using Screen = TestHelpers.Screen;
 
 namespace ExamManager.Tests
 {
-    /// <summary>Ma trận tri thức (012's frmLoreMatrix): the search lists a question bank's saved matrix.</summary>
+    /// <summary>Ma trận tri thức (ExamManager's frmLoreMatrix): the search lists a question bank's saved matrix.</summary>
     public class LoreMatrixSearchTests
     {
         private static long Id(string sql, params object[] values)

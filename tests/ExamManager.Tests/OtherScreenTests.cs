@@ -9,7 +9,7 @@ using Screen = TestHelpers.Screen;
 namespace ExamManager.Tests
 {
     /// <summary>
-    /// 012's screens that the exam lists open with their rows: equivalent exams made from the
+    /// ExamManager's screens that the exam lists open with their rows: equivalent exams made from the
     /// ticked originals (frmSameExam), and the statistics of exams taken or not yet taken.
     /// </summary>
     public class OtherScreenTests

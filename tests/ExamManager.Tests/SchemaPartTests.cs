@@ -7,7 +7,7 @@ using Screen = TestHelpers.Screen;
 namespace ExamManager.Tests
 {
     /// <summary>
-    /// Cấu trúc đề thi (012) through its parts grid, as a user types: a part typed into the new-item
+    /// Cấu trúc đề thi (ExamManager) through its parts grid, as a user types: a part typed into the new-item
     /// row (its name, its question bank picked from the list, its count) is saved with the schema.
     /// </summary>
     public class SchemaPartTests

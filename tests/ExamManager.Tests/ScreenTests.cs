@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace ExamManager.Tests
 {
     /// <summary>
-    /// One test a ribbon job of 012 (the screen opened by Global.FormManager, its lists loaded
+    /// One test a ribbon job of ExamManager (the screen opened by Global.FormManager, its lists loaded
     /// from MariaDB, rows saved through its own buttons and read back), the refusal of an empty
     /// required field, and the rules the jobs rest on: an exam drawn from its schema's parts, a
     /// new part's lore matrix entries saved under its stored ID, the lore matrix kept one row a cell.

@@ -26,7 +26,7 @@ namespace FamManager.Tests
     }
 
     /// <summary>
-    /// The ribbon's 014 jobs (Thêm tài sản, Phiếu sửa chữa, Phiếu thanh lý), each screen opened by
+    /// The ribbon's FamManager jobs (Thêm tài sản, Phiếu sửa chữa, Phiếu thanh lý), each screen opened by
     /// Global.FormManager and worked through its own buttons on MariaDB rows; then the device tree
     /// of frmDeviceDetail, its depreciation fields and the vouchers' checks and device status.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Services.Tests
 {
-    /// <summary>003_AccountService: the account, payment and receipt lists that the voucher and
+    /// <summary>AccountService: the account, payment and receipt lists that the voucher and
     /// receipt screens' pickers show.</summary>
     public class AccountServiceTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Services.Tests
 {
-    /// <summary>008_CRMService: the partner and partner type pickers of the partner screens.</summary>
+    /// <summary>CRMService: the partner and partner type pickers of the partner screens.</summary>
     public class CRMServiceTests
     {
         [Fact]

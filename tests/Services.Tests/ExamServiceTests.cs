@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Services.Tests
 {
-    /// <summary>013_ExamService: the exam lists that the exam screens' pickers and grid columns show.</summary>
+    /// <summary>ExamService: the exam lists that the exam screens' pickers and grid columns show.</summary>
     public class ExamServiceTests
     {
         private static string Unique(string prefix)

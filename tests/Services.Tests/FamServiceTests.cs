@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Services.Tests
 {
-    /// <summary>016_FamService: the asset lists that the asset screens' pickers show.</summary>
+    /// <summary>FamService: the asset lists that the asset screens' pickers show.</summary>
     public class FamServiceTests
     {
         private static string Unique(string prefix)

@@ -14,9 +14,9 @@ using Xunit;
 namespace Services.Tests
 {
     /// <summary>
-    /// 017_Service: the cached lists that fill the screens' pickers, the grid column settings, the
+    /// Service: the cached lists that fill the screens' pickers, the grid column settings, the
     /// action/error logs and the class grouping of the scheduler, on MariaDB through the DAOs of
-    /// 009_DataAccess.
+    /// DataAccess.
     /// </summary>
     public class ServiceTests
     {

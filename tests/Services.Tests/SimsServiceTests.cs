@@ -12,7 +12,7 @@ using Xunit;
 namespace Services.Tests
 {
     /// <summary>
-    /// 029_SimsService: the cached lists behind the student, exam and schedule screens' pickers
+    /// SimsService: the cached lists behind the student, exam and schedule screens' pickers
     /// (rows added through SimsObject on MariaDB) and the subject mark totals of the mark screens.
     /// </summary>
     public class SimsServiceTests

@@ -17,7 +17,7 @@ using Xunit;
 namespace Services.Tests
 {
     /// <summary>
-    /// 037_SystemService against the database built by Database/create.sh: rows are put in through
+    /// SystemService against the database built by Database/create.sh: rows are put in through
     /// the SystemObject classes, the service fills the control, the rows are removed.
     /// </summary>
     public class SystemServiceTests

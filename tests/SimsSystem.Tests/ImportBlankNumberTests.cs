@@ -10,7 +10,7 @@ using Screen = TestHelpers.Screen;
 
 namespace SimsSystem.Tests
 {
-    /// <summary>Nhập dữ liệu từ excel (035's frmImportData): a blank cell of a number column.</summary>
+    /// <summary>Nhập dữ liệu từ excel (SystemManager's frmImportData): a blank cell of a number column.</summary>
     public class ImportBlankNumberTests
     {
         /// <summary>The blank cell goes in as '', which stores 0 as SQL Server stores it; the whole sheet is imported.</summary>

@@ -12,7 +12,7 @@ using Screen = TestHelpers.Screen;
 namespace SimsSystem.Tests
 {
     /// <summary>
-    /// One test a ribbon job of 030 (the screen opened by Global.FormManager, its rows worked through
+    /// One test a ribbon job of SimsSystem (the screen opened by Global.FormManager, its rows worked through
     /// its own buttons, read back from MariaDB), then the rules they rest on: an import is all or
     /// nothing, a free date holds every year, a blocked period of the week is not free.
     /// </summary>

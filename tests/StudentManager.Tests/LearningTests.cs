@@ -9,7 +9,7 @@ using Screen = TestHelpers.Screen;
 namespace StudentManager.Tests
 {
     /// <summary>
-    /// The Learning side of 034: a mark entered and saved through frmSubjectMark, opened as the
+    /// The Learning side of StudentManager: a mark entered and saved through frmSubjectMark, opened as the
     /// ribbon opens it; then the mark rules the book rests on (SIM_SubjectMarkService, the
     /// screen's check of a typed mark).
     /// </summary>

@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace StudentManager.Tests
 {
     /// <summary>
-    /// The student side of 034: one test a job through the screen as Global.FormManager.Load opens
+    /// The student side of StudentManager: one test a job through the screen as Global.FormManager.Load opens
     /// it, with rows in MariaDB, and the checks the student record rests on.
     /// </summary>
     public class StudentTests

@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace TrainingPlan.Tests
 {
     /// <summary>
-    /// One test a ribbon job of 041 (the screen opened by Global.FormManager, its lists loaded
+    /// One test a ribbon job of TrainingPlan (the screen opened by Global.FormManager, its lists loaded
     /// from MariaDB, a row changed and saved through its own buttons, read back), the refusal of
     /// an empty required field, and the rules the automatic teacher division rests on.
     /// </summary>

@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace ValneFen.Tests
 {
     /// <summary>
-    /// One test a ribbon job of 038 (the HR screen opened by Global.FormManager, a row saved through
+    /// One test a ribbon job of ValneFen (the HR screen opened by Global.FormManager, a row saved through
     /// its own buttons and read back from MariaDB), the refusal of a missing required field, and the
     /// salary-history rule of Theo dõi nâng lương.
     /// </summary>

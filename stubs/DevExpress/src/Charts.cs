@@ -1,5 +1,5 @@
-// Stand-in for DevExpress XtraCharts: the parts only import these namespaces (012's frmDeGocChuaThi,
-// 034's frmStudent and frmStandardOutput) and use none of their types, so each namespace is declared
+// Stand-in for DevExpress XtraCharts: the parts only import these namespaces (ExamManager's frmDeGocChuaThi,
+// StudentManager's frmStudent and frmStandardOutput) and use none of their types, so each namespace is declared
 // with an empty internal class. A chart type that a screen calls is to be drawn here through
 // System.Windows.Forms.DataVisualization.
 namespace DevExpress.XtraCharts { internal class NamespaceAnchor { } }

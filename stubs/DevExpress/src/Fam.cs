@@ -1,4 +1,4 @@
-// Stand-in for DevExpress types that 014_FamManager's screens use and no other file holds: the image
+// Stand-in for DevExpress types that FamManager's screens use and no other file holds: the image
 // list of an ImageCollection (DevExpress.Utils), whose names the designer sets.
 namespace DevExpress.Utils
 {

@@ -193,7 +193,7 @@ namespace DevExpress.XtraGrid
             // validates nothing (what the list now holds there is another row, which took the editor's text), and its move to
             // no cell as it clears its rows (a header clicked to sort) or columns is not refused: a refusal left Mono's grid
             // holding a cell no more in it, on which every later click failed (ArgumentOutOfRangeException in OnCellLeave:
-            // 034 Tổ chức thi's rooms, one left without its date).
+            // StudentManager Tổ chức thi's rooms, one left without its date).
             CurrencyManager list = DataSource == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
             bool gone = enteredItem != null && list != null && list.List.IndexOf(enteredItem) < 0;
             if (gone ? !CancelEdit() : !EndEdit()) return false;
@@ -219,7 +219,7 @@ namespace DevExpress.XtraGrid
         }
         /// <summary>Set as the grid moves off a row that has left the list, until it selects the row moved to: Mono's grid clears
         /// the selection then and selects that row alone, where DevExpress keeps the rows selected and leaves the row it focuses
-        /// unselected (034 Tổ chức thi took out of a room each student up the list from the one ticked).</summary>
+        /// unselected (StudentManager Tổ chức thi took out of a room each student up the list from the one ticked).</summary>
         private bool movingOffGoneRow;
         protected override void SetSelectedRowCore(int rowIndex, bool selected)
         {
@@ -234,7 +234,7 @@ namespace DevExpress.XtraGrid
             base.OnCurrentCellChanged(e);
         }
         /// <summary>A header sort keeps the current row's item current, as DevExpress keeps its focused record (Mono's grid keeps
-        /// the row's place, which the sort gives another item: 034 Tổ chức thi listed one room's students beside another room).</summary>
+        /// the row's place, which the sort gives another item: StudentManager Tổ chức thi listed one room's students beside another room).</summary>
         public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
         {
             object item = CurrentCell == null ? null : Rows[CurrentCell.RowIndex].DataBoundItem;
@@ -245,7 +245,7 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Makes the cell current. A clicked cell is in sight already, and the grid stays scrolled sideways as it was: Mono's
         /// grid scrolls the cell of a row entered into view by whole columns, one too many (and with the widths of hidden
-        /// columns among them), which took the first columns out of reach (034 Tổ chức thi's Chọn on a click on a name).
+        /// columns among them), which took the first columns out of reach (StudentManager Tổ chức thi's Chọn on a click on a name).
         /// </summary>
         private bool MoveTo(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
@@ -1229,7 +1229,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>
         /// A row that the screen adds to the table while the grid's new-item row has begun an empty
-        /// row in the DataView (033's picked items) is shown: Mono's grid leaves such a row out. The
+        /// row in the DataView (StockManager's picked items) is shown: Mono's grid leaves such a row out. The
         /// new-item row is taken away, its untouched begun row given up, the list read again and the
         /// new-item row put back.
         /// </summary>
@@ -1492,7 +1492,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomDrawCell(this, ce);
             if (ce.DisplayText != Convert.ToString(e.Value)) { e.Value = ce.DisplayText; e.FormattingApplied = true; }
         }
-        /// <summary>A click on a data cell (033's serial column).</summary>
+        /// <summary>A click on a data cell (StockManager's serial column).</summary>
         public event RowCellClickEventHandler RowCellClick;
         private void RaiseRowCellClick(object sender, DataGridViewCellMouseEventArgs e)
         {

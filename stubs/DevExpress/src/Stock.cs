@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraGrid's row events that the stock screens (033) handle:
+// Stand-in for DevExpress XtraGrid's row events that the stock screens (StockManager) handle:
 // RowUpdated (a row's edits were written to its data row) and RowCellClick (a cell was clicked).
 // The views raise them from the DataGridView's own RowValidated and CellClick events.
 using System;

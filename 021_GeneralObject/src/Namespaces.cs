@@ -1,3 +1,0 @@
-// Namespace of GeneralObject that a part imports (GeneralObject.Common, in 034_StudentManager)
-// without using any of its types; it holds only this marker.
-namespace GeneralObject.Common { internal class NamespaceMarker { } }

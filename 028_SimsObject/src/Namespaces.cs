@@ -1,5 +1,0 @@
-// Namespaces of SimsObject that parts import (SimsObject.Student, SimsObject.StudentManager,
-// SimsObject.TrainingPlanManager, in 034_StudentManager) without using any of their types; each holds only this marker.
-namespace SimsObject.Student { internal class NamespaceMarker { } }
-namespace SimsObject.StudentManager { internal class NamespaceMarker { } }
-namespace SimsObject.TrainingPlanManager { internal class NamespaceMarker { } }
