@@ -187,8 +187,8 @@ namespace SimsObject
 		/// The two prices start at 0 rather than null, so Add and Update send 0 for them unless
 		/// they are set or parsed. All other nullable fields start as null.
 		/// </summary>
-		private long? lngTeachingPrice = (long?)0;
-		private long? lngTeachingPriceForPractice = (long?)0;
+		private long? lngTeachingPrice = 0;
+		private long? lngTeachingPriceForPractice = 0;
 		private IData objIData = null;
 		private bool bolIsExistIData = false;
 		private Exception objErrorException = null;

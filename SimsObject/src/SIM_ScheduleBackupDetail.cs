@@ -481,7 +481,7 @@ namespace SimsObject
                 // null result.
                 objErrorException = obj.ErrorException;
                 bolIsExistIData = bolIsExistIData && obj.bolIsExistIData;
-                return (SIM_ScheduleBackupDetail)null;
+                return null;
             }
         }
 

@@ -710,7 +710,7 @@ namespace SimsObject
 			{
 				objIData.CreateNewStoredProcedure(storeName);
 				objIData.AddParameter(pars);
-				return (DataTable) objIData.ExecStoreToDataTable();
+				return objIData.ExecStoreToDataTable();
 
 			}
 			catch (Exception ex)
