@@ -410,8 +410,7 @@ namespace SimsObject
 				objIData.AddParameter(pars);
 				// Returns null, not an empty table, on failure. An empty result set still gives a
 				// table.
-				DataTable dtbResult = objIData.ExecStoreToDataTable();
-				return dtbResult;
+				return objIData.ExecStoreToDataTable();
 			}
 			catch (Exception ex)
 			{

@@ -383,11 +383,10 @@ namespace SimsObject
             {
                 objIData.CreateNewStoredProcedure(storeName);
                 objIData.AddParameter(pars);
-                DataTable dtbResult = objIData.ExecStoreToDataTable();
 
                 // Returns null on failure, so callers must tell a null result apart from an empty
                 // table.
-                return dtbResult;
+                return objIData.ExecStoreToDataTable();
             }
 
             catch (Exception ex)
