@@ -50,7 +50,7 @@ namespace DataAccess
             try
             {
                 DbFactory.PrepairSP("SYS_ErrorLog_Get");
-                DbFactory.AddParameter("@ErrorLogID", (object)item.ErrorLogID);
+                DbFactory.AddParameter("@ErrorLogID", item.ErrorLogID);
                 return Get<SYS_ErrorLog>();
             }
             catch (Exception)
@@ -96,12 +96,12 @@ namespace DataAccess
             {
                 
                 DbFactory.PrepairSP("SYS_ErrorLog_Add");
-                DbFactory.AddParameter("@ErrorLogTitle", (object)item.ErrorLogTitle);
-                DbFactory.AddParameter("@ActionType", (object)item.ActionType);
-                DbFactory.AddParameter("@WarningLevel", (object)item.WarningLevel);
-                DbFactory.AddParameter("@ActionBy", (object)item.ActionBy);
-                DbFactory.AddParameter("@ActionAt", (object)item.ActionAt);
-                DbFactory.AddParameter("@ErrorLogDetail", (object)item.ErrorLogDetail);
+                DbFactory.AddParameter("@ErrorLogTitle", item.ErrorLogTitle);
+                DbFactory.AddParameter("@ActionType", item.ActionType);
+                DbFactory.AddParameter("@WarningLevel", item.WarningLevel);
+                DbFactory.AddParameter("@ActionBy", item.ActionBy);
+                DbFactory.AddParameter("@ActionAt", item.ActionAt);
+                DbFactory.AddParameter("@ErrorLogDetail", item.ErrorLogDetail);
                 // The caller receives the scalar as an object and must cast it to the expected
                 // type.
                 return DbFactory.ExecScalar();
@@ -126,13 +126,13 @@ namespace DataAccess
             {
                 
                 DbFactory.PrepairSP("SYS_ErrorLog_Update");
-                DbFactory.AddParameter("@ErrorLogID", (object)item.ErrorLogID);
-                DbFactory.AddParameter("@ErrorLogTitle", (object)item.ErrorLogTitle);
-                DbFactory.AddParameter("@ErrorLogDetail", (object)item.ErrorLogDetail);
-                DbFactory.AddParameter("@ActionType", (object)item.ActionType);
-                DbFactory.AddParameter("@WarningLevel", (object)item.WarningLevel);
-                DbFactory.AddParameter("@ActionBy", (object)item.ActionBy);
-                DbFactory.AddParameter("@ActionAt", (object)item.ActionAt);
+                DbFactory.AddParameter("@ErrorLogID", item.ErrorLogID);
+                DbFactory.AddParameter("@ErrorLogTitle", item.ErrorLogTitle);
+                DbFactory.AddParameter("@ErrorLogDetail", item.ErrorLogDetail);
+                DbFactory.AddParameter("@ActionType", item.ActionType);
+                DbFactory.AddParameter("@WarningLevel", item.WarningLevel);
+                DbFactory.AddParameter("@ActionBy", item.ActionBy);
+                DbFactory.AddParameter("@ActionAt", item.ActionAt);
                 return DbFactory.ExecScalar();
             }
             catch (Exception)
@@ -153,7 +153,7 @@ namespace DataAccess
             try
             {
                 DbFactory.PrepairSP("SYS_ErrorLog_Delete");
-                DbFactory.AddParameter("@ErrorLogID", (object)item.ErrorLogID);
+                DbFactory.AddParameter("@ErrorLogID", item.ErrorLogID);
                 return DbFactory.ExecScalar();
             }
             catch (Exception)
