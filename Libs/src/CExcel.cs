@@ -55,8 +55,7 @@ namespace Libs
 
         public DataTable OpenSheetTable()
         {
-            DataTable dtbSchemaTable = OpenSchemaTable();
-            return dtbSchemaTable;
+            return OpenSchemaTable();
         }
 
         /// <summary>

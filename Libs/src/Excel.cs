@@ -47,8 +47,7 @@ namespace Libs
 
         public DataTable OpenSheetTable()
         {
-            DataTable dtb = OpenSchemaTable();
-            return dtb;
+            return OpenSchemaTable();
         }
 
         public DataSet OpenBook(params string[] sheetNames)
