@@ -8,7 +8,7 @@ using Screen = TestHelpers.Screen;
 namespace ScheduleManager.Tests
 {
     /// <summary>
-    /// The test schedule and teaching-time jobs of 027, each through its screen as
+    /// The test schedule and teaching-time jobs of ScheduleManager, each through its screen as
     /// Global.FormManager.Load makes it: Lập lịch thi tự động makes a test schedule on this test's
     /// own year, classes, invigilators, room and test session, and stores it (read back from
     /// MariaDB) with no invigilator watching two exams at once, which the edit dialog also refuses;
