@@ -1073,7 +1073,7 @@ namespace FamManager.Voucher.Remove
 
 			// Reached only after a committed save. bolIsEdit, set in SaveData, selects the edit or
 			// add code.
-			new SYS_ActionLog().WriteActionLog("Thanh lý tài sản", strActionLog, bolIsEdit ? 3 : 1, 1, UserSession.Username);
+			new SYS_ActionLog().WriteActionLog("Thanh lý tài sản", strActionLog, bolIsEdit ? ActionLogType.EDIT : ActionLogType.ADD, ActionLogStatus.Successful, UserSession.Username);
 
 
             // With "add more" the form stays open and is cleared for the next voucher. Otherwise

@@ -360,7 +360,7 @@ namespace FamManager.Voucher.Repair
             {
                 SYS_ActionLog log = new SYS_ActionLog();
                 // bolIsEdit, set by SaveData, picks the edit code over the add code.
-                log.WriteActionLog("Sửa chữa tài sản", strActionLog, bolIsEdit ? 3 : 1, 1, UserSession.Username);
+                log.WriteActionLog("Sửa chữa tài sản", strActionLog, bolIsEdit ? ActionLogType.EDIT : ActionLogType.ADD, ActionLogStatus.Successful, UserSession.Username);
                 if (chkAddMore.Checked)
                 {
                     lblCmdResult.Visible = true;
