@@ -17,10 +17,10 @@ namespace Libs
 			return valid;
 		}
 
-		public static bool Validate(bool p, string p_2, ref string p_3)
+		public static bool Validate(bool valid, string invalidMsg, ref string output)
         {
-            p_3 = p ? "" : p_2;
-            return p;
+            output = valid ? "" : invalidMsg;
+            return valid;
         }
 
 		public static bool ValidateExist(
