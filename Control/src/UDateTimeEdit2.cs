@@ -250,13 +250,13 @@ namespace Control
             this.year = this.month = this.day = this.hour = this.minute = this.second = "";
             string NetDatetime;
             string NetDate;
-            string b;
+            string NetTime;
             NetDatetime = txtValue.Text;
             // These fixed positions assume the mask layout "00/00/0000 00:00:00": date in the
             // first 10 characters, time after the space at index 10. Changing FormatString breaks
             // this split.
             NetDate = NetDatetime.Substring(0, 10);
-            b = NetDatetime.Substring(11);
+            NetTime = NetDatetime.Substring(11);
             Regex re1;
             // Backslash, dash and dot typed as separators are turned into "/" (and ":" below), so
             // each split yields at least three parts.
@@ -267,8 +267,8 @@ namespace Control
             this.month = arrayNetDate[1].Trim();
             this.year = arrayNetDate[2].Trim();
             re1 = new Regex(@"(\\|-|\.)");
-            b = re1.Replace(b, @":");
-            var arrayTime = b.Split(':');
+            NetTime = re1.Replace(NetTime, @":");
+            var arrayTime = NetTime.Split(':');
             this.hour = arrayTime[0].Trim();
             this.minute = arrayTime[1].Trim();
             this.second = arrayTime[2].Trim();
