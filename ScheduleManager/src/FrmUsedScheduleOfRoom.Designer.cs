@@ -195,7 +195,7 @@ namespace ScheduleManager
             this.Name = "frmUsedScheduleOfRoom";
             this.ShowIcon = false;
             this.Text = "Lịch sử dụng phòng học";
-            this.Load += new System.EventHandler(this.frmAutoTeacherDivision_Load);
+            this.Load += new System.EventHandler(this.frmUsedScheduleOfRoom_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chkMorning.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkAfternoon.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkEvening.Properties)).EndInit();

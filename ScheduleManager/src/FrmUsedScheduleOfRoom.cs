@@ -419,7 +419,7 @@ namespace ScheduleManager
             }
         }
 
-        private void frmAutoTeacherDivision_Load(object sender, EventArgs e)
+        private void frmUsedScheduleOfRoom_Load(object sender, EventArgs e)
         {
             uYearSemester1.InitData(true);
             uArea.InitData();

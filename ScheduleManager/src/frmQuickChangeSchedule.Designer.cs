@@ -314,7 +314,7 @@ namespace ScheduleManager
             this.ShowInTaskbar = false;
             this.Text = "Sửa nhanh lịch học";
             this.Load += new System.EventHandler(this.frmQuickChangeSchedule_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSummaryPlanEdit_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmQuickChangeSchedule_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvData)).EndInit();

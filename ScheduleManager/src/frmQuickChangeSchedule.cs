@@ -480,7 +480,7 @@ namespace ScheduleManager
             Close();
         }
 
-        private void frmSummaryPlanEdit_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmQuickChangeSchedule_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing by the user only hides the form. This keeps the shared Instance alive so it can be shown
             // again with its filters and results.

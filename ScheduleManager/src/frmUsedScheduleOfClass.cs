@@ -402,8 +402,8 @@ namespace ScheduleManager
             }
         }
 
-        #region ::  frmAutoClassDivision_Load  ::
-        private void frmAutoClassDivision_Load(object sender, EventArgs e)
+        #region ::  frmUsedScheduleOfClass_Load  ::
+        private void frmUsedScheduleOfClass_Load(object sender, EventArgs e)
         {
             uYearSemester1.InitData(true);
             Service.SIM_ScienceService.InitLookUpEdit(lookupScienceID);
@@ -633,7 +633,7 @@ namespace ScheduleManager
             this.Name = "frmUsedScheduleOfClass";
             this.ShowIcon = false;
             this.Text = "Lịch bố trí lớp học";
-            this.Load += new System.EventHandler(this.frmAutoClassDivision_Load);
+            this.Load += new System.EventHandler(this.frmUsedScheduleOfClass_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chkMorning.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkAfternoon.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkEvening.Properties)).EndInit();

@@ -198,7 +198,7 @@ namespace ScheduleManager
             this.Name = "frmUsedScheduleOfTeacher";
             this.ShowIcon = false;
             this.Text = "Lịch bố trí giảng viên dạy";
-            this.Load += new System.EventHandler(this.frmAutoTeacherDivision_Load);
+            this.Load += new System.EventHandler(this.frmUsedScheduleOfTeacher_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chkMorning.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkAfternoon.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkEvening.Properties)).EndInit();

@@ -328,7 +328,7 @@ namespace ScheduleManager
             }
         }
 
-        private void frmAutoTeacherDivision_Load(object sender, EventArgs e)
+        private void frmUsedScheduleOfTeacher_Load(object sender, EventArgs e)
         {
             uYearSemester1.InitData(true);
             uSubjectGroup.InitData();

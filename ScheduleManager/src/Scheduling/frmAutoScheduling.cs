@@ -1427,7 +1427,7 @@ namespace ScheduleManager.Scheduling
                 Process();
             }
         }
-        private void frmAutoTeacherDivision_Load(object sender, EventArgs e)
+        private void frmAutoScheduling_Load(object sender, EventArgs e)
         {
             // This DevExpress setting is static, so it switches the threading check off for every
             // grid in the process.
@@ -2407,7 +2407,7 @@ namespace ScheduleManager.Scheduling
             this.Name = "frmAutoScheduling";
             this.ShowIcon = false;
             this.Text = "Lập lịch học tự động";
-            this.Load += new System.EventHandler(this.frmAutoTeacherDivision_Load);
+            this.Load += new System.EventHandler(this.frmAutoScheduling_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAutoScheduling_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmAutoScheduling_KeyPress);
             ((System.ComponentModel.ISupportInitialize)(this.clbWeek)).EndInit();

@@ -611,7 +611,7 @@ namespace ScheduleManager.TestScheduling
             this.Name = "frmAutoTestSchedule";
             this.ShowIcon = false;
             this.Text = "Lập lịch thi tự động";
-            this.Load += new System.EventHandler(this.frmAutoTeacherDivision_Load);
+            this.Load += new System.EventHandler(this.frmAutoTestSchedule_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMyMemoEdit1)).EndInit();
@@ -1987,7 +1987,7 @@ namespace ScheduleManager.TestScheduling
             }
         }
 
-        private void frmAutoTeacherDivision_Load(object sender, EventArgs e)
+        private void frmAutoTestSchedule_Load(object sender, EventArgs e)
         {
             uYearSemester1.InitData(true);            
             uSpecialBranch.InitData();
