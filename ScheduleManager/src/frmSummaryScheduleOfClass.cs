@@ -875,7 +875,7 @@ namespace ScheduleManager
                     // picks index 1 to 3 of arrSession. Odd days get a trailing space. With cell
                     // merging on, this keeps one day's session cell from merging with the
                     // identical cell of the next day.
-                    drow["Session"] = arrSession[(int)Convert.ToInt16(j / 6 + 1)] + (i % 2 == 0 ? "" : " ");
+                    drow["Session"] = arrSession[Convert.ToInt16(j / 6 + 1)] + (i % 2 == 0 ? "" : " ");
                     drow["LessionTime"] = j;
                     drow["LessionTimeText"] = j + 1;
                     drow["LessionTimeLabel"] = SystemService.SYS_SettingService.LessionTimeLabel[j];

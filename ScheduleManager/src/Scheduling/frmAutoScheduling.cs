@@ -200,7 +200,7 @@ namespace ScheduleManager.Scheduling
                     // minutes take 180 / 45 = 4 slots. The division is integral before 0.5 is
                     // added, so 2 lessons of 50 minutes stay 2 slots.
                     if (minute != 45)
-                        intTempSchedulingLession = Convert.ToInt32(Math.Truncate((double)(SchedulingLession * minute / 45 + 0.5)));
+                        intTempSchedulingLession = Convert.ToInt32(Math.Truncate(SchedulingLession * minute / 45 + 0.5));
                     int fromLession = intLessionTime;
                     int toLession = intLessionTime + intTempSchedulingLession - 1;
                     // Teacher

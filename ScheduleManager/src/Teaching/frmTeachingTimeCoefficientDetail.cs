@@ -370,7 +370,7 @@ namespace ScheduleManager.Teaching
                 dCoefficient = Convert.ToDouble(row["Coefficient"]);
                 iTotalQuantity = Convert.ToInt32(row["TotalQuantity"]);
                 // Displayed with "#,###.#", so 67.5 shows as 67.5 and 1234.56 shows as 1,234.6.
-                row["RealTotalQuantity"] = (double)(iTotalQuantity * dCoefficient);
+                row["RealTotalQuantity"] = iTotalQuantity * dCoefficient;
             }
         }
 
