@@ -1176,7 +1176,7 @@ namespace ScheduleManager
             int max = 0;
             int startRow = 0;
             bool bolIsFocusEditableCell = FindPosition(ref from, ref to, ref min, ref max, ref startRow);
-            string clomunName = gvData.FocusedColumn.FieldName;
+            string columnName = gvData.FocusedColumn.FieldName;
 
             if (bolIsFocusEditableCell)
             {
@@ -1219,8 +1219,8 @@ namespace ScheduleManager
                                 // empty again without a new search.
                                 for (int i = from; i <= to; i++)
                                 {
-                                    dtbClass.Rows[startRow + i][clomunName] = i;
-                                    dtbClassForEdit.Rows[startRow + i][clomunName] = i;
+                                    dtbClass.Rows[startRow + i][columnName] = i;
+                                    dtbClassForEdit.Rows[startRow + i][columnName] = i;
                                 }
                             }
                             catch (Exception ex)

@@ -567,8 +567,8 @@ namespace ScheduleManager
 
             // Reference data loads on a separate thread so the form can show without waiting for
             // it.
-            Thread thrLoadReferecne = new Thread(new ThreadStart(this.LoadReferenceData));
-            thrLoadReferecne.Start();
+            Thread thrLoadReference = new Thread(new ThreadStart(this.LoadReferenceData));
+            thrLoadReference.Start();
         }
 
         /// <summary>
