@@ -94,7 +94,7 @@ namespace General
                 return lookupDistrictID.EditValueInt32;
             }
         }
-        public string DistrictEditvalueString
+        public string DistrictEditValueString
         {
             get
             {

@@ -85,7 +85,7 @@ namespace General
         }
         public string DistrictEditValueString
         {
-            get { return this.uDistrict.DistrictEditvalueString; }
+            get { return this.uDistrict.DistrictEditValueString; }
         }
         public object ProvinceEditValue
         {
