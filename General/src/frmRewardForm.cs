@@ -340,8 +340,8 @@ namespace General
             this.gvData.GridControl = this.gcData;
             this.gvData.IsSelecting = false;
             this.gvData.Name = "gvData";
-            ((GridView) this.gvData).OptionsSelection.MultiSelect = true;
-            ((GridView) this.gvData).OptionsView.ShowGroupPanel = false;
+            this.gvData.OptionsSelection.MultiSelect = true;
+            this.gvData.OptionsView.ShowGroupPanel = false;
             this.gvData.ResetGridColumn = true;
             this.gvData.RowFilter = "";
             this.gvData.SelectionChanged += new SelectionChangedEventHandler(this.gvData_SelectionChanged);

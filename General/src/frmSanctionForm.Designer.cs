@@ -52,7 +52,7 @@ namespace General
             this.tcData.SuspendLayout();
             this.tpList.SuspendLayout();
             this.tpDetail.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(((DevExpress.XtraEditors.CheckEdit)this.chkIsDaily).Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkIsDaily.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // gcData
@@ -267,7 +267,7 @@ namespace General
             this.chkIsDaily.EnterMoveNextControl = true;
             this.chkIsDaily.Location = new System.Drawing.Point(127, 189);
             this.chkIsDaily.Name = "chkIsDaily";
-            ((DevExpress.XtraEditors.CheckEdit)this.chkIsDaily).Properties.Caption = "Là hình thức xử lý vi phạm hằng ngày";
+            this.chkIsDaily.Properties.Caption = "Là hình thức xử lý vi phạm hằng ngày";
             this.chkIsDaily.Size = new System.Drawing.Size(235, 19);
             this.chkIsDaily.TabIndex = 13;
             // 
@@ -366,7 +366,7 @@ namespace General
             this.tcData.ResumeLayout(false);
             this.tpList.ResumeLayout(false);
             this.tpDetail.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(((DevExpress.XtraEditors.CheckEdit)this.chkIsDaily).Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkIsDaily.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }
