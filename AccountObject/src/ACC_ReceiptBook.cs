@@ -398,8 +398,7 @@ namespace AccountObject
                 objIData.AddParameter(pars);
                 // Returns null on failure, never an empty table, so callers can tell an error from
                 // a search with no rows.
-                DataTable result = objIData.ExecStoreToDataTable();
-                return result;
+                return objIData.ExecStoreToDataTable();
             }
             catch (Exception ex)
             {

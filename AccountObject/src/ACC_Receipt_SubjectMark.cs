@@ -279,8 +279,7 @@ namespace AccountObject
             {
                 objIData.CreateNewStoredProcedure(storeName);
                 objIData.AddParameter(pars);
-                DataTable dtb = objIData.ExecStoreToDataTable();
-                return dtb;
+                return objIData.ExecStoreToDataTable();
             }
             catch (Exception ex)
             {

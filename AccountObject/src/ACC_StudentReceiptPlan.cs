@@ -549,8 +549,7 @@ namespace AccountObject
 				objIData.AddParameter(pars);
 				// Returns null on failure, never an empty table, so callers must check for null
 				// before reading rows.
-				DataTable dtbResult = objIData.ExecStoreToDataTable();
-				return dtbResult;
+				return objIData.ExecStoreToDataTable();
 			}
 			catch(Exception ex)
 			{
