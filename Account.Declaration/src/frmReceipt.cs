@@ -881,7 +881,7 @@ namespace Account.Declaration
                 itemReceiptEditing.IsCanceled = chkIsCanceled.Checked;
                 itemReceiptEditing.CancelReason = txtCancelReason.Text;
                 // Group 2 is the same group the book lookup is filtered on in LoadReferenceData.
-                itemReceiptEditing.ReceiptSegmentGroupID = 2;
+                itemReceiptEditing.ReceiptSegmentGroupID = AccountObject.ReceiptSegmentGroup.HocPhi;
                 //======================================
                 string sDesc;
                 // A null lngReceiptID or a value below 1, such as the -1 from ResetData, adds a

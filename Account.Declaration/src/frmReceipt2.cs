@@ -70,7 +70,7 @@ namespace Account.Declaration
         /// Group 4 is printed as "Thi lại" and any other value as "Học lại". The same value is
         /// stored on the receipt and used to filter the outstanding fee rows.
         /// </summary>
-        private int intReceiptSegmentGroupID = 4;
+        private int intReceiptSegmentGroupID = ReceiptSegmentGroup.ThiLai;
         public int ReceiptSegmentGroupID
         {
             get { return intReceiptSegmentGroupID; }
@@ -681,7 +681,7 @@ namespace Account.Declaration
             f.SetParameter("pYear", dtmReceiptDate.EditValueDateTime.Value.Year);
             // The print date is today, which may differ from the receipt date above.
             f.SetParameter("pPrint", "Ngày " + Convert.ToString(System.DateTime.Today.Day) + " tháng " + Convert.ToString(System.DateTime.Today.Month) + " năm " + Convert.ToString(System.DateTime.Today.Year));
-            f.SetParameter("pReceiptType", intReceiptSegmentGroupID == 4 ? "Thi lại" : "Học lại");
+            f.SetParameter("pReceiptType", intReceiptSegmentGroupID == ReceiptSegmentGroup.ThiLai ? "Thi lại" : "Học lại");
             f.SetParameter("pUser", Variable.LoginFullname);
             f.Show();
         }

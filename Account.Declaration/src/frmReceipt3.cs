@@ -191,7 +191,7 @@ namespace Account.Declaration
             itemReceiptEditing.Reason = txtReason.Text;
             itemReceiptEditing.IsCanceled = chkIsCanceled.Checked;
             itemReceiptEditing.CancelReason = txtCancelReason.Text;
-            itemReceiptEditing.ReceiptSegmentGroupID = 7;
+            itemReceiptEditing.ReceiptSegmentGroupID = ReceiptSegmentGroup.ThiTotNghiep;
 
             bool bolResult;
             //luu moi

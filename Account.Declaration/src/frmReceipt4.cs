@@ -233,7 +233,7 @@ namespace Account.Declaration
             itemReceiptEditing.IsCanceled = chkIsCanceled.Checked;
             itemReceiptEditing.CancelReason = txtCancelReason.Text;
             // This group ID is fixed for every receipt saved from this form.
-            itemReceiptEditing.ReceiptSegmentGroupID = 6;
+            itemReceiptEditing.ReceiptSegmentGroupID = ReceiptSegmentGroup.ThucTapTotNghiep;
 
             // A null ID or any ID below 1 takes the insert path, which is why ResetData sets -1.
             if (!lngReceiptID.HasValue || lngReceiptID < 1)

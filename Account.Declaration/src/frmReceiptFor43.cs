@@ -243,7 +243,7 @@ namespace Account.Declaration
             this.itemReceiptEditing.CancelReason = this.txtCancelReason.Text;
             // The group value 2 set here is the same value passed to the credit list lookup in
             // LoadStudentInfo.
-            this.itemReceiptEditing.ReceiptSegmentGroupID = 2;
+            this.itemReceiptEditing.ReceiptSegmentGroupID = ReceiptSegmentGroup.HocPhi;
             this.itemReceiptEditing.IsReceiptFor43 = true;
 
             string sWriteLog;

@@ -62,7 +62,7 @@ namespace AccountObject
         public DataTable GetList(long studentID, long? receiptID)
         {
             string spName = "[ACC_ReceiptDetail3_GetList]";
-            return GetDataTable(spName, "@StudentID", studentID, P_ReceiptID, receiptID, "@ReceiptSegmentGroupID", 7);
+            return GetDataTable(spName, "@StudentID", studentID, P_ReceiptID, receiptID, "@ReceiptSegmentGroupID", ReceiptSegmentGroup.ThiTotNghiep);
         }
         #endregion
 

@@ -65,7 +65,7 @@ namespace AccountObject
         public DataTable GetList(long studentID, long? receiptID)
         {
             string spName = "[ACC_ReceiptDetail4_GetList]";
-            return GetDataTable(spName, "@StudentID", studentID, P_ReceiptID, receiptID, "@ReceiptSegmentGroupID", 6);
+            return GetDataTable(spName, "@StudentID", studentID, P_ReceiptID, receiptID, "@ReceiptSegmentGroupID", ReceiptSegmentGroup.ThucTapTotNghiep);
         }
         #endregion
 
