@@ -33,10 +33,10 @@ namespace TrainingPlan.FramePlan
 
         #region Khai báo các biến riêng
         /// <summary>
-        /// Class type value that marks a temporary class. Classes of this type keep their faculty
-        /// independent of the criteria.
+        /// Class type value of a Regulation 43 class (Global.ClassType.Regulation43). Classes of
+        /// this type keep their faculty independent of the criteria.
         /// </summary>
-        private const int ClassTypeTemp = 3;
+        private const int ClassTypeRegulation43 = (int)Global.ClassType.Regulation43;
 
         int? intYear = null;
         int? intYearID = null;
@@ -1052,10 +1052,10 @@ namespace TrainingPlan.FramePlan
             if (lookupScienceID.EditValue == null)
             {
                 lookupBranchID.RowFilter = lookupSpecialBranchID.RowFilter = "";
-                // A class of type ClassTypeTemp keeps its selection when the faculty is cleared.
-                // This matches lookupClassID_Validated, which never pushes a faculty for that
-                // type.
-                if (intClassType != ClassTypeTemp)
+                // A class of type ClassTypeRegulation43 keeps its selection when the faculty is
+                // cleared. This matches lookupClassID_Validated, which never pushes a faculty for
+                // that type.
+                if (intClassType != ClassTypeRegulation43)
                 {
                     lookupClassID.EditValue = null;
                     lookupSpecialBranchSubjectID.EditValue = null;
@@ -1237,7 +1237,7 @@ namespace TrainingPlan.FramePlan
                     // one leaves the filters as they are.
                     if (!objClassEdit.IsTempClass)
                     {
-                        if (intClassType != ClassTypeTemp)
+                        if (intClassType != ClassTypeRegulation43)
                             lookupScienceID.EditValue = objClassEdit.ScienceID;
                         lookupCourseID.EditValue = objClassEdit.CourseID;
                         lookupTrainingLevelID.EditValue = objClassEdit.TrainingLevelID;
