@@ -375,7 +375,7 @@ namespace TrainingPlan.FramePlan
                 lookupSpecialBranchID.RowFilter = "";
                 // Uses intClassType from the last loaded class to decide whether the class choice
                 // survives clearing the faculty.
-                if (intClassType != 3)
+                if (intClassType != (int)Global.ClassType.Regulation43)
                     lookupClassID.EditValue = null;
             }
             else
@@ -469,7 +469,7 @@ namespace TrainingPlan.FramePlan
                     if(!objClassEdit.IsTempClass)
                     {
                         // Ngành nghề
-                        if (intClassType != 3)
+                        if (intClassType != (int)Global.ClassType.Regulation43)
                             lookupScienceID.EditValue = objClassEdit.ScienceID;
                         // Khóa học
                         lookupCourseID.EditValue = objClassEdit.CourseID;

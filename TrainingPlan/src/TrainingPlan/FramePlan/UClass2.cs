@@ -372,7 +372,7 @@ namespace TrainingPlan.FramePlan
             if (lookupScienceID.EditValue == null)
             {
                 lookupBranchID.RowFilter = lookupSpecialBranchID.RowFilter = "";
-                if (intClassType != 3)
+                if (intClassType != (int)Global.ClassType.Regulation43)
                     lookupClassID.EditValue = null;
             }
             else
@@ -513,7 +513,7 @@ namespace TrainingPlan.FramePlan
                     // class filter.
                     if (!objClassEdit.IsTempClass)
                     {
-                        if (intClassType != 3)
+                        if (intClassType != (int)Global.ClassType.Regulation43)
                             lookupScienceID.EditValue = objClassEdit.ScienceID;
                         lookupCourseID.EditValue = objClassEdit.CourseID;
                         lookupTrainingLevelID.EditValue = objClassEdit.TrainingLevelID;

@@ -409,7 +409,7 @@ namespace TrainingPlan.FramePlan
             {
                 lookupSpecialBranchID.RowFilter = lookupBranchID.RowFilter = "";
 
-                if (intClassType != 3)
+                if (intClassType != (int)Global.ClassType.Regulation43)
                 {
                     lookupClassID.EditValue = null;
                     lookupSpecialBranchSubjectID.EditValue = null;
@@ -579,7 +579,7 @@ namespace TrainingPlan.FramePlan
                         // A class of type 3 does not push its faculty into the faculty editor.
                         // This matches the faculty handler, which keeps the class when the faculty
                         // is cleared for that type.
-                        if (intClassType != 3)
+                        if (intClassType != (int)Global.ClassType.Regulation43)
                             lookupScienceID.EditValue = objClassEdit.ScienceID;
                         lookupTrainingLevelID.EditValue = objClassEdit.TrainingLevelID;
                         lookupTrainingType.EditValue = objClassEdit.TrainingType;
