@@ -163,13 +163,13 @@ namespace SystemObject
                 if (user.Username != "administrator") {
                     // Each of these loads returns null if its stored procedure fails, and that
                     // null is stored in the session as it is.
-                    UserSession.Permission = (DataTable)LoadPermission(user.Username);
+                    UserSession.Permission = LoadPermission(user.Username);
                     SYS_PermissionGroup pGro = new SYS_PermissionGroup();
-                    UserSession.PermissionGroup = (DataTable)pGro.Search(P_Username, user.Username);
-                    UserSession.PermissionForScience = (DataTable)LoadPermissionForScience(user.Username);
-                    UserSession.PermissionForSubjectGroup = (DataTable)LoadPermissionForSubjectGroup(user.Username);
-                    UserSession.PermissionForOffice = (DataTable)LoadPermissionForOffice(user.Username);
-                    UserSession.PermissionForStore = (DataTable)LoadPermissionForStore(user.Username);
+                    UserSession.PermissionGroup = pGro.Search(P_Username, user.Username);
+                    UserSession.PermissionForScience = LoadPermissionForScience(user.Username);
+                    UserSession.PermissionForSubjectGroup = LoadPermissionForSubjectGroup(user.Username);
+                    UserSession.PermissionForOffice = LoadPermissionForOffice(user.Username);
+                    UserSession.PermissionForStore = LoadPermissionForStore(user.Username);
                 }
             }
             return result; //1: OK, -1: Sai username hoặc password
