@@ -1885,7 +1885,7 @@ namespace MainManager
                         // VAR_CODE as key and its VAR_VALUE as value.
                         if (dtb != null)
                             foreach (DataRow dr in dtb.Rows)
-                                SystemTables.gVariables.Add((object)dr["VAR_CODE"], dr["VAR_VALUE"]);
+                                SystemTables.gVariables.Add(dr["VAR_CODE"], dr["VAR_VALUE"]);
                         // Must follow the assignment to SystemTables.USER_NAME, because
                         // ReadUserPermission sends that name to the procedure.
                         ReadUserPermission();
@@ -1946,7 +1946,7 @@ namespace MainManager
                     DataTable dtb = (DataTable)Result[SystemParams.RETURN_VALUE];
                     if (dtb != null)
                         foreach (DataRow dr in dtb.Rows)
-                            SystemTables.gVariables.Add((object)dr["VAR_CODE"], dr["VAR_VALUE"]);
+                            SystemTables.gVariables.Add(dr["VAR_CODE"], dr["VAR_VALUE"]);
                     UpdateInfo();
                     radLoginStation.Hide();
                 }
