@@ -1198,10 +1198,10 @@ namespace Global
         {
             string url = "https://smsservice-uat.sms-gateway.example/v1/sendsms";
             string apikey = "YOUR_API_KEY";
-            var author = new { mobile = mobiNumber, message = smsContent };
+            var body = new { mobile = mobiNumber, message = smsContent };
             // The content is built outside the try, so a serialization failure is not turned into
             // a returned message.
-            var contentType = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(author), System.Text.Encoding.UTF8, "application/json");
+            var content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
 
             try
             {
@@ -1210,7 +1210,7 @@ namespace Global
                     client.DefaultRequestHeaders.Add("x-api-key", apikey);
                     // .Result blocks the calling thread until the request completes. Calling this
                     // from the UI thread freezes the form meanwhile.
-                    var response = client.PostAsync(url, contentType).Result;
+                    var response = client.PostAsync(url, content).Result;
                     Console.WriteLine(response.Content.ReadAsByteArrayAsync().Result);
                 }
 
@@ -1230,7 +1230,7 @@ namespace Global
         /// Language IDs index this array: 1 is the "Vn" column and 2 is the "En" column. ID 0 maps
         /// to an empty column name.
         /// </summary>
-        static string[] fieldLangugage = { "", "Vn", "En" };
+        static string[] fieldLanguage = { "", "Vn", "En" };
         /// <summary>
         /// The current interface language, used as the target by the short Translate overloads.
         /// </summary>
@@ -1243,7 +1243,7 @@ namespace Global
             set { LanguageResource.hstNonTranslate = value; }
         }
 
-        public static DataTable LanguageResourseTable
+        public static DataTable LanguageResourceTable
         {
             get { return LanguageResource.dtbLang; }
             set { LanguageResource.dtbLang = value; }
@@ -1261,10 +1261,10 @@ namespace Global
 
             // Single quotes are doubled so that the text stays one literal inside the DataTable
             // filter expression.
-            DataRow[] rows = dtbLang.Select(fieldLangugage[fromLangID] + " = '" + value.Replace("'", "''") + "'");
+            DataRow[] rows = dtbLang.Select(fieldLanguage[fromLangID] + " = '" + value.Replace("'", "''") + "'");
             if (rows.Length > 0)
             {
-                string s = rows[0][fieldLangugage[toLangID]].ToString();
+                string s = rows[0][fieldLanguage[toLangID]].ToString();
                 // An empty target cell is treated as "not translated" and falls back to the source
                 // text.
                 if (s == "")
