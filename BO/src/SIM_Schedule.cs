@@ -260,12 +260,7 @@ namespace BO
 		private bool? bolIsOff = null;
 		private bool? bolIsReplace = null;
 		private string strScheduleContent = null;
-		/// <summary>
-		/// The field and property are spelled Desciption while the column and parameter constants
-		/// are spelled Description. Readers map C_Description onto this property, so renaming one
-		/// side alone breaks the mapping.
-		/// </summary>
-		private string strDesciption = null;
+		private string strDescription = null;
 		/// <summary>
 		/// Filled from C_RequestScheduleID. It has no entry in SearchColumns, so it cannot be
 		/// searched.
@@ -435,12 +430,12 @@ namespace BO
 			set { strScheduleContent = value;}
 		}
 		/// <summary>
-		/// Desciption
+		/// Description
 		/// </summary>
-		public string Desciption
+		public string Description
 		{
-			get { return strDesciption;}
-			set { strDesciption = value;}
+			get { return strDescription;}
+			set { strDescription = value;}
 		}
 		/// <summary>
 		/// CreatedBy
@@ -599,7 +594,7 @@ namespace BO
 				student.ScheduleContent = System.Convert.ToString(reader[SIM_Schedule.C_SCHEDULECONTENT]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_Description]))
-				student.Desciption = System.Convert.ToString(reader[SIM_Schedule.C_Description]);
+				student.Description = System.Convert.ToString(reader[SIM_Schedule.C_Description]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_RequestScheduleID]))
 				student.RequestScheduleID = System.Convert.ToInt64(reader[SIM_Schedule.C_RequestScheduleID]);
@@ -685,7 +680,7 @@ namespace BO
 				student.ScheduleContent = System.Convert.ToString(drw[SIM_Schedule.C_SCHEDULECONTENT]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_Description]))
-				student.Desciption = System.Convert.ToString(drw[SIM_Schedule.C_Description]);
+				student.Description = System.Convert.ToString(drw[SIM_Schedule.C_Description]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_RequestScheduleID]))
 				student.RequestScheduleID = System.Convert.ToInt64(drw[SIM_Schedule.C_RequestScheduleID]);

@@ -110,8 +110,7 @@ namespace DataAccess
             try
             {
                 // The parameter names must match the stored procedure's declared names, because
-                // values are bound by name and not by position. The C# property Desciption is sent
-                // as @Description.
+                // values are bound by name and not by position.
                 DbFactory.PrepairSP("SIM_Schedule_Add");
                 DbFactory.AddParameter("@Day", item.Day);
                 DbFactory.AddParameter("@Date", item.Date);
@@ -133,7 +132,7 @@ namespace DataAccess
                 DbFactory.AddParameter("@RoomID", item.RoomID);
                 DbFactory.AddParameter("@LearningSession", item.LearningSession);
                 DbFactory.AddParameter("@ScheduleContent", item.ScheduleContent);
-                DbFactory.AddParameter("@Description", item.Desciption);
+                DbFactory.AddParameter("@Description", item.Description);
                 DbFactory.AddParameter("@RequestScheduleID", item.RequestScheduleID);
 
 
@@ -183,7 +182,7 @@ namespace DataAccess
                 DbFactory.AddParameter("@IsOff", item.IsOff);
                 DbFactory.AddParameter("@IsReplace", item.IsReplace);
                 DbFactory.AddParameter("@ScheduleContent", item.ScheduleContent);
-                DbFactory.AddParameter("@Description", item.Desciption);
+                DbFactory.AddParameter("@Description", item.Description);
                 DbFactory.AddParameter("@RequestScheduleID", item.RequestScheduleID);
                 return DbFactory.ExecScalar();
             }
@@ -778,7 +777,7 @@ namespace DataAccess
                 DbFactory.PrepairSP("SIM_Schedule_UpdateChecking");
                 DbFactory.AddParameter("@ScheduleID", item.ScheduleID);
                 DbFactory.AddParameter("@Done", item.Done);
-                DbFactory.AddParameter("@Description", item.Desciption);
+                DbFactory.AddParameter("@Description", item.Description);
                 return DbFactory.ExecScalar();
             }
             catch (Exception)

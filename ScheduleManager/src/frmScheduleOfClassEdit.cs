@@ -105,7 +105,7 @@ namespace ScheduleManager
             IsOk = false;
             objSchedule = new BO.SIM_Schedule { YearID = yearID, Semester = semester, ClassID = classID, SubjectID = subjectID,
                 ClassSubjectID = classSubjectID, TeacherID = teacherID, RoomID = roomID, LearningSession = learningSession,
-                Desciption = description, IsPractice = isPractice ?? false, Done = false, IsTemplate = false, IsOff = false,
+                Description = description, IsPractice = isPractice ?? false, Done = false, IsTemplate = false, IsOff = false,
                 IsReplace = false, AddLession = 0 };
             // A date without a week (the semester schedule's free choice) gives its week and day.
             if (date != null && week == null)
