@@ -264,11 +264,11 @@ namespace SystemManager
         /// </summary>
         private void frmRole_Load(object sender, EventArgs e)
         {
-            System.Threading.Thread thredLoadData = new System.Threading.Thread(LoadData);
-            thredLoadData.Start();
+            System.Threading.Thread threadLoadData = new System.Threading.Thread(LoadData);
+            threadLoadData.Start();
 
-            System.Threading.Thread thredLoadReferenceData = new System.Threading.Thread(LoadReferenceData);
-            thredLoadReferenceData.Start();
+            System.Threading.Thread threadLoadReferenceData = new System.Threading.Thread(LoadReferenceData);
+            threadLoadReferenceData.Start();
 
             CheckPermission();
             SetToolTip();
@@ -308,8 +308,8 @@ namespace SystemManager
             if (SaveData())
             {
                 // Reloading replaces dtbData, so the row states start fresh for the next save.
-                System.Threading.Thread thredLoadData = new System.Threading.Thread(LoadData);
-                thredLoadData.Start();
+                System.Threading.Thread threadLoadData = new System.Threading.Thread(LoadData);
+                threadLoadData.Start();
 
                 // The save buttons stay off until gvData_ValidateRow turns them on again after the
                 // next row edit.

@@ -104,8 +104,8 @@ namespace SystemManager
                 this.Invoke(new MethodInvoker(LoadData));
             else
             {
-                SystemObject.SYS_User objSY_User = new SystemObject.SYS_User();
-                DataTable dtbTable = objSY_User.Search("@IsStudent", 0);
+                SystemObject.SYS_User objSYS_User = new SystemObject.SYS_User();
+                DataTable dtbTable = objSYS_User.Search("@IsStudent", 0);
                 if (dtbTable != null)
                 {
                     if (Libs.UserSession.Username != "administrator")
@@ -292,10 +292,10 @@ namespace SystemManager
 
         private bool SaveRole(JalvoZo.IData objIDB)
         {
-            SystemObject.SYS_User_Role objSY_Role = new SystemObject.SYS_User_Role();
+            SystemObject.SYS_User_Role objSYS_User_Role = new SystemObject.SYS_User_Role();
             // The role write uses the user's IDB, so it runs inside the transaction opened in
             // SaveEditForm.
-            objSY_Role.IDB = objIDB;
+            objSYS_User_Role.IDB = objIDB;
             string strRoles = "";
             foreach (System.Data.DataRow dr in dtbRole.Rows)
             {
@@ -304,7 +304,7 @@ namespace SystemManager
                 if (Convert.ToBoolean(dr["Allow"])) strRoles += "," + dr["RoleID"].ToString();
             }
             strRoles += ",";
-            return objSY_Role.Add(this.itemUserEditing.Username, strRoles);
+            return objSYS_User_Role.Add(this.itemUserEditing.Username, strRoles);
         }
 
         /// <summary>
