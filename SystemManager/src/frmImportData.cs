@@ -83,11 +83,11 @@ namespace SystemManager
         private void LoadTables()
         {
             string query = "Select name From sys.tables Order by Name";
-            IData irpda = Data.CreateData();
-            if (irpda.Connect())
+            IData objIData = Data.CreateData();
+            if (objIData.Connect())
             {
-                dtbTables = irpda.ExecQueryToDataTable(query);
-                irpda.Disconnect();
+                dtbTables = objIData.ExecQueryToDataTable(query);
+                objIData.Disconnect();
                 lookupTable.InitData(dtbTables
                     , "--Chọn bảng dữ liệu---", "name", "name", "name", "Tên bảng dữ liệu");
             }
@@ -96,13 +96,13 @@ namespace SystemManager
 
         private void LoadColumns(string tableName)
         {
-            IData irpda = Data.CreateData();
-            if (irpda.Connect())
+            IData objIData = Data.CreateData();
+            if (objIData.Connect())
             {
-                irpda.CreateNewStoredProcedure("SYS_GetColumnsOfTable");
-                irpda.AddParameter("@TableName", tableName);
-                dtbColumns = irpda.ExecStoreToDataTable();
-                irpda.Disconnect();
+                objIData.CreateNewStoredProcedure("SYS_GetColumnsOfTable");
+                objIData.AddParameter("@TableName", tableName);
+                dtbColumns = objIData.ExecStoreToDataTable();
+                objIData.Disconnect();
             }
             else ErrorManager.Error("Không kết nối được dữ liệu!");
         }
@@ -226,14 +226,14 @@ namespace SystemManager
         {
             string query = "";
             dtbData = gcData.DataSource as DataTable;
-            IData irpda = Data.CreateData();
+            IData objIData = Data.CreateData();
             int row = 0, rowTotal = gvData.RowCount;
 
-            if (irpda.Connect())
+            if (objIData.Connect())
             {
                 // All rows go in one transaction. A failing row rolls back every row before it,
                 // and that row is then selected in the grid.
-                irpda.BeginTransaction(); //dùng transaction cho chuyệt lưu biến đổi dữ liệu
+                objIData.BeginTransaction(); //dùng transaction cho chuyệt lưu biến đổi dữ liệu
                 foreach (DataRow dtr in dtbData.Rows)
                 {
                     // Each row starts from a fresh copy of the template, because Replace consumes
@@ -284,14 +284,14 @@ namespace SystemManager
 
                     try
                     {
-                        irpda.CreateNewSqlText(query);
+                        objIData.CreateNewSqlText(query);
                         foreach (DictionaryEntry entry in hstValues)
-                            irpda.AddParameter(entry.Key.ToString(), (string)entry.Value);
-                        irpda.ExecNonQuery();
+                            objIData.AddParameter(entry.Key.ToString(), (string)entry.Value);
+                        objIData.ExecNonQuery();
                     }
                     catch (Exception ex)
                     {
-                        irpda.RollBackTransaction();
+                        objIData.RollBackTransaction();
                         ErrorManager.Error("Việc lưu trữ dữ liệu bị lỗi: " + query + "\n\r" + ex.ToString());
                         SYS_ErrorLogService.Write(ActionType.INSERT, "Việc import dữ liệu bị lỗi: frmImportData->ImportData()", ex, 0);
                         gvData.SelectRow(row);
@@ -304,7 +304,7 @@ namespace SystemManager
                     lblPercent.Text = percent.ToString() + "%";
                     progressBar.Position = percent;
                 }
-                irpda.CommitTransaction(); //end -dùng transaction cho chuyệt lưu biến đổi dữ liệu
+                objIData.CommitTransaction(); //end -dùng transaction cho chuyệt lưu biến đổi dữ liệu
                 bolImported = true;
                 return true;
             }
@@ -530,11 +530,11 @@ namespace SystemManager
             // The rows are loaded into the hidden gcDataTable only for the export, then unbound
             // again.
             string query = "Select * From " + QuoteName(lookupTable.EditValueString);
-            IData irpda = Data.CreateData();
-            if (irpda.Connect())
+            IData objIData = Data.CreateData();
+            if (objIData.Connect())
             {
-                DataTable dtb = irpda.ExecQueryToDataTable(query);
-                irpda.Disconnect();
+                DataTable dtb = objIData.ExecQueryToDataTable(query);
+                objIData.Disconnect();
                 gvDataTable.Columns.Clear();
                 gcDataTable.DataSource = dtb;
                 gvDataTable.QuickExportToExcel();
@@ -576,11 +576,11 @@ namespace SystemManager
             string queryCheckStudentName = "Select StudentCode from SIM_Student Where IsDeleted = 0 and StudentFistName = '{0}' and StudentLastName = '{1}' and BirthDateText = '{2}'";
             
             dtbData = gcData.DataSource as DataTable;
-            IData irpda = Data.CreateData();
+            IData objIData = Data.CreateData();
             
             int row = 0, rowTotal = gvData.RowCount;
 
-            if (irpda.Connect())
+            if (objIData.Connect())
             {
                 foreach (DataRow dtr in dtbData.Rows)
                 {
@@ -609,14 +609,14 @@ namespace SystemManager
 
                     try
                     {
-                        DataTable dtbCheckStudentCode = irpda.ExecQueryToDataTable(queryStudentCode);
+                        DataTable dtbCheckStudentCode = objIData.ExecQueryToDataTable(queryStudentCode);
                         // A row is marked when a record other than its own imported one matches.
                         int intOwnRecord = bolImported ? 1 : 0;
                         if (dtbCheckStudentCode != null && dtbCheckStudentCode.Rows.Count > intOwnRecord)
                             dtr["ErrorText"] = "Trùng mã sinh viên";
 
 
-                        DataTable dtbCheckStudentName = irpda.ExecQueryToDataTable(queryStudentName);
+                        DataTable dtbCheckStudentName = objIData.ExecQueryToDataTable(queryStudentName);
                         // A name match overwrites the message from the code match on the same row.
                         if (dtbCheckStudentName != null && dtbCheckStudentName.Rows.Count > intOwnRecord)
                             dtr["ErrorText"] = "Sinh viên đã tồn tại, với mã sv là ''" + dtbCheckStudentName.Rows[0]["StudentCode"].ToString() + "''";
@@ -625,7 +625,7 @@ namespace SystemManager
                     }
                     catch (Exception ex)
                     {
-                        irpda.RollBackTransaction();
+                        objIData.RollBackTransaction();
                         ErrorManager.Error("Việc kiểm tra bị lỗi: " + queryStudentCode + "\n\r" + ex.ToString());
 
                         dtr["ErrorText"] = "Việc kiểm tra bị lỗi: " + queryStudentCode + "\n\r" + queryStudentName;
