@@ -584,22 +584,22 @@ namespace MainManager
             switch (e.Item.Name)
             {
                 case "bbiProvince":
-                    LibMenus.Gneral_Province(this, null);
+                    LibMenus.General_Province(this, null);
                     break;
                 case "bbiDistrict":
-                    LibMenus.Gneral_District(this, null);
+                    LibMenus.General_District(this, null);
                     break;
                 case "bbiWard":
-                    LibMenus.Gneral_Ward(this, null);
+                    LibMenus.General_Ward(this, null);
                     break;
                 case "bbiGen_Area":
-                    LibMenus.Gneral_Area(this, null);
+                    LibMenus.General_Area(this, null);
                     break;
                 case "bbiReligion":
-                    LibMenus.Gneral_Religion(this, null);
+                    LibMenus.General_Religion(this, null);
                     break;
                 case "bbiEthnicity":
-                    LibMenus.Gneral_Ethnicity(this, null);
+                    LibMenus.General_Ethnicity(this, null);
                     break;
                 case "bbiDepartment":
                     LibMenus.System_Department(this, null);
@@ -859,7 +859,7 @@ namespace MainManager
                     LibMenus.StudentCollection_StudentCollection(this, null);
                     break;
                 case "bbiSanctionReview":
-                    LibMenus.StudentCollection_StudentCollectionSancitonReview(this, null);
+                    LibMenus.StudentCollection_StudentCollectionSanctionReview(this, null);
                     break;
                 case "bbiReviewStudentCollection":
                     LibMenus.StudentCollection_ReviewStudentCollection(this, null);
@@ -1173,7 +1173,7 @@ namespace MainManager
                     LibMenus.Student_ModifyReferenceNumber(this, null);
                     break;
                 case "bbiStandardOutput":
-                    LibMenus.CheckingTeaching_StandarOutput(this, null);
+                    LibMenus.CheckingTeaching_StandardOutput(this, null);
                     break;
                 case "bbiStudentSkills":
                     LibMenus.ImportData_StudentSkills(this, null);
@@ -1358,13 +1358,13 @@ namespace MainManager
             this.Text = this.Text + " - " + Libs.UserSession.Username;
             sttConnectionInfo.Caption = "Data Connected: " + JalvoZo.ConnectionManager.DatabaseName;
             #region Gernaral
-            bbiProvince.Visibility = LibMenus.Gneral_Province(null, null);
-            bbiDistrict.Visibility = LibMenus.Gneral_District(null, null);
-            bbiWard.Visibility = LibMenus.Gneral_Ward(null, null);
-            bbiGen_Area.Visibility = LibMenus.Gneral_Area(null, null);
-            bbiReligion.Visibility = LibMenus.Gneral_Religion(null, null);
-            bbiEthnicity.Visibility = LibMenus.Gneral_Ethnicity(null, null);
-            LibMenus.Gneral_Village(null, null);
+            bbiProvince.Visibility = LibMenus.General_Province(null, null);
+            bbiDistrict.Visibility = LibMenus.General_District(null, null);
+            bbiWard.Visibility = LibMenus.General_Ward(null, null);
+            bbiGen_Area.Visibility = LibMenus.General_Area(null, null);
+            bbiReligion.Visibility = LibMenus.General_Religion(null, null);
+            bbiEthnicity.Visibility = LibMenus.General_Ethnicity(null, null);
+            LibMenus.General_Village(null, null);
             // A group whose six items are all hidden is hidden as a whole instead of shown empty.
             // An item added to rpgGeneral must be added to this expression too, or the group can
             // be hidden while that item is allowed.
@@ -1500,7 +1500,7 @@ namespace MainManager
             bbiDetailTeachingSchedule.Visibility = LibMenus.TeachingTime_DetailTeachingSchedule(null, null);
 
             bbiWeekTeachingPlanSummary.Visibility = LibMenus.TeachingTime_WeekTeachingPlanSummary(null, null);
-            bbiStandardOutput.Visibility = LibMenus.CheckingTeaching_StandarOutput(null, null);
+            bbiStandardOutput.Visibility = LibMenus.CheckingTeaching_StandardOutput(null, null);
             bbiTeacherTimeStatus.Visibility = LibMenus.TeachingTime_TeacherTimeStatus(null, null);
             bbiTeachingTimeCoefficient.Visibility = LibMenus.TeachingTime_TeachingTimeCoefficient(null, null);
             bbiTeachingTimeCoefficientDetail.Visibility = LibMenus.TeachingTime_TeacherTimeCoefficientDetail(null, null);
@@ -1524,7 +1524,7 @@ namespace MainManager
             bbiStudentCollectionPeriod.Visibility = LibMenus.StudentCollection_StudentCollectionPeriod(null, null);
             bbiStudentCollectionDetail.Visibility = LibMenus.StudentCollection_StudentCollectionDetail(null, null);
             bbiStudentCollection.Visibility = LibMenus.StudentCollection_StudentCollection(null, null);
-            bbiSanctionReview.Visibility = LibMenus.StudentCollection_StudentCollectionSancitonReview(null, null);
+            bbiSanctionReview.Visibility = LibMenus.StudentCollection_StudentCollectionSanctionReview(null, null);
 
             bbiReviewStudentCollection.Visibility = LibMenus.StudentCollection_ReviewStudentCollection(null, null);
             bbiStudentCollectionResult.Visibility = LibMenus.StudentCollection_StudentCollectionResult(null, null);
@@ -1548,7 +1548,7 @@ namespace MainManager
             bbiStudentSkills.Visibility = LibMenus.ImportData_StudentSkills(null, null);
 
             bbiPlanStatus.Visibility = LibMenus.Schedule_PlanStatus(null, null);
-            bbiVillage.Visibility = LibMenus.Gneral_Village(null, null);
+            bbiVillage.Visibility = LibMenus.General_Village(null, null);
             bbiStudentStatistic.Visibility = LibMenus.Student_StudentStatistic(null, null);
             bbiHistoryPrintCer.Visibility = LibMenus.StudentManager_StudentHistoryPrintCer(null, null);
 
@@ -1782,7 +1782,7 @@ namespace MainManager
                 if (File.Exists(path + "\\" + "SeniorityBonusSettingForm.cs") && menuSaveUpdate.Contains("bbiSeniorityBonus"))
                     bbiSeniorityBonus.Visibility = LibMenus.HumanManager_SeniorityBonus(null, null);
                 if (File.Exists(path + "\\" + "SanctionChange.cs") && menuSaveUpdate.Contains("bbiSanctionReview"))
-                    bbiSanctionReview.Visibility = LibMenus.StudentCollection_StudentCollectionSancitonReview(null, null);
+                    bbiSanctionReview.Visibility = LibMenus.StudentCollection_StudentCollectionSanctionReview(null, null);
             }
         }
         #region MenuUpdate

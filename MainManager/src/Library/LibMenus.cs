@@ -65,7 +65,7 @@ namespace Library
         public static BarItemVisibility Accounting_SanctionReceiptList(Form frmMain, object args) { return Open(frmMain, "bbiSanctionReceiptList", "Account.Declaration.frmSanctionReceiptList", false); }
         public static BarItemVisibility Accounting_TheSalary(Form frmMain, object args) { return Open(frmMain, "bbiTheSalary", "ValneFen.Salary.frmTheSalary", false); }
         public static BarItemVisibility CheckingTeaching_CheckingTeachingStatus(Form frmMain, object args) { return Open(frmMain, "bbiCheckingTeachingStatus", "ScheduleManager.frmCheckingTeachingStatus", false); }
-        public static BarItemVisibility CheckingTeaching_StandarOutput(Form frmMain, object args) { return Open(frmMain, "bbiStandardOutput", "StudentManager.Student.frmStandardOutput", false); }
+        public static BarItemVisibility CheckingTeaching_StandardOutput(Form frmMain, object args) { return Open(frmMain, "bbiStandardOutput", "StudentManager.Student.frmStandardOutput", false); }
         public static BarItemVisibility Course_BigClass(Form frmMain, object args) { return Open(frmMain, "bbiBigClass", "TrainingPlan.DetailPlan.frmBigClass", false); }
         public static BarItemVisibility Course_Class(Form frmMain, object args) { return Open(frmMain, "bbiClass", "TrainingPlan.FramePlan.frmClass", false); }
         public static BarItemVisibility Course_Class_MonthInfo(Form frmMain, object args) { return Open(frmMain, "bbiClass_MonthInfo", "TrainingPlan.FramePlan.frmClass_MonthInfo", false); }
@@ -113,13 +113,13 @@ namespace Library
         public static BarItemVisibility Exam_SummaryForTestSchedule(Form frmMain, object args) { return Open(frmMain, "bbiSummaryForTestSchedule", "ExamManager.Online.frmSummaryForTestSchedule", false); }
         public static BarItemVisibility FrmClass43(Form frmMain, object args) { return Open(frmMain, "bbiClass43", "TrainingPlan.FramePlan.frmClass43", false); }
         public static BarItemVisibility FrmReceiptFor43(Form frmMain, object args) { return Open(frmMain, "bbiReceiptFor43", "Account.Declaration.frmReceiptFor43", true); }
-        public static BarItemVisibility Gneral_Area(Form frmMain, object args) { return Open(frmMain, "bbiGen_Area", "General.frmArea", false); }
-        public static BarItemVisibility Gneral_District(Form frmMain, object args) { return Open(frmMain, "bbiDistrict", "General.frmDistrict", false); }
-        public static BarItemVisibility Gneral_Ethnicity(Form frmMain, object args) { return Open(frmMain, "bbiEthnicity", "General.frmEthnicity", false); }
-        public static BarItemVisibility Gneral_Province(Form frmMain, object args) { return Open(frmMain, "bbiProvince", "General.frmProvince", false); }
-        public static BarItemVisibility Gneral_Religion(Form frmMain, object args) { return Open(frmMain, "bbiReligion", "General.frmReligion", false); }
-        public static BarItemVisibility Gneral_Village(Form frmMain, object args) { return Open(frmMain, "bbiVillage", "General.frmVillage", false); }
-        public static BarItemVisibility Gneral_Ward(Form frmMain, object args) { return Open(frmMain, "bbiWard", "General.frmWard", false); }
+        public static BarItemVisibility General_Area(Form frmMain, object args) { return Open(frmMain, "bbiGen_Area", "General.frmArea", false); }
+        public static BarItemVisibility General_District(Form frmMain, object args) { return Open(frmMain, "bbiDistrict", "General.frmDistrict", false); }
+        public static BarItemVisibility General_Ethnicity(Form frmMain, object args) { return Open(frmMain, "bbiEthnicity", "General.frmEthnicity", false); }
+        public static BarItemVisibility General_Province(Form frmMain, object args) { return Open(frmMain, "bbiProvince", "General.frmProvince", false); }
+        public static BarItemVisibility General_Religion(Form frmMain, object args) { return Open(frmMain, "bbiReligion", "General.frmReligion", false); }
+        public static BarItemVisibility General_Village(Form frmMain, object args) { return Open(frmMain, "bbiVillage", "General.frmVillage", false); }
+        public static BarItemVisibility General_Ward(Form frmMain, object args) { return Open(frmMain, "bbiWard", "General.frmWard", false); }
         public static BarItemVisibility HumanManager_BankAccount(Form frmMain, object args) { return Open(frmMain, "bbiBankAccount", "ValneFen.HR.Employee.frmBankAccount", false); }
         public static BarItemVisibility HumanManager_ContractDetail(Form frmMain, object args) { return Open(frmMain, "bbiContractDetail", "ValneFen.HR.Contract.frmContractDetail", true); }
         public static BarItemVisibility HumanManager_ContractList(Form frmMain, object args) { return Open(frmMain, "bbiContractList", "ValneFen.HR.Contract.frmContractList", false); }
@@ -194,7 +194,7 @@ namespace Library
         public static BarItemVisibility StudentCollection_StudentCollectionPeriod(Form frmMain, object args) { return Open(frmMain, "bbiStudentCollectionPeriod", "StudentManager.StudentCollection.frmStudentCollectionPeriod", false); }
         public static BarItemVisibility StudentCollection_StudentCollectionQuota(Form frmMain, object args) { return Open(frmMain, "bbiStudentCollectionQuota", "StudentManager.StudentCollection.frmStudentCollectionQuota", false); }
         public static BarItemVisibility StudentCollection_StudentCollectionResult(Form frmMain, object args) { return Open(frmMain, "bbiStudentCollectionResult", "StudentManager.StudentCollection.frmStudentCollectionResult", false); }
-        public static BarItemVisibility StudentCollection_StudentCollectionSancitonReview(Form frmMain, object args) { return Open(frmMain, "bbiSanctionReview", "StudentManager.RewardSanction.frmSanctionReview", false); }
+        public static BarItemVisibility StudentCollection_StudentCollectionSanctionReview(Form frmMain, object args) { return Open(frmMain, "bbiSanctionReview", "StudentManager.RewardSanction.frmSanctionReview", false); }
         public static BarItemVisibility StudentCollection_StudentCollectionStatistic(Form frmMain, object args) { return Open(frmMain, "bbiStudentCollectionStatistic", "StudentManager.StudentCollection.frmStudentCollectionStatistic", false); }
         public static BarItemVisibility StudentCollection_StudentForCollection(Form frmMain, object args) { return Open(frmMain, "bbiStudentForCollection", "StudentManager.Student.frmStudentForCollection", false); }
         public static BarItemVisibility StudentCollection_WebStudentCollectionList(Form frmMain, object args) { return Open(frmMain, "bbiWebStudentCollectionList", "StudentManager.WebStudentCollection.frmWebStudentCollectionList", false); }
