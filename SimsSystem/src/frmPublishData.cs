@@ -79,7 +79,7 @@ namespace SimsSystem
         private void Process()
         {
             // Process is started on a worker thread but at once re-enters itself through Invoke,
-            // so every publish step runs on the UI thread. That is what lets PublicshData read
+            // so every publish step runs on the UI thread. That is what lets PublishData read
             // Checked and set ForeColor on the check boxes directly. The worker thread stays
             // blocked in Invoke until the whole run has finished.
             if (InvokeRequired)
@@ -89,7 +89,7 @@ namespace SimsSystem
             }
             // The success message appears only when every checked item succeeded. Each failing
             // item has already shown its own error.
-            if (PublicshData()) MessageManager.Info("Đã chuyển dữ liệu thành công!");
+            if (PublishData()) MessageManager.Info("Đã chuyển dữ liệu thành công!");
         }
 
         /// <summary>
@@ -133,10 +133,10 @@ namespace SimsSystem
         }
 
         /// <summary>
-        /// PublicshData
+        /// PublishData
         /// </summary>
         /// <returns></returns>
-        private bool PublicshData()
+        private bool PublishData()
         {
             // This stays true when no box is checked, so an empty selection still reports success.
             // Any failed item sets it to false, but the remaining checked items are still
@@ -349,7 +349,7 @@ namespace SimsSystem
             catch (Exception)
             {
                 // This undoes the delete as well as any rows already added, then reports the
-                // failure by item name. PublicshData turns the check box red from the false
+                // failure by item name. PublishData turns the check box red from the false
                 // result.
                 webDB.RollbackTransaction();
                 MessageManager.Error("Việc chuyển dữ liệu [Khoa] bị lỗi!");
