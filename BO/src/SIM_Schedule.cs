@@ -525,87 +525,87 @@ namespace BO
 		/// </summary>
 		public SIM_Schedule Populate(IDataReader reader)
 		{
-			SIM_Schedule student = new SIM_Schedule();
+			SIM_Schedule objSIM_Schedule = new SIM_Schedule();
 
 			// Each column is checked for DBNull before conversion. Convert.ToInt64 and similar
 			// calls throw InvalidCastException on DBNull, so dropping a check breaks rows where
 			// that column is null.
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_SCHEDULEID]))
-				student.ScheduleID = System.Convert.ToInt64(reader[SIM_Schedule.C_SCHEDULEID]);
+				objSIM_Schedule.ScheduleID = System.Convert.ToInt64(reader[SIM_Schedule.C_SCHEDULEID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_DAY]))
-				student.Day = System.Convert.ToInt32(reader[SIM_Schedule.C_DAY]);
+				objSIM_Schedule.Day = System.Convert.ToInt32(reader[SIM_Schedule.C_DAY]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_DATE]))
-				student.Date = System.Convert.ToDateTime(reader[SIM_Schedule.C_DATE]);
+				objSIM_Schedule.Date = System.Convert.ToDateTime(reader[SIM_Schedule.C_DATE]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_WEEK]))
-				student.Week = System.Convert.ToInt32(reader[SIM_Schedule.C_WEEK]);
+				objSIM_Schedule.Week = System.Convert.ToInt32(reader[SIM_Schedule.C_WEEK]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_LESSIONTIME]))
-				student.LessionTime = System.Convert.ToInt32(reader[SIM_Schedule.C_LESSIONTIME]);
+				objSIM_Schedule.LessionTime = System.Convert.ToInt32(reader[SIM_Schedule.C_LESSIONTIME]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_CLASSSUBJECTID]))
-				student.ClassSubjectID = System.Convert.ToInt64(reader[SIM_Schedule.C_CLASSSUBJECTID]);
+				objSIM_Schedule.ClassSubjectID = System.Convert.ToInt64(reader[SIM_Schedule.C_CLASSSUBJECTID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_CLASSID]))
-				student.ClassID = System.Convert.ToString(reader[SIM_Schedule.C_CLASSID]);
+				objSIM_Schedule.ClassID = System.Convert.ToString(reader[SIM_Schedule.C_CLASSID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_SUBJECTID]))
-				student.SubjectID = System.Convert.ToString(reader[SIM_Schedule.C_SUBJECTID]);
+				objSIM_Schedule.SubjectID = System.Convert.ToString(reader[SIM_Schedule.C_SUBJECTID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_YEARID]))
-				student.YearID = System.Convert.ToInt32(reader[SIM_Schedule.C_YEARID]);
+				objSIM_Schedule.YearID = System.Convert.ToInt32(reader[SIM_Schedule.C_YEARID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_SEMESTER]))
-				student.Semester = System.Convert.ToInt32(reader[SIM_Schedule.C_SEMESTER]);
+				objSIM_Schedule.Semester = System.Convert.ToInt32(reader[SIM_Schedule.C_SEMESTER]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_TEACHERID]))
-				student.TeacherID = System.Convert.ToString(reader[SIM_Schedule.C_TEACHERID]);
+				objSIM_Schedule.TeacherID = System.Convert.ToString(reader[SIM_Schedule.C_TEACHERID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_ROOMID]))
-				student.RoomID = System.Convert.ToString(reader[SIM_Schedule.C_ROOMID]);
+				objSIM_Schedule.RoomID = System.Convert.ToString(reader[SIM_Schedule.C_ROOMID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_ISPRACTICE]))
-				student.IsPractice = Convert.ToBoolean(reader[SIM_Schedule.C_ISPRACTICE]);
+				objSIM_Schedule.IsPractice = Convert.ToBoolean(reader[SIM_Schedule.C_ISPRACTICE]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_DONE]))
-				student.Done = Convert.ToBoolean(reader[SIM_Schedule.C_DONE]);
+				objSIM_Schedule.Done = Convert.ToBoolean(reader[SIM_Schedule.C_DONE]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_LEARNINGSESSION]))
-				student.LearningSession = System.Convert.ToInt32(reader[SIM_Schedule.C_LEARNINGSESSION]);
+				objSIM_Schedule.LearningSession = System.Convert.ToInt32(reader[SIM_Schedule.C_LEARNINGSESSION]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_ADDLESSION]))
-				student.AddLession = System.Convert.ToInt32(reader[SIM_Schedule.C_ADDLESSION]);
+				objSIM_Schedule.AddLession = System.Convert.ToInt32(reader[SIM_Schedule.C_ADDLESSION]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_ISTEMPLATE]))
-				student.IsTemplate = Convert.ToBoolean(reader[SIM_Schedule.C_ISTEMPLATE]);
+				objSIM_Schedule.IsTemplate = Convert.ToBoolean(reader[SIM_Schedule.C_ISTEMPLATE]);
 			
 			// IsOff, IsReplace, Description and RequestScheduleID are read even though they are
 			// not searchable. Every procedure whose rows pass through here must return these
 			// columns too.
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_IsOff]))
-				student.IsOff = Convert.ToBoolean(reader[SIM_Schedule.C_IsOff]);
+				objSIM_Schedule.IsOff = Convert.ToBoolean(reader[SIM_Schedule.C_IsOff]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_ISREPLACE]))
-				student.IsReplace = Convert.ToBoolean(reader[SIM_Schedule.C_ISREPLACE]);
+				objSIM_Schedule.IsReplace = Convert.ToBoolean(reader[SIM_Schedule.C_ISREPLACE]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_SCHEDULECONTENT]))
-				student.ScheduleContent = System.Convert.ToString(reader[SIM_Schedule.C_SCHEDULECONTENT]);
+				objSIM_Schedule.ScheduleContent = System.Convert.ToString(reader[SIM_Schedule.C_SCHEDULECONTENT]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_Description]))
-				student.Description = System.Convert.ToString(reader[SIM_Schedule.C_Description]);
+				objSIM_Schedule.Description = System.Convert.ToString(reader[SIM_Schedule.C_Description]);
 
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_RequestScheduleID]))
-				student.RequestScheduleID = System.Convert.ToInt64(reader[SIM_Schedule.C_RequestScheduleID]);
+				objSIM_Schedule.RequestScheduleID = System.Convert.ToInt64(reader[SIM_Schedule.C_RequestScheduleID]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_CREATEDBY]))
-				student.CreatedBy = System.Convert.ToString(reader[SIM_Schedule.C_CREATEDBY]);
+				objSIM_Schedule.CreatedBy = System.Convert.ToString(reader[SIM_Schedule.C_CREATEDBY]);
 			
 			if (!System.Convert.IsDBNull(reader[SIM_Schedule.C_CREATEDAT]))
-				student.CreatedAt = System.Convert.ToDateTime(reader[SIM_Schedule.C_CREATEDAT]);
+				objSIM_Schedule.CreatedAt = System.Convert.ToDateTime(reader[SIM_Schedule.C_CREATEDAT]);
 			
-			return student;
+			return objSIM_Schedule;
 		}
 
 		/// <summary>
@@ -615,83 +615,83 @@ namespace BO
 		/// </summary>
 		public static SIM_Schedule Parse(DataRow drw)
 		{
-			SIM_Schedule student = new SIM_Schedule();
+			SIM_Schedule objSIM_Schedule = new SIM_Schedule();
 			
 			// DataRow indexing returns DBNull.Value for null cells, so the same IsDBNull guard
 			// applies here as in Populate.
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_SCHEDULEID]))
-				student.ScheduleID = System.Convert.ToInt64(drw[SIM_Schedule.C_SCHEDULEID]);
+				objSIM_Schedule.ScheduleID = System.Convert.ToInt64(drw[SIM_Schedule.C_SCHEDULEID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_DAY]))
-				student.Day = System.Convert.ToInt32(drw[SIM_Schedule.C_DAY]);
+				objSIM_Schedule.Day = System.Convert.ToInt32(drw[SIM_Schedule.C_DAY]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_DATE]))
-				student.Date = System.Convert.ToDateTime(drw[SIM_Schedule.C_DATE]);
+				objSIM_Schedule.Date = System.Convert.ToDateTime(drw[SIM_Schedule.C_DATE]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_WEEK]))
-				student.Week = System.Convert.ToInt32(drw[SIM_Schedule.C_WEEK]);
+				objSIM_Schedule.Week = System.Convert.ToInt32(drw[SIM_Schedule.C_WEEK]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_LESSIONTIME]))
-				student.LessionTime = System.Convert.ToInt32(drw[SIM_Schedule.C_LESSIONTIME]);
+				objSIM_Schedule.LessionTime = System.Convert.ToInt32(drw[SIM_Schedule.C_LESSIONTIME]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_CLASSSUBJECTID]))
-				student.ClassSubjectID = System.Convert.ToInt64(drw[SIM_Schedule.C_CLASSSUBJECTID]);
+				objSIM_Schedule.ClassSubjectID = System.Convert.ToInt64(drw[SIM_Schedule.C_CLASSSUBJECTID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_CLASSID]))
-				student.ClassID = System.Convert.ToString(drw[SIM_Schedule.C_CLASSID]);
+				objSIM_Schedule.ClassID = System.Convert.ToString(drw[SIM_Schedule.C_CLASSID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_SUBJECTID]))
-				student.SubjectID = System.Convert.ToString(drw[SIM_Schedule.C_SUBJECTID]);
+				objSIM_Schedule.SubjectID = System.Convert.ToString(drw[SIM_Schedule.C_SUBJECTID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_YEARID]))
-				student.YearID = System.Convert.ToInt32(drw[SIM_Schedule.C_YEARID]);
+				objSIM_Schedule.YearID = System.Convert.ToInt32(drw[SIM_Schedule.C_YEARID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_SEMESTER]))
-				student.Semester = System.Convert.ToInt32(drw[SIM_Schedule.C_SEMESTER]);
+				objSIM_Schedule.Semester = System.Convert.ToInt32(drw[SIM_Schedule.C_SEMESTER]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_TEACHERID]))
-				student.TeacherID = System.Convert.ToString(drw[SIM_Schedule.C_TEACHERID]);
+				objSIM_Schedule.TeacherID = System.Convert.ToString(drw[SIM_Schedule.C_TEACHERID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_ROOMID]))
-				student.RoomID = System.Convert.ToString(drw[SIM_Schedule.C_ROOMID]);
+				objSIM_Schedule.RoomID = System.Convert.ToString(drw[SIM_Schedule.C_ROOMID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_ISPRACTICE]))
-				student.IsPractice = Convert.ToBoolean(drw[SIM_Schedule.C_ISPRACTICE]);
+				objSIM_Schedule.IsPractice = Convert.ToBoolean(drw[SIM_Schedule.C_ISPRACTICE]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_DONE]))
-				student.Done = Convert.ToBoolean(drw[SIM_Schedule.C_DONE]);
+				objSIM_Schedule.Done = Convert.ToBoolean(drw[SIM_Schedule.C_DONE]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_LEARNINGSESSION]))
-				student.LearningSession = System.Convert.ToInt32(drw[SIM_Schedule.C_LEARNINGSESSION]);
+				objSIM_Schedule.LearningSession = System.Convert.ToInt32(drw[SIM_Schedule.C_LEARNINGSESSION]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_ADDLESSION]))
-				student.AddLession = System.Convert.ToInt32(drw[SIM_Schedule.C_ADDLESSION]);
+				objSIM_Schedule.AddLession = System.Convert.ToInt32(drw[SIM_Schedule.C_ADDLESSION]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_ISTEMPLATE]))
-				student.IsTemplate = Convert.ToBoolean(drw[SIM_Schedule.C_ISTEMPLATE]);
+				objSIM_Schedule.IsTemplate = Convert.ToBoolean(drw[SIM_Schedule.C_ISTEMPLATE]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_IsOff]))
-				student.IsOff = Convert.ToBoolean(drw[SIM_Schedule.C_IsOff]);
+				objSIM_Schedule.IsOff = Convert.ToBoolean(drw[SIM_Schedule.C_IsOff]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_ISREPLACE]))
-				student.IsReplace = Convert.ToBoolean(drw[SIM_Schedule.C_ISREPLACE]);
+				objSIM_Schedule.IsReplace = Convert.ToBoolean(drw[SIM_Schedule.C_ISREPLACE]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_SCHEDULECONTENT]))
-				student.ScheduleContent = System.Convert.ToString(drw[SIM_Schedule.C_SCHEDULECONTENT]);
+				objSIM_Schedule.ScheduleContent = System.Convert.ToString(drw[SIM_Schedule.C_SCHEDULECONTENT]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_Description]))
-				student.Description = System.Convert.ToString(drw[SIM_Schedule.C_Description]);
+				objSIM_Schedule.Description = System.Convert.ToString(drw[SIM_Schedule.C_Description]);
 
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_RequestScheduleID]))
-				student.RequestScheduleID = System.Convert.ToInt64(drw[SIM_Schedule.C_RequestScheduleID]);
+				objSIM_Schedule.RequestScheduleID = System.Convert.ToInt64(drw[SIM_Schedule.C_RequestScheduleID]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_CREATEDBY]))
-				student.CreatedBy = System.Convert.ToString(drw[SIM_Schedule.C_CREATEDBY]);
+				objSIM_Schedule.CreatedBy = System.Convert.ToString(drw[SIM_Schedule.C_CREATEDBY]);
 			
 			if (!System.Convert.IsDBNull(drw[SIM_Schedule.C_CREATEDAT]))
-				student.CreatedAt = System.Convert.ToDateTime(drw[SIM_Schedule.C_CREATEDAT]);
+				objSIM_Schedule.CreatedAt = System.Convert.ToDateTime(drw[SIM_Schedule.C_CREATEDAT]);
 							
-			return student;
+			return objSIM_Schedule;
 		}
 
 		/// <summary>
