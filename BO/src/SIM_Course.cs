@@ -137,18 +137,18 @@ namespace BO
         /// </summary>
         public SIM_Course Populate(IDataReader reader)
         {
-            SIM_Course pdt = new SIM_Course();
-            if (!Convert.IsDBNull(reader[C_COURSEID])) pdt.CourseID = Convert.ToString(reader[C_COURSEID]);
-            if (!Convert.IsDBNull(reader[C_COURSENAME])) pdt.CourseName = Convert.ToString(reader[C_COURSENAME]);
-            if (!Convert.IsDBNull(reader[C_STARTYEAR])) pdt.StartYear = Convert.ToInt32(reader[C_STARTYEAR]);
-            if (!Convert.IsDBNull(reader[C_FINISHYEAR])) pdt.FinishYear = Convert.ToInt32(reader[C_FINISHYEAR]);
+            SIM_Course objSIM_Course = new SIM_Course();
+            if (!Convert.IsDBNull(reader[C_COURSEID])) objSIM_Course.CourseID = Convert.ToString(reader[C_COURSEID]);
+            if (!Convert.IsDBNull(reader[C_COURSENAME])) objSIM_Course.CourseName = Convert.ToString(reader[C_COURSENAME]);
+            if (!Convert.IsDBNull(reader[C_STARTYEAR])) objSIM_Course.StartYear = Convert.ToInt32(reader[C_STARTYEAR]);
+            if (!Convert.IsDBNull(reader[C_FINISHYEAR])) objSIM_Course.FinishYear = Convert.ToInt32(reader[C_FINISHYEAR]);
             // Null-checked before conversion, because Convert.ToBoolean on DBNull throws.
-            if (!Convert.IsDBNull(reader[C_ISACTIVED])) pdt.IsActived = Convert.ToBoolean(reader[C_ISACTIVED]);
-            if (!Convert.IsDBNull(reader[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
-            if (!Convert.IsDBNull(reader[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
-            return pdt;
+            if (!Convert.IsDBNull(reader[C_ISACTIVED])) objSIM_Course.IsActived = Convert.ToBoolean(reader[C_ISACTIVED]);
+            if (!Convert.IsDBNull(reader[C_CREATEDBY])) objSIM_Course.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
+            if (!Convert.IsDBNull(reader[C_CREATEDAT])) objSIM_Course.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) objSIM_Course.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) objSIM_Course.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
+            return objSIM_Course;
         }
         
         /// <summary>
@@ -156,17 +156,17 @@ namespace BO
         /// </summary>
         public static SIM_Course Parse(DataRow drw)
         {
-            SIM_Course pdt = new SIM_Course();
-            if (!Convert.IsDBNull(drw[C_COURSEID])) pdt.CourseID = Convert.ToString(drw[C_COURSEID]);
-            if (!Convert.IsDBNull(drw[C_COURSENAME])) pdt.CourseName = Convert.ToString(drw[C_COURSENAME]);
-            if (!Convert.IsDBNull(drw[C_STARTYEAR])) pdt.StartYear = Convert.ToInt32(drw[C_STARTYEAR]);
-            if (!Convert.IsDBNull(drw[C_FINISHYEAR])) pdt.FinishYear = Convert.ToInt32(drw[C_FINISHYEAR]);
-            if (!Convert.IsDBNull(drw[C_ISACTIVED])) pdt.IsActived = Convert.ToBoolean(drw[C_ISACTIVED]);
-            if (!Convert.IsDBNull(drw[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
-            if (!Convert.IsDBNull(drw[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
-            return pdt;
+            SIM_Course objSIM_Course = new SIM_Course();
+            if (!Convert.IsDBNull(drw[C_COURSEID])) objSIM_Course.CourseID = Convert.ToString(drw[C_COURSEID]);
+            if (!Convert.IsDBNull(drw[C_COURSENAME])) objSIM_Course.CourseName = Convert.ToString(drw[C_COURSENAME]);
+            if (!Convert.IsDBNull(drw[C_STARTYEAR])) objSIM_Course.StartYear = Convert.ToInt32(drw[C_STARTYEAR]);
+            if (!Convert.IsDBNull(drw[C_FINISHYEAR])) objSIM_Course.FinishYear = Convert.ToInt32(drw[C_FINISHYEAR]);
+            if (!Convert.IsDBNull(drw[C_ISACTIVED])) objSIM_Course.IsActived = Convert.ToBoolean(drw[C_ISACTIVED]);
+            if (!Convert.IsDBNull(drw[C_CREATEDBY])) objSIM_Course.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
+            if (!Convert.IsDBNull(drw[C_CREATEDAT])) objSIM_Course.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) objSIM_Course.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) objSIM_Course.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
+            return objSIM_Course;
         }
         
         /// <summary>

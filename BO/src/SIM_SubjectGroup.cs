@@ -113,15 +113,15 @@ namespace BO
         /// </summary>
         public SIM_SubjectGroup Populate(IDataReader reader)
         {
-            SIM_SubjectGroup pdt = new SIM_SubjectGroup();
-            if (!Convert.IsDBNull(reader[C_SUBJECTGROUPID])) pdt.SubjectGroupID = Convert.ToString(reader[C_SUBJECTGROUPID]);
-            if (!Convert.IsDBNull(reader[C_SUBJECTGROUPNAME])) pdt.SubjectGroupName = Convert.ToString(reader[C_SUBJECTGROUPNAME]);
-            if (!Convert.IsDBNull(reader[C_SCIENCEID])) pdt.ScienceID = Convert.ToString(reader[C_SCIENCEID]);
-            if (!Convert.IsDBNull(reader[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
-            if (!Convert.IsDBNull(reader[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
-            return pdt;
+            SIM_SubjectGroup objSIM_SubjectGroup = new SIM_SubjectGroup();
+            if (!Convert.IsDBNull(reader[C_SUBJECTGROUPID])) objSIM_SubjectGroup.SubjectGroupID = Convert.ToString(reader[C_SUBJECTGROUPID]);
+            if (!Convert.IsDBNull(reader[C_SUBJECTGROUPNAME])) objSIM_SubjectGroup.SubjectGroupName = Convert.ToString(reader[C_SUBJECTGROUPNAME]);
+            if (!Convert.IsDBNull(reader[C_SCIENCEID])) objSIM_SubjectGroup.ScienceID = Convert.ToString(reader[C_SCIENCEID]);
+            if (!Convert.IsDBNull(reader[C_CREATEDBY])) objSIM_SubjectGroup.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
+            if (!Convert.IsDBNull(reader[C_CREATEDAT])) objSIM_SubjectGroup.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) objSIM_SubjectGroup.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) objSIM_SubjectGroup.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
+            return objSIM_SubjectGroup;
         }
         
         /// <summary>
@@ -129,15 +129,15 @@ namespace BO
         /// </summary>
         public static SIM_SubjectGroup Parse(DataRow drw)
         {
-            SIM_SubjectGroup pdt = new SIM_SubjectGroup();
-            if (!Convert.IsDBNull(drw[C_SUBJECTGROUPID])) pdt.SubjectGroupID = Convert.ToString(drw[C_SUBJECTGROUPID]);
-            if (!Convert.IsDBNull(drw[C_SUBJECTGROUPNAME])) pdt.SubjectGroupName = Convert.ToString(drw[C_SUBJECTGROUPNAME]);
-            if (!Convert.IsDBNull(drw[C_SCIENCEID])) pdt.ScienceID = Convert.ToString(drw[C_SCIENCEID]);
-            if (!Convert.IsDBNull(drw[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
-            if (!Convert.IsDBNull(drw[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
-            return pdt;
+            SIM_SubjectGroup objSIM_SubjectGroup = new SIM_SubjectGroup();
+            if (!Convert.IsDBNull(drw[C_SUBJECTGROUPID])) objSIM_SubjectGroup.SubjectGroupID = Convert.ToString(drw[C_SUBJECTGROUPID]);
+            if (!Convert.IsDBNull(drw[C_SUBJECTGROUPNAME])) objSIM_SubjectGroup.SubjectGroupName = Convert.ToString(drw[C_SUBJECTGROUPNAME]);
+            if (!Convert.IsDBNull(drw[C_SCIENCEID])) objSIM_SubjectGroup.ScienceID = Convert.ToString(drw[C_SCIENCEID]);
+            if (!Convert.IsDBNull(drw[C_CREATEDBY])) objSIM_SubjectGroup.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
+            if (!Convert.IsDBNull(drw[C_CREATEDAT])) objSIM_SubjectGroup.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) objSIM_SubjectGroup.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) objSIM_SubjectGroup.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
+            return objSIM_SubjectGroup;
         }
         
         /// <summary>

@@ -90,14 +90,14 @@ namespace BO
         /// </summary>
         public SIM_Subject_Room Populate(IDataReader reader)
         {
-            SIM_Subject_Room pdt = new SIM_Subject_Room();
-            if (!Convert.IsDBNull(reader[C_SUBJECTROOMID])) pdt.SubjectRoomID = Convert.ToInt32(reader[C_SUBJECTROOMID]);
-            if (!Convert.IsDBNull(reader[C_SUBJECTID])) pdt.SubjectID = Convert.ToString(reader[C_SUBJECTID]);
-            if (!Convert.IsDBNull(reader[C_ROOMID])) pdt.RoomID = Convert.ToString(reader[C_ROOMID]);
+            SIM_Subject_Room objSIM_Subject_Room = new SIM_Subject_Room();
+            if (!Convert.IsDBNull(reader[C_SUBJECTROOMID])) objSIM_Subject_Room.SubjectRoomID = Convert.ToInt32(reader[C_SUBJECTROOMID]);
+            if (!Convert.IsDBNull(reader[C_SUBJECTID])) objSIM_Subject_Room.SubjectID = Convert.ToString(reader[C_SUBJECTID]);
+            if (!Convert.IsDBNull(reader[C_ROOMID])) objSIM_Subject_Room.RoomID = Convert.ToString(reader[C_ROOMID]);
             // Convert.ToBoolean takes a bit column's bool value; a string value must read "True"
             // or "False", or it throws FormatException.
-            if (!Convert.IsDBNull(reader[C_ISPRACTICE])) pdt.IsPractice = Convert.ToBoolean(reader[C_ISPRACTICE]);
-            return pdt;
+            if (!Convert.IsDBNull(reader[C_ISPRACTICE])) objSIM_Subject_Room.IsPractice = Convert.ToBoolean(reader[C_ISPRACTICE]);
+            return objSIM_Subject_Room;
         }
         
         /// <summary>
@@ -105,12 +105,12 @@ namespace BO
         /// </summary>
         public static SIM_Subject_Room Parse(DataRow drw)
         {
-            SIM_Subject_Room pdt = new SIM_Subject_Room();
-            if (!Convert.IsDBNull(drw[C_SUBJECTROOMID])) pdt.SubjectRoomID = Convert.ToInt32(drw[C_SUBJECTROOMID]);
-            if (!Convert.IsDBNull(drw[C_SUBJECTID])) pdt.SubjectID = Convert.ToString(drw[C_SUBJECTID]);
-            if (!Convert.IsDBNull(drw[C_ROOMID])) pdt.RoomID = Convert.ToString(drw[C_ROOMID]);
-            if (!Convert.IsDBNull(drw[C_ISPRACTICE])) pdt.IsPractice = Convert.ToBoolean(drw[C_ISPRACTICE]);
-            return pdt;
+            SIM_Subject_Room objSIM_Subject_Room = new SIM_Subject_Room();
+            if (!Convert.IsDBNull(drw[C_SUBJECTROOMID])) objSIM_Subject_Room.SubjectRoomID = Convert.ToInt32(drw[C_SUBJECTROOMID]);
+            if (!Convert.IsDBNull(drw[C_SUBJECTID])) objSIM_Subject_Room.SubjectID = Convert.ToString(drw[C_SUBJECTID]);
+            if (!Convert.IsDBNull(drw[C_ROOMID])) objSIM_Subject_Room.RoomID = Convert.ToString(drw[C_ROOMID]);
+            if (!Convert.IsDBNull(drw[C_ISPRACTICE])) objSIM_Subject_Room.IsPractice = Convert.ToBoolean(drw[C_ISPRACTICE]);
+            return objSIM_Subject_Room;
         }
         
         /// <summary>

@@ -137,19 +137,19 @@ namespace BO
         /// </summary>
         public SIM_Year Populate(IDataReader reader)
         {
-            SIM_Year pdt = new SIM_Year();
+            SIM_Year objSIM_Year = new SIM_Year();
             // The DBNull check comes first because Convert.ToInt32 on DBNull throws
             // InvalidCastException.
-            if (!Convert.IsDBNull(reader[C_YEARID])) pdt.YearID = Convert.ToInt32(reader[C_YEARID]);
-            if (!Convert.IsDBNull(reader[C_YEARNAME])) pdt.YearName = Convert.ToString(reader[C_YEARNAME]);
-            if (!Convert.IsDBNull(reader[C_STARTAT])) pdt.StartAt = Convert.ToDateTime(reader[C_STARTAT]);
-            if (!Convert.IsDBNull(reader[C_FINISHAT])) pdt.FinishAt = Convert.ToDateTime(reader[C_FINISHAT]);
-            if (!Convert.IsDBNull(reader[C_STARTWEEKOFSEMESTER2])) pdt.StartWeekOfSemester2 = Convert.ToInt32(reader[C_STARTWEEKOFSEMESTER2]);
-            if (!Convert.IsDBNull(reader[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
-            if (!Convert.IsDBNull(reader[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
-            return pdt;
+            if (!Convert.IsDBNull(reader[C_YEARID])) objSIM_Year.YearID = Convert.ToInt32(reader[C_YEARID]);
+            if (!Convert.IsDBNull(reader[C_YEARNAME])) objSIM_Year.YearName = Convert.ToString(reader[C_YEARNAME]);
+            if (!Convert.IsDBNull(reader[C_STARTAT])) objSIM_Year.StartAt = Convert.ToDateTime(reader[C_STARTAT]);
+            if (!Convert.IsDBNull(reader[C_FINISHAT])) objSIM_Year.FinishAt = Convert.ToDateTime(reader[C_FINISHAT]);
+            if (!Convert.IsDBNull(reader[C_STARTWEEKOFSEMESTER2])) objSIM_Year.StartWeekOfSemester2 = Convert.ToInt32(reader[C_STARTWEEKOFSEMESTER2]);
+            if (!Convert.IsDBNull(reader[C_CREATEDBY])) objSIM_Year.CreatedBy = Convert.ToString(reader[C_CREATEDBY]);
+            if (!Convert.IsDBNull(reader[C_CREATEDAT])) objSIM_Year.CreatedAt = Convert.ToDateTime(reader[C_CREATEDAT]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDBY])) objSIM_Year.ModifiedBy = Convert.ToString(reader[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(reader[C_MODIFIEDAT])) objSIM_Year.ModifiedAt = Convert.ToDateTime(reader[C_MODIFIEDAT]);
+            return objSIM_Year;
         }
         
         /// <summary>
@@ -158,17 +158,17 @@ namespace BO
         /// </summary>
         public static SIM_Year Parse(DataRow drw)
         {
-            SIM_Year pdt = new SIM_Year();
-            if (!Convert.IsDBNull(drw[C_YEARID])) pdt.YearID = Convert.ToInt32(drw[C_YEARID]);
-            if (!Convert.IsDBNull(drw[C_YEARNAME])) pdt.YearName = Convert.ToString(drw[C_YEARNAME]);
-            if (!Convert.IsDBNull(drw[C_STARTAT])) pdt.StartAt = Convert.ToDateTime(drw[C_STARTAT]);
-            if (!Convert.IsDBNull(drw[C_FINISHAT])) pdt.FinishAt = Convert.ToDateTime(drw[C_FINISHAT]);
-            if (!Convert.IsDBNull(drw[C_STARTWEEKOFSEMESTER2])) pdt.StartWeekOfSemester2 = Convert.ToInt32(drw[C_STARTWEEKOFSEMESTER2]);
-            if (!Convert.IsDBNull(drw[C_CREATEDBY])) pdt.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
-            if (!Convert.IsDBNull(drw[C_CREATEDAT])) pdt.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) pdt.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
-            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) pdt.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
-            return pdt;
+            SIM_Year objSIM_Year = new SIM_Year();
+            if (!Convert.IsDBNull(drw[C_YEARID])) objSIM_Year.YearID = Convert.ToInt32(drw[C_YEARID]);
+            if (!Convert.IsDBNull(drw[C_YEARNAME])) objSIM_Year.YearName = Convert.ToString(drw[C_YEARNAME]);
+            if (!Convert.IsDBNull(drw[C_STARTAT])) objSIM_Year.StartAt = Convert.ToDateTime(drw[C_STARTAT]);
+            if (!Convert.IsDBNull(drw[C_FINISHAT])) objSIM_Year.FinishAt = Convert.ToDateTime(drw[C_FINISHAT]);
+            if (!Convert.IsDBNull(drw[C_STARTWEEKOFSEMESTER2])) objSIM_Year.StartWeekOfSemester2 = Convert.ToInt32(drw[C_STARTWEEKOFSEMESTER2]);
+            if (!Convert.IsDBNull(drw[C_CREATEDBY])) objSIM_Year.CreatedBy = Convert.ToString(drw[C_CREATEDBY]);
+            if (!Convert.IsDBNull(drw[C_CREATEDAT])) objSIM_Year.CreatedAt = Convert.ToDateTime(drw[C_CREATEDAT]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDBY])) objSIM_Year.ModifiedBy = Convert.ToString(drw[C_MODIFIEDBY]);
+            if (!Convert.IsDBNull(drw[C_MODIFIEDAT])) objSIM_Year.ModifiedAt = Convert.ToDateTime(drw[C_MODIFIEDAT]);
+            return objSIM_Year;
         }
         
         /// <summary>
