@@ -39,12 +39,12 @@ namespace SystemObject
         /// All key fields start null, so a Get before they are set sends null parameters to the
         /// stored procedure.
         /// </summary>
-        private DateTime? dtmMonth = (DateTime?)null;
-        private int? intOfficeID = (int?)null;
-        private int? intType = (int?)null;
-        private DateTime? dtmCreatedDate = (DateTime?)null;
+        private DateTime? dtmMonth = null;
+        private int? intOfficeID = null;
+        private int? intType = null;
+        private DateTime? dtmCreatedDate = null;
         private string strCreatedUser = null;
-        private DateTime? dtmUpdatedDate = (DateTime?)null;
+        private DateTime? dtmUpdatedDate = null;
         private string strUpdatedUser = null;
         private IData objIData = null;
         private bool bolIsExistIData = false;
