@@ -84,7 +84,7 @@ namespace SystemObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader)" + " trong " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader)" + " trong " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -115,7 +115,7 @@ namespace SystemObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow)" + " trong " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow)" + " trong " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -155,7 +155,7 @@ namespace SystemObject
 				// instance returns to opening its own connection per call.
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin" + " " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin" + " " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -209,7 +209,7 @@ namespace SystemObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -237,7 +237,7 @@ namespace SystemObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				// Null is returned on failure, while an empty table means the procedure ran with
 				// no rows.
@@ -288,7 +288,7 @@ namespace SystemObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin" + " " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin" + " " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -317,7 +317,7 @@ namespace SystemObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin" + " " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin" + " " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -344,7 +344,7 @@ namespace SystemObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin" + " " + "SYS_LanguageResource", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin" + " " + "SYS_LanguageResource", ex);
 				objErrorException = ex;
 				return false;
 			}

@@ -73,7 +73,7 @@ namespace SystemObject
 				if (bolCloseConnection) RollBackTransaction();
 				// The SystemError constructor is called only for its effect; the instance itself
 				// is never used.
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -114,7 +114,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -302,7 +302,7 @@ namespace SystemObject
 			}
 			catch(Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SYS_ParentCourse_Office", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SYS_ParentCourse_Office", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -343,7 +343,7 @@ namespace SystemObject
 			}
 			catch(Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SYS_ParentCourse_Office", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SYS_ParentCourse_Office", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -378,7 +378,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -427,7 +427,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -452,7 +452,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				// Null, not an empty table, signals failure.
 				return null;
@@ -498,7 +498,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -529,7 +529,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}
@@ -553,7 +553,7 @@ namespace SystemObject
 			catch(Exception objEx)
 			{
 				if (bolCloseConnection) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SYS_ParentCourse_Office", objEx);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SYS_ParentCourse_Office", objEx);
 				objErrorException = objEx;
 				return false;
 			}

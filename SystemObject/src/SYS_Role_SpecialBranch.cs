@@ -115,7 +115,7 @@ namespace SystemObject
             }
             catch (Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SYS_Role_SpecialBranch", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SYS_Role_SpecialBranch", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -139,7 +139,7 @@ namespace SystemObject
             }
             catch (Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SYS_Role_SpecialBranch", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SYS_Role_SpecialBranch", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -176,7 +176,7 @@ namespace SystemObject
                 // Only an owned connection is rolled back here; a shared transaction stays open
                 // for the caller.
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return false;
             }
@@ -223,7 +223,7 @@ namespace SystemObject
             catch (Exception objEx)
             {
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return false;
             }
@@ -247,7 +247,7 @@ namespace SystemObject
             catch (Exception objEx)
             {
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return null;
             }
@@ -284,7 +284,7 @@ namespace SystemObject
             catch (Exception objEx)
             {
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return false;
             }
@@ -313,7 +313,7 @@ namespace SystemObject
             catch (Exception objEx)
             {
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return false;
             }
@@ -338,7 +338,7 @@ namespace SystemObject
             catch (Exception objEx)
             {
                 if (bolCloseConnection) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SYS_Role_SpecialBranch", objEx);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SYS_Role_SpecialBranch", objEx);
                 objErrorException = objEx;
                 return false;
             }
