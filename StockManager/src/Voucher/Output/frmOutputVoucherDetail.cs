@@ -1537,7 +1537,7 @@ namespace StockManager.Voucher.Output
             {
                 case "ItemID":
                 case "ItemID2":
-                    if (((object)e.Value).ToString().Trim() != "")
+                    if (e.Value.ToString().Trim() != "")
                     {
                         itemItem.ItemID = Convert.ToInt32(e.Value);
 
@@ -1551,9 +1551,9 @@ namespace StockManager.Voucher.Output
                     }
                     break;
                 case "ItemCode":
-                    if (((object)e.Value).ToString().Trim() != "")
+                    if (e.Value.ToString().Trim() != "")
                     {
-                        itemItem.ItemCode = ((object)e.Value).ToString();
+                        itemItem.ItemCode = e.Value.ToString();
                         if (!itemItem.GetByCode())
                         {
                             e.Valid = false;
