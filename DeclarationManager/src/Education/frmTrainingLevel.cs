@@ -212,7 +212,7 @@ namespace DeclarationManager.Education
             try
             {
                 SIM_TrainingLevel objNew = new SIM_TrainingLevel();
-                SIM_TrainingLevelDAO dayNhaDAO = new SIM_TrainingLevelDAO();
+                SIM_TrainingLevelDAO trainingLevelDAO = new SIM_TrainingLevelDAO();
                 objNew.TrainingLevelID = txtTrainingLevelID.Text.Trim();
                 objNew.TrainingLevelName = txtTrainingLevelName.Text.Trim();
                 // This is the inverse of the mapping in ShowEditForm: index 0 to 3 becomes level 1
@@ -224,7 +224,7 @@ namespace DeclarationManager.Education
                 if (itemTrainingLevelEditing.TrainingLevelID == null)
                 {
                     objNew.CreatedBy = UserSession.Username;
-                    dayNhaDAO.Add(objNew);
+                    trainingLevelDAO.Add(objNew);
                     // Keeps the new ID so the reload after saving can find and focus the added
                     // row.
                     itemTrainingLevelEditing.TrainingLevelID = objNew.TrainingLevelID;
@@ -234,7 +234,7 @@ namespace DeclarationManager.Education
                 else
                 {
                     objNew.ModifiedBy = UserSession.Username;
-                    dayNhaDAO.Update(objNew);
+                    trainingLevelDAO.Update(objNew);
                     WriteLog(itemTrainingLevelEditing, objNew);
                 }
                 return true;
