@@ -42,7 +42,7 @@ namespace StockManager.Voucher.Input
         public const string PERMISSION_EDIT_EXTEND = "SMS_InputVoucher_Edit_Extend"; // Được sửa ngày tạo phiếu
         #endregion
 
-        public delegate void SaveCompletedDelegate(long? inputVopucherID);
+        public delegate void SaveCompletedDelegate(long? inputVoucherID);
         public event SaveCompletedDelegate SaveCompleted;
 
         private bool bolIsOk = false;

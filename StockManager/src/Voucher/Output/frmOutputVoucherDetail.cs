@@ -27,7 +27,7 @@ namespace StockManager.Voucher.Output
         public const string PERMISSION_EDIT_PRICE = "SMS_OutputVoucher_Edit_Price";
         private static frmOutputVoucherDetail _instance = null;
 
-        public delegate void SaveCompletedDelegate(long? outputVopucherID);
+        public delegate void SaveCompletedDelegate(long? outputVoucherID);
         private bool bolIsOk = false;
         /// <summary>
         /// Null means a new, unsaved voucher, and this decides between Add and Update in SaveData.
