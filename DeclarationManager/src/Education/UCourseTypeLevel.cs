@@ -103,7 +103,7 @@ namespace DeclarationManager.Education
         /// <summary>
         /// Tên bậc đào tạo lấy ra từ UI
         /// </summary>
-        public string TrainingLevelIName
+        public string TrainingLevelName
         {
             get { return this.lookupTrainingLevelID.Text; }
         }
