@@ -347,7 +347,7 @@ namespace DeclarationManager.Education
             this.txtCourseName.TabIndex = 1;
             this.txtCourseName.Tag = "";
             this.txtCourseName.TextTrim = "";
-            this.txtCourseName.Load += new System.EventHandler(this.txtBrachName_Load);
+            this.txtCourseName.Load += new System.EventHandler(this.txtCourseName_Load);
             // 
             // txtCourseID
             // 

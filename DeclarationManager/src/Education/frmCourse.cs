@@ -420,7 +420,7 @@ namespace DeclarationManager.Education
 
         #endregion
 
-        private void txtBrachName_Load(object sender, EventArgs e)
+        private void txtCourseName_Load(object sender, EventArgs e)
         {
 
         }
