@@ -101,13 +101,13 @@ namespace DeclarationManager.Education
                 {
                     int iRowHandle = arrRowHandles[i];
                     DataRow row = gvData.GetDataRow(iRowHandle);
-                    SIM_TrainingLevel dayNha = SIM_TrainingLevel.Parse(row);
+                    SIM_TrainingLevel trainingLevel = SIM_TrainingLevel.Parse(row);
                     // The database delete runs before the grid row is removed. If it throws, that
                     // row stays visible and the loop stops at that point.
-                    objDAO.Delete(dayNha);
+                    objDAO.Delete(trainingLevel);
 
                     gvData.DeleteRow(iRowHandle);
-                    strGiaTri += dayNha.TrainingLevelID + "-" + dayNha.TrainingLevelName + "\n\r";
+                    strGiaTri += trainingLevel.TrainingLevelID + "-" + trainingLevel.TrainingLevelName + "\n\r";
                 }
                 // One action log entry covers the whole batch, and it is written only when at
                 // least one row was deleted.
