@@ -279,8 +279,7 @@ namespace GeneralObject{
 			try
 			{
 				objIData.CreateNewStoredProcedure("GEN_Regulation_GETALL");
-				DataTable dtbResult = objIData.ExecStoreToDataTable();
-				return dtbResult;
+				return objIData.ExecStoreToDataTable();
 			}
 			catch(Exception ex)
 			{
@@ -306,8 +305,7 @@ namespace GeneralObject{
 			{
 				objIData.CreateNewStoredProcedure("GEN_Regulation_SEARCH");
 				objIData.AddParameter(pars);
-				DataTable dtbResult = objIData.ExecStoreToDataTable();
-				return dtbResult;
+				return objIData.ExecStoreToDataTable();
 			}
 			catch(Exception ex)
 			{
