@@ -355,10 +355,10 @@ namespace StudentManager.DailySanction
             
                 if (SaveData())
                 {
-                    // lngSanctionID still holds its pre-save value here, so an edit logs action 3
-                    // and a new record logs action 1. This call must stay above the assignment on
+                    // lngSanctionID still holds its pre-save value here, so an edit logs EDIT
+                    // and a new record logs ADD. This call must stay above the assignment on
                     // the next lines.
-                    new SystemObject.SYS_ActionLog().WriteActionLog("Kỷ luật sinh viên", strActionLog, lngSanctionID.HasValue == true ? 3 : 1, 1, UserSession.Username);
+                    new SystemObject.SYS_ActionLog().WriteActionLog("Kỷ luật sinh viên", strActionLog, lngSanctionID.HasValue == true ? SystemObject.ActionLogType.EDIT : SystemObject.ActionLogType.ADD, 1, UserSession.Username);
                     bolIsOk = true;
                     // After a save, the form points at the stored record. With "add more" checked,
                     // ResetData clears lngSanctionID again, so the next save is an add.

@@ -234,7 +234,7 @@ namespace StudentManager.Learning
             // The action log is written only after the commit, so a failed save leaves no log
             // entry.
             String strlog = "Môn học: " + this.uClass.SubjectName + "\r\nLớp học: " + this.uClass.ClassIDEditValue + "\r\nNiên học: " + this.uClass.UYearSemester.YearEditValueText + "\r\nHọc kì: " + this.uClass.Semester;
-            new SystemObject.SYS_ActionLog().WriteActionLog("Cập nhật sổ điểm", strlog, 3, 1, Libs.UserSession.Username);
+            new SystemObject.SYS_ActionLog().WriteActionLog("Cập nhật sổ điểm", strlog, SystemObject.ActionLogType.EDIT, 1, Libs.UserSession.Username);
             return true;
         }
 

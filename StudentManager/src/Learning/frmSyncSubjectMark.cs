@@ -855,7 +855,7 @@ namespace StudentManager.Learning
             string strContent = "Môn học: " + this.lookupClassSubjectID.Text +
                 "\r\nLớp học: " + this.uClass.ClassName + "\r\n";
             new SystemObject.SYS_ActionLog().WriteActionLog("Cập nhật sổ điểm từ điểm cũ", strContent,
-                3, 1, UserSession.Username);
+                SystemObject.ActionLogType.EDIT, 1, UserSession.Username);
             return true;
         }
 

@@ -1333,7 +1333,7 @@ namespace StudentManager.Learning
                 "\r\nLớp học: " + uClass.ClassName +
                 "\r\n";
             SYS_ActionLog actionlog = new SYS_ActionLog();
-            actionlog.WriteActionLog("Cập nhật sổ điểm từ điểm cũ", content, 3,
+            actionlog.WriteActionLog("Cập nhật sổ điểm từ điểm cũ", content, ActionLogType.EDIT,
                 1, UserSession.Username);
             #endregion
             return true;

@@ -269,7 +269,7 @@ namespace StudentManager.Student
                 " \r\nLoại tác động: " + rdoText + 
                 "";
 
-            itemActionLog.WriteActionLog("Chuyển sinh viên", strLogData, 1, 1, Libs.UserSession.Username);
+            itemActionLog.WriteActionLog("Chuyển sinh viên", strLogData, SystemObject.ActionLogType.ADD, 1, Libs.UserSession.Username);
         }
 
         #endregion

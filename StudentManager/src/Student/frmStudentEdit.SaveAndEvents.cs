@@ -214,9 +214,8 @@ namespace StudentManager.Student
             if (bolIsAddNew)
                 strDesc = "Mã học viên: " + txtStudentCode.TextTrim + "\r\nHọ tên: " + txtStudentFirstName.TextTrim + " " + txtStudentLastName.TextTrim;
             else strDesc = "Mã học viên: " + txtStudentCode.TextTrim + "\r\nHọ tên: " + txtStudentFirstName.TextTrim + " " + txtStudentLastName.TextTrim;
-            // The action code is 1 for an add and 3 for an edit. The title is the same text in
-            // both cases.
-            new SYS_ActionLog().WriteActionLog("Thêm hồ sơ học viên", strDesc, bolIsAddNew ? 1 : 3, 1, UserSession.Username);
+            // The title is the same text for an add and an edit.
+            new SYS_ActionLog().WriteActionLog("Thêm hồ sơ học viên", strDesc, bolIsAddNew ? ActionLogType.ADD : ActionLogType.EDIT, 1, UserSession.Username);
         }
         #endregion
 
