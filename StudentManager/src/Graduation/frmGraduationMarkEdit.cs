@@ -269,8 +269,8 @@ namespace StudentManager.Graduation
 
         private void RepairGrid()
         {         
-            ((BandedGridView)gvData).Bands.Clear();
-            ((BandedGridView)gvData).Columns.Clear();
+            gvData.Bands.Clear();
+            gvData.Columns.Clear();
 
             BandedGridColumn col;
             GridBand gridBand;
@@ -326,8 +326,8 @@ namespace StudentManager.Graduation
             colBirthday.AppearanceCell.Options.UseTextOptions = true;
             colBirthday.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
 
-            ((BandedGridView)gvData).Bands.Add(bandStudent);
-            ((BandedGridView)gvData).Columns.AddRange(new BandedGridColumn[] { 
+            gvData.Bands.Add(bandStudent);
+            gvData.Columns.AddRange(new BandedGridColumn[] { 
                 colIsSelected 
                 , colStudentCode
                 , colStudentFirstName
@@ -349,7 +349,7 @@ namespace StudentManager.Graduation
             gridBand.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
             gridBand.AppearanceHeader.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
             gridBand.Name = "gbExamLTTH";
-            ((BandedGridView)gvData).Bands.Add(gridBand);
+            gvData.Bands.Add(gridBand);
 
             #region Practice Tabs
 
@@ -376,7 +376,7 @@ namespace StudentManager.Graduation
                 col.AppearanceCell.Options.UseBackColor = true;
 
                 gridBand.Columns.Add(col);
-                ((BandedGridView)gvData).Columns.Add(col);
+                gvData.Columns.Add(col);
                 
             }
 
@@ -406,7 +406,7 @@ namespace StudentManager.Graduation
                 col.AppearanceCell.Options.UseBackColor = true;
                 
                 gridBand.Columns.Add(col);
-                ((BandedGridView)gvData).Columns.Add(col);
+                gvData.Columns.Add(col);
             }
 
             #endregion
@@ -418,7 +418,7 @@ namespace StudentManager.Graduation
             gridBand.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
             gridBand.AppearanceHeader.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
             gridBand.Name = "gbExam";
-            ((BandedGridView)gvData).Bands.Add(gridBand);
+            gvData.Bands.Add(gridBand);
 
             col = new BandedGridColumn();
             col.Caption = "Điểm";
@@ -476,7 +476,7 @@ namespace StudentManager.Graduation
 
             gridBand.Columns.Add(col5);
 
-            ((BandedGridView)gvData).Columns.AddRange(new BandedGridColumn[] { col, col4, col5});
+            gvData.Columns.AddRange(new BandedGridColumn[] { col, col4, col5});
 
             GridBand bandStatus = new GridBand();
             bandStatus.Caption = "KQ";
@@ -505,9 +505,9 @@ namespace StudentManager.Graduation
             col3.AppearanceCell.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
             col3.AppearanceCell.Options.UseFont = true;
 
-            ((BandedGridView)gvData).Bands.Add(bandStatus);
+            gvData.Bands.Add(bandStatus);
             bandStatus.Columns.Add(col3);
-            ((BandedGridView)gvData).Columns.Add(col3);
+            gvData.Columns.Add(col3);
 
             GridBand bandIsOff = new GridBand();
             bandIsOff.Caption = "Vắng";
@@ -535,9 +535,9 @@ namespace StudentManager.Graduation
             col2.AppearanceCell.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
             col2.AppearanceCell.Options.UseFont = true;
 
-            ((BandedGridView)gvData).Bands.Add(bandIsOff);
+            gvData.Bands.Add(bandIsOff);
             bandIsOff.Columns.Add(col2);
-            ((BandedGridView)gvData).Columns.Add(col2);
+            gvData.Columns.Add(col2);
 
             GridBand bandSystem = new GridBand();
             bandSystem.Caption = "Hệ thống";
@@ -595,19 +595,19 @@ namespace StudentManager.Graduation
             col9.AppearanceCell.Options.UseTextOptions = true;
             col9.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
 
-            ((BandedGridView)gvData).Bands.Add(bandSystem);
+            gvData.Bands.Add(bandSystem);
             bandSystem.Columns.Add(col9);
             bandSystem.Columns.Add(col8);
             bandSystem.Columns.Add(col7);
             bandSystem.Columns.Add(col6);
 
-            ((BandedGridView)gvData).Columns.AddRange(new BandedGridColumn[] { col6, col7, col8, col9 });
+            gvData.Columns.AddRange(new BandedGridColumn[] { col6, col7, col8, col9 });
         }
 
         private void ModifyGrid()
         {
 
-            ((GridBand)gvData.Bands["gbExamLTTH"]).Visible = bolIsPractice;
+            gvData.Bands["gbExamLTTH"].Visible = bolIsPractice;
 
             if (bolIsGraduationSubject) ModifyGrid_GraduationSubject();
             else

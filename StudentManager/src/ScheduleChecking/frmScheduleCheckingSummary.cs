@@ -33,7 +33,7 @@ namespace StudentManager.ScheduleChecking
 
         public void Run(bool isShowDialog)
         {
-            Global.FormManager.Run((Form)Instance, isShowDialog);
+            Global.FormManager.Run(Instance, isShowDialog);
         }
 
         void CheckPermission()

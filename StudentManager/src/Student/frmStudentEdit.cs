@@ -217,7 +217,7 @@ namespace StudentManager.Student
         public void Run(bool isShowDialog)
         {
             // Always runs the shared instance, not the object this method is called on.
-            Global.FormManager.Run((Form)frmStudentEdit.Instance, isShowDialog);
+            Global.FormManager.Run(frmStudentEdit.Instance, isShowDialog);
         }
         
         private void CheckPermission()
