@@ -251,7 +251,7 @@ namespace StudentManager.Student
             uClass21.InitData();
             // Sets the type of owner whose images uImageData handles; it is fixed before any
             // student is loaded.
-            uImageData.TypeObject = 1;
+            uImageData.TypeObject = SystemObject.TypeObject.Student;
         }
 
         public void RefreshReferenceData()

@@ -50,7 +50,7 @@ namespace StudentManager.StudentCollection
 
             lookupStudentCollectionPeriodID.Focus();
 
-            uImage.TypeObject = 5;
+            uImage.TypeObject = SystemObject.TypeObject.StudentCollection;
             uWard.InitData();
 
             #endregion
