@@ -641,12 +641,12 @@ namespace ExamObject
           //Lấy tất cả phần tử
           public DataTable GetAll()
           {
-            return ((DataTable)(GetDataTable("EXM_QuestionBank_GETALL")));
+            return GetDataTable("EXM_QuestionBank_GETALL");
           }
           //Tìm kiếm
           public DataTable Search(params object[] pars)
           {
-            return ((DataTable)(GetDataTable("EXM_QuestionBank_SEARCH", pars)));
+            return GetDataTable("EXM_QuestionBank_SEARCH", pars);
           }
           //Thêm
           public bool Add()
