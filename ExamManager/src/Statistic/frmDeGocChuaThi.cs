@@ -128,10 +128,7 @@ namespace ExamManager.Statistic
         /// </returns>
         private bool IsValidEditForm()
         {
-            bool isValid = true;
-           
-
-            return isValid;
+            return true;
         }
 
         #endregion
