@@ -126,15 +126,15 @@ namespace ValneFen.Salary
             }
 
             HRS_Contract obj = new HRS_Contract();
-            HRS_Contract objS3 = new HRS_Contract();
-            HRS_Employee objS1 = new HRS_Employee();
+            HRS_Contract objYearContract = new HRS_Contract();
+            HRS_Employee objEmployee = new HRS_Employee();
             dtbContract = obj.GetDataTable("HRS_Contract_SEARCH3");
-            dtbYear = objS3.GetDataTable("HRS_Contract_SEARCH2");
+            dtbYear = objYearContract.GetDataTable("HRS_Contract_SEARCH2");
             // dtbYear is fetched fresh just above, so this column is added once per load and never
             // duplicated.
             if (dtbYear != null)
                 dtbYear.Columns.Add("YearIndex", typeof(int));
-            dtbData = objS1.Search("@Keyword", txtKeyWork.TextTrim,
+            dtbData = objEmployee.Search("@Keyword", txtKeyWork.TextTrim,
                 "@DepartmentID", lookupDepartmentID.EditValueInt32,
                 "@EmployeeStatusID", lookupEmployeeStatusID.EditValueInt32,
                 "@EmployeeTypeID", lookupEmployeeTypeID.EditValueInt32);
