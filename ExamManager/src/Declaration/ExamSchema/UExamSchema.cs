@@ -13,7 +13,7 @@ namespace ExamManager.Declaration.ExamSchema
 
         private string strSubjectGroupFilter = "";
         private string strSubjectFilter = "";
-        private EditValueChangedDelegate d = null;
+        private EditValueChangedDelegate EditValueChangedMethod = null;
 
 
         public UExamSchema()
@@ -52,28 +52,29 @@ namespace ExamManager.Declaration.ExamSchema
         {
             add
             {
-                // Lock-free add: if another thread swapped d between the read and CompareExchange,
-                // the returned value differs from a and the combine is retried on the newer list.
-                EditValueChangedDelegate tmp = d;
+                // Lock-free add: if another thread swapped EditValueChangedMethod between the read and
+                // CompareExchange, the returned value differs from a and the combine is retried on the
+                // newer list.
+                EditValueChangedDelegate tmp = EditValueChangedMethod;
                 EditValueChangedDelegate a;
                 do
                 {
                     a = tmp;
                     EditValueChangedDelegate b = (EditValueChangedDelegate)System.Delegate.Combine(a, value);
-                    tmp = System.Threading.Interlocked.CompareExchange(ref d, b, a);
+                    tmp = System.Threading.Interlocked.CompareExchange(ref EditValueChangedMethod, b, a);
                 }
                 while ((object)tmp != (object)a);
             }
             remove
             {
                 // Same retry loop as add, with Delegate.Remove.
-                EditValueChangedDelegate tmp = d;
+                EditValueChangedDelegate tmp = EditValueChangedMethod;
                 EditValueChangedDelegate a;
                 do
                 {
                     a = tmp;
                     EditValueChangedDelegate b = (EditValueChangedDelegate)System.Delegate.Remove(a, value);
-                    tmp = System.Threading.Interlocked.CompareExchange(ref d, b, a);
+                    tmp = System.Threading.Interlocked.CompareExchange(ref EditValueChangedMethod, b, a);
                 }
                 while ((object)tmp != (object)a);
             }
@@ -232,12 +233,12 @@ namespace ExamManager.Declaration.ExamSchema
 
             this.lookupExamSchemaID.RowFilter = str;
 
-            if (d != null) d(sender, arg);
+            if (EditValueChangedMethod != null) EditValueChangedMethod(sender, arg);
         }
 
         private void lookupExamSchemaID_EditValueChanged(object sender, System.EventArgs arg)
         {
-            if (d != null) d(sender, arg);
+            if (EditValueChangedMethod != null) EditValueChangedMethod(sender, arg);
         }
 
         private void lookupExamSchemaID_Validated(object sender, EventArgs e)
