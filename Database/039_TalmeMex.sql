@@ -3571,7 +3571,7 @@ BEGIN
 END$$
 DELIMITER ;
 
--- HRS_EmployeeType (TalmeMex/src/TalmeMex.HRS_EmployeeType_base.cs)
+-- HRS_EmployeeType (TalmeMex/src/HRS_EmployeeType.cs)
 DROP TABLE IF EXISTS `HRS_EmployeeType`;
 CREATE TABLE `HRS_EmployeeType` (
   `EmployeeTypeID` INT NOT NULL AUTO_INCREMENT,
