@@ -518,7 +518,7 @@ namespace TalmeMex{
             }
             catch (Exception ex)
             {
-                SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_SalaryQuota", ex);
+                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -602,7 +602,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{                
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
+				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}finally {
@@ -627,7 +627,7 @@ namespace TalmeMex{
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
+                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return null;
             }
@@ -697,7 +697,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_SalaryQuota", ex);
+				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}
@@ -750,7 +750,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_SalaryQuota", ex);
+				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}
@@ -778,7 +778,7 @@ namespace TalmeMex{
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSytemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_SalaryQuota", ex);
+                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }
