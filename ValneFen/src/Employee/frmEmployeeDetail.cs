@@ -512,16 +512,16 @@ namespace ValneFen.HR.Employee
                 HRS_EmployeeObjectService.InitLookUpEdit(lookupEmployeeObjectID);
                 GEN_DistrictService.InitLookUpEdit(lookupBHXHProvinceID);
 
-                // The second argument differs for each lookup, so each one is filled with a
-                // different subset from the same service. Keep each number paired with its lookup;
-                // swapping two of them swaps the lists the user sees.
-                HRS_TrainingLevelService.InitLookUpEdit(lookupTeachingLevelID, 9);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupJobLevelID, 8);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupForeignLanguageLevelID, 5);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupComputerLevelID, 6);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupSpecialJobLevelID, 3);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupPoliticLevelID, 1);
-                HRS_TrainingLevelService.InitLookUpEdit(lookupStateManagementLevelID, 2);
+                // The second argument is the training program whose levels the lookup lists, so
+                // each one is filled with a different subset from the same service. Keep each
+                // program paired with its lookup; swapping two of them swaps the lists the user sees.
+                HRS_TrainingLevelService.InitLookUpEdit(lookupTeachingLevelID, HRS_TrainingProgram.TeachingLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupJobLevelID, HRS_TrainingProgram.JobLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupForeignLanguageLevelID, HRS_TrainingProgram.ForeignLanguageLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupComputerLevelID, HRS_TrainingProgram.ComputerLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupSpecialJobLevelID, HRS_TrainingProgram.SpecialJobLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupPoliticLevelID, HRS_TrainingProgram.PoliticLevel);
+                HRS_TrainingLevelService.InitLookUpEdit(lookupStateManagementLevelID, HRS_TrainingProgram.StateManagementLevel);
 
                 GEN_ComponentFamilyService.InitLookUpEdit(lookupComponentFamilyID);
 
