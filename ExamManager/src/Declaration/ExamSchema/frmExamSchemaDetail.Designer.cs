@@ -287,7 +287,7 @@ namespace ExamManager.Declaration.ExamSchema
             this.uSubject.SubjectGroupFilter = "";
             this.uSubject.SubjectID = null;
             this.uSubject.TabIndex = 63;
-            this.uSubject.EditValueChanged += new USubject.EditValueChangedDelegate(this.uSubject1_EditValueChanged);
+            this.uSubject.EditValueChanged += new USubject.EditValueChangedDelegate(this.uSubject_EditValueChanged);
             // 
             // labelControl1
             // 
@@ -556,8 +556,8 @@ namespace ExamManager.Declaration.ExamSchema
             this.ShowInTaskbar = false;
             this.Text = "Cấu trúc đề thi";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmExamSchemaDetail_FormClosing);
-            this.Load += new System.EventHandler(this.frmExamSchema_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmExamSchema_KeyDown);
+            this.Load += new System.EventHandler(this.frmExamSchemaDetail_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmExamSchemaDetail_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

@@ -227,7 +227,7 @@ namespace ExamManager.Declaration.ExamSchema
                         dtbExamSchemaDetail.Rows.Count > 0;
                     // This rebinds the question-bank lookup now that the grid has a data source.
                     // The handler does nothing before that.
-                    uSubject1_EditValueChanged(null, null);
+                    uSubject_EditValueChanged(null, null);
                 }
                 else
                 {
@@ -544,7 +544,7 @@ namespace ExamManager.Declaration.ExamSchema
 
         #region Event hander
 
-        private void frmExamSchema_Load(object sender, EventArgs e)
+        private void frmExamSchemaDetail_Load(object sender, EventArgs e)
         {
             // Reference data and the grids are loaded only the first time the shared instance is
             // shown.
@@ -608,7 +608,7 @@ namespace ExamManager.Declaration.ExamSchema
         }
 
 
-        private void frmExamSchema_KeyDown(object sender, KeyEventArgs e)
+        private void frmExamSchemaDetail_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -898,7 +898,7 @@ namespace ExamManager.Declaration.ExamSchema
             DeleteExamSchemaDetail();
         }
 
-        private void uSubject1_EditValueChanged(object sender, EventArgs arg)
+        private void uSubject_EditValueChanged(object sender, EventArgs arg)
         {
             // The question-bank list is limited to the chosen subject and is bound only once the
             // parts grid has a data source.

@@ -403,7 +403,7 @@ namespace ExamManager.Declaration.LoreMatrix
             this.Close();
         }
 
-        private void frmQuestionBankDetail_KeyDown(object sender, KeyEventArgs e)
+        private void frmLoreMatrixDetail_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -446,7 +446,7 @@ namespace ExamManager.Declaration.LoreMatrix
         /// The form is a reused singleton, so closing puts the ID and editing item back to their
         /// initial state for the next Run.
         /// </summary>
-        private void frmQuestionBankDetail_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmLoreMatrixDetail_FormClosing(object sender, FormClosingEventArgs e)
         {
             ResetData();
         }
