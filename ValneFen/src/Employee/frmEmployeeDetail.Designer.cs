@@ -1098,7 +1098,7 @@ namespace ValneFen.HR.Employee
             this.txtEduLevelMax.ReadOnly = false;
             this.txtEduLevelMax.Size = new System.Drawing.Size(69, 21);
             this.txtEduLevelMax.TabIndex = 29;
-            this.txtEduLevelMax.Load += new System.EventHandler(this.uNumberEdit1_Load);
+            this.txtEduLevelMax.Load += new System.EventHandler(this.txtLevel_Load);
             // 
             // txtEduLevel
             // 
@@ -1115,7 +1115,7 @@ namespace ValneFen.HR.Employee
             this.txtEduLevel.ReadOnly = false;
             this.txtEduLevel.Size = new System.Drawing.Size(272, 21);
             this.txtEduLevel.TabIndex = 29;
-            this.txtEduLevel.Load += new System.EventHandler(this.uNumberEdit1_Load);
+            this.txtEduLevel.Load += new System.EventHandler(this.txtLevel_Load);
             // 
             // txtVeteranLevel
             // 
@@ -1132,7 +1132,7 @@ namespace ValneFen.HR.Employee
             this.txtVeteranLevel.ReadOnly = false;
             this.txtVeteranLevel.Size = new System.Drawing.Size(283, 21);
             this.txtVeteranLevel.TabIndex = 29;
-            this.txtVeteranLevel.Load += new System.EventHandler(this.uNumberEdit1_Load);
+            this.txtVeteranLevel.Load += new System.EventHandler(this.txtLevel_Load);
             // 
             // txtLenWorking
             // 

@@ -744,7 +744,7 @@ namespace ValneFen.HR.Employee
         }
         #endregion
 
-        private void uNumberEdit1_Load(object sender, EventArgs e)
+        private void txtLevel_Load(object sender, EventArgs e)
         {
 
         }

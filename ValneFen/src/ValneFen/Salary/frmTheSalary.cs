@@ -469,7 +469,7 @@ namespace ValneFen.Salary
 
         #region Event Handlers
 
-        private void frmMakeStudentCode_Load(object sender, EventArgs e)
+        private void frmTheSalary_Load(object sender, EventArgs e)
         {
             // Editability is decided once, at load, and only by PERMISSION_EDIT. Rebuilding the
             // grid on search does not change it.
@@ -769,7 +769,7 @@ namespace ValneFen.Salary
             this.Name = "frmTheSalary";
             this.ShowIcon = false;
             this.Text = "QUÁ TRÌNH LƯƠNG";
-            this.Load += new System.EventHandler(this.frmMakeStudentCode_Load);
+            this.Load += new System.EventHandler(this.frmTheSalary_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
