@@ -905,7 +905,7 @@ namespace Account.Declaration
                     itemReceiptDetail.ReceiptID = itemReceiptEditing.ReceiptID;
 
                     sDesc = "Số phiếu: " + txtReceiptNo.Text + "\r\nSinh viên: " + txtStudentCode.TextTrim + " " + txtStudentName.TextTrim;
-                    new SYS_ActionLog().WriteActionLog("Thêm phiếu thu học phí", sDesc, 1, 0, UserSession.Username);
+                    new SYS_ActionLog().WriteActionLog("Thêm phiếu thu học phí", sDesc, ActionLogType.ADD, 0, UserSession.Username);
 
 
                 }
@@ -929,7 +929,7 @@ namespace Account.Declaration
                     itemReceiptDetail.DeleteOfReceipt();
 
                     sDesc = "Số phiếu: " + txtReceiptNo.Text + "\r\nSinh viên: " + txtStudentCode.TextTrim + " " + txtStudentName.TextTrim;
-                    new SYS_ActionLog().WriteActionLog("Sửa phiếu thu học phí", sDesc, 3, 1, UserSession.Username);
+                    new SYS_ActionLog().WriteActionLog("Sửa phiếu thu học phí", sDesc, ActionLogType.EDIT, 1, UserSession.Username);
                     
                 }
 

@@ -272,7 +272,7 @@ namespace Account.Declaration
                 itemReceiptDetail.ReceiptID = this.itemReceiptEditing.ReceiptID;
                 itemSubjectMark.ReceiptID = this.itemReceiptEditing.ReceiptID;
                 sWriteLog = "Số phiếu: " + this.txtReceiptNo.Text + "\r\nSinh viên: " + txtStudentCode.TextTrim + " " + txtStudentName.TextTrim;
-                new SYS_ActionLog().WriteActionLog("Thêm phiếu thu học phí", sWriteLog, 1, 0, UserSession.Username);
+                new SYS_ActionLog().WriteActionLog("Thêm phiếu thu học phí", sWriteLog, ActionLogType.ADD, 0, UserSession.Username);
             }
             else
             {
@@ -296,7 +296,7 @@ namespace Account.Declaration
                 itemSubjectMark.DeleteOfReceipt();
 
                 sWriteLog = "Số phiếu: " + this.txtReceiptNo.Text + "\r\nSinh viên: " + txtStudentCode.TextTrim + " " + txtStudentName.TextTrim;
-                new SYS_ActionLog().WriteActionLog("Sửa phiếu thu học phí", sWriteLog, 3, 1, UserSession.Username);
+                new SYS_ActionLog().WriteActionLog("Sửa phiếu thu học phí", sWriteLog, ActionLogType.EDIT, 1, UserSession.Username);
             }
             #endregion Thêm/sửa phiếu thu
 
