@@ -1109,7 +1109,7 @@ namespace StockManager.Order.Input
 
                 //----Write log--
                 string strLogInfo = "Số phiếu: " + itemInputOrderEditing.InputOrderCode;
-                new SystemObject.SYS_ActionLog().WriteActionLog("Thêm chi tiết phiếu nhập", strLogInfo, 1, 1, UserSession.Username + "-" + JalvoZo.MachineIdentify.MachineIDClient);
+                new SystemObject.SYS_ActionLog().WriteActionLog("Thêm chi tiết phiếu nhập", strLogInfo, SystemObject.ActionLogType.ADD, 1, UserSession.Username + "-" + JalvoZo.MachineIdentify.MachineIDClient);
             }
             else
             {

@@ -409,7 +409,7 @@ namespace StockManager.Order.Output
                     return false;
                 }
                 string strLogContent = "Số phiếu: " + itemOutputOrderEditing.OutputOrderCode;
-                new SYS_ActionLog().WriteActionLog("Thêm chi tiết phiếu xuất", strLogContent, 1, 1, UserSession.Username + "-" + JalvoZo.MachineIdentify.MachineIDClient);
+                new SYS_ActionLog().WriteActionLog("Thêm chi tiết phiếu xuất", strLogContent, ActionLogType.ADD, 1, UserSession.Username + "-" + JalvoZo.MachineIdentify.MachineIDClient);
             }
             else
             {

@@ -423,7 +423,7 @@ namespace StockManager.Voucher.Input
                     return false;
                 }
                 msg = "Số phiếu:" + itemInputVoucherEditing.InputVoucherCode;
-                new SYS_ActionLog().WriteActionLog("Thêm phiếu nhập", msg, 1, 1, MachineIdentify.MachineIDClient);
+                new SYS_ActionLog().WriteActionLog("Thêm phiếu nhập", msg, ActionLogType.ADD, 1, MachineIdentify.MachineIDClient);
             }
             else
             {

@@ -492,7 +492,7 @@ namespace StockManager.Voucher.Output
 
                 string strWriteLog = "Số phiếu:" + itemOutputVoucherEditing.OutputVoucherCode;
                 SystemObject.SYS_ActionLog ac = new SystemObject.SYS_ActionLog();
-                ac.WriteActionLog("Thêm phiếu xuất", strWriteLog, 1, 1, MachineIdentify.MachineIDClient);
+                ac.WriteActionLog("Thêm phiếu xuất", strWriteLog, SystemObject.ActionLogType.ADD, 1, MachineIdentify.MachineIDClient);
             }
             else
             {
