@@ -219,7 +219,7 @@ namespace SystemService
                 {
                     SYS_ImageData imgData = new SYS_ImageData();
                     imgData.ObjectID = 1;
-                    imgData.TypeObject = 1000;
+                    imgData.TypeObject = SystemObject.TypeObject.SettingImage;
                     if (imgData.GetMore() == true)
                     {
                         byte[] bImageData = imgData.ImageData;

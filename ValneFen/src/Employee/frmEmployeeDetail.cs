@@ -535,7 +535,7 @@ namespace ValneFen.HR.Employee
                 // instance.
                 TabInformation.SelectedTabPage = tpCV;
 
-                uImage.TypeObject = 2;
+                uImage.TypeObject = SystemObject.TypeObject.Employee;
             }
         }
     }
