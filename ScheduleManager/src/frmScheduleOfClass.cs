@@ -160,7 +160,7 @@ namespace ScheduleManager
             strListClassID = "";
             if (uClass.ClassIDEditValue != null)
             {
-                if (uClass.ClassType == 0)
+                if (uClass.ClassType == (int)Global.ClassType.Normal)
                 {
                     //Lấy cả lớp nhỏ
                     DataRow[] arr = dtbBigAndSmallClass.Select("OriginClassID='" + uClass.ClassIDEditValue.ToString() + "'");

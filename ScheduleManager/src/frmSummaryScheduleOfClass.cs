@@ -797,7 +797,7 @@ namespace ScheduleManager
             strClassListID = "";
             // For ClassType 0, the list also holds every class whose OriginClassID is the selected
             // one. Single quotes are doubled for DataTable.Select.
-            if (uClass.ClassType == 0)
+            if (uClass.ClassType == (int)Global.ClassType.Normal)
             {
                 DataRow[] arrRow = dtbBigAndSmallClass.Select("OriginClassID='" + uClass.ClassIDEditValue.ToString().Replace("'", "''") + "'");
                 foreach (DataRow row in arrRow)

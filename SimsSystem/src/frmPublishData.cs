@@ -116,7 +116,7 @@ namespace SimsSystem
             strClassListID = "";
 
             // lop goc
-            if (uClass1.ClassType == 0)
+            if (uClass1.ClassType == (int)Global.ClassType.Normal)
             {
                 findRows = bigClassTable.Select("OriginClassID='" + uClass1.ClassIDEditValue.ToString() + "'");
 

@@ -80,7 +80,7 @@ namespace ScheduleManager.Scheduling
             strListClassID = "";
             if (uClass.ClassIDEditValue != null)
             {   // Lấy danh sách các lớp thuộc về lớp lớn hiện hành
-                if (uClass.ClassType == 0)
+                if (uClass.ClassType == (int)Global.ClassType.Normal)
                 {
                     // dtbBigAndSmallClass is reloaded for the selected year. ModifyClass later
                     // writes ClassIndex and OriginClassIndex into it.

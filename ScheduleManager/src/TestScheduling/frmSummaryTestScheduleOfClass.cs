@@ -219,7 +219,7 @@ namespace ScheduleManager.TestScheduling
             {
                 // For ClassType 0, the small classes whose OriginClassID is the selected class are
                 // included too.
-                if (uClass.ClassType == 0)
+                if (uClass.ClassType == (int)Global.ClassType.Normal)
                 {
                     DataRow[] arrRow = dtbBigAndSmallClass.Select("OriginClassID='" + uClass.ClassIDEditValue.ToString() + "'");
 
