@@ -191,13 +191,13 @@ namespace MainManager
 
         private void bbiReceipt1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmReceipt2.Instance.ReceiptSegmentGroupID = 4;
+            frmReceipt2.Instance.ReceiptSegmentGroupID = AccountObject.ReceiptSegmentGroup.ThiLai;
             FormManager.Load("Account.Declaration.frmReceipt2", true);
         }
 
         private void bbiReceipt2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmReceipt2.Instance.ReceiptSegmentGroupID = 3;
+            frmReceipt2.Instance.ReceiptSegmentGroupID = AccountObject.ReceiptSegmentGroup.HocLai;
             FormManager.Load("Account.Declaration.frmReceipt2", true);
         }
         private void bbiClass_MonthInfo_ItemClick(object sender, ItemClickEventArgs e)

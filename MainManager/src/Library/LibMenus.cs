@@ -46,12 +46,12 @@ namespace Library
         public static BarItemVisibility Accounting_Receipt0(Form frmMain, object args) { return Open(frmMain, "bbiReceipt0", "Account.Declaration.frmReceipt", true); }
         public static BarItemVisibility Accounting_Receipt1(Form frmMain, object args)
         {
-            if (frmMain != null) Account.Declaration.frmReceipt2.Instance.ReceiptSegmentGroupID = 4;
+            if (frmMain != null) Account.Declaration.frmReceipt2.Instance.ReceiptSegmentGroupID = AccountObject.ReceiptSegmentGroup.ThiLai;
             return Open(frmMain, "bbiReceipt1", "Account.Declaration.frmReceipt2", true);
         }
         public static BarItemVisibility Accounting_Receipt2(Form frmMain, object args)
         {
-            if (frmMain != null) Account.Declaration.frmReceipt2.Instance.ReceiptSegmentGroupID = 3;
+            if (frmMain != null) Account.Declaration.frmReceipt2.Instance.ReceiptSegmentGroupID = AccountObject.ReceiptSegmentGroup.HocLai;
             return Open(frmMain, "bbiReceipt2", "Account.Declaration.frmReceipt2", true);
         }
         public static BarItemVisibility Accounting_Receipt3(Form frmMain, object args) { return Open(frmMain, "bbiReceipt3", "Account.Declaration.frmReceipt3", true); }
