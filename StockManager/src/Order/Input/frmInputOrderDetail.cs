@@ -1039,7 +1039,7 @@ namespace StockManager.Order.Input
                 }
             }
             // The month lock is checked against the slip date and the store's office.
-            if (SystemObject.SYS_MonthLock.IsLock(dtmInputOrderDate.EditValueDate,uStore.OfficeID,1))
+            if (SystemObject.SYS_MonthLock.IsLock(dtmInputOrderDate.EditValueDate,uStore.OfficeID,SystemObject.SYS_MonthLock.STOCKDATA))
             {
                 MessageManager.Warning("Dữ liệu của tháng này đã bị khóa!");
                 return false;

@@ -327,7 +327,7 @@ namespace StockManager.Order.Output
 
                 }
                 // A locked month for the order date and the store's office blocks the save.
-                if (SYS_MonthLock.IsLock(dtmOutputOrderDate.EditValueDate, uStore.OfficeID, 1))
+                if (SYS_MonthLock.IsLock(dtmOutputOrderDate.EditValueDate, uStore.OfficeID, SYS_MonthLock.STOCKDATA))
                 {
                     MessageManager.Warning("Dữ liệu của tháng này đã bị khóa!");
                     return false;

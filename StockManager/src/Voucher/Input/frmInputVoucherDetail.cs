@@ -317,7 +317,7 @@ namespace StockManager.Voucher.Input
                 }
             }
             // kiểm tra khóa sổ
-            if (SYS_MonthLock.IsLock(dtmInputDate.EditValueDate, uStore.OfficeID, 1))
+            if (SYS_MonthLock.IsLock(dtmInputDate.EditValueDate, uStore.OfficeID, SYS_MonthLock.STOCKDATA))
             {
                 MessageManager.Warning("Dữ liệu của tháng này đã bị khóa!");
                 return false;

@@ -372,7 +372,7 @@ namespace StockManager.Voucher.Output
 
                 // Saving is refused when the month of the output date is locked for the store's
                 // office.
-                if (SystemObject.SYS_MonthLock.IsLock(dtmOutputDate.EditValueDate, uStore.OfficeID, 1))
+                if (SystemObject.SYS_MonthLock.IsLock(dtmOutputDate.EditValueDate, uStore.OfficeID, SystemObject.SYS_MonthLock.STOCKDATA))
                 {
                     MessageManager.Warning("Dữ liệu của tháng này đã bị khóa!");
                     return false;
