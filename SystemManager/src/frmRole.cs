@@ -35,8 +35,7 @@ namespace SystemManager
 
         /// <summary>
         /// Largest number of Title/Allow/PermissionID column sets in one permission tree row
-        /// (suffixes 0 to 7). ResetPermissionTree and FillPermissionTree write the literal 8
-        /// instead, so keep all three in step.
+        /// (suffixes 0 to 7).
         /// </summary>
         private const int ALLOW_COLUMN = 8;
 
@@ -731,7 +730,7 @@ namespace SystemManager
             DataTable dtb = dtbPermissionTree.Copy();
             foreach (DataRow row in dtb.Rows)
             {
-                for (int i = 0; i < 8 && row["Title" + i.ToString()].ToString() != ""; i++)
+                for (int i = 0; i < ALLOW_COLUMN && row["Title" + i.ToString()].ToString() != ""; i++)
                 {
                     row["Allow" + i.ToString()] = false;
                 }
@@ -757,7 +756,7 @@ namespace SystemManager
             {
                 foreach (DataRow row in dtbPermissionInRole.Rows)
                 {
-                    for (int i = 0; i < 8; i++)
+                    for (int i = 0; i < ALLOW_COLUMN; i++)
                     {
                         DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListPermission.FindNodeByFieldValue("PermissionID" + i.ToString(), row["PermissionID"]);
                         if (node != null)
