@@ -121,7 +121,7 @@ namespace Account.Declaration
             gvData.OptionsBehavior.Editable = Libs.UserSession.HasPermission(PERMISSION_EDIT);
         }
 
-        private void frmStudentReceiptPlan_Load(object sender, EventArgs e)
+        private void frmDiscountReceipt_Load(object sender, EventArgs e)
         {
             CheckPermission();
             base.SetToolTip();
@@ -695,7 +695,7 @@ namespace Account.Declaration
             Controls.Add(dockPanel1);
             Name = "frmDiscountReceipt";
             Text = "Miễn giảm học phí";
-            Load += new System.EventHandler(frmStudentReceiptPlan_Load);
+            Load += new System.EventHandler(frmDiscountReceipt_Load);
             ((System.ComponentModel.ISupportInitialize)(dockManager1)).EndInit();
             dockPanel1.ResumeLayout(false);
             dockPanel1_Container.ResumeLayout(false);

@@ -139,7 +139,7 @@ namespace Account.Declaration
 
         public void LoadReferenceData()
         {
-            // Called from the worker thread started in frmReceipt_Load. Control work must run on
+            // Called from the worker thread started in frmOtherReceipt_Load. Control work must run on
             // the UI thread, so the method re-invokes itself there and does nothing on the
             // caller's thread.
             if (this.InvokeRequired)
@@ -489,7 +489,7 @@ namespace Account.Declaration
                 }
                 else
                 {
-                    // Setting the book fires lookReceiptBookID_EditValueChanged, which fills
+                    // Setting the book fires lookupReceiptBookID_EditValueChanged, which fills
                     // txtReceiptNo with the book's next number. The stored number has to be
                     // written after this line so it is not overwritten.
                     lookupReceiptBookID.EditValue = itemReceiptEditing.ReceiptBookID;
@@ -548,7 +548,7 @@ namespace Account.Declaration
                 txtReason.TextTrim = description.Substring(2);
         }
         #region Event Control
-        private void frmReceipt_Load(object sender, EventArgs e)
+        private void frmOtherReceipt_Load(object sender, EventArgs e)
         {
             // Reference lookups are filled on a worker thread, so Load returns before they are
             // populated. LoadReferenceData then re-enters itself on the UI thread through Invoke.
@@ -667,7 +667,7 @@ namespace Account.Declaration
         /// The same instance is shown again next time. Fields are reset, and the grid's rows are
         /// emptied while the table stays bound.
         /// </summary>
-        private void frmReceipt_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmOtherReceipt_FormClosing(object sender, FormClosingEventArgs e)
         {
             ResetData();
             if (gcData.DataSource != null)
@@ -710,7 +710,7 @@ namespace Account.Declaration
             }
         }
 
-        private void lookReceiptBookID_EditValueChanged(object sender, EventArgs arg)
+        private void lookupReceiptBookID_EditValueChanged(object sender, EventArgs arg)
         {
             LoadReceiptBook(Convert.ToInt32(lookupReceiptBookID.EditValueInt32));
         }

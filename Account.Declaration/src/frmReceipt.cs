@@ -437,7 +437,7 @@ namespace Account.Declaration
             this.lookupReceiptBookID.Size = new System.Drawing.Size(201, 21);
             this.lookupReceiptBookID.TabIndex = 0;
             this.lookupReceiptBookID.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookReceiptBookID_EditValueChanged);
+            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookupReceiptBookID_EditValueChanged);
             // 
             // dtmReceiptDate
             // 
@@ -1374,7 +1374,7 @@ namespace Account.Declaration
             }
         }
 
-        private void lookReceiptBookID_EditValueChanged(object sender, EventArgs arg)
+        private void lookupReceiptBookID_EditValueChanged(object sender, EventArgs arg)
         {
             // A null lookup value converts to 0, which LoadReceiptBook ignores.
             LoadReceiptBook(Convert.ToInt32(lookupReceiptBookID.EditValueInt32));

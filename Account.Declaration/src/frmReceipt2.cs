@@ -140,7 +140,7 @@ namespace Account.Declaration
 
         public void LoadReferenceData()
         {
-            // Called from a background thread in frmReceipt_Load. It re-invokes itself on the UI
+            // Called from a background thread in frmReceipt2_Load. It re-invokes itself on the UI
             // thread before touching the lookup.
             if (this.InvokeRequired)
                 this.Invoke(new MethodInvoker(LoadReferenceData));
@@ -466,7 +466,7 @@ namespace Account.Declaration
 
         #region Control events
 
-        private void frmReceipt_Load(object sender, EventArgs e)
+        private void frmReceipt2_Load(object sender, EventArgs e)
         {
             // Reference data loads off the UI thread so the form opens without waiting for the
             // lookup.
@@ -560,7 +560,7 @@ namespace Account.Declaration
         /// <summary>
         /// The instance is reused, so its data is cleared on every close.
         /// </summary>
-        private void frmReceipt_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmReceipt2_FormClosing(object sender, FormClosingEventArgs e)
         {
             ResetData();
         }
@@ -592,7 +592,7 @@ namespace Account.Declaration
             }
         }
 
-        private void lookReceiptBookID_EditValueChanged(object sender, EventArgs arg)
+        private void lookupReceiptBookID_EditValueChanged(object sender, EventArgs arg)
         {
             LoadReceiptBook(Convert.ToInt32(lookupReceiptBookID.EditValueInt32));
         }
@@ -1020,7 +1020,7 @@ namespace Account.Declaration
             this.lookupReceiptBookID.Size = new System.Drawing.Size(201, 21);
             this.lookupReceiptBookID.TabIndex = 0;
             this.lookupReceiptBookID.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookReceiptBookID_EditValueChanged);
+            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookupReceiptBookID_EditValueChanged);
             // 
             // dtmReceiptDate
             // 
@@ -1249,8 +1249,8 @@ namespace Account.Declaration
             this.Name = "frmReceipt2";
             this.ShowIcon = false;
             this.Text = "PHIẾU THU HỌC LẠI/THI LẠI";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReceipt_FormClosing);
-            this.Load += new System.EventHandler(this.frmReceipt_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReceipt2_FormClosing);
+            this.Load += new System.EventHandler(this.frmReceipt2_Load);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.chkAddMore.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();

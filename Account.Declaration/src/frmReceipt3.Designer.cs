@@ -310,7 +310,7 @@ namespace Account.Declaration
             this.lookupReceiptBookID.Size = new System.Drawing.Size(201, 21);
             this.lookupReceiptBookID.TabIndex = 0;
             this.lookupReceiptBookID.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookReceiptBookID_EditValueChanged);
+            this.lookupReceiptBookID.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookupReceiptBookID_EditValueChanged);
             // 
             // dtmReceiptDate
             // 
@@ -539,8 +539,8 @@ namespace Account.Declaration
             this.Name = "frmReceipt3";
             this.ShowIcon = false;
             this.Text = "PHIẾU THU THI TỐT NGHIỆP";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReceipt_FormClosing);
-            this.Load += new System.EventHandler(this.frmReceipt_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReceipt3_FormClosing);
+            this.Load += new System.EventHandler(this.frmReceipt3_Load);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.chkAddMore.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();

@@ -123,7 +123,7 @@ namespace Account.Declaration
         }
         public void LoadReferenceData()
         {
-            // This method is started on a worker thread from frmReceipt_Load. It re-enters on the
+            // This method is started on a worker thread from frmReceipt3_Load. It re-enters on the
             // UI thread because it fills a control.
             if (this.InvokeRequired)
                 this.Invoke(new MethodInvoker(LoadReferenceData));
@@ -380,7 +380,7 @@ namespace Account.Declaration
                 }
                 else
                 {
-                    // Setting the book fires lookReceiptBookID_EditValueChanged, which writes the
+                    // Setting the book fires lookupReceiptBookID_EditValueChanged, which writes the
                     // book's next number into txtReceiptNo. The saved number must therefore be
                     // assigned after the book, or the edited receipt would show a new number.
                     lookupReceiptBookID.EditValue = itemReceiptEditing.ReceiptBookID;
@@ -420,7 +420,7 @@ namespace Account.Declaration
         }
         #endregion
         #region Event
-        private void frmReceipt_Load(object sender, EventArgs e)
+        private void frmReceipt3_Load(object sender, EventArgs e)
         {
             new Thread(LoadReferenceData).Start();
             base.SetToolTip();
@@ -538,7 +538,7 @@ namespace Account.Declaration
         /// The form is a reused single instance, so it is cleared on closing and the next open
         /// starts empty.
         /// </summary>
-        private void frmReceipt_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmReceipt3_FormClosing(object sender, FormClosingEventArgs e)
         {
             ResetData();
         }
@@ -574,7 +574,7 @@ namespace Account.Declaration
             }
         }
 
-        private void lookReceiptBookID_EditValueChanged(object sender, EventArgs arg)
+        private void lookupReceiptBookID_EditValueChanged(object sender, EventArgs arg)
         {
             LoadReceiptBook(Convert.ToInt32(lookupReceiptBookID.EditValueInt32));
         }

@@ -476,7 +476,7 @@ namespace Account.Declaration
 
         #region general events
 
-        private void frmReceipt_Load(object sender, EventArgs e)
+        private void frmReceipt4_Load(object sender, EventArgs e)
         {
             // Reference data loads off the UI thread. LoadReferenceData marshals itself back
             // before touching the lookup.
@@ -573,7 +573,7 @@ namespace Account.Declaration
             }
         }
 
-        private void frmReceipt_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmReceipt4_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The instance is reused, so its state is cleared on every close.
             ResetData();
@@ -610,7 +610,7 @@ namespace Account.Declaration
             }
         }
 
-        private void lookReceiptBookID_EditValueChanged(object sender, EventArgs arg)
+        private void lookupReceiptBookID_EditValueChanged(object sender, EventArgs arg)
         {
             // Convert.ToInt32 of a null value gives 0, which LoadReceiptBook ignores.
             LoadReceiptBook(Convert.ToInt32(lookupReceiptBookID.EditValueInt32));

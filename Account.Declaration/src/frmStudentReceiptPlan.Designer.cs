@@ -792,7 +792,7 @@ namespace Account.Declaration
 
             this.mnuItemClose.Text = "Đóng";
 
-            this.mnuItemClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.mnuItemClose.Click += new System.EventHandler(this.mnuItemClose_Click);
 
             // 
 

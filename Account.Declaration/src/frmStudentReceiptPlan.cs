@@ -643,7 +643,7 @@ namespace Account.Declaration
             }
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        private void mnuItemClose_Click(object sender, EventArgs e)
         {
             Close();
         }
