@@ -70,8 +70,8 @@ namespace Control
             this.dtmValue.ReadOnly = false;
             this.dtmValue.Size = new System.Drawing.Size(200, 21);
             this.dtmValue.TabIndex = 2;
-            this.dtmValue.EditValueChanged += new System.EventHandler(this.txtValue_EditValueChanged);
-            this.dtmValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtValue_KeyUp);
+            this.dtmValue.EditValueChanged += new System.EventHandler(this.dtmValue_EditValueChanged);
+            this.dtmValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dtmValue_KeyUp);
             // 
             // UDateEdit
             // 
@@ -177,7 +177,7 @@ namespace Control
 
         public event EditValueChangedDelegate EditValueChanged;
 
-        private void txtValue_EditValueChanged(object sender, System.EventArgs e)
+        private void dtmValue_EditValueChanged(object sender, System.EventArgs e)
         {
             // Handlers receive dtmValue as sender, not this UDateEdit.
             if (EditValueChanged != null) EditValueChanged(sender, e);
@@ -193,7 +193,7 @@ namespace Control
         /// </summary>
         public event KeyUpDelegate KeyUp;
 
-        private void txtValue_KeyUp(object sender, KeyEventArgs e)
+        private void dtmValue_KeyUp(object sender, KeyEventArgs e)
         {
             if (KeyUp != null) KeyUp(sender, e);
         }

@@ -115,7 +115,7 @@ namespace Control
 		/// Both forwarders pass the inner editor as sender, not this control. Nothing is raised
 		/// when no handler is attached.
 		/// </summary>
-		private void txtValue_EditValueChanged(object sender, EventArgs e)
+		private void dtmValue_EditValueChanged(object sender, EventArgs e)
 		{
 			if (this.EditValueChangedEvent != null)
 			{
@@ -123,7 +123,7 @@ namespace Control
 			}
 		}
 
-		private void txtValue_KeyUp(object sender, KeyEventArgs e)
+		private void dtmValue_KeyUp(object sender, KeyEventArgs e)
 		{
 			if (this.KeyUpEvent != null)
 			{
@@ -202,8 +202,8 @@ namespace Control
 			this.dtmValue.ReadOnly = false;
 			this.dtmValue.Size = new Size(200, 21);
 			this.dtmValue.TabIndex = 2;
-			this.dtmValue.EditValueChanged += new EventHandler(this.txtValue_EditValueChanged);
-			this.dtmValue.KeyUp += new KeyEventHandler(this.txtValue_KeyUp);
+			this.dtmValue.EditValueChanged += new EventHandler(this.dtmValue_EditValueChanged);
+			this.dtmValue.KeyUp += new KeyEventHandler(this.dtmValue_KeyUp);
 			// 
 			// lblCaption
 			// 

@@ -68,7 +68,7 @@ namespace Control
             this.gridLookupValue.TabIndex = 1;
             this.gridLookupValue.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.gridLookupValue.EditValueChanged += new System.EventHandler(this.gridLookupValue_EditValueChanged);
-            this.gridLookupValue.KeyDown += new KeyEventHandler(this.lookupValue_KeyDown);
+            this.gridLookupValue.KeyDown += new KeyEventHandler(this.gridLookupValue_KeyDown);
             this.gridLookupValue.Validated += new System.EventHandler(this.gridLookupValue_Validated);
             //
             // lblCaption

@@ -170,7 +170,7 @@ namespace Control
         }
 
         public event Key_DownDelegate Key_Down;
-        private void lookupValue_KeyDown(object sender, KeyEventArgs e)
+        private void gridLookupValue_KeyDown(object sender, KeyEventArgs e)
         {
             if (Key_Down != null)
             {
