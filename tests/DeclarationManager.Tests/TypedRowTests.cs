@@ -101,7 +101,7 @@ namespace DeclarationManager.Tests
         /// <summary>A key pressed in the screen: its KeyDown handler (KeyPreview) takes F4, F5, F6 and F8.</summary>
         private static void Press(Form form, Keys key)
         {
-            Screen.Call(form, "frmArea_KeyDown", form, new KeyEventArgs(key));
+            Screen.Call(form, "frmPlanStatus_KeyDown", form, new KeyEventArgs(key));
         }
 
         /// <summary>F5: the screen loads its list again (a screen left open by another test shows its old list).</summary>

@@ -306,7 +306,7 @@ namespace DeclarationManager.Education
             this.calcFinishYear.ReadOnly = false;
             this.calcFinishYear.Size = new System.Drawing.Size(156, 21);
             this.calcFinishYear.TabIndex = 7;
-            this.calcFinishYear.Load += new System.EventHandler(this.calcSizeForLearning_Load);
+            this.calcFinishYear.Load += new System.EventHandler(this.calcFinishYear_Load);
             // 
             // btnCancel
             // 

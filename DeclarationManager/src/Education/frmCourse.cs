@@ -425,7 +425,7 @@ namespace DeclarationManager.Education
 
         }
 
-        private void calcSizeForLearning_Load(object sender, EventArgs e)
+        private void calcFinishYear_Load(object sender, EventArgs e)
         {
 
         }

@@ -366,11 +366,11 @@ namespace DeclarationManager.School
         #endregion
 
         /// <summary>
-        /// Handles the KeyDown event of the frmArea control
+        /// Handles the KeyDown event of the frmPlanStatus control
         /// </summary>
         /// <param name="sender">The origin of the event</param>
         /// <param name="e">An KeyEventArgs that contains the event data</param>
-        private void frmArea_KeyDown(object sender, KeyEventArgs e)
+        private void frmPlanStatus_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set, so the form sees these keys before the grid does.
             switch (e.KeyData)

@@ -282,7 +282,7 @@ namespace DeclarationManager.School
             this.ShowInTaskbar = false;
             this.Text = "Thông số cấu hình chương trình";
             this.Load += new System.EventHandler(this.frmPlanStatus_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmArea_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPlanStatus_KeyDown);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvData)).EndInit();

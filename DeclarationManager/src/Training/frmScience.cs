@@ -404,7 +404,7 @@ namespace DeclarationManager.Training
             gvData.QuickExportToExcel();
         }
 
-        private void txtBrachID_Load(object sender, EventArgs e)
+        private void txtScienceID_Load(object sender, EventArgs e)
         {
         }
 
@@ -727,7 +727,7 @@ namespace DeclarationManager.Training
             this.txtScienceID.Size = new System.Drawing.Size(320, 21);
             this.txtScienceID.TabIndex = 0;
             this.txtScienceID.TextTrim = "";
-            this.txtScienceID.Load += new System.EventHandler(this.txtBrachID_Load);
+            this.txtScienceID.Load += new System.EventHandler(this.txtScienceID_Load);
             // 
             // frmScience
             // 
