@@ -461,9 +461,9 @@ namespace FamManager.Device
             this.Name = "frmDeviceDetail1";
             this.ShowIcon = false;
             this.Text = "Chi tiết tài sản";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmContractDetail_FormClosing);
-            this.Load += new System.EventHandler(this.frmContractDetail_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmContractDetail_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDeviceDetail1_FormClosing);
+            this.Load += new System.EventHandler(this.frmDeviceDetail1_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeviceDetail1_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.chkAddMore.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);

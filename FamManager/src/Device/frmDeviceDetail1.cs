@@ -283,11 +283,11 @@ namespace FamManager.Device
             }
         }
         /// <summary>
-        /// frmContractDetail_Load
+        /// frmDeviceDetail1_Load
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmContractDetail_Load(object sender, EventArgs e)
+        private void frmDeviceDetail1_Load(object sender, EventArgs e)
         {
             //Check Permission
             CheckPermission();
@@ -355,11 +355,11 @@ namespace FamManager.Device
             Close();
         }
         /// <summary>
-        /// frmContractDetail_KeyDown
+        /// frmDeviceDetail1_KeyDown
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmContractDetail_KeyDown(object sender, KeyEventArgs e)
+        private void frmDeviceDetail1_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyData includes modifier keys, so a combination such as Shift+F6 matches no case.
             // KeyPreview lets the form see these keys before the focused editor.
@@ -408,11 +408,11 @@ namespace FamManager.Device
             }
         }
         /// <summary>
-        /// frmContractDetail_FormClosing
+        /// frmDeviceDetail1_FormClosing
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmContractDetail_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDeviceDetail1_FormClosing(object sender, FormClosingEventArgs e)
         {
             ResetData();
         }
