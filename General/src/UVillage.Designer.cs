@@ -36,7 +36,7 @@ namespace General
             this.lookupVillageID.Size = new System.Drawing.Size(300, 21);
             this.lookupVillageID.TabIndex = 1;
             this.lookupVillageID.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.lookupVillageID.EditValueChanged += new Control.UGridLookUpEdit.EditValueChangedDelegate(this.lookupWardID_EditValueChanged);
+            this.lookupVillageID.EditValueChanged += new Control.UGridLookUpEdit.EditValueChangedDelegate(this.lookupVillageID_EditValueChanged);
             // 
             // uWard
             // 
@@ -51,7 +51,7 @@ namespace General
             this.uWard.Size = new System.Drawing.Size(300, 72);
             this.uWard.TabIndex = 2;
             this.uWard.WardEditValue = null;
-            this.uWard.EditValueChanged += new General.UWard.EditValueChangedDelegate(this.uDistrict_EditValueChanged);
+            this.uWard.EditValueChanged += new General.UWard.EditValueChangedDelegate(this.uWard_EditValueChanged);
             // 
             // UVillage
             // 

@@ -98,7 +98,7 @@ namespace General
         }
         #endregion
         #region "event "
-        void uDistrict_EditValueChanged(object sender, EventArgs arg)
+        void uWard_EditValueChanged(object sender, EventArgs arg)
         {
             
             string filter = "";
@@ -111,7 +111,7 @@ namespace General
            
             lookupVillageID.RowFilter = filter;
         }
-        void lookupWardID_EditValueChanged(object sender, EventArgs arg)
+        void lookupVillageID_EditValueChanged(object sender, EventArgs arg)
         {
            
             if (lookupVillageID.EditValue != null)

@@ -400,7 +400,7 @@ namespace General
 
         #endregion
 
-        private void txtProvinceName_Load(object sender, EventArgs e)
+        private void txtCompanyName_Load(object sender, EventArgs e)
         {
 
         }
@@ -996,7 +996,7 @@ namespace General
             this.txtCompanyName.Size = new Size(629, 21);
             this.txtCompanyName.TabIndex = 1;
             this.txtCompanyName.TextTrim = "";
-            this.txtCompanyName.Load += new EventHandler(this.txtProvinceName_Load);
+            this.txtCompanyName.Load += new EventHandler(this.txtCompanyName_Load);
             // 
             // txtBranch
             // 

@@ -365,7 +365,7 @@ namespace General
             this.txtDistrictName.Size = new System.Drawing.Size(563, 21);
             this.txtDistrictName.TabIndex = 1;
             this.txtDistrictName.TextTrim = "";
-            this.txtDistrictName.Load += new System.EventHandler(this.txtProvinceName_Load);
+            this.txtDistrictName.Load += new System.EventHandler(this.txtDistrictName_Load);
             // 
             // txtDistrictID
             // 

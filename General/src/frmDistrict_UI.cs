@@ -379,7 +379,7 @@ namespace General
             }
         }
 
-        private void txtProvinceName_Load(object sender, EventArgs e)
+        private void txtDistrictName_Load(object sender, EventArgs e)
         {
 
         }

@@ -161,7 +161,7 @@ namespace General
         /// nothing. Every key except F1 is gated on bolIsEditing, so list actions are ignored on
         /// the detail page and save or cancel only apply there.
         /// </summary>
-        private void frmProvince_KeyDown(object sender, KeyEventArgs e)
+        private void frmRewardForm_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -461,7 +461,7 @@ namespace General
             base.ShowInTaskbar = false;
             this.Text = "Hình thức khen thưởng";
             base.Load += new EventHandler(this.frmRewardForm_Load);
-            base.KeyDown += new KeyEventHandler(this.frmProvince_KeyDown);
+            base.KeyDown += new KeyEventHandler(this.frmRewardForm_KeyDown);
             ((ISupportInitialize) this.gcData).EndInit();
             this.mnuPopupGrid.ResumeLayout(false);
             ((ISupportInitialize) this.gvData).EndInit();
