@@ -159,7 +159,7 @@ namespace MainManager
             FormManager.Load("DormManager.Declaration.frmDorm");
         }
 
-        private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiDormBed_ItemClick(object sender, ItemClickEventArgs e)
         {
             FormManager.Load("DormManager.Declaration.frmDormBed");
         }
@@ -276,7 +276,7 @@ namespace MainManager
             FormManager.Load("Account.Declaration.frmReceipt3", true);
         }
 
-        private void bbiReceipt4_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiOtherReceipt_ItemClick(object sender, ItemClickEventArgs e)
         {
             frmOtherReceipt.Instance.ReceiptSegmentGroupID = null;
             FormManager.Load("Account.Declaration.frmOtherReceipt", true);
@@ -343,7 +343,7 @@ namespace MainManager
 
         }
 
-        private void bbiClassDeptSummary_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiClassDebtSummary_ItemClick(object sender, ItemClickEventArgs e)
         {
             FormManager.Load("Account.Declaration.frmClassDebtSummary");
         }

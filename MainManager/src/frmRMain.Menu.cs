@@ -446,7 +446,7 @@ namespace MainManager
             FormManager.Load("ScheduleManager.TestScheduling.frmTestScheduleOfClass", false);
         }
 
-        private void bbiAutoTestScheduling_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiAutoTestSchedule_ItemClick(object sender, ItemClickEventArgs e)
         {
             FormManager.Load("ScheduleManager.TestScheduling.frmAutoTestSchedule", false);
         }
@@ -456,7 +456,7 @@ namespace MainManager
             FormManager.Load("DeclarationManager.Training.frmRatioPosition", false);
         }
 
-        private void bbiEthicSemester_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiSummaryEthicMark_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The permission for this item is "frmEthicSemester", while the form opened is
             // frmSummaryEthicMark.
@@ -505,12 +505,12 @@ namespace MainManager
             FormManager.Load("ScheduleManager.frmUsedScheduleOfClass", false);
         }
 
-        private void bbiEthicCourse_ItemClick(object sender, ItemClickEventArgs e)
+        private void frmEthicMark_ItemClick(object sender, ItemClickEventArgs e)
         {
             FormManager.Load("StudentManager.Ethic.frmEthicMark", false);
         }
 
-        private void bbiMakeStudentID_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiMakeStudentCode_ItemClick(object sender, ItemClickEventArgs e)
         {
             FormManager.Load("StudentManager.Student.frmMakeStudentCode", false);
         }
@@ -702,7 +702,7 @@ namespace MainManager
             FormManager.Load("StudentManager.RewardSanction.frmRewardStatistic", false);
         }
 
-        private void bbiStudentCard_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiConfirmStudent_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The permission for this item is "frmStudentCard", while the form opened is
             // frmConfirmStudent.
@@ -734,7 +734,7 @@ namespace MainManager
             FormManager.Load("StudentManager.Student.frmDecision58Statistic", false);
         }
 
-        private void bbiReceiptPlanDetail_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbiStudentReceiptPlan_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The permission for this item is "frmReceiptPlanDetail", while the form opened is
             // frmStudentReceiptPlan.

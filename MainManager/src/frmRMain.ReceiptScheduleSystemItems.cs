@@ -20,7 +20,7 @@ namespace MainManager
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRMain));
             this.bbiStudentReceiptPlan.Name = "bbiStudentReceiptPlan";
-            this.bbiStudentReceiptPlan.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiReceiptPlanDetail_ItemClick);
+            this.bbiStudentReceiptPlan.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiStudentReceiptPlan_ItemClick);
             this.bbiDiscountReceipt.Caption = "Miễn giảm học phí";
             this.bbiDiscountReceipt.Glyph = ((System.Drawing.Image)(resources.GetObject("bbiDiscountReceipt.Glyph")));
             this.bbiDiscountReceipt.Id = 158;
@@ -441,7 +441,7 @@ namespace MainManager
             this.bbiOtherReceipt.Glyph = global::MainManager.Properties.Resources.ThuThiLai__1_;
             this.bbiOtherReceipt.Id = 10;
             this.bbiOtherReceipt.Name = "bbiOtherReceipt";
-            this.bbiOtherReceipt.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiReceipt4_ItemClick);
+            this.bbiOtherReceipt.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiOtherReceipt_ItemClick);
             //
             // bbiReceiptList4
             // 
@@ -521,7 +521,7 @@ namespace MainManager
             this.bbiDormBed.Caption = "Giường";
 			this.bbiDormBed.Id = 20;
             this.bbiDormBed.Name = "bbiDormBed";
-            this.bbiDormBed.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem12_ItemClick);
+            this.bbiDormBed.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiDormBed_ItemClick);
             //
             // barButtonItem13
             // 

@@ -38,7 +38,7 @@ namespace MainManager
             this.bbiClassDebtSummary.Glyph = MainManager.Properties.Resources.TongHopThu;
             this.bbiClassDebtSummary.Id = 181;
             this.bbiClassDebtSummary.Name = "bbiClassDebtSummary";
-            this.bbiClassDebtSummary.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiClassDeptSummary_ItemClick);
+            this.bbiClassDebtSummary.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiClassDebtSummary_ItemClick);
             // 
             // bbiClassTrackingDebt
             // 

@@ -32,7 +32,7 @@ namespace MainManager
             this.bbiAutoTestSchedule.Id = 13;
             this.bbiAutoTestSchedule.Name = "bbiAutoTestSchedule";
             this.bbiAutoTestSchedule.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
-            this.bbiAutoTestSchedule.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiAutoTestScheduling_ItemClick);
+            this.bbiAutoTestSchedule.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiAutoTestSchedule_ItemClick);
             // 
             // bbiArea
             // 
@@ -697,7 +697,7 @@ namespace MainManager
             this.bbiMakeStudentCode.Glyph = global::MainManager.Properties.Resources.TaoMa;
             this.bbiMakeStudentCode.Id = 124;
             this.bbiMakeStudentCode.Name = "bbiMakeStudentCode";
-            this.bbiMakeStudentCode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiMakeStudentID_ItemClick);
+            this.bbiMakeStudentCode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiMakeStudentCode_ItemClick);
             // 
             // bbiConfirmStudent
             // 
@@ -706,7 +706,7 @@ namespace MainManager
             this.bbiConfirmStudent.Id = 125;
             this.bbiConfirmStudent.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("bbiConfirmStudent.LargeGlyph")));
             this.bbiConfirmStudent.Name = "bbiConfirmStudent";
-            this.bbiConfirmStudent.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiStudentCard_ItemClick);
+            this.bbiConfirmStudent.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiConfirmStudent_ItemClick);
             // 
             // bbiMoveStudent
             // 
@@ -723,7 +723,7 @@ namespace MainManager
             this.bbiSummaryEthicMark.Glyph = global::MainManager.Properties.Resources.Writen;
             this.bbiSummaryEthicMark.Id = 129;
             this.bbiSummaryEthicMark.Name = "bbiSummaryEthicMark";
-            this.bbiSummaryEthicMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiEthicSemester_ItemClick);
+            this.bbiSummaryEthicMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiSummaryEthicMark_ItemClick);
             // 
             // frmEthicMark
             // 
@@ -732,7 +732,7 @@ namespace MainManager
             this.frmEthicMark.Id = 131;
             this.frmEthicMark.Name = "frmEthicMark";
             this.frmEthicMark.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
-            this.frmEthicMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiEthicCourse_ItemClick);
+            this.frmEthicMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.frmEthicMark_ItemClick);
             // 
             // bbiReward
             // 
