@@ -275,7 +275,7 @@ namespace ScheduleManager
             this.mnuItemPrint.Name = "mnuItemPrint";
             this.mnuItemPrint.Size = new System.Drawing.Size(167, 22);
             this.mnuItemPrint.Text = "In lịch";
-            this.mnuItemPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            this.mnuItemPrint.Click += new System.EventHandler(this.mnuItemPrint_Click);
             // 
             // mnuItemExportToExcel
             // 

@@ -1460,7 +1460,7 @@ namespace ScheduleManager
 
         }
 
-        private void btnPrint_Click(object sender, EventArgs e)
+        private void mnuItemPrint_Click(object sender, EventArgs e)
         {
             if (dtbClass != null)
                 ExportToHTML();

@@ -703,8 +703,8 @@ namespace ScheduleManager
             this.Name = "frmSummaryScheduleOfClass";
             this.ShowIcon = false;
             this.Text = "Lịch tổng hợp";
-            this.Load += new System.EventHandler(this.frmSummarySchedule_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummarySchedule_KeyDown);
+            this.Load += new System.EventHandler(this.frmSummaryScheduleOfClass_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummaryScheduleOfClass_KeyDown);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.hideContainerRight.ResumeLayout(false);
@@ -2485,7 +2485,7 @@ namespace ScheduleManager
         /// </summary>
         /// <param name="sender">Đối tượng tạo ra sự kiện</param>
         /// <param name="e">Tham số</param>
-        private void frmSummarySchedule_Load(object sender, EventArgs e)
+        private void frmSummaryScheduleOfClass_Load(object sender, EventArgs e)
         {
             CheckPermission();
             SetToolTip();
@@ -2499,7 +2499,7 @@ namespace ScheduleManager
         /// </summary>
         /// <param name="sender">Đối tượng tạo ra sự kiện</param>
         /// <param name="e">Tham số</param>
-        private void frmSummarySchedule_KeyDown(object sender, KeyEventArgs e)
+        private void frmSummaryScheduleOfClass_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so these keys reach the form before the grid.
             switch (e.KeyData)

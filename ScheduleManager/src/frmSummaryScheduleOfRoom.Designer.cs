@@ -73,7 +73,7 @@ namespace ScheduleManager
             this.mnuItemShowSearch.Name = "mnuItemShowSearch";
             this.mnuItemShowSearch.Size = new System.Drawing.Size(180, 22);
             this.mnuItemShowSearch.Text = "Hiển thị tìm kiếm";
-            this.mnuItemShowSearch.Click += new System.EventHandler(this.mnuItemShowSearchPanel_Click);
+            this.mnuItemShowSearch.Click += new System.EventHandler(this.mnuItemShowSearch_Click);
             // 
             // mnuItemDelete
             // 
@@ -308,8 +308,8 @@ namespace ScheduleManager
             this.Name = "frmSummaryScheduleOfRoom";
             this.ShowIcon = false;
             this.Text = "Lịch tổng hợp phòng";
-            this.Load += new System.EventHandler(this.frmSummarySchedule_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummarySchedule_KeyDown);
+            this.Load += new System.EventHandler(this.frmSummaryScheduleOfRoom_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummaryScheduleOfRoom_KeyDown);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.dplSearch.ResumeLayout(false);

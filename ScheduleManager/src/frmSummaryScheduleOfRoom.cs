@@ -616,7 +616,7 @@ namespace ScheduleManager
 
         #region Events
 
-        private void frmSummarySchedule_Load(object sender, EventArgs e)
+        private void frmSummaryScheduleOfRoom_Load(object sender, EventArgs e)
         {
             CheckPermission();
             SetToolTip();
@@ -624,7 +624,7 @@ namespace ScheduleManager
             new System.Threading.Thread(LoadReferenceData).Start();
         }
 
-        private void frmSummarySchedule_KeyDown(object sender, KeyEventArgs e)
+        private void frmSummaryScheduleOfRoom_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -737,7 +737,7 @@ namespace ScheduleManager
             }
         }
 
-        private void mnuItemShowSearchPanel_Click(object sender, EventArgs e)
+        private void mnuItemShowSearch_Click(object sender, EventArgs e)
         {
             this.dplSearch.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
         }

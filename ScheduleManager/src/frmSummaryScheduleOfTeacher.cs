@@ -531,7 +531,7 @@ namespace ScheduleManager
 
         #region Event Handlers
 
-        private void frmSummarySchedule_Load(object sender, EventArgs e)
+        private void frmSummaryScheduleOfTeacher_Load(object sender, EventArgs e)
         {
             CheckPermission();
             SetToolTip();
@@ -539,7 +539,7 @@ namespace ScheduleManager
             t1.Start();
 
         }
-        private void frmSummarySchedule_KeyDown(object sender, KeyEventArgs e)
+        private void frmSummaryScheduleOfTeacher_KeyDown(object sender, KeyEventArgs e)
         {
 
             switch (e.KeyData)
@@ -649,7 +649,7 @@ namespace ScheduleManager
             }
         }
 
-        private void mnuItemShowSearchPanel_Click(object sender, EventArgs e)
+        private void mnuItemShowSearch_Click(object sender, EventArgs e)
         {
             dplSearch.Visibility = DockVisibility.Visible;
         }

@@ -1628,7 +1628,7 @@ namespace ScheduleManager.TestScheduling
         #endregion
 
         #region Event handlers...
-        private void frmSummaryTestSchedule_Load(object sender, EventArgs e)
+        private void frmSummaryTestScheduleOfClass_Load(object sender, EventArgs e)
         {
             CheckPermission();
             SetToolTip();
@@ -1637,7 +1637,7 @@ namespace ScheduleManager.TestScheduling
             new Thread(LoadReferenceData).Start();
         }
 
-        private void frmSummaryTestSchedule_KeyDown(object sender, KeyEventArgs e)
+        private void frmSummaryTestScheduleOfClass_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -2428,8 +2428,8 @@ namespace ScheduleManager.TestScheduling
             this.Name = "frmSummaryTestScheduleOfClass";
             this.ShowIcon = false;
             this.Text = "Lịch thi tổng hợp";
-            this.Load += new System.EventHandler(this.frmSummaryTestSchedule_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummaryTestSchedule_KeyDown);
+            this.Load += new System.EventHandler(this.frmSummaryTestScheduleOfClass_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSummaryTestScheduleOfClass_KeyDown);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.dplTeacherTestSchedule.ResumeLayout(false);
