@@ -69,7 +69,7 @@ namespace StockManager.Order.Input
             this.txtPartner.TabIndex = 1;
             this.txtPartner.TabStop = false;
             this.txtPartner.TextTrim = "";
-            this.txtPartner.Leave += new System.EventHandler(this.txtInputOrderName_Leave);
+            this.txtPartner.Leave += new System.EventHandler(this.txtPartner_Leave);
             // 
             // dtmInputOrderDate
             // 

@@ -255,7 +255,7 @@ namespace StockManager.Order.Input
             this.LoadInputOrderInfo(null, this.txtPartner.Text, this.txtInputOrderCode.Text, null, true);
         }
 
-        private void txtInputOrderName_Leave(object sender, EventArgs e)
+        private void txtPartner_Leave(object sender, EventArgs e)
         {
             // The Leave handlers search only when there is non-blank text, so tabbing through
             // empty fields does not start a lookup.

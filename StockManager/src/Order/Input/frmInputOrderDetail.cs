@@ -367,7 +367,7 @@ namespace StockManager.Order.Input
             txtTotalPaymentMoney.Size = new System.Drawing.Size(256, 21);
             txtTotalPaymentMoney.TabIndex = 9;
             txtTotalPaymentMoney.TabStop = false;
-            txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(txtTotalMoney_EditValueChanged);
+            txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(txtTotalPaymentMoney_EditValueChanged);
             //
             // gcData
             //
@@ -1854,7 +1854,7 @@ namespace StockManager.Order.Input
         /// <summary>
         /// When total money change
         /// </summary>
-        private void txtTotalMoney_EditValueChanged(object sender, EventArgs arg)
+        private void txtTotalPaymentMoney_EditValueChanged(object sender, EventArgs arg)
         {
             if (txtTotalPaymentMoney.EditValue != null)
             {

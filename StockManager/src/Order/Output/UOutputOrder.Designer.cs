@@ -82,7 +82,7 @@ namespace StockManager.Order.Output
             this.txtPartner.TabIndex = 2;
             this.txtPartner.TabStop = false;
             this.txtPartner.TextTrim = "";
-            this.txtPartner.Leave += new System.EventHandler(this.txtOutputOrderName_Leave);
+            this.txtPartner.Leave += new System.EventHandler(this.txtPartner_Leave);
             // 
             // dtmOutputOrderDate
             // 

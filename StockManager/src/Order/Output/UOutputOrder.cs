@@ -294,7 +294,7 @@ namespace StockManager.Order.Output
             LoadOutputOrderInfo(null, txtPartner.Text, txtOutputOrderCode.Text, null, true);
         }
 
-        private void txtOutputOrderName_Leave(object sender, EventArgs e)
+        private void txtPartner_Leave(object sender, EventArgs e)
         {
             // Blank or whitespace-only text is ignored, so tabbing through an empty box does not
             // open a search.

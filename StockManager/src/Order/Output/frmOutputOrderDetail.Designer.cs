@@ -229,7 +229,7 @@ namespace StockManager.Order.Output
             this.txtTotalPaymentMoney.Size = new System.Drawing.Size(256, 21);
             this.txtTotalPaymentMoney.TabIndex = 100;
             this.txtTotalPaymentMoney.TabStop = false;
-            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalMoney_EditValueChanged);
+            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalPaymentMoney_EditValueChanged);
             // 
             // gcData
             // 

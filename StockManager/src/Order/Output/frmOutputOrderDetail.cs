@@ -921,7 +921,7 @@ namespace StockManager.Order.Output
         /// Keeps the amount-in-words field in step with the payment total; printing passes this
         /// text as pMoneyText.
         /// </summary>
-        private void txtTotalMoney_EditValueChanged(object sender, EventArgs arg)
+        private void txtTotalPaymentMoney_EditValueChanged(object sender, EventArgs arg)
         {
             if (txtTotalPaymentMoney.EditValue != null)
             {

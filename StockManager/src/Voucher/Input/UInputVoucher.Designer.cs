@@ -77,7 +77,7 @@ namespace StockManager.Voucher.Input
             this.txtPartnerName.Size = new System.Drawing.Size(443, 21);
             this.txtPartnerName.TabIndex = 1;
             this.txtPartnerName.TextTrim = "";
-            this.txtPartnerName.Leave += new System.EventHandler(this.txtInputVoucherName_Leave);
+            this.txtPartnerName.Leave += new System.EventHandler(this.txtPartnerName_Leave);
             // 
             // dtmInvoiceDate
             // 

@@ -340,7 +340,7 @@ namespace StockManager.Voucher.Input
             this.LoadInputVoucherInfo(null, txtPartnerName.Text, txtInputVoucherCode.Text, null, true);              
         }
 
-        private void txtInputVoucherName_Leave(object sender, EventArgs e)
+        private void txtPartnerName_Leave(object sender, EventArgs e)
         {
             // A blank supplier name triggers no lookup, so leaving the empty field keeps the
             // current selection.

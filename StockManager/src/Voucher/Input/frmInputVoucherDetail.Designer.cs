@@ -260,7 +260,7 @@ namespace StockManager.Voucher.Input
             this.txtTotalPaymentMoney.Size = new System.Drawing.Size(255, 21);
             this.txtTotalPaymentMoney.TabIndex = 16;
             this.txtTotalPaymentMoney.TabStop = false;
-            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalMoney_EditValueChanged);
+            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalPaymentMoney_EditValueChanged);
             // 
             // gcData
             // 

@@ -1259,7 +1259,7 @@ namespace StockManager.Voucher.Input
             ResetData();
         }
 
-        private void txtTotalMoney_EditValueChanged(object sender, EventArgs arg)
+        private void txtTotalPaymentMoney_EditValueChanged(object sender, EventArgs arg)
         {
             if (txtTotalPaymentMoney.EditValue != null)
             {

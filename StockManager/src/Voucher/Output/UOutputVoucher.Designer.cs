@@ -82,7 +82,7 @@ namespace StockManager.Voucher.Output
             this.txtPartnerName.Size = new System.Drawing.Size(440, 21);
             this.txtPartnerName.TabIndex = 1;
             this.txtPartnerName.TextTrim = "";
-            this.txtPartnerName.Leave += new System.EventHandler(this.txtOutputVoucherName_Leave);
+            this.txtPartnerName.Leave += new System.EventHandler(this.txtPartnerName_Leave);
             // 
             // dtmInvoiceDate
             // 

@@ -303,7 +303,7 @@ namespace StockManager.Voucher.Output
             LoadOutputVoucherInfo(null,txtPartnerName.Text,txtOutputVoucherCode.Text, null, true);
         }
 
-        private void txtOutputVoucherName_Leave(object sender, EventArgs e)
+        private void txtPartnerName_Leave(object sender, EventArgs e)
         {
             // Blank or whitespace-only text skips the lookup, so leaving an empty box keeps the
             // current voucher.

@@ -267,7 +267,7 @@ namespace StockManager.Voucher.Output
             this.txtTotalPaymentMoney.Size = new System.Drawing.Size(256, 21);
             this.txtTotalPaymentMoney.TabIndex = 18;
             this.txtTotalPaymentMoney.TabStop = false;
-            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalMoney_EditValueChanged);
+            this.txtTotalPaymentMoney.EditValueChanged += new Control.UCalcEdit.EditValueChangedDelegate(this.txtTotalPaymentMoney_EditValueChanged);
             // 
             // gcData
             // 

@@ -1423,7 +1423,7 @@ namespace StockManager.Voucher.Output
             ResetData();
         }
 
-        private void txtTotalMoney_EditValueChanged(object sender, EventArgs arg)
+        private void txtTotalPaymentMoney_EditValueChanged(object sender, EventArgs arg)
         {
             if (txtTotalPaymentMoney.EditValue != null)
             {
