@@ -328,7 +328,7 @@ namespace StudentManager.Graduation
             this.mnuItemClose.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
             this.mnuItemClose.Size = new System.Drawing.Size(181, 22);
             this.mnuItemClose.Text = "Đóng";
-            this.mnuItemClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.mnuItemClose.Click += new System.EventHandler(this.mnuItemClose_Click);
             // 
             // gvData
             // 
@@ -393,8 +393,8 @@ namespace StudentManager.Graduation
             this.Name = "frmGraduationMarkEdit";
             this.ShowIcon = false;
             this.Text = "Cập nhật điểm thi theo kỳ thi";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSubjectMarkEdit_FormClosing);
-            this.Load += new System.EventHandler(this.frmMakeStudentCode_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGraduationMarkEdit_FormClosing);
+            this.Load += new System.EventHandler(this.frmGraduationMarkEdit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);

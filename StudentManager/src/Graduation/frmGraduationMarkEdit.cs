@@ -727,7 +727,7 @@ namespace StudentManager.Graduation
         }
 
         #region Event
-        private void frmMakeStudentCode_Load(object sender, EventArgs e)
+        private void frmGraduationMarkEdit_Load(object sender, EventArgs e)
         {
             // Reference data is loaded from a background thread, so DevExpress cross-thread
             // detection is turned off first.
@@ -940,12 +940,12 @@ namespace StudentManager.Graduation
         {
         }
 
-        private void frmSubjectMarkEdit_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmGraduationMarkEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        private void mnuItemClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -655,7 +655,7 @@ namespace StudentManager.Graduation
             this.uYearSemesterSearch.Size = new System.Drawing.Size(187, 46);
             this.uYearSemesterSearch.TabIndex = 46;
             this.uYearSemesterSearch.YearIDEditValue = null;
-            this.uYearSemesterSearch.EditValueChanged += new DeclarationManager.Education.UYearSemester.EditValueChangedDelegate(this.uSubjectGroupSearch_EditValueChanged);
+            this.uYearSemesterSearch.EditValueChanged += new DeclarationManager.Education.UYearSemester.EditValueChangedDelegate(this.uYearSemesterSearch_EditValueChanged);
             // 
             // gcList
             // 
@@ -1373,8 +1373,8 @@ namespace StudentManager.Graduation
             this.Name = "frmMakeGraduationExamSchedule";
             this.ShowIcon = false;
             this.Text = "Tổ chức thi tốt nghiệp";
-            this.Load += new System.EventHandler(this.frmMakeExamSchedule_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMakeExamSchedule_KeyDown);
+            this.Load += new System.EventHandler(this.frmMakeGraduationExamSchedule_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMakeGraduationExamSchedule_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.mnuPopupGrid1.ResumeLayout(false);
             this.mnuPopupTestSchedule.ResumeLayout(false);
@@ -2595,7 +2595,7 @@ namespace StudentManager.Graduation
             FilterData();
         }
 
-        private void frmMakeExamSchedule_Load(object sender, EventArgs e)
+        private void frmMakeGraduationExamSchedule_Load(object sender, EventArgs e)
         {
             CheckPermission();
             SetToolTip();
@@ -2803,7 +2803,7 @@ namespace StudentManager.Graduation
                 (bolIsEditing && e.Page == tpList)) e.Cancel = true;    //Đang ở page Detail muốn nhảy vào page List
         }
 
-        private void frmMakeExamSchedule_KeyDown(object sender, KeyEventArgs e)
+        private void frmMakeGraduationExamSchedule_KeyDown(object sender, KeyEventArgs e)
         {
             // The same keys do different things in each tab. F5 refreshes the list tab, or reloads
             // the reference data and students in the detail tab. F6 saves only while editing, and
@@ -2939,7 +2939,7 @@ namespace StudentManager.Graduation
             }
         }
 
-        void uSubjectGroupSearch_EditValueChanged(object sender, EventArgs arg)
+        void uYearSemesterSearch_EditValueChanged(object sender, EventArgs arg)
         {
             // The list reloads by itself only when both year and semester are chosen.
             if (uYearSemesterSearch.YearIDEditValue != null && uYearSemesterSearch.SemesterEditValue != null)

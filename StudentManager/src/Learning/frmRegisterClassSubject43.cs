@@ -477,7 +477,7 @@ namespace StudentManager.Learning
             this.gvStudent.RowFilter = "";
             this.gvStudent.ViewCaption = "Danh sách sinh viên";
             this.gvStudent.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gvStudent_SelectionChanged);
-            this.gvStudent.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.gvReRegister_ValidateRow);
+            this.gvStudent.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.gvStudent_ValidateRow);
             // 
             // btnAddAll
             // 
@@ -1327,7 +1327,7 @@ namespace StudentManager.Learning
         {
         }
 
-        private void gvReRegister_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
+        private void gvStudent_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
         {
             btnAdd.Enabled = mnuItemAdd.Enabled = gvStudent.SelectedRowsCount > 0;
         }

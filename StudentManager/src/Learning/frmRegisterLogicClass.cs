@@ -494,7 +494,7 @@ namespace StudentManager.Learning
 			gvStudent.SummaryCollection = "";
 			gvStudent.ViewCaption = "Danh sách sinh viên";
 			gvStudent.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(gvStudent_SelectionChanged);
-			gvStudent.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(gvReRegister_ValidateRow);
+			gvStudent.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(gvStudent_ValidateRow);
 			// 
 			// btnAddAll
 			// 
@@ -719,8 +719,8 @@ namespace StudentManager.Learning
 			gvLogicClass.RowFilter = "";
 			gvLogicClass.SummaryCollection = "";
 			gvLogicClass.ViewCaption = "Danh sách lớp ảo";
-			gvLogicClass.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(gvClassSubject_SelectionChanged);
-			gvLogicClass.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gvClassSubject_FocusedRowChanged);
+			gvLogicClass.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(gvLogicClass_SelectionChanged);
+			gvLogicClass.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gvLogicClass_FocusedRowChanged);
 			// 
 			// gcData
 			// 
@@ -1312,7 +1312,7 @@ namespace StudentManager.Learning
 
 		}
 
-		private void gvReRegister_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
+		private void gvStudent_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
 		{
 			btnAdd.Enabled = mnuItemAdd.Enabled = gvStudent.SelectedRowsCount > 0;
 		}
@@ -1397,12 +1397,12 @@ namespace StudentManager.Learning
 			ShowButtonList();
 		}
 
-		private void gvClassSubject_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+		private void gvLogicClass_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
 		{
 			ShowButtonList();
 		}
 
-		private void gvClassSubject_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+		private void gvLogicClass_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
 			FilterRegisterData();
 			ShowButtonList();

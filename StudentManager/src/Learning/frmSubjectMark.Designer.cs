@@ -395,7 +395,7 @@ namespace StudentManager.Learning
             this.mnuItemClose.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
             this.mnuItemClose.Size = new System.Drawing.Size(181, 22);
             this.mnuItemClose.Text = "Đóng";
-            this.mnuItemClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.mnuItemClose.Click += new System.EventHandler(this.mnuItemClose_Click);
             // 
             // gvSummary
             // 
@@ -596,7 +596,7 @@ namespace StudentManager.Learning
             this.ShowIcon = false;
             this.Text = "Sổ điểm sinh viên";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSubjectMark_FormClosing);
-            this.Load += new System.EventHandler(this.frmMakeStudentCode_Load);
+            this.Load += new System.EventHandler(this.frmSubjectMark_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);

@@ -955,7 +955,7 @@ namespace StudentManager.Learning
         #endregion
 
         #region Events
-        private void frmMakeStudentCode_Load(object sender, EventArgs e)
+        private void frmSubjectMark_Load(object sender, EventArgs e)
         {
             // This is a static DevExpress setting, so it turns off the cross-thread access check
             // for every grid in the process. It is set before the background load starts.
@@ -1423,7 +1423,7 @@ namespace StudentManager.Learning
             LockClassSubject();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        private void mnuItemClose_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -277,7 +277,7 @@ namespace StudentManager.ScheduleChecking
             this.mnuItemPrint.Name = "mnuItemPrint";
             this.mnuItemPrint.Size = new System.Drawing.Size(174, 22);
             this.mnuItemPrint.Text = "In";
-            this.mnuItemPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            this.mnuItemPrint.Click += new System.EventHandler(this.mnuItemPrint_Click);
             // 
             // mnuItemPrint_SoLenLop
             // 

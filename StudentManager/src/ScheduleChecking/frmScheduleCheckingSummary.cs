@@ -247,7 +247,7 @@ namespace StudentManager.ScheduleChecking
             this.Close();
         }
 
-        private void btnPrint_Click(object sender, EventArgs e)
+        private void mnuItemPrint_Click(object sender, EventArgs e)
         {
         }
 

@@ -287,7 +287,7 @@ namespace StudentManager.Student
             this.mnuItemPrintBC1.Name = "mnuItemPrintBC1";
             this.mnuItemPrintBC1.Size = new System.Drawing.Size(310, 22);
             this.mnuItemPrintBC1.Text = "Danh sách học viên tham dự học (báo cáo 1)";
-            this.mnuItemPrintBC1.Click += new System.EventHandler(this.btnPrint1_Click);
+            this.mnuItemPrintBC1.Click += new System.EventHandler(this.mnuItemPrintBC1_Click);
             // 
             // mnuItemPrintAll
             // 
@@ -301,7 +301,7 @@ namespace StudentManager.Student
             this.mnuItemPrintNotPassed.Name = "mnuItemPrintNotPassed";
             this.mnuItemPrintNotPassed.Size = new System.Drawing.Size(310, 22);
             this.mnuItemPrintNotPassed.Text = "Danh sách không đủ điều kiện";
-            this.mnuItemPrintNotPassed.Click += new System.EventHandler(this.btnPrint2_Click);
+            this.mnuItemPrintNotPassed.Click += new System.EventHandler(this.mnuItemPrintNotPassed_Click);
             // 
             // mnuItemExportToExcel
             // 

@@ -259,7 +259,7 @@ namespace StudentManager.Student
             objStudent.CommitTransaction();
             return true;
         }
-        private void btnPrint1_Click(object sender, EventArgs e)
+        private void mnuItemPrintBC1_Click(object sender, EventArgs e)
         {
             string sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc-BC1.repx";
             // Later checks override earlier ones, so IsCCCM beats the T1/M1 branch choice, which
@@ -291,7 +291,7 @@ namespace StudentManager.Student
             frm.SetParameter("pClass", uClass.ClassName);
             frm.Show();
         }
-        private void btnPrint2_Click(object sender, EventArgs e)
+        private void mnuItemPrintNotPassed_Click(object sender, EventArgs e)
         {
             string sFileReport = Application.StartupPath + @"/Report/Student/Student/DsHocVienThamGiaDuHoc.repx";
             if (Convert.ToString(uClass.SpecialBranchIDEditValue) == "T1" || Convert.ToString(uClass.SpecialBranchIDEditValue) == "M1")

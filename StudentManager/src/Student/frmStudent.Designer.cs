@@ -434,7 +434,7 @@ namespace StudentManager.Student
             this.mnuItemSaveOrderIndex.ShortcutKeys = System.Windows.Forms.Keys.F6;
             this.mnuItemSaveOrderIndex.Size = new System.Drawing.Size(214, 22);
             this.mnuItemSaveOrderIndex.Text = "Lưu thứ tự danh sách";
-            this.mnuItemSaveOrderIndex.Click += new System.EventHandler(this.mnuItemSave_Click);
+            this.mnuItemSaveOrderIndex.Click += new System.EventHandler(this.mnuItemSaveOrderIndex_Click);
             // 
             // mnuItemSave_GroupSmallClassRegister
             // 

@@ -881,7 +881,7 @@ namespace StudentManager.Student
         private void mnuItemCheck_Click(object sender, EventArgs e) { gvData.CheckSelected(); }
         private void mnuItemUncheck_Click(object sender, EventArgs e) { gvData.UnCheckSelected(); }
 
-        private void mnuItemSave_Click(object sender, EventArgs e)
+        private void mnuItemSaveOrderIndex_Click(object sender, EventArgs e)
         {
             SIM_Student item = new SIM_Student();
             item.BeginTransaction();

@@ -361,7 +361,7 @@ namespace StudentManager.Student
             this.mnuItemSaveOrderIndex.Size = new System.Drawing.Size(212, 22);
             this.mnuItemSaveOrderIndex.Text = "Lưu thứ tự";
             this.mnuItemSaveOrderIndex.Visible = false;
-            this.mnuItemSaveOrderIndex.Click += new System.EventHandler(this.mnuItemSave_Click);
+            this.mnuItemSaveOrderIndex.Click += new System.EventHandler(this.mnuItemSaveOrderIndex_Click);
             // 
             // toolStripSeparator3
             // 

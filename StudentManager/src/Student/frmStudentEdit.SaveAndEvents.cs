@@ -383,7 +383,7 @@ namespace StudentManager.Student
             frm.Show();
         }
 
-        private void mnuItemSave_Click(object sender, EventArgs e)
+        private void mnuItemSaveOrderIndex_Click(object sender, EventArgs e)
         {
             SIM_Student item = new SIM_Student();
             // All order indexes are written in one transaction. Each row gets its current grid

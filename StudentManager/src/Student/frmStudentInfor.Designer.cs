@@ -722,7 +722,7 @@ namespace StudentManager.Student
             this.Name = "frmStudentInfor";
             this.ShowIcon = false;
             this.Text = "THÔNG TIN SINH VIÊN";
-            this.Load += new System.EventHandler(this.frmSanction_Load);
+            this.Load += new System.EventHandler(this.frmStudentInfor_Load);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picStudent.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBirthYear.Properties)).EndInit();

@@ -678,7 +678,7 @@ namespace StudentManager.Student
             gvData1.Columns["Summary3"].Visible = false;
         }
 
-        private void frmSanction_Load(object sender, EventArgs e)
+        private void frmStudentInfor_Load(object sender, EventArgs e)
         {
             // Lookups are initialised first, so that LoadData sets the ethnicity and religion
             // values on editors that already have their lists.

@@ -2108,8 +2108,8 @@ namespace StudentManager.StudentCollection
             this.ShowIcon = false;
             this.Text = "Hồ sơ dự tuyển";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStudentCollectionDetail_FormClosing);
-            this.Load += new System.EventHandler(this.frmStudentCollection_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmStudentCollection_KeyDown);
+            this.Load += new System.EventHandler(this.frmStudentCollectionDetail_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmStudentCollectionDetail_KeyDown);
             this.mnuPopupGrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);

@@ -619,8 +619,8 @@ namespace StudentManager.StudentCollection
         #endregion
 
         #region Events
-        #region frmStudentCollection_Load
-        private void frmStudentCollection_Load(object sender, EventArgs e)
+        #region frmStudentCollectionDetail_Load
+        private void frmStudentCollectionDetail_Load(object sender, EventArgs e)
         {
             if (itemStudentCollectionEditing == null) LoadData();
         }
@@ -679,8 +679,8 @@ namespace StudentManager.StudentCollection
         }
         #endregion
 
-        #region frmStudentCollection_KeyDown
-        private void frmStudentCollection_KeyDown(object sender, KeyEventArgs e)
+        #region frmStudentCollectionDetail_KeyDown
+        private void frmStudentCollectionDetail_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyData)
             {
