@@ -233,7 +233,7 @@ namespace TrainingPlan.FramePlan
             this.mnuItemPrint_BangDiemChiTiet.Name = "mnuItemPrint_BangDiemChiTiet";
             this.mnuItemPrint_BangDiemChiTiet.Size = new System.Drawing.Size(170, 22);
             this.mnuItemPrint_BangDiemChiTiet.Text = "Bảng điểm chi tiết";
-            this.mnuItemPrint_BangDiemChiTiet.Click += new System.EventHandler(this.mnuItemPrint_BangDiem_Click);
+            this.mnuItemPrint_BangDiemChiTiet.Click += new System.EventHandler(this.mnuItemPrint_BangDiemChiTiet_Click);
             // 
             // mnuItemPrint2
             // 
@@ -1288,7 +1288,7 @@ namespace TrainingPlan.FramePlan
             }
         }
 
-        private void mnuItemPrint_BangDiem_Click(object sender, EventArgs e)
+        private void mnuItemPrint_BangDiemChiTiet_Click(object sender, EventArgs e)
         {
             string rTemplate = "";
             // The template depends on which menu item raised the event, matched by its Name. An
