@@ -251,7 +251,7 @@ namespace AccountObject
             {
                 // The error is logged and kept in ErrorException instead of thrown. Callers must
                 // check the bool result and then read ErrorException for the cause.
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -286,7 +286,7 @@ namespace AccountObject
             }
             catch (Exception ex)
             {
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -327,7 +327,7 @@ namespace AccountObject
                 // clears the shared flag. Other objects using the same IData lose their work too,
                 // and later calls on this object open their own connection.
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -377,7 +377,7 @@ namespace AccountObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -403,7 +403,7 @@ namespace AccountObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return null;
             }
@@ -459,7 +459,7 @@ namespace AccountObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -499,7 +499,7 @@ namespace AccountObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -525,7 +525,7 @@ namespace AccountObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError svr = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin ACC_ReceiptBook", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin ACC_ReceiptBook", ex);
                 objErrorException = ex;
                 return false;
             }

@@ -190,7 +190,7 @@ namespace CRMObject
 				return true;
 			}
 			catch(Exception objException) {
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -220,7 +220,7 @@ namespace CRMObject
 				return true;
 			}
 			catch(Exception objException) {
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -250,7 +250,7 @@ namespace CRMObject
 				// With a shared connection the whole transaction is rolled back here and the
 				// connection is released, so the caller must not commit afterwards.
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -295,7 +295,7 @@ namespace CRMObject
 			}
 			catch(Exception objException) {
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -316,7 +316,7 @@ namespace CRMObject
 			}
 			catch(Exception objException) {
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return null;
 			}
@@ -357,7 +357,7 @@ namespace CRMObject
 			}
 			catch(Exception objException) {
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -389,7 +389,7 @@ namespace CRMObject
 			}
 			catch(Exception objException) {
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}
@@ -407,7 +407,7 @@ namespace CRMObject
 			}
 			catch(Exception objException) {
 				if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin CRM_PartnerType", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin CRM_PartnerType", objException);
 				this.objErrorException = objException;
 				return false;
 			}

@@ -170,7 +170,7 @@ namespace ExamObject
             }
             catch (Exception ex)
             {
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -194,7 +194,7 @@ namespace ExamObject
             }
             catch (Exception ex)
             {
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -237,7 +237,7 @@ namespace ExamObject
                 // A failure inside a shared transaction rolls back everything done in it and
                 // disconnects.
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -287,7 +287,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false; 
             }
@@ -316,7 +316,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return null;
             }
@@ -369,7 +369,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -403,7 +403,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -434,7 +434,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin EXM_SameExamDetail_Answer", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin EXM_SameExamDetail_Answer", ex);
                 objErrorException = ex;
                 return false;
             }

@@ -263,7 +263,7 @@ namespace ExamObject
             {
                 // Creating SystemError records the failure; the object itself is not used
                 // afterwards.
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -295,7 +295,7 @@ namespace ExamObject
             }
             catch (Exception ex)
             {
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -337,7 +337,7 @@ namespace ExamObject
                 // its connection closed; later calls in the same unit of work will not run in that
                 // transaction.
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -389,7 +389,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_CerType", ex);
                 objErrorException = ex;
                 return false; 
             }
@@ -417,7 +417,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_CerType", ex);
                 objErrorException = ex;
                 // Null, not an empty table, signals failure; callers must check before reading
                 // rows.
@@ -475,7 +475,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -512,7 +512,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -541,7 +541,7 @@ namespace ExamObject
             catch (Exception ex)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                JalvoZo.SystemError sysError = new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_CerType", ex);
+                new JalvoZo.SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_CerType", ex);
                 objErrorException = ex;
                 return false;
             }

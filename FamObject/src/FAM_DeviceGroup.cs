@@ -212,7 +212,7 @@ namespace FamObject
             {
                 // SystemError is created only for its side effect of logging the error. The object
                 // itself is not used.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong FAM_DeviceGroup", objException);
                 objErrorException = objException;
 				return false;
 			}
@@ -257,7 +257,7 @@ namespace FamObject
 			}
             catch (Exception objException)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong FAM_DeviceGroup", objException);
                 objErrorException = objException;
 				return false;
 			}
@@ -299,7 +299,7 @@ namespace FamObject
                 // IData must not go on using it after a false return.
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return false;
             }
@@ -360,7 +360,7 @@ namespace FamObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return false;
             }
@@ -392,7 +392,7 @@ namespace FamObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return null;
             }
@@ -454,7 +454,7 @@ namespace FamObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return false;
             }
@@ -492,7 +492,7 @@ namespace FamObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return false;
             }
@@ -522,7 +522,7 @@ namespace FamObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin FAM_DeviceGroup", objException);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin FAM_DeviceGroup", objException);
                 objErrorException = objException;
                 return false;
             }

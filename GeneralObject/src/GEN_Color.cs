@@ -266,7 +266,7 @@ namespace GeneralObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError=new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi khi Parse(IDataReader) trong GEN_Color", ex);
 				this.objErrorException = ex;
 				return false;
@@ -308,7 +308,7 @@ namespace GeneralObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError=new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi khi Parse(DataRow) trong GEN_Color", ex);
 				this.objErrorException = ex;
 				return false;
@@ -359,7 +359,7 @@ namespace GeneralObject
 				// own connections outside that transaction.
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi nạp thông tin GEN_Color", ex);
 				objErrorException = ex;
 				return false;
@@ -418,7 +418,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi thực hiện store " + storeName + " trong GEN_Color", ex);
 				objErrorException = ex;
 				return false;
@@ -453,7 +453,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi thực hiện store " + storeName + " trong GEN_Color", ex);
 				objErrorException = ex;
 				return null;
@@ -510,7 +510,7 @@ namespace GeneralObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi thêm thông tin GEN_Color", ex);
 				objErrorException = ex;
 				return false;
@@ -546,7 +546,7 @@ namespace GeneralObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi cập nhật thông tin GEN_Color", ex);
 				objErrorException = ex;
 				return false;
@@ -575,7 +575,7 @@ namespace GeneralObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi xóa thông tin GEN_Color", ex);
 				objErrorException = ex;
 				return false;

@@ -212,7 +212,7 @@ namespace GeneralObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -261,7 +261,7 @@ namespace GeneralObject
 			}
 			catch (Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -300,7 +300,7 @@ namespace GeneralObject
 				// clears the shared flag, so later calls on this object open their own
 				// connections.
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -348,7 +348,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -373,7 +373,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				// Null is returned only on failure, and ErrorException then holds the cause.
 				return null;
@@ -428,7 +428,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -460,7 +460,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -486,7 +486,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_ComponentFamily", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_ComponentFamily", ex);
 				objErrorException = ex;
 				return false;
 			}

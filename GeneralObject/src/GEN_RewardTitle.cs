@@ -221,7 +221,7 @@ namespace GeneralObject
 			}
 			catch(Exception objex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi khi Parse(IDataReader) trong GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi khi Parse(IDataReader) trong GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -265,7 +265,7 @@ namespace GeneralObject
 			}
 			catch(Exception objex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi khi Parse(DataRow) trong GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi khi Parse(DataRow) trong GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -310,7 +310,7 @@ namespace GeneralObject
 				// again and later calls on this object open fresh connections.
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi nạp thông tin GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi nạp thông tin GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -367,7 +367,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi thực hiện store " + storeName + " trong GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi thực hiện store " + storeName + " trong GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -396,7 +396,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi thực hiện store " + storeName + " trong GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi thực hiện store " + storeName + " trong GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return null;
 			}
@@ -457,7 +457,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi thêm thông tin GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi thêm thông tin GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -498,7 +498,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi cập nhật thông tin GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi cập nhật thông tin GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -527,7 +527,7 @@ namespace GeneralObject
 			{
 				if (bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi xóa thông tin GEN_RewardTitle", objex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi xóa thông tin GEN_RewardTitle", objex);
 				objErrorException = objex;
 				return false;
 			}

@@ -342,7 +342,7 @@ namespace GeneralObject
 				// clears the shared flag. Later calls on this object then open their own
 				// connections.
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,"Lỗi nạp thông tin GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString,"Lỗi nạp thông tin GEN_Style", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -396,7 +396,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_Style", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -426,7 +426,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong GEN_Style", ex);
 				objErrorException = ex;
 				return null;
 			}
@@ -483,7 +483,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin GEN_Style", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -523,7 +523,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin GEN_Style", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -555,7 +555,7 @@ namespace GeneralObject
 			catch (Exception ex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_Style", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin GEN_Style", ex);
 				objErrorException = ex;
 				return false;
 			}

@@ -146,7 +146,7 @@ namespace JalvoZo
             // here. An exception with no TargetSite is logged with an empty event text.
             IData objData = Data.CreateData();
             
-            SystemError objSystemError = new SystemError(objData, strTitle, objException.Message,
+            new SystemError(objData, strTitle, objException.Message,
                 (objException.TargetSite == null ? "" : objException.TargetSite.ReflectedType.ToString() + " -> " + objException.TargetSite.Name), strUserName, strModuleName);
             
             objData.Disconnect();

@@ -219,7 +219,7 @@ namespace SMSObject
             }
             catch (Exception ex)
             {
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -264,7 +264,7 @@ namespace SMSObject
             }
             catch (Exception ex)
             {
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -304,7 +304,7 @@ namespace SMSObject
                 if (this.bolIsExistIData) this.RollBackTransaction();
                 // Constructing SystemError is what logs the error; the instance itself is not
                 // used.
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -346,7 +346,7 @@ namespace SMSObject
             catch (Exception ex)
             {
                 if (this.bolIsExistIData) this.RollBackTransaction();
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -372,7 +372,7 @@ namespace SMSObject
             catch (Exception ex)
             {
                 if (this.bolIsExistIData) this.RollBackTransaction();
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Area", ex);
                 this.objErrorException = ex;
                 return null;
             }
@@ -423,7 +423,7 @@ namespace SMSObject
             catch (Exception ex)
             {
                 if (this.bolIsExistIData) this.RollBackTransaction();
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -459,7 +459,7 @@ namespace SMSObject
             catch (Exception ex)
             {
                 if (this.bolIsExistIData) this.RollBackTransaction();
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }
@@ -485,7 +485,7 @@ namespace SMSObject
             catch (Exception ex)
             {
                 if (this.bolIsExistIData) this.RollBackTransaction();
-                SystemError objSys = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Area", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Area", ex);
                 this.objErrorException = ex;
                 return false;
             }

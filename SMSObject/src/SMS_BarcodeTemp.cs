@@ -99,7 +99,7 @@ namespace SMSObject
             }
             catch (System.Exception exc)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -120,7 +120,7 @@ namespace SMSObject
             }
             catch (System.Exception exc)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -152,7 +152,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -188,7 +188,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -209,7 +209,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return null;
             }
@@ -245,7 +245,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -272,7 +272,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -294,7 +294,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -371,7 +371,7 @@ namespace SMSObject
                 // A failure inside a shared transaction rolls back every change made in it, not
                 // just this delete.
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_BarcodeTemp", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_BarcodeTemp", exc);
                 objErrorException = exc;
                 return false;
             }

@@ -498,7 +498,7 @@ namespace SMSObject
              }
              catch(Exception objException)
              {
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -631,7 +631,7 @@ namespace SMSObject
              }
              catch(Exception objException)
              {
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -670,7 +670,7 @@ namespace SMSObject
                          // caller must not commit afterwards.
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -728,7 +728,7 @@ namespace SMSObject
              {
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -757,7 +757,7 @@ namespace SMSObject
              {
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return null;
              }
@@ -838,7 +838,7 @@ namespace SMSObject
              {
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -900,7 +900,7 @@ namespace SMSObject
              {
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }
@@ -932,7 +932,7 @@ namespace SMSObject
              {
                          if(this.bolIsExistIData)
                           this.RollBackTransaction();
-                         SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_InputOrder", objException);
+                         new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_InputOrder", objException);
                          this.objErrorException = objException;
                          return false;
              }

@@ -306,7 +306,7 @@ namespace SMSObject
 			}
 			catch (Exception exc)
 			{
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_InputType", exc);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_InputType", exc);
 				objErrorException = exc;
 				return false;
 			}
@@ -375,7 +375,7 @@ namespace SMSObject
 			}
 			catch (Exception exc)
 			{
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_InputType", exc);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_InputType", exc);
 				objErrorException = exc;
 				return false;
 			}
@@ -413,7 +413,7 @@ namespace SMSObject
 				// On a shared IData, the whole transaction is rolled back and the shared state is
 				// dropped. Later calls then open their own connections.
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_InputType", exc);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_InputType", exc);
 				objErrorException = exc;
 				return false;
 			}
@@ -468,7 +468,7 @@ namespace SMSObject
 			catch (Exception objex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputType", objex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputType", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -495,7 +495,7 @@ namespace SMSObject
 			catch (Exception objex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputType", objex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_InputType", objex);
 				objErrorException = objex;
 				return null;
 			}
@@ -550,7 +550,7 @@ namespace SMSObject
 			catch (Exception objex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_InputType", objex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_InputType", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -592,7 +592,7 @@ namespace SMSObject
 			catch (Exception objex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_InputType", objex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_InputType", objex);
 				objErrorException = objex;
 				return false;
 			}
@@ -620,7 +620,7 @@ namespace SMSObject
 			catch (Exception objex)
 			{
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_InputType", objex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_InputType", objex);
 				objErrorException = objex;
 				return false;
 			}

@@ -183,7 +183,7 @@ namespace SMSObject
 				// The SystemError instance is never kept; constructing it is what records the
 				// error, and it uses the configured connection rather than the current IData so
 				// logging works when the transaction has failed.
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi khi Parse(IDataReader) trong SMS_ItemCategory", e);
 				objErrorException = e;
 				return false;
@@ -218,7 +218,7 @@ namespace SMSObject
 			}
 			catch (Exception e)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi khi Parse(DataRow) trong SMS_ItemCategory", e);
 				objErrorException = e;
 				return false;
@@ -262,7 +262,7 @@ namespace SMSObject
 			{
 				// Rollback transaction nếu như lỗi kết nối không phải do IData tạo ra
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi nạp thông tin SMS_ItemCategory", e);
 				objErrorException = e;
 				return false;
@@ -324,7 +324,7 @@ namespace SMSObject
 				//Kiểm tra xem đối tượng IData được truyền từ ngoài vào hay từ bên trong
 				//Nếu được truyền từ ngoài vào thì rollback
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi thực hiện store " + storeName + " trong SMS_ItemCategory", e);
 				objErrorException = e;	
 				return false;
@@ -361,7 +361,7 @@ namespace SMSObject
 			{
 				// Rollback transaction nếu như lỗi kết nối không phải do IData tạo ra
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString,
+				new SystemError(SystemConfig.ConnectionString,
 					"Lỗi thực hiện store " + storeName + " trong SMS_ItemCategory", e);
 				objErrorException = e;
 				// Null, not an empty table, signals failure; callers must check for it before
@@ -430,7 +430,7 @@ namespace SMSObject
 			    //Kiểm tra xem đối tượng IData được truyền từ ngoài vào hay từ bên trong
 				//Nếu được truyền từ ngoài vào thì rollback
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi thêm thông tin SMS_ItemCategory", e);
 				objErrorException = e;	
 				return false;
@@ -475,7 +475,7 @@ namespace SMSObject
 			    //Kiểm tra xem đối tượng IData được truyền từ ngoài vào hay từ bên trong
 				//Nếu được truyền từ ngoài vào thì rollback
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi cập nhật thông tin SMS_ItemCategory", e);
 				objErrorException = e;	
 				return false;
@@ -512,7 +512,7 @@ namespace SMSObject
 			    //Kiểm tra xem đối tượng IData được truyền từ ngoài vào hay từ bên trong
 				//Nếu được truyền từ ngoài vào thì rollback
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, 
+				new SystemError(SystemConfig.ConnectionString, 
 					"Lỗi xóa thông tin SMS_ItemCategory", e);
 				objErrorException = e;	
 				return false;

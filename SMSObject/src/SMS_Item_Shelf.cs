@@ -139,7 +139,7 @@ namespace SMSObject
 			}
 			catch (Exception objException)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -173,7 +173,7 @@ namespace SMSObject
 			}
 			catch (Exception objException)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -216,7 +216,7 @@ namespace SMSObject
 				// on this object open their own connection.
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -271,7 +271,7 @@ namespace SMSObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -303,7 +303,7 @@ namespace SMSObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return null;
 			}
@@ -363,7 +363,7 @@ namespace SMSObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -398,7 +398,7 @@ namespace SMSObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}
@@ -429,7 +429,7 @@ namespace SMSObject
 			{
 				if(bolIsExistIData)
 					RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Item_Shelf", objException);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Item_Shelf", objException);
 				objErrorException = objException;
 				return false;
 			}

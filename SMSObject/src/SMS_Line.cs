@@ -193,7 +193,7 @@ namespace SMSObject
             }
             catch (System.Exception exc)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -224,7 +224,7 @@ namespace SMSObject
             }
             catch (System.Exception exc)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -262,7 +262,7 @@ namespace SMSObject
                 // block below does not disconnect a second time. Later calls on this object then
                 // open their own connections.
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -303,7 +303,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -328,7 +328,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SMS_Line", exc);
                 objErrorException = exc;
                 return null;
             }
@@ -373,7 +373,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -409,7 +409,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }
@@ -431,7 +431,7 @@ namespace SMSObject
             catch (System.Exception exc)
             {
                 if (bolIsExistIData) this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Line", exc);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SMS_Line", exc);
                 objErrorException = exc;
                 return false;
             }

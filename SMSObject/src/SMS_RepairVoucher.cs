@@ -994,7 +994,7 @@ namespace SMSObject
             {
                 // The error is logged and stored rather than thrown. Fields assigned before the
                 // failing column keep their new values, so the object may be left partly filled.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi khi Parse(IDataReader) trong SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1267,7 +1267,7 @@ namespace SMSObject
             {
                 // Any failure, such as a missing column or a value that will not convert, ends
                 // parsing at that column. Earlier fields stay updated.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi khi Parse(DataRow) trong SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1316,7 +1316,7 @@ namespace SMSObject
                 // transaction, not just this read. The rollback clears bolIsExistIData, so later
                 // calls on this object open their own connections again.
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi nạp thông tin SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1374,7 +1374,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                 , "Lỗi thực hiện store " + storeName + " trong SMS_RepairVoucher"
                 , objException);
                 objErrorException = objException;
@@ -1404,7 +1404,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                                               , "Lỗi thực hiện store " + storeName + " trong SMS_RepairVoucher"
                                               , objException);
                 objErrorException = objException;
@@ -1532,7 +1532,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi thêm thông tin SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1639,7 +1639,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi cập nhật thông tin SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1671,7 +1671,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi xóa thông tin SMS_RepairVoucher"
                     , objException);
                 objErrorException = objException;
@@ -1730,7 +1730,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi thêm thông tin ACC_ReceiptMethodDetail"
                     , objException);
                 objErrorException = objException;
@@ -1761,7 +1761,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Cập nhật giá xuất trung bình bị lỗi"
                     , objException);
                 objErrorException = objException;
@@ -1794,7 +1794,7 @@ namespace SMSObject
             {
                 if (bolIsExistIData)
                     RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi xóa thông tin SMS_RepairVoucher_DeleteDetail"
                     , objException);
                 objErrorException = objException;
@@ -1831,7 +1831,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RetailRepairVoucher_DoReceive "
                     , objException);
                 objErrorException = objException;
@@ -1862,7 +1862,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RetailRepairVoucher_DoFinish "
                     , objException);
                 objErrorException = objException;
@@ -1896,7 +1896,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RetailRepairVoucher_DoAssign "
                     , objException);
                 objErrorException = objException;
@@ -1925,7 +1925,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RepairVoucher_DoTestReceive "
                     , objException);
                 objErrorException = objException;
@@ -1955,7 +1955,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RepairVoucher_DoTestFinish "
                     , objException);
                 objErrorException = objException;
@@ -1987,7 +1987,7 @@ namespace SMSObject
             catch (Exception objException)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString
+                new SystemError(SystemConfig.ConnectionString
                     , "Lỗi store SMS_RepairVoucher_DoTestAssign "
                     , objException);
                 objErrorException = objException;

@@ -191,7 +191,7 @@ namespace SimsObject
             }
             catch(Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_LearningSession", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_LearningSession", ex);
                 objErrorException = ex; return false;
             }
         }
@@ -230,7 +230,7 @@ namespace SimsObject
             }
             catch(Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_LearningSession", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_LearningSession", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -270,7 +270,7 @@ namespace SimsObject
                 // detaches this object from it. Later calls then open their own connections, and
                 // the caller's other work in that transaction is lost.
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_LearningSession", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_LearningSession", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -313,7 +313,7 @@ namespace SimsObject
 			catch(Exception ex)
 			{
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_LearningSession", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_LearningSession", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -334,7 +334,7 @@ namespace SimsObject
 			catch(Exception ex)
 			{
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_LearningSession", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_LearningSession", ex);
 				objErrorException = ex;
 				return null;
 			}
@@ -381,7 +381,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_LearningSession", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_LearningSession", ex);
                 objErrorException = ex; return false;
             }
             finally
@@ -414,7 +414,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_LearningSession", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_LearningSession", ex);
                 objErrorException = ex; return false;
             }
             finally
@@ -436,7 +436,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_LearningSession", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_LearningSession", ex);
                 objErrorException = ex; return false;
             }
             finally

@@ -161,7 +161,7 @@ namespace SimsObject
 			{
 				// The error is logged through its own connection string rather than the shared
 				// IData, so the log entry is written even when the transaction is rolled back.
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}                		
@@ -191,7 +191,7 @@ namespace SimsObject
 			}
 			catch(Exception ex)
 			{
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}		
@@ -235,7 +235,7 @@ namespace SimsObject
 				// and bolIsExistIData goes false, so later calls on this object open their own
 				// connection.
 				if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -290,7 +290,7 @@ namespace SimsObject
 			{
 				if (bolIsExistIData) RollBackTransaction();
 				// Saves system error
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName +  " trong SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName +  " trong SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -320,7 +320,7 @@ namespace SimsObject
 			{
 				if (bolIsExistIData) RollBackTransaction();
 				// Saves system error
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName +  " trong SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName +  " trong SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return null;
 			}
@@ -376,7 +376,7 @@ namespace SimsObject
 			{
 				if (bolIsExistIData) RollBackTransaction();
 				// Saves system error
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -411,7 +411,7 @@ namespace SimsObject
 			{
 				if (bolIsExistIData) RollBackTransaction();
 				// Saves system error
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -439,7 +439,7 @@ namespace SimsObject
 			{
 				if (bolIsExistIData) RollBackTransaction();
 				// Save system error
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_LevelStudent", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_LevelStudent", ex);
 				objErrorException = ex;
 				return false;
 			}

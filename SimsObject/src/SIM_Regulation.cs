@@ -139,7 +139,7 @@ namespace SimsObject
             }
             catch(Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_Regulation", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong SIM_Regulation", ex);
                 objErrorException = ex; return false;
             }
         }
@@ -169,7 +169,7 @@ namespace SimsObject
             }
             catch(Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_Regulation", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong SIM_Regulation", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -205,7 +205,7 @@ namespace SimsObject
                 // Any failure on a shared connection rolls back the caller's entire transaction
                 // and leaves this object unshared.
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_Regulation", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin SIM_Regulation", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -246,7 +246,7 @@ namespace SimsObject
 			catch(Exception ex)
 			{
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_Regulation", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_Regulation", ex);
 				objErrorException = ex;
 				return false;
 			}
@@ -267,7 +267,7 @@ namespace SimsObject
 			catch(Exception ex)
 			{
                 if(bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_Regulation", ex);
+				new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong SIM_Regulation", ex);
 				objErrorException = ex;
 				return null;
 			}
@@ -307,7 +307,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_Regulation", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin SIM_Regulation", ex);
                 objErrorException = ex; return false;
             }
             finally
@@ -336,7 +336,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_Regulation", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin SIM_Regulation", ex);
                 objErrorException = ex; return false;
             }
             finally
@@ -361,7 +361,7 @@ namespace SimsObject
             catch(Exception ex)
             {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_Regulation", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin SIM_Regulation", ex);
                 objErrorException = ex; return false;
             }
             finally

@@ -190,7 +190,7 @@ namespace SimsObject
             {
                 // The logging call and ErrorException are the only record of the failure. Callers
                 // see just the false result.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -243,7 +243,7 @@ namespace SimsObject
             }
             catch (Exception ex)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -296,7 +296,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -357,7 +357,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -394,7 +394,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
                 return null;
             }
@@ -451,7 +451,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -496,7 +496,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;
@@ -538,7 +538,7 @@ namespace SimsObject
                 if (bolIsExistIData)
                     RollBackTransaction();
 
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin WEB_StudentCollectionStatus", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin WEB_StudentCollectionStatus", ex);
                 objErrorException = ex;
 
                 return false;

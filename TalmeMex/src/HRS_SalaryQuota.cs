@@ -431,7 +431,7 @@ namespace TalmeMex{
             }
             catch (Exception ex)
             {
-                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_SalaryQuota", ex);
+                new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -518,7 +518,7 @@ namespace TalmeMex{
             }
             catch (Exception ex)
             {
-                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_SalaryQuota", ex);
+                new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -555,7 +555,7 @@ namespace TalmeMex{
                 // clears the shared flag. Later calls on this instance then open their own
                 // connections.
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_SalaryQuota", ex);
+                new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -602,7 +602,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{                
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
+				new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}finally {
@@ -627,7 +627,7 @@ namespace TalmeMex{
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
+                new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return null;
             }
@@ -697,7 +697,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_SalaryQuota", ex);
+				new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}
@@ -750,7 +750,7 @@ namespace TalmeMex{
 			catch (Exception ex)
 			{
                 if (bolIsExistIData) RollBackTransaction();
-				SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_SalaryQuota", ex);
+				new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
 				return false;
 			}
@@ -778,7 +778,7 @@ namespace TalmeMex{
             catch (Exception ex)
             {
                 if (bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_SalaryQuota", ex);
+                new SystemError(JalvoZo.SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_SalaryQuota", ex);
                 objErrorException = ex;
                 return false;
             }

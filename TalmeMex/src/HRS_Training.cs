@@ -328,7 +328,7 @@ namespace TalmeMex
             {
                 // Builds an error log entry through SystemError on the configured connection. The
                 // same pattern is used in every catch block below.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -400,7 +400,7 @@ namespace TalmeMex
             }
             catch (Exception objErr)
             {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -445,7 +445,7 @@ namespace TalmeMex
                 // opens its own connection.
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -495,7 +495,7 @@ namespace TalmeMex
             {
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -523,7 +523,7 @@ namespace TalmeMex
             {
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return null;
             }
@@ -593,7 +593,7 @@ namespace TalmeMex
             {
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -644,7 +644,7 @@ namespace TalmeMex
             {
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }
@@ -676,7 +676,7 @@ namespace TalmeMex
             {
                 if (this.bolIsExistIData)
                     this.RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_Training", objErr);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_Training", objErr);
                 this.objErrorException = objErr;
                 return false;
             }

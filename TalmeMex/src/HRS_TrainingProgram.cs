@@ -201,7 +201,7 @@ namespace TalmeMex {
             } catch(Exception ex) {
                 // The SystemError instance is created only so that the error gets logged. The
                 // exception is kept in ErrorException, and the caller sees false.
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_TrainingProgram", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(IDataReader) trong HRS_TrainingProgram", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -231,7 +231,7 @@ namespace TalmeMex {
                 if(!Convert.IsDBNull(drw[C_UpdatedUser])) strUpdatedUser = Convert.ToString(drw[C_UpdatedUser]);
                 return true;
             } catch(Exception ex) {
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_TrainingProgram", ex);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi khi Parse(DataRow) trong HRS_TrainingProgram", ex);
                 objErrorException = ex;
                 return false;
             }
@@ -269,7 +269,7 @@ namespace TalmeMex {
                 // shared transaction, disconnects it and clears the shared flag. Later calls on
                 // this object then open their own connections instead of joining the transaction.
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi nạp thông tin HRS_TrainingProgram", error);
                 objErrorException = error;
                 return false;
             } finally {
@@ -315,7 +315,7 @@ namespace TalmeMex {
                 return true;
             } catch(Exception error) {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_TrainingProgram", error);
                 objErrorException = error;
                 return false;
             } finally {
@@ -340,7 +340,7 @@ namespace TalmeMex {
                 return objIData.ExecStoreToDataTable();
             } catch(Exception error) {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thực hiện store " + storeName + " trong HRS_TrainingProgram", error);
                 objErrorException = error;
                 return null;
             } finally {
@@ -396,7 +396,7 @@ namespace TalmeMex {
                 return true;
             } catch(Exception error) {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi thêm thông tin HRS_TrainingProgram", error);
                 objErrorException = error;
                 return false;
             } finally {
@@ -429,7 +429,7 @@ namespace TalmeMex {
                 return true;
             } catch(Exception error) {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi cập nhật thông tin HRS_TrainingProgram", error);
                 objErrorException = error;
                 return false;
             } finally {
@@ -453,7 +453,7 @@ namespace TalmeMex {
                 return true;
             } catch(Exception error) {
                 if(bolIsExistIData) RollBackTransaction();
-                SystemError objSystemError = new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_TrainingProgram", error);
+                new SystemError(SystemConfig.ConnectionString, "Lỗi xóa thông tin HRS_TrainingProgram", error);
                 objErrorException = error;
                 return false;
             } finally {
