@@ -88,6 +88,27 @@ namespace Control.Tests
         }
 
         [Fact]
+        public void DateBoxRaisesItsOwnEventsAndKeepsATypedDate()
+        {
+            DgDateEdit2 date = new DgDateEdit2();
+            int changes = 0, keyUps = 0;
+            date.EditValueChanged += (s, e) => changes++;
+            date.KeyUp += (s, e) => keyUps++;
+            date.EditValueDate = new DateTime(2024, 1, 2);
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(date, new object[] { new KeyEventArgs(Keys.D2) });
+            Assert.True(changes > 0);
+            Assert.Equal(1, keyUps);
+
+            // A date typed in the box is the value once the box is left.
+            UDateEdit2 labelled = new UDateEdit2();
+            labelled.dtmValue.Text = "01/02/2025";
+            typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(labelled.dtmValue, new object[] { EventArgs.Empty });
+            Assert.Equal(new DateTime(2025, 2, 1), labelled.EditValueDate);
+        }
+
+        [Fact]
         public void RequiredTextLeftEmpty_IsMarked()
         {
             UTextEdit text = new UTextEdit();
