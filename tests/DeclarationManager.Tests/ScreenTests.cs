@@ -358,6 +358,25 @@ namespace DeclarationManager.Tests
         }
 
         [Fact]
+        public void TestSession_OpenedForEditing_ShowsItsLessons()
+        {
+            string name = Screen.Unique("CA");
+            Screen.Sql("INSERT INTO SIM_TestSession (TestSessionName, StartTime, FinishTime, StartLession, FinishLession) VALUES (@p0, '2000-01-01 07:00', '2000-01-01 09:00', 0, 2)", name);
+            try
+            {
+                Form form = Screen.Open("DeclarationManager.Education.frmTestSession");
+                Screen.Click(form, "mnuItemRefresh_Click");
+                Screen.WaitForRow(form, "TestSessionName", name);
+                Screen.Get<Control.DgGridView>(form, "gvData").SearchAndSelectRow("TestSessionName", name);
+                Screen.Click(form, "btnEdit_Click");
+                Assert.Equal(1, Convert.ToInt32(Screen.Get<Control.UCalcEdit>(form, "calcStartLession").EditValue));
+                Assert.Equal(3, Convert.ToInt32(Screen.Get<Control.UCalcEdit>(form, "calcFinishLession").EditValue));
+                Screen.Click(form, "btnCancel_Click");
+            }
+            finally { Screen.Sql("DELETE FROM SIM_TestSession WHERE TestSessionName = @p0", name); }
+        }
+
+        [Fact]
         public void Year_RefusesAStartThatIsNotAMonday()
         {
             Form form = Screen.Open("DeclarationManager.Education.frmYear");

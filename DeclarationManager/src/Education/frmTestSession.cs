@@ -216,14 +216,14 @@ namespace DeclarationManager.Education
                 // saving is disabled.
                 btnSaveEdit.Enabled = UserSession.HasPermission(PERMISSION_EDIT);
                 #endregion Hien thi hien tiet
-                #region Tam thoi xoa du lieu
-                calcStartLession.EditValue = null;
-                calcFinishLession.EditValue = null;
-                #endregion Tam thoi xoa du lieu
             }
             else
             {
                 btnSaveEdit.Enabled = UserSession.HasPermission(PERMISSION_ADD);
+                #region Tam thoi xoa du lieu
+                calcStartLession.EditValue = null;
+                calcFinishLession.EditValue = null;
+                #endregion Tam thoi xoa du lieu
             }
             txtTestSessionName.Text = itemTestSessionEditing.TestSessionName;
             dtmStartTime.EditValueDateTime = itemTestSessionEditing.StartTime;
