@@ -377,6 +377,15 @@ namespace DeclarationManager.Tests
         }
 
         [Fact]
+        public void SubjectAndBranch_KeepTheSubjectFilterSetFirst()
+        {
+            Education.USubjectH subject = new Education.USubjectH();
+            subject.SubjectFilter = "SubjectID = 'A'";
+            subject.BranchFilter = "BranchID = 'B'";
+            Assert.Equal("SubjectID = 'A'", subject.SubjectFilter);
+        }
+
+        [Fact]
         public void Year_RefusesAStartThatIsNotAMonday()
         {
             Form form = Screen.Open("DeclarationManager.Education.frmYear");

@@ -174,10 +174,9 @@ namespace DeclarationManager.Education
             get { return strBranchFilter; }
             set 
             { 
+                // The subject filter follows the branch filter until SubjectFilter gives it its own.
+                if (strSubjectFilter == strBranchFilter) strSubjectFilter = value;
                 strBranchFilter = value; 
-                // As in BranchFilter elsewhere, this also replaces the subject filter, so set
-                // SubjectFilter afterwards if both are needed.
-                strSubjectFilter = value;
                 lookupBranchID.RowFilter = strBranchFilter;
                 lookupSubjectID.RowFilter = strSubjectFilter;
             }
