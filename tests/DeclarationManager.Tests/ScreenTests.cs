@@ -383,6 +383,10 @@ namespace DeclarationManager.Tests
             subject.SubjectFilter = "SubjectID = 'A'";
             subject.BranchFilter = "BranchID = 'B'";
             Assert.Equal("SubjectID = 'A'", subject.SubjectFilter);
+            Education.USubject subjectOfTrade = new Education.USubject();
+            subjectOfTrade.SubjectFilter = "SubjectID = 'A'";
+            subjectOfTrade.BranchFilter = "BranchID = 'B'";
+            Assert.Equal("SubjectID = 'A'", subjectOfTrade.SubjectFilter);
         }
 
         [Fact]

@@ -113,10 +113,9 @@ namespace DeclarationManager.Education
             }
             set
             {
+                // The subject filter follows the trade filter until SubjectFilter gives it its own.
+                if (this.strSubjectFilter == this.strBranchFilter) this.strSubjectFilter = value;
                 this.strBranchFilter = value;
-                // Setting the trade filter also replaces the subject filter. Set SubjectFilter
-                // afterwards if it must differ.
-                this.strSubjectFilter = value;
                 lookupBranchID.RowFilter = strBranchFilter;
                 lookupSubjectID.RowFilter = strSubjectFilter;
             }
