@@ -599,6 +599,7 @@ namespace SimsObject
                 objIData.AddParameter(P_ExamDateID, intExamDateID);
                 objIData.AddParameter(P_SpecialType, intSpecialType);
                 objIData.AddParameter(P_Money, dblMoney);
+                objIData.AddParameter("@ListSpecialType", listSpecialType);
                 objIData.AddParameter(P_CreatedUser, strCreatedUser);
                 objIData.ExecNonQuery();
                 return true;

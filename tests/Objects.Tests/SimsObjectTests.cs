@@ -67,6 +67,29 @@ namespace Objects.Tests
             Assert.Equal(ConnectionState.Closed, cls.IDB.IConnection.State);
         }
 
+        /// <summary>
+        /// Exam registration with a class: the special-type list reaches the procedure, here a
+        /// stand-in with the parameters the other overload sends, which refuses a call without it.
+        /// </summary>
+        [Fact]
+        public void GraduationResult_ExamRegisterWithAClass_SendsTheSpecialTypeList()
+        {
+            JalvoZo.IData db = JalvoZo.Data.CreateData();
+            db.ExecQueryToString("CREATE OR REPLACE PROCEDURE SIM_GraduationResult_ExamRegister(IN StudentID BIGINT, IN ExamDateID INT, IN SpecialType INT, " +
+                "IN Money DECIMAL(18,4), IN ListSpecialType TEXT, IN CreatedUser VARCHAR(255)) " +
+                "BEGIN IF ListSpecialType IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ListSpecialType'; END IF; END");
+            try
+            {
+                SIM_GraduationResult result = new SIM_GraduationResult();
+                Assert.True(result.ExamRegister("L01", "1,2"), Convert.ToString(result.ErrorException));
+            }
+            finally
+            {
+                db.ExecQueryToString("DROP PROCEDURE IF EXISTS SIM_GraduationResult_ExamRegister");
+                db.Disconnect();
+            }
+        }
+
         [Fact]
         public void TeachingTimeAdded_SetValue_StoresPositiveNumbersOnly()
         {
