@@ -231,6 +231,24 @@ namespace StockManager.Tests
             finally { screen?.Close(); Clean(p); Screen.Sql("DELETE FROM SMS_InputOrder WHERE InputOrderCode = @p0", p); }
         }
 
+        /// <summary>Chọn hàng hóa with several picks: the ticked items' names come with their IDs, read again after another tick.</summary>
+        [Fact]
+        public void ItemList_GivesTheNamesOfTheTickedItems()
+        {
+            DataTable items = new DataTable();
+            items.Columns.Add("ItemID", typeof(long));
+            items.Columns.Add("ItemName");
+            items.Columns.Add("IsSelected", typeof(bool));
+            items.Rows.Add(1L, "Giấy in", true);
+            items.Rows.Add(2L, "Bút bi", false);
+            items.Rows.Add(3L, "Mực in", true);
+            Declaration.UItemList list = new Declaration.UItemList { ISMultiSelect = true, Data = items };
+            list.LoadData();
+            Assert.Equal("Giấy in,Mực in", list.ListCaptionSelected);
+            items.Rows[1]["IsSelected"] = true;
+            Assert.Equal("Giấy in,Bút bi,Mực in", list.ListCaptionSelected);
+        }
+
         [Fact]
         public void InputVoucherWithoutItems_IsRefused()
         {

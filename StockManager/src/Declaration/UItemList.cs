@@ -60,9 +60,8 @@ namespace StockManager.Declaration
         /// </summary>
         public string ListCaptionSelected
         {
-            // Rescans only while the cached caption is null. A multi-select scan with nothing
-            // ticked sets it back to null, so the next read scans again.
-            get { if (strListCaptionSelected == null) GetSelected(); return strListCaptionSelected; }
+            // Every read rescans the grid, as ListIDSelected does.
+            get { GetSelected(); return strListCaptionSelected; }
         }
 
         /// <summary>
@@ -198,6 +197,7 @@ namespace StockManager.Declaration
                     if (Convert.ToBoolean(dtrItem["IsSelected"]))
                     {
                         strListIDSelected += "," + dtrItem["ItemID"].ToString();                       
+                        strListCaptionSelected += "," + dtrItem["ItemName"].ToString();
                     }
                 }
 
@@ -206,6 +206,7 @@ namespace StockManager.Declaration
                     // Drops the leading comma: ",12,15" becomes "12,15". When nothing is ticked,
                     // both lists become null rather than "".
                     strListIDSelected = strListIDSelected.Substring(1);
+                    strListCaptionSelected = strListCaptionSelected.Substring(1);
                 }
                 else
                 {
