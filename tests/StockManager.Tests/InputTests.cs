@@ -249,6 +249,22 @@ namespace StockManager.Tests
             Assert.Equal("Giấy in,Bút bi,Mực in", list.ListCaptionSelected);
         }
 
+        /// <summary>The input order list with several picks: the ticked orders' codes come with their IDs.</summary>
+        [Fact]
+        public void InputOrderList_GivesTheCodesOfTheTickedOrders()
+        {
+            DataTable orders = new DataTable();
+            orders.Columns.Add("InputOrderID", typeof(long));
+            orders.Columns.Add("InputOrderCode");
+            orders.Columns.Add("IsSelected", typeof(bool));
+            orders.Rows.Add(5L, "DN05", true);
+            orders.Rows.Add(9L, "DN09", true);
+            Order.Input.UInputOrderList list = new Order.Input.UInputOrderList { ISMultiSelect = true, Data = orders };
+            list.LoadData();
+            Assert.Equal("5,9", list.ListIDSelected);
+            Assert.Equal("DN05,DN09", list.ListCaptionSelected);
+        }
+
         [Fact]
         public void InputVoucherWithoutItems_IsRefused()
         {

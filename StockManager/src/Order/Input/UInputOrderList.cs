@@ -80,10 +80,7 @@ namespace StockManager.Order.Input
         {
             get
             {
-                // Only the first read triggers a selection pass; later reads return the cached
-                // caption until ListIDSelected or ItemSelected refreshes it.
-                if (strListCaptionSelected == null)
-                    this.GetSelected();
+                this.GetSelected();
                 return strListCaptionSelected;
             }
         }
@@ -192,9 +189,7 @@ namespace StockManager.Order.Input
         {
             if (bolISMultiSelect)
             {
-                // Each multi-select pass rebuilds both strings; the caption string is never filled
-                // with a value here, so it stays empty while rows are ticked and null when none
-                // are.
+                // Each multi-select pass rebuilds both strings: the ticked orders' IDs and codes.
                 strListIDSelected = "";
                 strListCaptionSelected = "";
                 for (int i = 0; i < gvData.RowCount; i++)
@@ -205,6 +200,7 @@ namespace StockManager.Order.Input
                         // Every ID gets a leading comma, and the first one is cut off below, so
                         // ticked IDs 5, 9 and 12 give "5,9,12".
                         strListIDSelected += "," + drv["InputOrderID"].ToString();
+                        strListCaptionSelected += "," + drv["InputOrderCode"].ToString();
                     }
                 }
                 // When nothing is ticked both lists become null rather than empty, so callers must
@@ -212,6 +208,7 @@ namespace StockManager.Order.Input
                 if (strListIDSelected != "")
                 {
                     strListIDSelected = strListIDSelected.Substring(1);
+                    strListCaptionSelected = strListCaptionSelected.Substring(1);
                 }
                 else
                 {
