@@ -135,6 +135,26 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>Điều động công tác: the employee loaded shows his department, whose ID the control gives.</summary>
+        [Fact]
+        public void EmployeeLoadedShowsHisDepartment()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Screen.Sql("UPDATE HRS_Employee SET DepartmentID = 1 WHERE EmployeeID = @p0", id);
+                Form form = Screen.Open("ValneFen.HR.Task.frmTaskDetail");
+                ValneFen.HR.Employee.UEmployee uEmployee = Screen.Get<ValneFen.HR.Employee.UEmployee>(form, "uEmployee");
+                uEmployee.EmployeeID = id;
+                string name = uEmployee.DepartmentName, department = uEmployee.DepartmentID;
+                form.Close();
+                Assert.Equal("Văn phòng", name);
+                Assert.Equal("1", department);
+            }
+            finally { Clean(p); }
+        }
+
         /// <summary>
         /// Quan hệ nhân thân with "add more" ticked: the next person saved takes none of the
         /// previous person's job or phone.

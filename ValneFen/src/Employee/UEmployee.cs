@@ -188,10 +188,10 @@ namespace ValneFen.HR.Employee
                 // Gender is a boolean; true shows "Nam", false shows "Nữ".
                 txtGenderText.Text = obj.Gender ? "Nam" : "Nữ";
 
-                // Department fields are always cleared here and never filled from the employee, so
-                // DepartmentID stays null after every load.
-                strDepartmentID = null;
-                txtDepartmentName.Text = "";
+                // The employee's department, by its ID; blank when he has none.
+                strDepartmentID = obj.DepartmentID == null ? null : obj.DepartmentID.ToString();
+                SYS_Department objDepartment = obj.DepartmentID == null ? null : new SYS_Department().Get(obj.DepartmentID);
+                txtDepartmentName.Text = objDepartment == null ? "" : objDepartment.DepartmentName;
             }
             if (lngID != lngEmployeeID)
             {
@@ -209,6 +209,7 @@ namespace ValneFen.HR.Employee
         {
             txtGenderText.Text = txtBirthDateText.Text = txtEmployeeName.Text = txtEmployeeCode.Text = "";
             txtDepartmentName.Text = "";
+            strDepartmentID = null;
             lngEmployeeID = null;
             // Status is never set elsewhere in this control, so it reads 0 after any load or
             // reset.
