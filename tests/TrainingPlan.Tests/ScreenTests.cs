@@ -207,6 +207,18 @@ namespace TrainingPlan.Tests
             finally { Clean(year, p); }
         }
 
+        /// <summary>The room status of a session: who listens to the control hears of the entry picked.</summary>
+        [Fact]
+        public void MainSessionStatusTellsOfTheEntryPicked()
+        {
+            TrainingPlan.FramePlan.UMainSessionStatus status = new TrainingPlan.FramePlan.UMainSessionStatus();
+            status.InitData();
+            object picked = null;
+            status.EditValueChanged += (s, e) => picked = status.EditValue;
+            status.EditValue = 2;
+            Assert.Equal(2, Convert.ToInt32(picked));
+        }
+
         /// <summary>The class programme refuses to load without a class, with its own message.</summary>
         [Fact]
         public void ClassSubjectDetailRefusesToSearchWithoutAClass()

@@ -35,6 +35,7 @@ namespace TrainingPlan.FramePlan
             this.uMainSession.Size = new System.Drawing.Size(294, 21);
             this.uMainSession.TabIndex = 0;
             this.uMainSession.Load += new System.EventHandler(this.uMainSession_Load);
+            this.uMainSession.EditValueChanged += new Control.ULookUpEdit.EditValueChangedDelegate(this.lookup_EditValueChanged);
             // 
             // UMainSessionStatus
             // 
