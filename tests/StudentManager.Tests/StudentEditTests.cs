@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySqlConnector;
 using Xunit;
 using Screen = TestHelpers.Screen;
 
@@ -60,6 +63,68 @@ namespace StudentManager.Tests
                 Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID = @p0", p + "H");
                 Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course);
                 Screen.Sql("DELETE FROM SIM_Office WHERE OfficeID = @p0", office);
+            }
+        }
+
+        /// <summary>
+        /// Hồ sơ học viên: when the delete of one of two selected students fails (another user's
+        /// transaction holds its row), the delete is undone as a whole: neither student is marked
+        /// deleted and both stay in the list.
+        /// </summary>
+        [Fact]
+        public void StudentEdit_FailedMultiDeleteKeepsAll()
+        {
+            string p = Screen.Unique("HV"), office = new Random().Next(100000, 999999).ToString(), course = new Random().Next(1000000, 9999999).ToString();
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_Office (OfficeID, OfficeName, IsActived) VALUES (@p0, @p1, 1)", office, "Cơ sở " + p);
+                Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName, StartAt, IsActived) VALUES (@p0, @p1, '2024-03-01', 1)", course, "Khoá " + p);
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, CourseID, OfficeID, ClassType, IsCollecting, IsTempClass, IsActived) " +
+                    "VALUES (@p0, @p0, @p1, @p2, 0, 0, 0, 1)", p + "L", course, office);
+                for (int i = 1; i <= 2; i++)
+                    Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, ClassID, Status) VALUES (@p0, 'Lê Văn', 'Hải', @p1, 0)", p + "L.00" + i, p + "L");
+                Service.SIM_CourseService.HaveNewData = Service.SIM_OfficeService.HaveNewData = true;
+                Form form = Screen.Open("StudentManager.Student.frmStudentEdit");
+                UClassSearch(form, office, course);
+                DataTable before = Screen.Table(form);
+                Screen.Click(form, "btnSearch_Click");
+                Screen.Pump(() => Screen.Table(form) != before && Screen.Table(form).Rows.Count == 2);
+                DevExpress.XtraGrid.Views.Grid.GridView gv = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
+                gv.SelectAll();
+                // Another user's open transaction changes the student deleted last and, once the
+                // delete waits for it, asks for the one deleted first: the server ends the smaller
+                // transaction, the delete's, as a deadlock.
+                object last = gv.GetDataRow(0)["StudentID"], first = gv.GetDataRow(1)["StudentID"];
+                using (MySqlConnection other = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["DefaultConnectionString"].ConnectionString))
+                {
+                    other.Open();
+                    using (MySqlTransaction hold = other.BeginTransaction())
+                    {
+                        Run(hold, "UPDATE SIM_Student SET Tel = 'x' WHERE StudentID = @p0; INSERT INTO SIM_Student (ClassID) VALUES (@p1), (@p1), (@p1)", last, p + "T");
+                        Task ask = Task.Run(() => { Thread.Sleep(3000); Run(hold, "SELECT * FROM SIM_Student WHERE StudentID = @p0 FOR UPDATE", first); });
+                        Assert.Contains("Việc xoá thông tin bị lỗi!", Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnDelete_Click")));
+                        ask.Wait();
+                    }
+                }
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Student WHERE ClassID = @p0 AND IsDeleted = 1", p + "L")));
+                Assert.Equal(2, Screen.Table(form).Select().Length);
+                form.Close();
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM SIM_Student WHERE ClassID = @p0", p + "L");
+                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID = @p0", p + "L");
+                Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course);
+                Screen.Sql("DELETE FROM SIM_Office WHERE OfficeID = @p0", office);
+            }
+        }
+
+        private static void Run(MySqlTransaction transaction, string sql, params object[] values)
+        {
+            using (MySqlCommand command = new MySqlCommand(sql, transaction.Connection, transaction))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                command.ExecuteNonQuery();
             }
         }
 

@@ -357,16 +357,17 @@ namespace StudentManager.Student
                     else
                     {
                         Libs.ErrorManager.Error("Việc xoá thông tin bị lỗi!");
-                        // Stops at the first failed delete; rows already deleted in this loop stay
-                        // removed from the grid, and the transaction is still committed below.
-                        break;
+                        // Stops at the first failed delete: the failed Delete has rolled back the
+                        // whole transaction, so nothing is committed and the list is loaded again
+                        // to bring back the rows already removed in this loop.
+                        LoadData();
+                        return false;
                     }
                 }
                 else
                     MessageManager.Warning("Bạn không có quyền xóa lớp '" + row["ClassID"].ToString() + "'!");
             }
-            // Commit runs whether the loop finished or broke early, and the method always reports
-            // true to the caller.
+            // Reached only when every permitted row was deleted.
             itemStudentEditing.CommitTransaction();
             return true;
         }
