@@ -175,9 +175,10 @@ namespace SimsSystem
         private void frmLockCourse_Load(object sender, EventArgs e)
         {
             SetToolTip();
-            LoadReferenceData();
-            // The office and branch filters are applied to uCourse after its data has loaded.
+            // The office and branch filters are set before uCourse loads, so no course outside
+            // them is shown or picked as the default.
             CheckPermission();
+            LoadReferenceData();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -294,5 +294,40 @@ namespace SimsSystem.Tests
             }
             finally { Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course.ToString()); }
         }
+
+        /// <summary>
+        /// Khoá báo cáo for a user whose edit right holds one campus: the default course of another
+        /// campus is not chosen for him, so he cannot lock it.
+        /// </summary>
+        [Fact]
+        public void LockCourseDoesNotChooseACourseOutsideTheUsersCampus()
+        {
+            int course = 980000 + new Random().Next(9999);
+            Screen.Sql("INSERT INTO SIM_Course (CourseID, CourseName, OfficeID, IsDefault, IsActived) VALUES (@p0, @p1, 98765, 1, 1)", course.ToString(), "Khoá " + course);
+            DataTable offices = Libs.UserSession.PermissionForOffice, branches = Libs.UserSession.PermissionForSpecialBranch;
+            try
+            {
+                DataTable office = new DataTable(), branch = new DataTable();
+                office.Columns.Add("PermissionID"); office.Columns.Add("OfficeID");
+                branch.Columns.Add("PermissionID"); branch.Columns.Add("SpecialBranchID");
+                office.Rows.Add(SimsSystem.frmLockCourse.PERMISSION_EDIT, "1");
+                Libs.UserSession.Username = "nhanvien";
+                Libs.UserSession.PermissionForOffice = office;
+                Libs.UserSession.PermissionForSpecialBranch = branch;
+                SimsService.SIM_CourseService.HaveNewData = true;
+                Form form = Load("SimsSystem.frmLockCourse");
+                int? chosen = Screen.Get<DeclarationManager.Education.UCourse>(form, "uCourse").CourseID;
+                form.Close();
+                Assert.NotEqual((int?)course, chosen);
+            }
+            finally
+            {
+                Libs.UserSession.Username = "administrator";
+                Libs.UserSession.PermissionForOffice = offices;
+                Libs.UserSession.PermissionForSpecialBranch = branches;
+                Screen.Sql("DELETE FROM SIM_Course WHERE CourseID = @p0", course.ToString());
+                SimsService.SIM_CourseService.HaveNewData = true;
+            }
+        }
     }
 }
