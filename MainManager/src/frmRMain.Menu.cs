@@ -592,17 +592,17 @@ namespace MainManager
                 notifyIcon1.BalloonTipTitle = "Thông báo";
                 notifyIcon1.BalloonTipText = "Bạn chưa chấm giờ dạy giảng viên hôm nay!";
                 trayMenuShowForm.Text = "Chấm giờ giảng";
+                notifyIcon1.Visible = true;
                 // The balloon asks to stay up for 3000 ms; Windows may shorten or lengthen that.
                 notifyIcon1.ShowBalloonTip(3000);
-                notifyIcon1.Visible = true;
             }
             else if (e.KeyData == Keys.F11)
             {
                 notifyIcon1.BalloonTipTitle = "Thông báo";
                 notifyIcon1.BalloonTipText = "Đã có một số môn kết thúc nhưng chưa sắp lịch thi!";
                 trayMenuShowForm.Text = "Xem tiến độ đào tạo";
-                notifyIcon1.ShowBalloonTip(3000);
                 notifyIcon1.Visible = true;
+                notifyIcon1.ShowBalloonTip(3000);
             }
         }
 
