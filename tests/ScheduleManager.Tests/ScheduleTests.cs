@@ -128,6 +128,39 @@ namespace ScheduleManager.Tests
         }
 
         /// <summary>
+        /// Xếp TKB tự động with the subject's one room open to several classes at once, and another
+        /// room before it in the list: the class's main room is recorded at that room's place in the
+        /// room grid, not at the first room's.
+        /// </summary>
+        [Fact]
+        public void AutoSchedulingRecordsTheSharedRoomAtItsOwnPlace()
+        {
+            string p = Screen.Unique("K");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                Screen.Sql("UPDATE SIM_Room SET AllowDuplicateScheduling = 1 WHERE RoomID = @p0", p + "R");
+                Screen.Sql("INSERT INTO SIM_Room (RoomID, RoomName, SizeForLearning, IsActived, AllowScheduling, AllowDuplicateScheduling, IsPracticeRoom) VALUES (@p0, @p0, 40, 1, 1, 0, 0)", p + "A");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, ''); SELECT LAST_INSERT_ID()", year, p + "L", p + "S"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 5)", cs, year);
+
+                Form form = Open("ScheduleManager.Scheduling.frmAutoScheduling");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<DevExpress.XtraEditors.CheckedListBoxControl>(form, "clbWeek").SetItemChecked(0, true);
+                Screen.Click(form, "btnProcess_Click");
+                Screen.Pump(() => Screen.Table(form) != null);
+                DataRow planned = Screen.Table(form).Rows[0];
+                DataRow room = Screen.Get<DataTable>(form, "dtbRoomList").Select("RoomID = '" + p + "R'")[0];
+                form.Close();
+                Assert.Equal(p + "R", planned["MainRoom"]);
+                Assert.Equal(Convert.ToInt32(room["RoomIndex"]), Convert.ToInt32(planned["MainRoomIndex"]));
+            }
+            finally { Clean(year, p); }
+        }
+
+        /// <summary>
         /// The clash check of a lesson moved or pasted (SIM_ScheduleDAO.CheckFreeTime, run by the
         /// week and semester schedules): a teacher or a room already taken at that period of the
         /// day is refused with its name; the lessons being moved themselves, another period or a

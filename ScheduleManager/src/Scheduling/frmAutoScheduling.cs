@@ -1068,7 +1068,10 @@ namespace ScheduleManager.Scheduling
             if (classSubject.RoomIndex >= 0)
             {
                 if (classSubject.AllowDuplicateScheduling)
+                {
+                    roomIndex = classSubject.RoomIndex;
                     return classSubject.TeachingAt;
+                }
                 else if (IsFreeRoom(classSubject.RoomIndex + t1, classSubject.RoomIndex + t2, j))
                 {
                     roomIndex = classSubject.RoomIndex;
@@ -1091,7 +1094,10 @@ namespace ScheduleManager.Scheduling
                 {
                     // Rooms that allow duplicate scheduling are returned without a free check.
                     if (Convert.ToBoolean(dtr["AllowDuplicateScheduling"]))
+                    {
+                        roomIndex = Convert.ToInt32(dtr["RoomIndex"]);
                         return roomID;
+                    }
 
                     index = Convert.ToInt32(dtr["RoomIndex"]);
                     if (IsFreeRoom(index + t1, index + t2, j))
