@@ -281,8 +281,9 @@ namespace ScheduleManager
                         dr0["Day" + i.ToString()] = idx;
                     }
 
-                    // RowIndex is the row's position when the table is built. FindPosition reads
-                    // it back from the focused grid row to find that row in dtbClass.
+                    // RowIndex is the row's position when the table is built. HiddenData removes
+                    // unchecked sessions afterwards, so FindPosition takes the focused row's
+                    // current position in dtbClass instead.
                     dr0["RowIndex"] = idxBeginClassSession + idx;
                     dr0["IsHidden"] = 0;
 
@@ -999,7 +1000,7 @@ namespace ScheduleManager
             if (dr == null) return false;
             if (fieldName.Contains("Day"))
             {
-                int row = Convert.ToInt32(dr["RowIndex"]);
+                int row = dtbClass.Rows.IndexOf(dr);
                 if (row < 0) return false;
 
                 DataRow drEdit = dtbClass.Rows[row];

@@ -161,6 +161,41 @@ namespace ScheduleManager.Tests
         }
 
         /// <summary>
+        /// TKB tuần của lớp with Sáng unchecked: Xoá on an afternoon lesson deletes that lesson.
+        /// </summary>
+        [Fact]
+        public void LessonDeletedFromTheWeekScheduleWithoutMorningsIsTheFocusedOne()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("D");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy, TeachingAtRoom) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, @p3, @p4); SELECT LAST_INSERT_ID()", year, p + "L", p + "S", p + "T", p + "R"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 1)", cs, year);
+                long id = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Schedule (YearID, Semester, Week, Day, Date, LessionTime, ClassID, ClassSubjectID, SubjectID, TeacherID, RoomID, IsPractice) " +
+                    "VALUES (@p0, 1, 0, 2, '2030-09-04', 7, @p1, @p2, @p3, @p4, @p5, 0); SELECT LAST_INSERT_ID()", year, p + "L", cs, p + "S", p + "T", p + "R"));
+                Form form = Open("ScheduleManager.frmScheduleOfClass");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<ULookUpEdit>(form, "lookupWeek").EditValue = 0;
+                Screen.Get<DgCheckEdit>(form, "chkIsMorning").Checked = false;
+                Screen.Get<DgCheckEdit>(form, "chkIsShowEmptyRow").Checked = true;
+                Screen.Click(form, "btnProcess_Click");
+                // Lesson 7 is the second row once the six morning rows are gone.
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 12 && Screen.Table(form).Rows[1]["Day2"].ToString().Contains(p + "S"));
+                DgGridView gvData = Screen.Get<DgGridView>(form, "gvData");
+                gvData.FocusedRowHandle = 1;
+                gvData.FocusedColumn = gvData.Columns["Day2"];
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "mnuItemDelete_Click"));
+                form.Close();
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Schedule WHERE ScheduleID = @p0", id)));
+            }
+            finally { Clean(year, p); }
+        }
+
+        /// <summary>
         /// The clash check of a lesson moved or pasted (SIM_ScheduleDAO.CheckFreeTime, run by the
         /// week and semester schedules): a teacher or a room already taken at that period of the
         /// day is refused with its name; the lessons being moved themselves, another period or a
