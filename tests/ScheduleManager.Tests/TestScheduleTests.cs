@@ -213,5 +213,51 @@ namespace ScheduleManager.Tests
             }
             finally { Clean(year, p); }
         }
+
+        /// <summary>
+        /// Hệ số giảng viên, one row given 1.5 and another whose Hệ số is typed then cleared: the save
+        /// reports the fault, keeps nothing of the batch and leaves no transaction open.
+        /// </summary>
+        [Fact]
+        public void TeachingTimeCoefficient_ARowWithoutACoefficientSavesNothing()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("TN");
+            int year = Setup(p);
+            try
+            {
+                foreach (string c in new[] { p + "C0", p + "C1" })
+                {
+                    Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ScienceID, ClassSize, ClassType, IsActived) VALUES (@p0, @p0, @p1, 30, 1, 1)", c, p);
+                    Screen.Sql("INSERT INTO SIM_Schedule (Day, Date, Week, LessionTime, ClassID, SubjectID, YearID, Semester, TeacherID, Done) " +
+                        "VALUES (0, '2030-09-09', 1, 0, @p0, @p1, @p2, 1, @p3, 1)", c, p + "S", year, p + "T1");
+                }
+                Service.SIM_TeacherService.HaveNewData = true;
+
+                Form form = Load("ScheduleManager.Teaching.frmTeachingTimeCoefficientDetail");
+                SetYear(form, "uYearSemester", year);
+                Screen.Set(form, "lookupTeacherID", p + "T1");
+                Screen.Answering(DialogResult.No, () => Screen.Click(form, "btnSearch_Click"));
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 2);
+                Control.DgGridView gvData = Screen.Get<Control.DgGridView>(form, "gvData");
+                Action<int, object> type = (handle, value) =>
+                {
+                    gvData.FocusedRowHandle = handle;
+                    gvData.GetFocusedDataRow()["Coefficient"] = value;
+                    Screen.Call(form, "gvData_ValidateRow", null, null);
+                };
+                // The user types 1.5 in the first row's Hệ số, then 2 in the second row's, and clears it again.
+                type(0, 1.5m);
+                type(1, 2m);
+                type(1, DBNull.Value);
+                var texts = Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                form.Close();
+                Assert.Contains("Cập nhật hệ số giờ giảng bị lỗi!", texts);
+                // A batch left open would hold the row written first, and this delete would wait for it.
+                Screen.Sql("SET SESSION innodb_lock_wait_timeout = 2; DELETE FROM SIM_TeachingTimeCoefficient WHERE YearID = @p0", year);
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_TeachingTimeCoefficient WHERE YearID = @p0", year)));
+            }
+            finally { Clean(year, p); }
+        }
     }
 }

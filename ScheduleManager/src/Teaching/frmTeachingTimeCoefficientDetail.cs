@@ -302,48 +302,59 @@ namespace ScheduleManager.Teaching
             objNew.YearID = intYearID;
             objNew.Semester = intSemester;
             objNew.BeginTransaction();
-            for (int i = 0; i < gvData.RowCount; i++)
+            try
             {
-                DataRow row = gvData.GetDataRow(i);
-                // Only rows flagged by gvData_ValidateRow are written. Unchanged rows are never
-                // sent.
-                if (row["IsEdit"].ToString() == "1")
+                for (int i = 0; i < gvData.RowCount; i++)
                 {
-                    
-                    // One object is reused for every row. YearID and Semester are set once above,
-                    // and the key and audit fields are overwritten on each pass.
-                    objNew.TeacherID = row["TeacherID"].ToString();
-                    objNew.SubjectID = row["SubjectID"].ToString();
-                    objNew.ClassID = row["ClassID"].ToString();
-                    
-                    objNew.TeachingTimeCoefficient = Convert.ToDecimal(row["Coefficient"]);
-
-                    // An empty TeachingTimeCoefficient means no record is stored yet, so the row
-                    // is added. Otherwise the original creator and creation date are carried over
-                    // and only the updater changes.
-                    if (row["TeachingTimeCoefficient"].ToString() == "")
+                    DataRow row = gvData.GetDataRow(i);
+                    // Only rows flagged by gvData_ValidateRow are written. Unchanged rows are never
+                    // sent.
+                    if (row["IsEdit"].ToString() == "1")
                     {
-                        objNew.CreatedUser = UserSession.Username;
-                        if (!objNew.Add())
+                    
+                        // One object is reused for every row. YearID and Semester are set once above,
+                        // and the key and audit fields are overwritten on each pass.
+                        objNew.TeacherID = row["TeacherID"].ToString();
+                        objNew.SubjectID = row["SubjectID"].ToString();
+                        objNew.ClassID = row["ClassID"].ToString();
+                    
+                        objNew.TeachingTimeCoefficient = Convert.ToDecimal(row["Coefficient"]);
+
+                        // An empty TeachingTimeCoefficient means no record is stored yet, so the row
+                        // is added. Otherwise the original creator and creation date are carried over
+                        // and only the updater changes.
+                        if (row["TeachingTimeCoefficient"].ToString() == "")
                         {
-                            ErrorManager.Error("Cập nhật hệ số giờ giảng bị lỗi!");
-                            // Returns before CommitTransaction, so nothing in this batch is
-                            // committed when any row fails.
-                            return false;
+                            objNew.CreatedUser = UserSession.Username;
+                            if (!objNew.Add())
+                            {
+                                ErrorManager.Error("Cập nhật hệ số giờ giảng bị lỗi!");
+                                // Returns before CommitTransaction, so nothing in this batch is
+                                // committed when any row fails.
+                                return false;
+                            }
+                        }
+                        else
+                        {
+                            objNew.CreatedUser = row["CreatedUser"].ToString();
+                            objNew.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
+                            objNew.UpdatedUser = UserSession.Username;
+                            if (!objNew.Update())
+                            {
+                                ErrorManager.Error("Cập nhật hệ số giờ giảng bị lỗi!");
+                                return false;
+                            }                        
                         }
                     }
-                    else
-                    {
-                        objNew.CreatedUser = row["CreatedUser"].ToString();
-                        objNew.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
-                        objNew.UpdatedUser = UserSession.Username;
-                        if (!objNew.Update())
-                        {
-                            ErrorManager.Error("Cập nhật hệ số giờ giảng bị lỗi!");
-                            return false;
-                        }                        
-                    }
                 }
+            }
+            catch
+            {
+                // A row whose values cannot be read (e.g. a cleared Hệ số) ends the batch: the
+                // rows written so far are rolled back and the connection is released.
+                objNew.RollBackTransaction();
+                ErrorManager.Error("Cập nhật hệ số giờ giảng bị lỗi!");
+                return false;
             }
             objNew.CommitTransaction();
             // The flags are cleared only after the whole batch is committed.
