@@ -20,6 +20,7 @@ namespace Core
         private MySqlConnection _connection;
         private MySqlCommand _command;
         private MySqlTransaction _trans = null;
+        private string _transName;
 
         public MariaDB()
             : this(ConnectionManager.GetCurrentConnectionString())
@@ -143,17 +144,27 @@ namespace Core
         }
 
         /// <summary>
-        /// MariaDB transactions have no name: savedPoint is not used.
+        /// Begins a transaction, or sets a savepoint of that name inside the transaction already open.
+        /// MariaDB transactions have no name: the name they were begun with stands for the whole.
         /// </summary>
         public void BeginTransaction(string savedPoint)
         {
             Connect();
-            _trans = _connection.BeginTransaction();
+            if (_trans != null && _trans.Connection != null)
+                _trans.Save(savedPoint);
+            else
+            {
+                _trans = _connection.BeginTransaction();
+                _transName = savedPoint;
+            }
         }
 
         public void RollbackTransaction(string savedPoint)
         {
-            _trans.Rollback();
+            if (savedPoint == _transName)
+                _trans.Rollback();
+            else
+                _trans.Rollback(savedPoint);
         }
         #endregion
 

@@ -221,14 +221,18 @@ namespace Core
         }
 
         /// <summary>
-        /// Opens the connection if needed and replaces any previous _trans reference.
+        /// Opens the connection if needed and begins a transaction of that name, or sets a savepoint
+        /// of that name inside the transaction already open.
         /// </summary>
         public void BeginTransaction(string savedPoint)
         {
             try
             {
                 Connect();
-                _trans = _connection.BeginTransaction(savedPoint);
+                if (_trans != null && _trans.Connection != null)
+                    _trans.Save(savedPoint);
+                else
+                    _trans = _connection.BeginTransaction(savedPoint);
             }
             catch (Exception)
             {

@@ -119,5 +119,37 @@ namespace Data.Tests
                 db.Disconnect();
             }
         }
+
+        [Fact]
+        public void CoreDataFactory_SavepointInsideAnOpenTransactionUndoesOnlyWhatCameAfterIt()
+        {
+            string strTitle = "Savepoint " + Guid.NewGuid().ToString("N");
+            IDB db = new DataFactory();
+            Func<object> count = () =>
+            {
+                db.PrepairQuery("SELECT COUNT(*) FROM SYS_ErrorLog WHERE ErrorLogTitle LIKE @Title");
+                db.AddParameter("@Title", strTitle + "%");
+                return Convert.ToInt32(db.ExecScalar());
+            };
+            try
+            {
+                db.BeginTransaction();
+                db.PrepairSP("SYS_ErrorLog_ADD");
+                db.AddParameter("@ErrorLogTitle", strTitle + " 1");
+                db.ExecScalar();
+                db.BeginTransaction("BeforeSecond");
+                db.PrepairSP("SYS_ErrorLog_ADD");
+                db.AddParameter("@ErrorLogTitle", strTitle + " 2");
+                db.ExecScalar();
+                db.RollbackTransaction("BeforeSecond");
+                Assert.Equal(1, count());
+                db.RollbackTransaction();
+                Assert.Equal(0, count());
+            }
+            finally
+            {
+                db.Disconnect();
+            }
+        }
     }
 }
