@@ -396,6 +396,52 @@ namespace StudentManager.Tests
             }
         }
 
+        /// <summary>
+        /// Đăng ký học phần (43), both students added to the book's class subject and to a second one
+        /// whose fee was never set: the save reports the fault, keeps nothing and leaves no
+        /// transaction open.
+        /// </summary>
+        [Fact]
+        public void ClassSubject43WithoutAFeeRegistersNothing()
+        {
+            using (Book book = new Book())
+            {
+                string level = book.Prefix + "T", subject = book.SubjectID + "2";
+                Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName, RegulationID) VALUES (@p0, 'Cao đẳng', 43)", level);
+                Screen.Sql("UPDATE SIM_Class SET IsRegulation43 = 1, TrainingLevelID = @p1, TrainingType = 'CQ' WHERE ClassID = @p0", book.ClassID, level);
+                Screen.Sql("INSERT INTO SIM_Subject (SubjectID, SubjectName, SubjectShortName, SpecialType, IsTextMark, IsPractice, TheoryRatio, PracticeRatio, Mark1Number, Mark2Number) VALUES (@p0, @p1, @p0, 0, 0, 0, 1, 1, 2, 1)", subject, "Môn " + subject);
+                Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TestQuantity, UnitText, Mark1Number, Mark2Number, IsLocked, IsOldData, TeachingBy) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, 2, 2, 2, 1, 0, 0, '')", book.Year, book.ClassID, subject);
+                Form form = Screen.Open("StudentManager.Learning.frmRegisterClassSubject43");
+                try
+                {
+                    DeclarationManager.Education.UScienceCourseTypeLevelV kind = Screen.Get<DeclarationManager.Education.UScienceCourseTypeLevelV>(form, "uScienceCourseTypeLevel");
+                    kind.TrainingLevelIDEditValue = level;
+                    kind.TrainingTypeEditValue = "CQ";
+                    DeclarationManager.Education.UYearSemester term = Screen.Get<DeclarationManager.Education.UYearSemester>(form, "uYearSemester");
+                    term.YearIDEditValue = book.Year;
+                    term.SemesterEditValue = 1;
+                    Screen.Click(form, "btnSearch_Click");
+                    DataTable subjects = (DataTable)Screen.Get<DevExpress.XtraGrid.GridControl>(form, "gcClassSubject").DataSource;
+                    foreach (DataRow row in subjects.Rows) row["IsSelected"] = true;
+                    Screen.Click(form, "btnAddAll_Click");
+                    var texts = Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                    Assert.Contains("Việc đăng ký học phần bị lỗi!", texts);
+                    // A save left open would hold the rows written first, and this delete would wait for them.
+                    Screen.Sql("SET SESSION innodb_lock_wait_timeout = 2; DELETE FROM SIM_SubjectMark WHERE SubjectID = @p0", book.SubjectID);
+                    Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_SubjectMark WHERE SubjectID IN (@p0, @p1)", book.SubjectID, subject)));
+                }
+                finally
+                {
+                    form.Close();
+                    Screen.Sql("DELETE FROM SIM_SubjectMark WHERE SubjectID = @p0", subject);
+                    Screen.Sql("DELETE FROM SIM_Class_Subject WHERE SubjectID = @p0", subject);
+                    Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0", subject);
+                    Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", level);
+                }
+            }
+        }
+
         [Fact]
         public void StudentsRegisteredToLogicClass()
         {

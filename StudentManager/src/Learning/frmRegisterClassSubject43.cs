@@ -1006,8 +1006,10 @@ namespace StudentManager.Learning
             }
             SIM_SubjectMark objSubjectMark = new SIM_SubjectMark();
             objSubjectMark.BeginTransaction();
-            foreach (DataRow dr in dtbData.Rows)
+            try
             {
+                foreach (DataRow dr in dtbData.Rows)
+                {
                     //Nếu là record cũ và bị xóa
                     if (dr["SubjectMarkID"].ToString() != "" && dr["IsDel"].ToString()== "1")
                     {
@@ -1073,6 +1075,15 @@ namespace StudentManager.Learning
                             return false;
                         }
                     }
+                }
+            }
+            catch
+            {
+                // A row that cannot be read (e.g. a class subject without a fee) ends the save:
+                // the rows written so far are rolled back and the connection is released.
+                objSubjectMark.RollBackTransaction();
+                ErrorManager.Error("Việc đăng ký học phần bị lỗi!");
+                return false;
             }
             objSubjectMark.CommitTransaction();
             return true;
