@@ -556,12 +556,13 @@ namespace ScheduleManager
                         {
                             // Pending AddLession lessons fill the rows below the last written one
                             // in the previous day column. AddLession 2 after lesson 3 fills
-                            // lessons 4 and 5.
+                            // lessons 4 and 5. The edit table gets the ScheduleID of the row above.
                             intRow++;
                             if (dtbClass.Rows[intRow][oldColumn].ToString().Length > 3)
                                 dtbClass.Rows[intRow][oldColumn] = dtbClass.Rows[intRow][oldColumn] + "\r\n" + oldContent;
                             else
                                 dtbClass.Rows[intRow][oldColumn] = oldContent;
+                            dtbClassForEdit.Rows[intRow][oldColumn] = dtbClassForEdit.Rows[intRow - 1][oldColumn];
                         }
 
 
@@ -692,6 +693,7 @@ namespace ScheduleManager
                         dtbClass.Rows[intRow][oldColumn] = dtbClass.Rows[intRow][oldColumn] + "\r\n" + oldContent;
                     else
                         dtbClass.Rows[intRow][oldColumn] = oldContent;
+                    dtbClassForEdit.Rows[intRow][oldColumn] = dtbClassForEdit.Rows[intRow - 1][oldColumn];
                 }
 
             }

@@ -196,6 +196,44 @@ namespace ScheduleManager.Tests
         }
 
         /// <summary>
+        /// TKB tuần của lớp: Xoá on a lesson that runs one lesson on (AddLession 1) deletes that
+        /// lesson only; another class's lesson whose ScheduleID is the number of the extra lesson stays.
+        /// </summary>
+        [Fact]
+        public void LessonWithAnAddedLessonDeletedFromTheWeekScheduleLeavesOtherLessons()
+        {
+            Screen.LoginAsAdministrator();
+            string p = Screen.Unique("A");
+            int year = NewYear();
+            try
+            {
+                Data(p, p + "T", p + "R");
+                Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsActived, AllowScheduling, ClassSize) VALUES (@p0, @p1, @p0, 0, 1, 1, 30)", p + "M", "Lớp " + p + "M");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy, TeachingAtRoom) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, @p3, @p4); SELECT LAST_INSERT_ID()", year, p + "L", p + "S", p + "T", p + "R"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 2)", cs, year);
+                long id = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Schedule (YearID, Semester, Week, Day, Date, LessionTime, ClassID, ClassSubjectID, SubjectID, TeacherID, RoomID, IsPractice, AddLession) " +
+                    "VALUES (@p0, 1, 0, 2, '2030-09-04', 1, @p1, @p2, @p3, @p4, @p5, 0, 1); SELECT LAST_INSERT_ID()", year, p + "L", cs, p + "S", p + "T", p + "R"));
+                // The added lesson is shown at lesson 2 of the morning.
+                Screen.Sql("INSERT INTO SIM_Schedule (ScheduleID, YearID, Semester, Week, Day, Date, LessionTime, ClassID, SubjectID, TeacherID, RoomID, IsPractice) " +
+                    "VALUES (2, @p0, 1, 0, 4, '2030-09-06', 4, @p1, @p2, @p3, @p4, 0)", year, p + "M", p + "S", p + "T", p + "R");
+                Form form = Open("ScheduleManager.frmScheduleOfClass");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<ULookUpEdit>(form, "lookupWeek").EditValue = 0;
+                Screen.Get<DgCheckEdit>(form, "chkIsShowEmptyRow").Checked = true;
+                Screen.Click(form, "btnProcess_Click");
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 18 && Screen.Table(form).Rows[2]["Day2"].ToString().Contains(p + "S"));
+                DgGridView gvData = Screen.Get<DgGridView>(form, "gvData");
+                gvData.FocusedRowHandle = 1;
+                gvData.FocusedColumn = gvData.Columns["Day2"];
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "mnuItemDelete_Click"));
+                form.Close();
+                Assert.Equal(new[] { 0L, 1L }, new[] { Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Schedule WHERE ScheduleID = @p0", id)), Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_Schedule WHERE ScheduleID = 2")) });
+            }
+            finally { Clean(year, p); }
+        }
+
+        /// <summary>
         /// The clash check of a lesson moved or pasted (SIM_ScheduleDAO.CheckFreeTime, run by the
         /// week and semester schedules): a teacher or a room already taken at that period of the
         /// day is refused with its name; the lessons being moved themselves, another period or a
