@@ -847,9 +847,6 @@ namespace ScheduleManager
             // written with the full rowspan.
             for (int iRow = intRowCount - 1; iRow >= 0; iRow--)
             {
-                // Only the first row of each six-row session is written.
-                if (iRow % 6 != 0)
-                    continue;
                 DataRow dr = dtbClass.Rows[iRow];
                 if (Convert.ToBoolean(dr["IsHidden"]))
                     continue;
@@ -875,8 +872,8 @@ namespace ScheduleManager
                     if (iColumn == 4)
                         str = szTiet.ToString();
                     // A cell equal to the one above, where that row is not hidden, is not written;
-                    // its counter grows and the cell above carries the rowspan. Every written row
-                    // starts a session, so only columns before index 5 can merge here.
+                    // its counter grows and the cell above carries the rowspan. At the start of a
+                    // session only columns before index 5 merge with the session above.
                     if (iRow > 0 && (iRow % 6 != 0 || iColumn < 5) && dr[iColumn].ToString() == dtbClass.Rows[iRow - 1][iColumn].ToString() && !Convert.ToBoolean(dtbClass.Rows[iRow - 1]["IsHidden"]))
                     {
                         arrRepeatColumns[iColumn]++;

@@ -234,6 +234,42 @@ namespace ScheduleManager.Tests
         }
 
         /// <summary>
+        /// TKB tuần của lớp, In: the printed week holds every lesson of a session, not only its first.
+        /// </summary>
+        [Fact]
+        public void PrintedWeekScheduleHoldsTheLaterLessonsOfASession()
+        {
+            string p = Screen.Unique("P");
+            int year = NewYear();
+            string file = null;
+            try
+            {
+                Data(p, p + "T", p + "R");
+                long cs = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Class_Subject (Semester, YearID, ClassID, SubjectID, TheoryQuantity, PracticeQuantity, TeachingBy, TeachingAtRoom) " +
+                    "VALUES (1, @p0, @p1, @p2, 30, 0, @p3, @p4); SELECT LAST_INSERT_ID()", year, p + "L", p + "S", p + "T", p + "R"));
+                Screen.Sql("INSERT INTO SIM_WeekDetailPlan (Week, ClassSubjectID, IsPractice, YearID, Quantity) VALUES (0, @p0, 0, @p1, 1)", cs, year);
+                Screen.Sql("INSERT INTO SIM_Schedule (YearID, Semester, Week, Day, Date, LessionTime, ClassID, ClassSubjectID, SubjectID, TeacherID, RoomID, IsPractice) " +
+                    "VALUES (@p0, 1, 0, 2, '2030-09-04', 2, @p1, @p2, @p3, @p4, @p5, 0)", year, p + "L", cs, p + "S", p + "T", p + "R");
+                Form form = Open("ScheduleManager.frmScheduleOfClass");
+                ChooseClass(form, year, p + "L");
+                Screen.Get<ULookUpEdit>(form, "lookupWeek").EditValue = 0;
+                Screen.Click(form, "btnProcess_Click");
+                Screen.Pump(() => Screen.Table(form) != null && Screen.Table(form).Rows.Count == 18 && Screen.Table(form).Rows[2]["Day2"].ToString().Contains(p + "S"));
+                file = Screen.Get<ULookUpEdit>(form, "lookupWeek").Text + "_ScheduleOfClass.htm";
+                // The written page is then opened with the system's browser, which this machine lacks.
+                try { Screen.Click(form, "mnuItemPrint_Click"); }
+                catch (System.ComponentModel.Win32Exception) { }
+                form.Close();
+                Assert.Contains(p + "R<br>" + p + "T", System.IO.File.ReadAllText(file));
+            }
+            finally
+            {
+                if (file != null) System.IO.File.Delete(file);
+                Clean(year, p);
+            }
+        }
+
+        /// <summary>
         /// The clash check of a lesson moved or pasted (SIM_ScheduleDAO.CheckFreeTime, run by the
         /// week and semester schedules): a teacher or a room already taken at that period of the
         /// day is refused with its name; the lessons being moved themselves, another period or a
