@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Collections;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -364,8 +365,8 @@ namespace Libs
 
         /// <summary>
         /// Null becomes an empty string, and the input is trimmed. Single quotes are doubled for
-        /// SQL literals, and some keywords followed by a space or % are removed. The matching is
-        /// case-sensitive.
+        /// SQL literals, and some keywords followed by a space or % are removed where they start a
+        /// word, so "model " or "Sunset " stay whole. The matching is case-sensitive.
         /// </summary>
         public static string FilterSQLParamater(string strParam)
         {
@@ -377,22 +378,22 @@ namespace Libs
                 strRet = strRet.Replace("'", "''");
                 strRet = strRet.Replace(";", "");
                 strRet = strRet.Replace("--", "");
-                strRet = strRet.Replace("delete ", "");
-                strRet = strRet.Replace("del ", "");
-                strRet = strRet.Replace("set ", "");
-                strRet = strRet.Replace("drop ", "");
-                strRet = strRet.Replace("update ", "");
-                strRet = strRet.Replace("select ", "");
-                strRet = strRet.Replace("exec ", "");
-                strRet = strRet.Replace("execute ", "");
-                strRet = strRet.Replace("delete%", "");
-                strRet = strRet.Replace("del%", "");
-                strRet = strRet.Replace("set%", "");
-                strRet = strRet.Replace("drop%", "");
-                strRet = strRet.Replace("update%", "");
-                strRet = strRet.Replace("select%", "");
-                strRet = strRet.Replace("exec%", "");
-                strRet = strRet.Replace("execute%", "");
+                strRet = Regex.Replace(strRet, @"\bdelete ", "");
+                strRet = Regex.Replace(strRet, @"\bdel ", "");
+                strRet = Regex.Replace(strRet, @"\bset ", "");
+                strRet = Regex.Replace(strRet, @"\bdrop ", "");
+                strRet = Regex.Replace(strRet, @"\bupdate ", "");
+                strRet = Regex.Replace(strRet, @"\bselect ", "");
+                strRet = Regex.Replace(strRet, @"\bexec ", "");
+                strRet = Regex.Replace(strRet, @"\bexecute ", "");
+                strRet = Regex.Replace(strRet, @"\bdelete%", "");
+                strRet = Regex.Replace(strRet, @"\bdel%", "");
+                strRet = Regex.Replace(strRet, @"\bset%", "");
+                strRet = Regex.Replace(strRet, @"\bdrop%", "");
+                strRet = Regex.Replace(strRet, @"\bupdate%", "");
+                strRet = Regex.Replace(strRet, @"\bselect%", "");
+                strRet = Regex.Replace(strRet, @"\bexec%", "");
+                strRet = Regex.Replace(strRet, @"\bexecute%", "");
 
             }
             catch (Exception)

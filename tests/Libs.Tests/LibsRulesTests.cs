@@ -29,6 +29,13 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void FilterSQLParamater_KeepsWordsThatOnlyEndLikeAKeyword()
+        {
+            Assert.Equal("Model Sunset tòa nhà", Common.FilterSQLParamater("Model Sunset tòa nhà"));
+            Assert.Equal("x FROM t", Common.FilterSQLParamater("x select FROM t"));
+        }
+
+        [Fact]
         public void EncryptPass_GivesTheSameFormForTheSamePasswordOnly()
         {
             Assert.Equal(SOLLETROCrypt.EncryptPass("Mật khẩu 1"), SOLLETROCrypt.EncryptPass("Mật khẩu 1"));
