@@ -135,6 +135,34 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>
+        /// Hồ sơ đính kèm: a file chosen with "..." that is gone when Cập nhật is pressed is refused
+        /// with a message, and the row written before the copy is undone, not left locked.
+        /// </summary>
+        [Fact]
+        public void FileThatCannotBeCopiedLeavesNoRowBehind()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                long id = Employee(p);
+                Form form = Screen.Open("ValneFen.HR.File.frmEmployeeFileDetail");
+                Screen.Get<ValneFen.HR.Employee.UEmployee>(form, "uEmployee").EmployeeID = id;
+                // What "..." leaves once the file is chosen; the file is no longer there.
+                form.GetType().GetField("fileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(form, System.IO.Path.Combine(System.IO.Path.GetTempPath(), p + ".doc"));
+                Screen.Set(form, "txtFileName", p + ".doc");
+                Screen.Set(form, "txtFilePath", ((ValneFen.HR.File.frmEmployeeFileDetail)form).FilePath + "\\" + p + ".doc");
+                var messages = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"), texts => texts.Count > 0);
+                form.Close();
+                Assert.Contains(messages, m => m.StartsWith("Việc lưu file bị lỗi!"));
+                // A transaction left open would hold the row, and this delete would wait for it.
+                Screen.Sql("SET SESSION innodb_lock_wait_timeout = 2; DELETE FROM HRS_EmployeeFile WHERE EmployeeID = @p0", id);
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM HRS_EmployeeFile WHERE EmployeeID = @p0", id)));
+            }
+            finally { Clean(p); }
+        }
+
         /// <summary>Điều động công tác: the employee loaded shows his department, whose ID the control gives.</summary>
         [Fact]
         public void EmployeeLoadedShowsHisDepartment()

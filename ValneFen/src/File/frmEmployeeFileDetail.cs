@@ -384,7 +384,14 @@ namespace ValneFen.HR.File
 
                     return false;
                 }
-                SaveFile();
+                try { SaveFile(); }
+                catch (Exception ex)
+                {
+                    // The save above is undone when the file cannot be copied.
+                    itemEmployeeFileEditing.RollBackTransaction();
+                    ErrorManager.Error("Việc lưu file bị lỗi!: " + ex.Message);
+                    return false;
+                }
                 lngEmployeeFileID = itemEmployeeFileEditing.FileID;
             }
             else //Edit mode
@@ -398,7 +405,14 @@ namespace ValneFen.HR.File
                         ErrorManager.Error("Việc thêm thông tin bị lỗi!");
                     return false;
                 }
-                SaveFile();
+                try { SaveFile(); }
+                catch (Exception ex)
+                {
+                    // The save above is undone when the file cannot be copied.
+                    itemEmployeeFileEditing.RollBackTransaction();
+                    ErrorManager.Error("Việc lưu file bị lỗi!: " + ex.Message);
+                    return false;
+                }
             }
 
             bolIsOk = true;
