@@ -163,6 +163,35 @@ namespace ValneFen.Tests
             finally { Clean(p); }
         }
 
+        /// <summary>
+        /// Hồ sơ nhân viên, the quick add of an employee picker: the branch chosen is saved with the
+        /// employee and shown again when he is opened.
+        /// </summary>
+        [Fact]
+        public void QuickEmployeeKeepsHisBranch()
+        {
+            string p = Screen.Unique("E");
+            try
+            {
+                Form form = Screen.Open(new ValneFen.HR.Employee.frmEmployeeSimple());
+                Screen.Set(form, "txtEmployeeCode", p);
+                Screen.Set(form, "txtLastName", "Bình");
+                Screen.Set(form, "lookupDepartmentID", 1);
+                Screen.Set(form, "uOffice", "1");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Assert.Equal("1", Convert.ToString(Screen.Sql("SELECT OfficeID FROM HRS_Employee WHERE EmployeeCode = @p0", p)));
+
+                form = Screen.Open(new ValneFen.HR.Employee.frmEmployeeSimple());
+                SystemManager.Declaration.UOffice uOffice = Screen.Get<SystemManager.Declaration.UOffice>(form, "uOffice");
+                uOffice.EditValue = null;
+                Screen.Call(form, "LoadData", (long?)Convert.ToInt64(Screen.Sql("SELECT EmployeeID FROM HRS_Employee WHERE EmployeeCode = @p0", p)));
+                string shown = Convert.ToString(uOffice.EditValue);
+                form.Close();
+                Assert.Equal("1", shown);
+            }
+            finally { Clean(p); }
+        }
+
         /// <summary>Điều động công tác: the employee loaded shows his department, whose ID the control gives.</summary>
         [Fact]
         public void EmployeeLoadedShowsHisDepartment()

@@ -179,6 +179,7 @@ namespace ValneFen.HR.Employee
                     txtTel.Text = itemEmployeeEditing.Tel;
                     txtEmail.Text = itemEmployeeEditing.Email;
                     lookupDepartmentID.EditValue = itemEmployeeEditing.DepartmentID;
+                    uOffice.EditValue = itemEmployeeEditing.OfficeID;
 
                     bolIsEditing = true;
                     txtEmployeeCode.Focus();
@@ -264,6 +265,9 @@ namespace ValneFen.HR.Employee
 
             // §Phong ban
             itemEmployeeEditing.DepartmentID = lookupDepartmentID.EditValueInt32;
+
+            // §Chi nhanh
+            itemEmployeeEditing.OfficeID = uOffice.EditValueString;
 
             // §Trang thai
             itemEmployeeEditing.EmployeeStatusID = 1;
