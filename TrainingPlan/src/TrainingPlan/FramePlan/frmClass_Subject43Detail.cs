@@ -1087,124 +1087,137 @@ namespace TrainingPlan.FramePlan
             
             #endregion
 
-            for (int i = 0; i < gvData.RowCount; i++)
+            try
             {
-                DataRow dataRow = gvData.GetDataRow(i);
-
-                // A row is written when a header field changed, since every class record carries
-                // those shared values, or when the row itself was added or edited. Rows loaded and
-                // left untouched are skipped.
-                if (dataRow.RowState != DataRowState.Deleted && (bolIsChangedAll || dataRow["IsEdit"].ToString() == "1"))
+                for (int i = 0; i < gvData.RowCount; i++)
                 {
-                    oSIM_Class.ClassID = dataRow["ClassID"].ToString();
-                    if (dataRow.RowState != DataRowState.Added)
+                    DataRow dataRow = gvData.GetDataRow(i);
+
+                    // A row is written when a header field changed, since every class record carries
+                    // those shared values, or when the row itself was added or edited. Rows loaded and
+                    // left untouched are skipped.
+                    if (dataRow.RowState != DataRowState.Deleted && (bolIsChangedAll || dataRow["IsEdit"].ToString() == "1"))
                     {
-                        // For an existing row the stored class and class subject are loaded first,
-                        // so that Update keeps every field this form does not set.
-                        if (!oSIM_Class.Get())
+                        oSIM_Class.ClassID = dataRow["ClassID"].ToString();
+                        if (dataRow.RowState != DataRowState.Added)
                         {
-                            MessageManager.Error("Việc lấy thông tin lớp học để chỉnh sửa bị lỗi!");
-                            return false;
+                            // For an existing row the stored class and class subject are loaded first,
+                            // so that Update keeps every field this form does not set.
+                            if (!oSIM_Class.Get())
+                            {
+                                oSIM_Class.RollBackTransaction();
+                                MessageManager.Error("Việc lấy thông tin lớp học để chỉnh sửa bị lỗi!");
+                                return false;
+                            }
+
+                            oSIM_Class_Subject.ClassSubjectID = Convert.ToInt64(dataRow["ClassSubjectID"]);
+                            if (!oSIM_Class_Subject.Get())
+                            {
+                                oSIM_Class.RollBackTransaction();
+                                MessageManager.Error("Việc lấy thông tin lớp học phần để chỉnh sửa bị lỗi!");
+                                return false;
+                            }
                         }
 
-                        oSIM_Class_Subject.ClassSubjectID = Convert.ToInt64(dataRow["ClassSubjectID"]);
-                        if (!oSIM_Class_Subject.Get())
+                        #region "SIM_Class"
+                        oSIM_Class.ClassName = dataRow["ClassName"].ToString();
+                        oSIM_Class.ClassShortName = dataRow["ClassShortName"].ToString();
+                        oSIM_Class.GroupSmallClass = Convert.ToInt32(dataRow["GroupSmallClass"]);
+                        oSIM_Class.ClassSize = Convert.ToInt32(dataRow["ClassSize"]);
+
+                        if (dataRow["StartAt"].ToString() != "") oSIM_Class.StartAt = Convert.ToDateTime(dataRow["StartAt"]);
+                        if (dataRow["FinishAt"].ToString() != "") oSIM_Class.FinishAt = Convert.ToDateTime(dataRow["FinishAt"]);
+
+                        oSIM_Class.ClassType = Convert.ToInt32(ClassType.BASIC);
+                        oSIM_Class.OfficeID = dataRow["OfficeID"].ToString();
+                        oSIM_Class.UnitTextOfCourse = 0;
+                        oSIM_Class.Description = dataRow["Description"].ToString();
+                        oSIM_Class.IsActived = Convert.ToBoolean(dataRow["IsActived"]);
+
+                        oSIM_Class.CourseID = itemSpecialBranch_Subject.CourseID;
+                        oSIM_Class.TrainingLevelID = itemSpecialBranch_Subject.TrainingLevelID;
+                        oSIM_Class.TrainingType = itemSpecialBranch_Subject.TrainingType;
+                        oSIM_Class.SpecialBranchID = itemSpecialBranch_Subject.SpecialBranchID;
+                        oSIM_Class.SpecialBranchSubjectID = intSpecialBranchSubjectID;
+
+                        oSIM_Class.CreatedBy = UserSession.Username;
+
+                        if (dataRow.RowState == DataRowState.Added)
                         {
-                            MessageManager.Error("Việc lấy thông tin lớp học phần để chỉnh sửa bị lỗi!");
-                            return false;
+                            oSIM_Class.AllowScheduling = true;
+                            oSIM_Class.MainSession = 0;
+
+                            if (!oSIM_Class.Add())
+                            {
+                                MessageManager.Error("Việc thêm lớp học phần bị lỗi!");
+                                return false;
+                            }
                         }
-                    }
-
-                    #region "SIM_Class"
-                    oSIM_Class.ClassName = dataRow["ClassName"].ToString();
-                    oSIM_Class.ClassShortName = dataRow["ClassShortName"].ToString();
-                    oSIM_Class.GroupSmallClass = Convert.ToInt32(dataRow["GroupSmallClass"]);
-                    oSIM_Class.ClassSize = Convert.ToInt32(dataRow["ClassSize"]);
-
-                    if (dataRow["StartAt"].ToString() != "") oSIM_Class.StartAt = Convert.ToDateTime(dataRow["StartAt"]);
-                    if (dataRow["FinishAt"].ToString() != "") oSIM_Class.FinishAt = Convert.ToDateTime(dataRow["FinishAt"]);
-
-                    oSIM_Class.ClassType = Convert.ToInt32(ClassType.BASIC);
-                    oSIM_Class.OfficeID = dataRow["OfficeID"].ToString();
-                    oSIM_Class.UnitTextOfCourse = 0;
-                    oSIM_Class.Description = dataRow["Description"].ToString();
-                    oSIM_Class.IsActived = Convert.ToBoolean(dataRow["IsActived"]);
-
-                    oSIM_Class.CourseID = itemSpecialBranch_Subject.CourseID;
-                    oSIM_Class.TrainingLevelID = itemSpecialBranch_Subject.TrainingLevelID;
-                    oSIM_Class.TrainingType = itemSpecialBranch_Subject.TrainingType;
-                    oSIM_Class.SpecialBranchID = itemSpecialBranch_Subject.SpecialBranchID;
-                    oSIM_Class.SpecialBranchSubjectID = intSpecialBranchSubjectID;
-
-                    oSIM_Class.CreatedBy = UserSession.Username;
-
-                    if (dataRow.RowState == DataRowState.Added)
-                    {
-                        oSIM_Class.AllowScheduling = true;
-                        oSIM_Class.MainSession = 0;
-
-                        if (!oSIM_Class.Add())
+                        else
                         {
-                            MessageManager.Error("Việc thêm lớp học phần bị lỗi!");
-                            return false;
+                            if (!oSIM_Class.Update())
+                            {
+                                MessageManager.Error("Việc cập nhật lớp học phần bị lỗi!");
+                                return false;
+                            }
                         }
-                    }
-                    else
-                    {
-                        if (!oSIM_Class.Update())
+                        #endregion
+
+                        // This links the class subject to the class just added or updated, using the
+                        // ClassID held by oSIM_Class.
+                        oSIM_Class_Subject.ClassID = oSIM_Class.ClassID;
+                        oSIM_Class_Subject.YearID = Convert.ToInt32(dataRow["YearID"]);
+                        oSIM_Class_Subject.Semester = Convert.ToInt32(dataRow["Semester"]);
+                        oSIM_Class_Subject.SubjectID = txtSubjectID.Text;
+
+                        // The header values are copied into every class subject, so all groups of the
+                        // subject share the same hours, units, weights and fee.
+                        oSIM_Class_Subject.TheoryQuantity = txtTheoryQuantity.EditValueInt32;
+                        oSIM_Class_Subject.PracticeQuantity = txtPracticeQuantity.EditValueInt32;
+                        oSIM_Class_Subject.UnitText = txtUnitText.EditValueInt32;
+                        oSIM_Class_Subject.MarkRatio1 = txtMarkRatio1.EditValueDouble;
+                        oSIM_Class_Subject.MarkRatio2 = txtMarkRatio2.EditValueDouble;
+                        oSIM_Class_Subject.MarkRatio3 = txtMarkRatio3.EditValueDouble;
+                        oSIM_Class_Subject.MarkRatio4 = txtMarkRatio4.EditValueDouble;
+
+                        oSIM_Class_Subject.TotalFee = txtTotalFee.EditValueInt32;
+                        oSIM_Class_Subject.IsLocked = Convert.ToBoolean(dataRow["IsLocked"]);
+
+                        oSIM_Class_Subject.CreatedBy = UserSession.Username;
+
+                        // Only new class subjects get the initial status, session and status-type
+                        // values. Updates keep the stored ones.
+                        if (dataRow.RowState == DataRowState.Added)
                         {
-                            MessageManager.Error("Việc cập nhật lớp học phần bị lỗi!");
-                            return false;
+                            oSIM_Class_Subject.ClassSubjectStatus = Convert.ToInt32(ClassSubjectStatus.UnscoreRegistered);
+                            oSIM_Class_Subject.ClassSubjectSession = Convert.ToInt32(Session.NotStudy);
+                            oSIM_Class_Subject.ClassSubjectSessionOfPractice = Convert.ToInt32(Session.NotStudy);
+                            oSIM_Class_Subject.ClassSubjectStatusType = Convert.ToInt32(ClassSubjectStatusType.NotChange);
+
+                            if (!oSIM_Class_Subject.Add())
+                            {
+                                ErrorManager.Error("Việc thêm nhóm tín chỉ bị lỗi!");
+                                return false;
+                            }
                         }
-                    }
-                    #endregion
-
-                    // This links the class subject to the class just added or updated, using the
-                    // ClassID held by oSIM_Class.
-                    oSIM_Class_Subject.ClassID = oSIM_Class.ClassID;
-                    oSIM_Class_Subject.YearID = Convert.ToInt32(dataRow["YearID"]);
-                    oSIM_Class_Subject.Semester = Convert.ToInt32(dataRow["Semester"]);
-                    oSIM_Class_Subject.SubjectID = txtSubjectID.Text;
-
-                    // The header values are copied into every class subject, so all groups of the
-                    // subject share the same hours, units, weights and fee.
-                    oSIM_Class_Subject.TheoryQuantity = txtTheoryQuantity.EditValueInt32;
-                    oSIM_Class_Subject.PracticeQuantity = txtPracticeQuantity.EditValueInt32;
-                    oSIM_Class_Subject.UnitText = txtUnitText.EditValueInt32;
-                    oSIM_Class_Subject.MarkRatio1 = txtMarkRatio1.EditValueDouble;
-                    oSIM_Class_Subject.MarkRatio2 = txtMarkRatio2.EditValueDouble;
-                    oSIM_Class_Subject.MarkRatio3 = txtMarkRatio3.EditValueDouble;
-                    oSIM_Class_Subject.MarkRatio4 = txtMarkRatio4.EditValueDouble;
-
-                    oSIM_Class_Subject.TotalFee = txtTotalFee.EditValueInt32;
-                    oSIM_Class_Subject.IsLocked = Convert.ToBoolean(dataRow["IsLocked"]);
-
-                    oSIM_Class_Subject.CreatedBy = UserSession.Username;
-
-                    // Only new class subjects get the initial status, session and status-type
-                    // values. Updates keep the stored ones.
-                    if (dataRow.RowState == DataRowState.Added)
-                    {
-                        oSIM_Class_Subject.ClassSubjectStatus = Convert.ToInt32(ClassSubjectStatus.UnscoreRegistered);
-                        oSIM_Class_Subject.ClassSubjectSession = Convert.ToInt32(Session.NotStudy);
-                        oSIM_Class_Subject.ClassSubjectSessionOfPractice = Convert.ToInt32(Session.NotStudy);
-                        oSIM_Class_Subject.ClassSubjectStatusType = Convert.ToInt32(ClassSubjectStatusType.NotChange);
-
-                        if (!oSIM_Class_Subject.Add())
+                        else
                         {
-                            ErrorManager.Error("Việc thêm nhóm tín chỉ bị lỗi!");
-                            return false;
-                        }
-                    }
-                    else
-                    {
-                        if (!oSIM_Class_Subject.Update())
-                        {
-                            ErrorManager.Error("Việc cập nhật nhóm tín chỉ bị lỗi!");
-                            return false;
+                            if (!oSIM_Class_Subject.Update())
+                            {
+                                ErrorManager.Error("Việc cập nhật nhóm tín chỉ bị lỗi!");
+                                return false;
+                            }
                         }
                     }
                 }
+            }
+            catch
+            {
+                // A row whose values cannot be read (e.g. a cleared size or group number) ends the
+                // save: the rows written so far are rolled back and the connection is released.
+                oSIM_Class.RollBackTransaction();
+                ErrorManager.Error("Việc cập nhật nhóm tín chỉ bị lỗi!");
+                return false;
             }
 
             // IsOk is set only after the commit, so a caller sees true only when every row was
