@@ -1098,6 +1098,13 @@ namespace TrainingPlan.FramePlan
                     // left untouched are skipped.
                     if (dataRow.RowState != DataRowState.Deleted && (bolIsChangedAll || dataRow["IsEdit"].ToString() == "1"))
                     {
+                        // Each row starts from new objects on the same transaction, so nothing of an
+                        // earlier row (its dates, or a column the stored row leaves empty) is written
+                        // into this one.
+                        oSIM_Class = new SIM_Class();
+                        oSIM_Class.IDB = oSIM_Class_Subject.IDB;
+                        oSIM_Class_Subject = new SIM_Class_Subject();
+                        oSIM_Class_Subject.IDB = oSIM_Class.IDB;
                         oSIM_Class.ClassID = dataRow["ClassID"].ToString();
                         if (dataRow.RowState != DataRowState.Added)
                         {
