@@ -311,8 +311,9 @@ namespace StockManager.Item
             else
             {
                 itemItemEditing.UnitID2 = lookupUnitID2.EditValueInt32;
-                // Convert.ToDecimal returns 0 for a null value, so an empty ratio field stores 0.
-                itemItemEditing.UnitRatio2 = Convert.ToDecimal(txtUnitRatio.EditValue);
+                // MyConvert.ToDecimal gives null for an empty or non-numeric ratio field, and
+                // Convert.ToDecimal makes that 0, so such a field stores 0.
+                itemItemEditing.UnitRatio2 = Convert.ToDecimal(MyConvert.ToDecimal(txtUnitRatio.EditValue));
             }
             // Cost price is always saved equal to the input price. The cost price editor is not
             // read on save.
