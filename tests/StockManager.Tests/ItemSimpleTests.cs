@@ -124,5 +124,25 @@ namespace StockManager.Tests
             }
             finally { screen?.Close(); Screen.Sql("DELETE FROM SMS_Item WHERE ItemCode LIKE @p0", p + "%"); }
         }
+
+        /// <summary>Thêm hàng mới with only spaces typed in Tên hàng hóa: refused, no item without a name.</summary>
+        [Fact]
+        public void NewItem_NameOfSpacesIsRefused()
+        {
+            string p = Screen.Unique("T");
+            Item.frmItemSimple dialog = new Item.frmItemSimple();
+            try
+            {
+                Screen.Open(dialog);
+                Screen.Pump(() => Screen.Get<Control.UGridLookUpEdit>(dialog, "lookupItemGroupID").DataSource != null);
+                Screen.Set(dialog, "txtItemCode", p);
+                Screen.Set(dialog, "txtItemName", "   ");
+                Screen.Set(dialog, "lookupItemGroupID", Convert.ToInt32(Screen.Sql("SELECT ItemGroupID FROM SMS_ItemGroup WHERE ItemGroupCode = '000001'")));
+                Screen.Set(dialog, "lookupUnitID", Convert.ToInt32(Screen.Sql("SELECT UnitID FROM GEN_Unit WHERE UnitCode = 'CAI'")));
+                Assert.Contains("Bạn phải nhập tên hàng!", Screen.Answering(DialogResult.OK, () => Screen.Click(dialog, "btnSave_Click")));
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SMS_Item WHERE ItemCode = @p0", p)));
+            }
+            finally { if (dialog.Visible) dialog.Close(); Screen.Sql("DELETE FROM SMS_Item WHERE ItemCode = @p0", p); }
+        }
     }
 }

@@ -192,7 +192,8 @@ namespace StockManager.Item
 
         private bool IsValidEditForm()
         {
-            if (txtItemName.Text == "")
+            // TextTrim, as SaveData stores the name, so a name of spaces counts as empty.
+            if (txtItemName.TextTrim == "")
             {
                 MessageManager.Warning("Bạn phải nhập tên hàng!");
                 txtItemName.Focus();
