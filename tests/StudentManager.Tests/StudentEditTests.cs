@@ -119,6 +119,58 @@ namespace StudentManager.Tests
             }
         }
 
+        /// <summary>
+        /// Hồ sơ dự tuyển: an ID card date typed after the birth date leaves the birth date as it
+        /// was, so a file born 2005 and graduated 2023 is saved with its birth year.
+        /// </summary>
+        [Fact]
+        public void CollectionFile_IdDateKeepsTheBirthDate()
+        {
+            string p = Screen.Unique("HS");
+            try
+            {
+                Form form = CollectionFile(p);
+                Screen.Set(form, "mskNS", "05/06/2005");
+                Screen.Click(form, "mskNS_Validated");
+                Screen.Set(form, "mskPersonIDDate", "05/05/2020");
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "mskPersonIDDate_Validated")));
+                Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) Screen.Answering(DialogResult.OK, () => form.Close());
+                Assert.Equal(2005, Convert.ToInt32(Screen.Sql("SELECT BirthYear FROM SIM_StudentCollection WHERE StudentCollectionCode = @p0", p)));
+            }
+            finally { CleanCollection(p); }
+        }
+
+        /// <summary>Hồ sơ dự tuyển opened as the ribbon opens it, a new file's period, trade, level, name and code filled.</summary>
+        private static Form CollectionFile(string p)
+        {
+            Screen.Sql("INSERT INTO SIM_TrainingLevel (TrainingLevelID, TrainingLevelName, LearningLevel) VALUES (@p0, 'Trung cấp', 2)", p + "T");
+            Screen.Sql("INSERT INTO SIM_StudentCollectionPeriod (StudentCollectionPeriodID, StudentCollectionPeriodName, StartNo, CollectionType, TrainingLevelID) VALUES (@p0, 'Đợt 1', 7001, 1, @p1)", p + "D", p + "T");
+            Screen.Sql("INSERT INTO SIM_SpecialBranch (SpecialBranchID, SpecialBranchName, LearningLevel) VALUES (@p0, 'Nghề thử', 2)", p + "N");
+            long level = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_LevelStudent (LevelStudentName, IsActived, LevelValue) VALUES (@p0, 1, '3'); SELECT LAST_INSERT_ID()", p + "THPT"));
+            SimsService.SIM_StudentCollectionPeriodService.HaveNewData = true;
+            Service.SIM_SpecialBranchService.HaveNewData = true;
+            SimsService.SIM_LevelStudentService.HaveNewData = true;
+            Form form = Screen.Open("StudentManager.StudentCollection.frmStudentCollectionDetail");
+            Screen.Set(form, "lookupStudentCollectionPeriodID", p + "D");
+            Screen.Set(form, "lookupSpecialBranchID", p + "N");
+            Screen.Set(form, "lookupLevelStudentID", (int)level);
+            Screen.Set(form, "txtStudentFirstName", "Lê Thị");
+            Screen.Set(form, "txtStudentLastName", "Hoa " + p);
+            Screen.Set(form, "txtGraduationYear", "2023");
+            Screen.Set(form, "txtStudentCollectionCode", p);
+            return form;
+        }
+
+        private static void CleanCollection(string p)
+        {
+            Screen.Sql("DELETE FROM SIM_StudentCollection WHERE StudentCollectionPeriodID = @p0 OR StudentCollectionCode = @p1", p + "D", p);
+            Screen.Sql("DELETE FROM SIM_StudentCollectionPeriod WHERE StudentCollectionPeriodID = @p0", p + "D");
+            Screen.Sql("DELETE FROM SIM_SpecialBranch WHERE SpecialBranchID = @p0", p + "N");
+            Screen.Sql("DELETE FROM SIM_LevelStudent WHERE LevelStudentName = @p0", p + "THPT");
+            Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", p + "T");
+        }
+
         private static void Run(MySqlTransaction transaction, string sql, params object[] values)
         {
             using (MySqlCommand command = new MySqlCommand(sql, transaction.Connection, transaction))

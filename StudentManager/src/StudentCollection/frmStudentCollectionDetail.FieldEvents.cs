@@ -517,7 +517,7 @@ namespace StudentManager.StudentCollection
             CorrectDateText1(mskPersonIDDate);
 
             // Invalid ID dates only produce a warning. Focus is not returned to the field.
-            if (!IsValidDate(mskPersonIDDate))
+            if (!IsValidDate1(mskPersonIDDate))
             {
                 XtraMessageBox.Show("Ngày không hợp lệ");
             }
