@@ -141,6 +141,33 @@ namespace StudentManager.Tests
             finally { CleanCollection(p); }
         }
 
+        /// <summary>
+        /// Hồ sơ dự tuyển: a file whose code is in the recycle bin and whose ID card date is typed
+        /// only as day and month is refused with a message, and leaves no transaction open (the
+        /// file taken out of the bin would stay locked).
+        /// </summary>
+        [Fact]
+        public void CollectionFile_PartlyTypedIdDateLeavesNoTransactionOpen()
+        {
+            string p = Screen.Unique("HS");
+            try
+            {
+                Screen.Sql("INSERT INTO SIM_StudentCollection (StudentCollectionPeriodID, StudentCollectionCode, StudentFirstName, StudentLastName, IsDeleted) VALUES (@p0, @p1, 'Trần', 'Cũ', 1)", p + "D", p);
+                Form form = CollectionFile(p);
+                Screen.Set(form, "mskPersonIDDate", "31/12/");
+                Screen.Answering(DialogResult.OK, () => Screen.Click(form, "mskPersonIDDate_Validated"));
+                Screen.Set(form, "mskNS", "05/06/2005");
+                Screen.Click(form, "mskNS_Validated");
+                Assert.Contains("Ngày cấp chứng minh thư không hợp lệ!", Screen.Answering(DialogResult.Yes, () => Screen.Click(form, "btnSave_Click")));
+                // Leaving the date box on close warns of its date once more.
+                Screen.Answering(DialogResult.OK, () => form.Close());
+                // A save left open would hold the file it took out of the bin, and this delete would wait for it.
+                Screen.Sql("SET SESSION innodb_lock_wait_timeout = 2; DELETE FROM SIM_StudentCollection WHERE StudentCollectionCode = @p0", p);
+                Assert.Equal(0L, Convert.ToInt64(Screen.Sql("SELECT COUNT(*) FROM SIM_StudentCollection WHERE StudentCollectionCode = @p0", p)));
+            }
+            finally { CleanCollection(p); }
+        }
+
         /// <summary>Hồ sơ dự tuyển opened as the ribbon opens it, a new file's period, trade, level, name and code filled.</summary>
         private static Form CollectionFile(string p)
         {

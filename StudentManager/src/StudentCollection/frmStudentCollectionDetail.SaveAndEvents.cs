@@ -307,8 +307,8 @@ namespace StudentManager.StudentCollection
         /// </summary>
         private bool SaveData()
         {
-            // Each early return false below leaves this transaction open without a commit; only
-            // the success path at the end commits.
+            // Each early return false below comes after this transaction has been rolled back;
+            // only the success path at the end commits.
             itemStudentCollectionEditing.BeginTransaction();
 
             itemStudentCollectionEditing.StudentCollectionPeriodID = lookupStudentCollectionPeriodID.EditValueString;
@@ -375,7 +375,19 @@ namespace StudentManager.StudentCollection
             // Both the full empty mask and its shorter form are skipped, because
             // Convert.ToDateTime would throw on either.
             if (mskPersonIDDate.Text != "  /  /    " && mskPersonIDDate.Text != "  /  /")
-                itemStudentCollectionEditing.PersionIDDate = Convert.ToDateTime(mskPersonIDDate.Text);
+            {
+                try
+                {
+                    itemStudentCollectionEditing.PersionIDDate = Convert.ToDateTime(mskPersonIDDate.Text);
+                }
+                catch (FormatException)
+                {
+                    // A date typed only in part, such as "31/12/    ", cannot be read.
+                    itemStudentCollectionEditing.RollBackTransaction();
+                    MessageManager.Warning("Ngày cấp chứng minh thư không hợp lệ!");
+                    return false;
+                }
+            }
             itemStudentCollectionEditing.PersionIDPlace = txtPersonIDPlace.TextTrim;
 
             itemStudentCollectionEditing.Tel = txtTel.TextTrim;
