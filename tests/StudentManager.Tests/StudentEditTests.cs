@@ -198,6 +198,43 @@ namespace StudentManager.Tests
             Screen.Sql("DELETE FROM SIM_TrainingLevel WHERE TrainingLevelID = @p0", p + "T");
         }
 
+        /// <summary>
+        /// Chuyển sinh viên (frmMoveStudentEdit): a move edited and saved closes the form, and the
+        /// caller then reads the saved student and move from it.
+        /// </summary>
+        [Fact]
+        public void MoveStudentEdit_SavedIdsReadAfterClose()
+        {
+            string p = Screen.Unique("MV");
+            long id = 0;
+            try
+            {
+                foreach (string c in new[] { p + "A", p + "B" })
+                    Screen.Sql("INSERT INTO SIM_Class (ClassID, ClassName, ClassShortName, ClassType, IsCollecting, IsTempClass, IsActived, TrainingType, ClassSize) " +
+                        "VALUES (@p0, @p0, @p0, 0, 0, 0, 1, 'CQ', 30)", c);
+                id = Convert.ToInt64(Screen.Sql("INSERT INTO SIM_Student (StudentCode, StudentFirstName, StudentLastName, ClassID, Status, Gender) " +
+                    "VALUES (@p0, 'Trần', 'Bình', @p1, 1, 1); SELECT LAST_INSERT_ID()", p + "01", p + "A"));
+                int move = Convert.ToInt32(Screen.Sql("INSERT INTO SIM_MoveStudent (StudentID, SourceClassID, MoveDate, TypeAction, IsDeleted) " +
+                    "VALUES (@p0, @p1, '2024-01-05', 2, 0); SELECT LAST_INSERT_ID()", id, p + "A"));
+                Service.SIM_ClassService.HaveNewData = true;
+                StudentManager.Student.frmMoveStudentEdit form = new StudentManager.Student.frmMoveStudentEdit();
+                form.LoadData(id, move);
+                Screen.Open(form);
+                Screen.Get<TrainingPlan.FramePlan.UClass2>(form, "uClass").ClassIDEditValue = p + "B";
+                Assert.Empty(Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click")));
+                Assert.Equal(p + "B", Screen.Sql("SELECT DesClassID FROM SIM_MoveStudent WHERE MoveStudentID = @p0", move));
+                Assert.True(form.IsOk);
+                Assert.Equal(id, form.StudentID);
+                Assert.Equal(move, form.MoveStudentID);
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM SIM_MoveStudent WHERE StudentID = @p0", id);
+                Screen.Sql("DELETE FROM SIM_Student WHERE StudentCode = @p0", p + "01");
+                Screen.Sql("DELETE FROM SIM_Class WHERE ClassID LIKE @p0", p + "%");
+            }
+        }
+
         private static void Run(MySqlTransaction transaction, string sql, params object[] values)
         {
             using (MySqlCommand command = new MySqlCommand(sql, transaction.Connection, transaction))

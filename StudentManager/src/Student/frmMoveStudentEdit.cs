@@ -387,8 +387,16 @@ namespace StudentManager.Student
         private void frmMoveStudentEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form is a shared single instance, so its state is cleared on every close before
-            // it is shown again.
+            // it is shown again; after a save the saved IDs are kept for the caller to read, and
+            // LoadData sets them again for the next use.
+            long studentID = lngStudentID;
+            int? moveStudentID = intMoveStudentID;
             ResetData();
+            if (bolIsOk)
+            {
+                lngStudentID = studentID;
+                intMoveStudentID = moveStudentID;
+            }
         }
 
         private void rdoTypeAction4_CheckedChanged(object sender, EventArgs e)
