@@ -1,12 +1,13 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using Screen = TestHelpers.Screen;
 
 namespace ExamManager.Tests
 {
-    /// <summary>Ma trận tri thức (ExamManager's frmLoreMatrix): the search lists a question bank's saved matrix.</summary>
+    /// <summary>Ma trận tri thức (ExamManager's frmLoreMatrix and frmLoreMatrixDetail): the search lists a question bank's saved matrix, the detail one bank's lessons.</summary>
     public class LoreMatrixSearchTests
     {
         private static long Id(string sql, params object[] values)
@@ -50,6 +51,46 @@ namespace ExamManager.Tests
                 Screen.Sql("DELETE FROM EXM_Lesson WHERE LessonID = @p0", lesson);
                 Screen.Sql("DELETE FROM EXM_QuestionBank WHERE QuestionBankID = @p0", bank);
                 Screen.Sql("DELETE FROM SIM_Subject WHERE SubjectID = @p0; DELETE FROM SIM_SubjectGroup WHERE SubjectGroupID = @p0; DELETE FROM SIM_Science WHERE ScienceID = @p0", p);
+            }
+        }
+
+        /// <summary>Opens frmLoreMatrixDetail through Global.FormManager and loads a question bank's matrix, as a caller would.</summary>
+        private static Form OpenDetail(long bank)
+        {
+            Type type = Global.FormManager.FindType("ExamManager.Declaration.LoreMatrix.frmLoreMatrixDetail");
+            var instance = type.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            if (instance.GetValue(null) is Form old && old.IsDisposed) instance.SetValue(null, null);
+            Global.FormManager.Load(type.FullName, false);
+            Form form = (Form)type.GetProperty("Instance").GetValue(null, null);
+            var uQuestionBank = Screen.Get<ExamManager.Declaration.UQuestionBank>(form, "uQuestionBank1");
+            Screen.Pump(() => uQuestionBank.IsInit);
+            uQuestionBank.RefrehData();
+            Screen.Call(form, "LoadData", (long?)bank);
+            return form;
+        }
+
+        /// <summary>Ma trận tri thức of one bank (frmLoreMatrixDetail): its rows are the lessons of the bank's own subject.</summary>
+        [Fact]
+        public void DetailListsTheLessonsOfTheBanksSubject()
+        {
+            string p = Screen.Unique("M");
+            long bank = Id("INSERT INTO EXM_QuestionBank (QuestionBankCode, QuestionBankName, SubjectID, IsActived) VALUES (@p0, 'Ngân hàng thử', @p0, 1)", p);
+            long lesson = Id("INSERT INTO EXM_Lesson (LessonCode, LessonName, SubjectID, IsActived) VALUES (@p0, 'Chương 1', @p0, 1)", p);
+            long level = Id("INSERT INTO EXM_LoreLevel (LoreLevelCode, LoreLevelName, IsActived) VALUES (@p0, 'Biết', 1)", p);
+            ExamService.EXM_QuestionBankService.HaveNewData = true;
+            try
+            {
+                Form form = OpenDetail(bank);
+                DataTable rows = Screen.Table(form);
+                form.Close();
+                Assert.Equal(new[] { lesson }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["LessonID"])).ToArray());
+            }
+            finally
+            {
+                Screen.Sql("DELETE FROM EXM_LoreMatrix WHERE QuestionBankID = @p0", bank);
+                Screen.Sql("DELETE FROM EXM_LoreLevel WHERE LoreLevelID = @p0", level);
+                Screen.Sql("DELETE FROM EXM_Lesson WHERE LessonID = @p0", lesson);
+                Screen.Sql("DELETE FROM EXM_QuestionBank WHERE QuestionBankID = @p0", bank);
             }
         }
     }

@@ -305,7 +305,7 @@ namespace ExamManager.Declaration.LoreMatrix
                         " ON EXM_Lesson.LessonID = EXM_LoreMatrix.LessonID"+
                         " WHERE EXM_Lesson.IsActived" +
                         " \t= 1" +
-                        " \tAND EXM_Lesson.SubjectID = '01010001'"+
+                        " \tAND EXM_Lesson.SubjectID = (SELECT SubjectID FROM EXM_QuestionBank WHERE QuestionBankID = @QuestionBankID)" +
                         " GROUP BY EXM_Lesson.LessonID,LessonCode,LessonName";
 
                     IData idbStatistic = JalvoZo.Data.CreateData();
@@ -314,7 +314,9 @@ namespace ExamManager.Declaration.LoreMatrix
                     // This read uses its own connection, separate from the save transaction.
                     try
                     {
-                        dtbData = idbStatistic.ExecQueryToDataTable(strSQL);
+                        idbStatistic.CreateNewSqlText(strSQL);
+                        idbStatistic.AddParameter("@QuestionBankID", lngQuestionBankID.GetValueOrDefault(-1));
+                        dtbData = idbStatistic.ExecStoreToDataTable();
                     }
                     finally
                     {
