@@ -184,6 +184,7 @@ namespace ExamManager.Declaration.LoreMatrix
             // 30 AddOrEdit calls. It stops at the first failure and returns false.
             foreach (DataRow r in dtbData.Rows)
             {
+                if (r["LessonID"] == DBNull.Value) continue;
                 item.LessonID = Convert.ToInt64(r["LessonID"]);
                 foreach (DataRow q in dtbLoreLevel.Rows)
                 {
@@ -191,7 +192,7 @@ namespace ExamManager.Declaration.LoreMatrix
                     // The column is found through the Index value that InitLoreMatrix stored, so
                     // dtbData and dtbLoreLevel must come from the same InitLoreMatrix call, or
                     // counts go to the wrong level.
-                    item.RequestQuestionCount = Convert.ToInt32(r["Count_" + q["Index"].ToString()]);
+                    item.RequestQuestionCount = r["Count_" + q["Index"].ToString()] == DBNull.Value ? 0 : Convert.ToInt32(r["Count_" + q["Index"].ToString()]);
                     if (!item.AddOrEdit())
                     {
                         MessageManager.Error("Lỗi khi cập nhật ma trận tri thức!");
