@@ -947,10 +947,10 @@ namespace Account.Declaration
                         // The value goes through Int16, so a SubjectCount above 32767 throws; the
                         // editor limits it to 999.
                         itemStudentReceiptPlan.SubjectCount = Convert.ToInt32(Convert.ToInt16(drw["SubjectCount"]));
-                        itemStudentReceiptPlan.DiscountPercent = Convert.ToDecimal(drw["DiscountPercent"]);
+                        itemStudentReceiptPlan.DiscountPercent = drw["DiscountPercent"].ToString() == "" ? 0 : Convert.ToDecimal(drw["DiscountPercent"]);
                         itemStudentReceiptPlan.TotalMoney = Convert.ToDecimal(drw["TotalMoney"]);
                         itemStudentReceiptPlan.CreatedUser = drw["CreatedUser"].ToString();
-                        itemStudentReceiptPlan.CreatedDate = Convert.ToDateTime(drw["CreatedDate"]);
+                        itemStudentReceiptPlan.CreatedDate = drw["CreatedDate"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(drw["CreatedDate"]);
                         itemStudentReceiptPlan.UpdatedUser = UserSession.Username;
                         if (!itemStudentReceiptPlan.Update())
                         {

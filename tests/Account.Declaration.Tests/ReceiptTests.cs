@@ -155,6 +155,32 @@ namespace Account.Declaration.Tests
             }
         }
 
+        /// <summary>
+        /// Phiếu thu học phí on a plan imported from Excel (it has no creation date) whose
+        /// % miễn giảm is cleared: the receipt is saved, the plan keeps a discount of 0.
+        /// </summary>
+        [Fact]
+        public void TuitionReceiptIsSavedWithTheDiscountCleared()
+        {
+            using (Fixture f = new Fixture(AccountObject.ReceiptSegmentGroup.HocPhi))
+            {
+                Screen.Sql("INSERT INTO ACC_StudentReceiptPlan (StudentID, ReceiptSegmentID, Money, SubjectCount, DiscountPercent, TotalMoney, CreatedUser) " +
+                    "VALUES (@p0, @p1, 1000000, 1, 10, 900000, 'administrator')", f.StudentID, f.Segment);
+                Form form = OpenReceipt("Account.Declaration.frmReceipt", f);
+                var gvData = Screen.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvData");
+                gvData.FocusedRowHandle = 0;
+                gvData.FocusedColumn = gvData.Columns["DiscountPercent"];
+                Screen.Call(form, "gvData_ValidatingEditor", gvData, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(""));
+                gvData.SetRowCellValue(0, "DiscountPercent", DBNull.Value);
+                gvData.SetRowCellValue(0, "Money", 400000m);
+                var texts = Screen.Answering(DialogResult.OK, () => Screen.Click(form, "btnSave_Click"));
+                if (!form.IsDisposed) form.Close();
+                Assert.Empty(texts);
+                Assert.Equal(400000m, Convert.ToDecimal(f.Value("SELECT d.Money FROM ACC_Receipt r JOIN ACC_ReceiptDetail d ON d.ReceiptID = r.ReceiptID WHERE r.StudentID = @p0 AND d.ReceiptSegmentID = @p1")));
+                Assert.Equal(0m, Convert.ToDecimal(f.Value("SELECT DiscountPercent FROM ACC_StudentReceiptPlan WHERE StudentID = @p0 AND ReceiptSegmentID = @p1")));
+            }
+        }
+
         /// <summary>Saving with no receipt book chosen is refused with a message, and nothing is stored.</summary>
         [Fact]
         public void ReceiptWithoutBookIsRefused()
