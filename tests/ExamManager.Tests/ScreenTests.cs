@@ -226,7 +226,7 @@ namespace ExamManager.Tests
         }
 
         /// <summary>
-        /// Cấu trúc đề thi: a new schema is saved with a new part and the lore matrix entry picked
+        /// Cấu trúc đề thi: a new schema is saved with a new part, its rating mark and the lore matrix entry picked
         /// for it, which is stored under the part's new ID (not the temporary one it had on screen).
         /// </summary>
         [Fact]
@@ -252,6 +252,9 @@ namespace ExamManager.Tests
                 part["QuestionBankID"] = seed.Bank;
                 part["QuestionCount"] = 2;
                 part["ExamSchemaDetailTempID"] = 123;
+                // A rating mark other than 1, picked in the part's grid cell.
+                Screen.Sql("INSERT INTO EXM_RatingMark (RatingMarkID, RatingMarkCode, RatingMarkName, IsActived) VALUES (@p0, @p1, 'Thang điểm thử', 1)", seed.Year, seed.P);
+                part["RatingMarkID"] = seed.Year;
                 part["IsDeleted"] = 0;
                 parts.Rows.Add(part);
                 DataTable entries = Screen.Get<DataTable>(form, "dtbExamSchemaDetail_LoreMatrix");
@@ -266,8 +269,9 @@ namespace ExamManager.Tests
                 long schema = Convert.ToInt64(Screen.Sql("SELECT ExamSchemaID FROM EXM_ExamSchema WHERE ExamSchemaCode = @p0", seed.P + "C"));
                 long saved = Convert.ToInt64(Screen.Sql("SELECT ExamSchemaDetailID FROM EXM_ExamSchemaDetail WHERE ExamSchemaID = @p0 AND ExamSchemaDetailName = 'Phần mới'", schema));
                 Assert.Equal(seed.Matrix, Convert.ToInt64(Screen.Sql("SELECT LoreMatrixID FROM EXM_ExamSchemaDetail_LoreMatrix WHERE ExamSchemaDetailID = @p0", saved)));
+                Assert.Equal(seed.Year, Count("SELECT RatingMarkID FROM EXM_ExamSchemaDetail WHERE ExamSchemaDetailID = @p0", saved));
             }
-            finally { seed.Clean(); }
+            finally { Screen.Sql("DELETE FROM EXM_RatingMark WHERE RatingMarkCode = @p0", seed.P); seed.Clean(); }
         }
 
         /// <summary>Cấu trúc đề thi: a stored schema opened and saved again keeps its flag that lets single parts change place, here off.</summary>

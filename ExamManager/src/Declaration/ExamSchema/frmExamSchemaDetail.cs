@@ -409,9 +409,9 @@ namespace ExamManager.Declaration.ExamSchema
                         itemExamSchemaDetail.ExamSchemaID = lngExamSchemaID;
                         if (row.RowState == DataRowState.Added)
                         {
-                            // New parts are always stored with rating mark 1, whatever Parse read
-                            // from the row.
-                            itemExamSchemaDetail.RatingMarkID = 1;
+                            // A new part keeps the rating mark picked in the grid, or gets mark 1
+                            // when none was picked.
+                            if (itemExamSchemaDetail.RatingMarkID == null) itemExamSchemaDetail.RatingMarkID = 1;
                             itemExamSchemaDetail.CreatedUser = Libs.UserSession.Username;
                             if (!itemExamSchemaDetail.Add())
                             {
